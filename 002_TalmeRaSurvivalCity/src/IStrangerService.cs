@@ -1,0 +1,11 @@
+namespace TalmeRa.SurvivalCity
+{
+    /// <summary>
+    /// The village check needs both contexts; the player check needs only core.
+    /// </summary>
+    public interface IStrangerService
+    {
+        bool IsStrangerVillage(VillageId villageId, CoreContext coreContext, MetaContext metaContext);
+        bool IsStrangerPlayer(PlayerId playerId, CoreContext coreContext);
+    }
+}

@@ -1,0 +1,18 @@
+using Entitas;
+using System.ComponentModel;
+using Entitas.CodeGeneration.Attributes;
+using Entitas.CodeGeneration.Attributes.SurvivalCity;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Core;
+using System.Numerics;
+namespace TalmeRa.SurvivalCity.SVShared.Command
+{
+    /// <summary>
+    /// Adds storage described by a resource config; RemoveVillageStorageCommand is its counterpart.
+    /// </summary>
+    [Command]
+    public class  AddVillageStorageCommand : Entitas.IComponent
+    {
+        public  ResourceConfig value;
+    }
+}

@@ -1,0 +1,17 @@
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared.Service;
+
+namespace TalmeRa.SurvivalCity.SVShared.Command
+{
+    /// <summary>
+    /// Registers the system that applies resource purchases.
+    /// </summary>
+    public class BuyResourcesFeature:Feature
+    {
+        public BuyResourcesFeature(CommandContext commandContext,
+            ICurrenciesAndResourcesService currenciesAndResourcesService)
+        {
+            this.Add(new BuyResourcesSystem(commandContext,currenciesAndResourcesService));
+        }
+    }
+}

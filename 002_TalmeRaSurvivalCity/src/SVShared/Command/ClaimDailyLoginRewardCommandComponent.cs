@@ -1,0 +1,20 @@
+using Entitas;
+using System.ComponentModel;
+using Entitas.CodeGeneration.Attributes;
+using Entitas.CodeGeneration.Attributes.SurvivalCity;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Core;
+using System.Numerics;
+namespace TalmeRa.SurvivalCity.SVShared.Command
+{
+    /// <summary>
+    /// Flag command with no data; the claim is signalled by the component being present on an
+    /// entity.
+    /// </summary>
+    [Command]
+    [GenerateGroupEventListener]
+    public class  ClaimDailyLoginRewardCommandComponent : Entitas.IComponent
+    {
+
+    }
+}

@@ -1,0 +1,16 @@
+using Entitas;
+using Sanity.Entitas;
+
+namespace TalmeRa.SurvivalCity.SVShared.Command
+{
+    /// <summary>
+    /// Groups the systems for kill-goal rewards.
+    /// </summary>
+    public class KillGoalFeature : Feature
+    {
+        public KillGoalFeature(CommandContext commandContext)
+        {
+            Add(new CollectKillGoalRewardCommandSystem(commandContext));
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Entitas;
+using System.ComponentModel;
+using Entitas.CodeGeneration.Attributes;
+using Entitas.CodeGeneration.Attributes.SurvivalCity;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Core;
+using System.Numerics;
+namespace TalmeRa.SurvivalCity.SVShared.Command
+{
+    /// <summary>
+    /// Backend unequip request, naming only the weapon entity.
+    /// </summary>
+    [Command]
+    [GenerateGroupEventListener]
+    public class  UnequipWeaponBackendCommandComponent : Entitas.IComponent
+    {
+        public  CoreEntityId weaponEntityId;
+    }
+}

@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes.SurvivalCity;
+
+namespace TalmeRa.SurvivalCity.SVShared.Core
+{
+    [Core][GenerateStateListener]
+    public class AccuracyProjectileHitComponent : IComponent
+    {
+        public float value;
+    }
+}

@@ -1,0 +1,12 @@
+using Entitas;
+
+namespace TalmeRa.SurvivalCity.SVShared.Core
+{
+    /// <summary>
+    /// Flag component: only its presence marks the entity, with no values.
+    /// </summary>
+    [Core]
+    public class DestroyWhenProjectileHitRemovedComponent: IComponent 
+    {
+    }
+}

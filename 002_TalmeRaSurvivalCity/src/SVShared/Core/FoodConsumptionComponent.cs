@@ -1,0 +1,17 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+using Entitas.CodeGeneration.Attributes.SurvivalCity;
+
+namespace TalmeRa.SurvivalCity.SVShared.Core
+{
+    /// <summary>
+    /// Unique: one village-wide food consumption value.
+    /// </summary>
+    [Core]
+    [Unique]
+    [GenerateStateListener]
+    public class FoodConsumptionComponent : IComponent
+    {
+        public int value;
+    }
+}

@@ -1,0 +1,18 @@
+using Entitas;
+using System.ComponentModel;
+using Entitas.CodeGeneration.Attributes;
+using Entitas.CodeGeneration.Attributes.SurvivalCity;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Core;
+using System.Numerics;
+namespace TalmeRa.SurvivalCity.SVShared.Core
+{
+    /// <summary>
+    /// Flag marking the entity as movable on the grid, with a state listener.
+    /// </summary>
+    [Core]
+    [GenerateStateListener]
+    public class  GridMovableComponent : Entitas.IComponent
+    {
+    }
+}

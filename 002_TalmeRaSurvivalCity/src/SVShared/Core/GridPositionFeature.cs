@@ -1,0 +1,10 @@
+namespace TalmeRa.SurvivalCity.SVShared.Core
+{
+    public class GridPositionFeature : Feature
+    {
+        public GridPositionFeature(CoreContext coreContext)
+        {
+            Add(new ApplyGridPositionSystem(coreContext));    
+        }    
+    }
+}

@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared.Core;
+
+namespace TalmeRa.SurvivalCity.SVShared.Core
+{
+    /// <summary>
+    /// Clears the charged attack flag when a charger is reset.
+    /// </summary>
+    public class RemoveChargedAttackOnResetChargerSystem : ReactiveSystem<CoreEntity>
+    {
+        public RemoveChargedAttackOnResetChargerSystem(CoreContext coreContext) : base(coreContext) { }
+
+        protected override ICollector<CoreEntity> GetTrigger(IContext<CoreEntity> context)
+        {
+            return context.CreateCollector(CoreMatcher.ResetCharger);
+        }
+
+        protected override bool Filter(CoreEntity entity)
+        {
+            return entity.isResetCharger && entity.isChargedAttack;
+        }
+
+        protected override void Execute(List<CoreEntity> entities)
+        {
+            foreach (var entity in entities)
+            {
+                entity.isChargedAttack = false;
+            }
+        }
+    }
+}

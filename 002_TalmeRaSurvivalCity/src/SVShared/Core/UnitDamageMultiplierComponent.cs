@@ -1,0 +1,16 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace TalmeRa.SurvivalCity.SVShared.Core
+{
+    /// <summary>
+    /// Unique in the Core context, so only one damage multiplier exists at a time.
+    /// </summary>
+    [Core]
+    [Unique]
+    public class UnitDamageMultiplierComponent: IComponent
+    {
+
+        public float multiplier;
+    }
+}

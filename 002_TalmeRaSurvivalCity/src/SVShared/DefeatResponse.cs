@@ -1,0 +1,9 @@
+namespace TalmeRa.SurvivalCity.SVShared
+{
+    /// <summary>
+    /// Server reply to a defeat, with no payload.
+    /// </summary>
+    public class DefeatResponse : IServerResponse
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using Entitas;
+
+namespace TalmeRa.SurvivalCity.SVShared.Meta
+{
+    public class BuildMenuBalanceValuesFeature : Feature
+    {
+        public BuildMenuBalanceValuesFeature(MetaContext metaContext, IBuildMenuBalanceValuesProvider buildMenuBalanceValuesProvider)
+        {
+            Add(new LoadBuildMenuBalanceValuesInitializeSystem(metaContext, buildMenuBalanceValuesProvider));
+        }
+    }
+}

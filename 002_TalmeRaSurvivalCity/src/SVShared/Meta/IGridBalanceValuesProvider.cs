@@ -1,0 +1,14 @@
+namespace TalmeRa.SurvivalCity.SVShared.Meta
+{
+public interface IGridBalanceValuesProvider
+{
+	/// <summary>
+	/// Gives access to the balance values for the grid.
+	/// </summary>
+	GridBalanceValues GridBalanceValues
+	{
+		get;
+	}
+}
+
+}

@@ -1,0 +1,12 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace TalmeRa.SurvivalCity.SVShared.Meta {
+    /// <summary>
+    /// Flag component with a state listener and no data.
+    /// </summary>
+    [Entitas.CodeGeneration.Attributes.SurvivalCity.GenerateStateListener]
+    [Meta]
+    public class LeaderboardInvalidShortCodeComponent : IComponent {
+    }
+}

@@ -1,0 +1,13 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+using TalmeRa.SurvivalCity.SVShared;
+
+namespace TalmeRa.SurvivalCity.SVShared.Meta {
+    /// <summary>
+    /// Stores a MapConfig value and carries no index.
+    /// </summary>
+    [Meta]
+    public class MapConfigComponent : IComponent {
+        public MapConfig value;
+    }
+}

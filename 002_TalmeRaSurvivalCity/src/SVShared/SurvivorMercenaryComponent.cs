@@ -1,0 +1,12 @@
+using Entitas;
+
+namespace TalmeRa.SurvivalCity.SVShared
+{
+    /// <summary>
+    /// Flag component: only its presence matters.
+    /// </summary>
+    [Meta]
+    public class SurvivorMercenaryComponent : IComponent
+    {
+    }
+}

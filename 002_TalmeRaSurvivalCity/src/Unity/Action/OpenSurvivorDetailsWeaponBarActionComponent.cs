@@ -1,0 +1,13 @@
+#pragma warning disable CS1591
+
+namespace TalmeRa.SurvivalCity.Unity.Action
+{
+    /// <summary>
+    /// A field-less action that marks the survivor weapon bar to open.
+    /// </summary>
+    [Action]
+    public class OpenSurvivorDetailsWeaponBarActionComponent : Entitas.IComponent
+    {
+    }
+}
+#pragma warning restore CS1591

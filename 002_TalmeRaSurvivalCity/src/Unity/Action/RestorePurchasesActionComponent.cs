@@ -1,0 +1,10 @@
+namespace TalmeRa.SurvivalCity.Unity.Action
+{
+    /// <summary>
+    /// A field-less action; it asks for earlier purchases to be restored.
+    /// </summary>
+    [Action]
+    public class RestorePurchasesActionComponent : Entitas.IComponent
+    {
+    }
+}

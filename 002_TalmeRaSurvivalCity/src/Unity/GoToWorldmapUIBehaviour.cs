@@ -1,0 +1,21 @@
+using Loxodon.Framework.Contexts;
+using TalmeRa.SurvivalCity.Unity;
+using System;
+using UnityEngine;
+
+namespace TalmeRa.SurvivalCity.Unity
+{
+    public class GoToWorldmapUIBehaviour : MapView
+    {
+        public void OnClick()
+        {
+            // RawValue is taken as a meta entity id. Nothing is sent unless that entity exists and
+            // has a map id.
+            MetaEntity mapEntity = UnityContexts.SharedInstance.Contexts.meta.GetEntityWithId(this.RawValue);
+            if (mapEntity != null && mapEntity.hasMapId)
+            {
+                UnityContexts.SharedInstance.Action.CreateEntity().AddOpenWorldmapAction(mapEntity.mapId.mapId);
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace TalmeRa.SurvivalCity.Unity
+{
+	public interface IBackendCheats
+	{
+		/// <summary>
+		/// Draws the backend cheats UI.
+		/// </summary>
+		void Draw();
+	}
+}

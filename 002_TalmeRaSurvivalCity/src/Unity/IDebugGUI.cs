@@ -1,0 +1,10 @@
+namespace TalmeRa.SurvivalCity.Unity
+{
+	public interface IDebugGUI
+	{
+		/// <summary>
+		/// Opens the debug GUI.
+		/// </summary>
+		void Open();
+	}
+}

@@ -1,0 +1,13 @@
+using Loxodon.Framework.Services;
+using System;
+
+namespace TalmeRa.SurvivalCity.Unity
+{
+    public interface IOnGUI
+    {
+        /// <summary>
+        /// Raised once per Unity OnGUI pass.
+        /// </summary>
+        event Action OnGUIEvent;
+    }
+}

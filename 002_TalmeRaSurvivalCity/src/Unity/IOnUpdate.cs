@@ -1,0 +1,13 @@
+using Loxodon.Framework.Services;
+using System;
+
+namespace TalmeRa.SurvivalCity.Unity
+{
+    public interface IOnUpdate
+    {
+        /// <summary>
+        /// Raised once per Unity Update frame.
+        /// </summary>
+        event Action OnUpdateEvent;
+    }
+}

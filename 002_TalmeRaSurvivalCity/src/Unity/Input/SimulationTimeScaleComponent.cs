@@ -1,0 +1,14 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace TalmeRa.SurvivalCity.Unity.Input
+{
+    /// <summary>
+    /// A unique scale whose state listener reports each change.
+    /// </summary>
+    [Input, Unique, Entitas.CodeGeneration.Attributes.SurvivalCity.GenerateStateListener]
+    public class SimulationTimeScaleComponent : IComponent
+    {
+        public float value;
+    }
+}

@@ -1,0 +1,16 @@
+using TalmeRa.SurvivalCity.Unity.Input;
+using UnityEngine;
+using UnityEngine.Profiling;
+
+namespace TalmeRa.SurvivalCity.Unity.Input
+{
+/// <summary>
+/// Flags touches that start over the interface.
+/// </summary>
+public class TargetUIFeature : Feature {
+	public TargetUIFeature (InputContext inputContext, ITouchInput touchInput)
+	{
+		Add (new TryToAssignNewTouchEventToUISystem(inputContext, touchInput));
+	}
+}
+}

@@ -1,0 +1,14 @@
+using Entitas;
+using Loxodon.Framework.Views;
+using TalmeRa.SurvivalCity.SVShared;
+
+using System;
+using Loxodon.Framework.Binding;
+
+namespace TalmeRa.SurvivalCity.Unity {
+	/// <summary>
+	/// Serializable so Unity can show and store the list in the inspector.
+	/// </summary>
+	[Serializable]
+	public class KillGoalStateViews : Views<KillGoalStateView, UIEntityId> {}
+}

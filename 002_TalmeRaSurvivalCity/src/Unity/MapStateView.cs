@@ -1,0 +1,21 @@
+namespace TalmeRa.SurvivalCity.Unity
+{
+    using Entitas;
+    using Singletons;
+    using SVShared;
+    using UI;
+
+    /// <summary>
+    /// Base for views bound to a map entity by its meta id.
+    /// </summary>
+    public abstract class MapStateView : MetaEntityStateView
+    {
+        
+    }
+    
+    [System.Serializable]
+    public class MapStateViews : Views<MapStateView, MetaEntityId>
+    {
+        
+    }
+}

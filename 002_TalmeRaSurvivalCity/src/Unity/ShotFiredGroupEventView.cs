@@ -1,0 +1,64 @@
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Core;
+using TalmeRa.SurvivalCity.Unity;
+using TalmeRa.SurvivalCity.Unity.UI;
+
+namespace TalmeRa.SurvivalCity.Unity
+{
+	/// <summary>
+	/// Spawns a one-shot effect for each ShotFired event, using the effect asset configured in the
+	/// balance values for the weapon's projectile template.
+	/// </summary>
+	public class ShotFiredGroupEventView : CoreEntityGroupEventView<ShotFiredViewBehaviour>,
+		IShotFiredGroupEventListener
+	{
+		protected override AssetPath GetAssetPath(CoreEntity entity)
+		{
+			string path = "PoolResources/Views/"
+						  + Singletons.BalanceValues
+							  .projectile
+							  .projectiles[entity.weapon.projectileInfo.projectileTemplateId]
+							  .view
+							  .shotFiredResource.assetPath;
+			return AssetPath.FromPath(path);
+		}
+
+		protected override Entitas.IMatcher<CoreEntity> GetMatcher()
+		{
+			return CoreMatcher.ShotFired;
+		}
+
+		protected override void InitializeListener(UIEntity listener)
+		{
+			listener.ReplaceShotFiredGroupEventListener(this);
+		}
+
+		public void ShotFiredAdded(CoreEntityId entityId, ShotFiredComponent component)
+		{
+			ComponentAdded(entityId);
+		}
+
+		/// <summary>
+		/// Removal does nothing, so the lifetime of the effect view is left to the base event view.
+		/// </summary>
+		public void ShotFiredRemoved(CoreEntityId entityId, ShotFiredComponent component)
+		{
+		}
+
+		/// <summary>
+		/// The projectile template must be non-empty before the balance lookup. The template's
+		/// shot-fired resource location must also not be None, otherwise no view is spawned.
+		/// </summary>
+		protected override bool Filter(CoreEntity entity)
+		{
+			return entity.hasShotFired
+					&& entity.hasWeapon
+					&& entity.weapon.projectileInfo.projectileTemplateId != TemplateId.Empty
+					&& Singletons.BalanceValues
+						.projectile
+						.projectiles[entity.weapon.projectileInfo.projectileTemplateId]
+						.shotFiredResource.location != AssetPath.Location.None
+				;
+		}
+	}
+}

@@ -1,0 +1,13 @@
+using Entitas.CodeGeneration.Attributes;
+
+namespace TalmeRa.SurvivalCity.Unity.Tutorial
+{
+    [Tutorial, Unique, Entitas.CodeGeneration.Attributes.SurvivalCity.GenerateStateListener]
+    public class GuideStepComponent : Entitas.IComponent
+    {
+        /// <summary>
+        /// A unique current guide step; the listener reports each change.
+        /// </summary>
+        public int value;
+    }
+}

@@ -1,0 +1,15 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+using TalmeRa.SurvivalCity.SVShared;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+    [UI]
+    public class BeingDraggedStateListenerComponent : IComponent {
+        /// <summary>
+        /// Indexed by target, so that drag state changes reach only that entity's listeners.
+        /// </summary>
+        [EntityIndex]
+        public UIEntityId targetEntityId;
+        public IBeingDraggedStateListener listener;
+    }
+}

@@ -1,0 +1,25 @@
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.Unity.UI;
+using UnityEngine;
+using Entitas;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+    public class ChargingStateStateListenerSystems : Systems {
+        /// <summary>
+        /// Notifier for later flips of the flag, plus an initial-state caller for listeners as they
+        /// join.
+        /// </summary>
+        public ChargingStateStateListenerSystems(CoreContext coreContext, UIContext uiContext2) {
+            //- For every Core entity with a chargingState
+            //- attempt to find a corresponding ui entity in the ui game context.
+            //- If found, notify all listeners on that entity that the value has
+            //- been added or removed.
+            Add(new NotifyChargingStateStateListenerOnChangeSystem(coreContext, uiContext2));
+
+            //- For every UI entity with a chargingStateStateListener,
+            //- attempt to find a corresponding target entity in the Core game
+            //- context. If found, notify the listener.
+            Add(new CallChargingStateStateListenerInitializeSystem(uiContext2, coreContext));
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Entitas;
+using TalmeRa.SurvivalCity;
+using Entitas.CodeGeneration.Attributes;
+using Entitas.CodeGeneration.Attributes.SurvivalCity;
+
+
+namespace TalmeRa.SurvivalCity.Unity.UI{
+    /// <summary>
+    /// A unique flag, so at most one daily login reward window entity exists.
+    /// </summary>
+    [UI]
+    [Unique]
+    public class DailyLoginRewardWindowComponent : IComponent{}
+    
+}

@@ -1,0 +1,78 @@
+using Entitas;
+using UnityEngine;
+using TalmeRa.SurvivalCity.SVShared.Command;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+    /// <summary>
+    /// Forwards add and remove events of commands with both Id and FinishInstantBuildingCommand to
+    /// every listening screen.
+    /// </summary>
+    public class FinishInstantBuildingCommandGroupEventListenerSystem
+    : IInitializeSystem, ITearDownSystem {
+        CommandContext commandContext;
+        IGroup<UIEntity> finishInstantBuildingCommandGroupEventListenerGroup;
+
+        public FinishInstantBuildingCommandGroupEventListenerSystem(CommandContext commandContext, UIContext uiContext) {
+            this.commandContext = commandContext;
+            finishInstantBuildingCommandGroupEventListenerGroup = uiContext.GetGroup(UIMatcher.FinishInstantBuildingCommandGroupEventListener);
+        }
+
+        /// <summary>
+        /// Entitas passes whichever component caused the change; if it was the Id, the command
+        /// component is still on the entity and the Id comes from the argument.
+        /// </summary>
+        void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
+            FinishInstantBuildingCommandComponent fromComponent = component as FinishInstantBuildingCommandComponent;
+            IdComponent idComponent;
+            if (fromComponent == null) {
+                fromComponent = entity.finishInstantBuildingCommand;
+                // On removal the entity no longer holds the removed component, so it must be taken
+                // from the argument rather than from the entity.
+                idComponent = (component as IdComponent);
+            } else {
+                idComponent = entity.id;
+            }
+            // Listeners are read on each event, so screens added later are covered without
+            // resubscribing.
+            var uiEntities = finishInstantBuildingCommandGroupEventListenerGroup.GetEntities();
+            foreach (var ui in uiEntities) {
+                ui.finishInstantBuildingCommandGroupEventListener.listener.FinishInstantBuildingCommandRemoved(idComponent.value, fromComponent);
+            }
+        }
+
+        void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
+            FinishInstantBuildingCommandComponent fromComponent = component as FinishInstantBuildingCommandComponent;
+            IdComponent idComponent;
+            if (fromComponent == null) {
+                fromComponent = entity.finishInstantBuildingCommand;
+                idComponent = (component as IdComponent);
+            } else {
+                idComponent = entity.id;
+            }
+            var uiEntities = finishInstantBuildingCommandGroupEventListenerGroup.GetEntities();
+            foreach (var ui in uiEntities) {
+                ui.finishInstantBuildingCommandGroupEventListener.listener.FinishInstantBuildingCommandAdded(idComponent.value, fromComponent);
+            }
+        }
+
+        public void Initialize(){
+#pragma warning disable 0618
+            // GetGroup returns the same cached group for an equal matcher, so TearDown can
+            // unsubscribe from the one subscribed here.
+            var group = commandContext.GetGroup(CommandMatcher.AllOf(CommandMatcher.Id, CommandMatcher.FinishInstantBuildingCommand));
+            group.OnEntityAdded += Group_OnEntityAdded;
+            group.OnEntityRemoved += Group_OnEntityRemoved;
+#pragma warning restore 0618
+        }
+
+        public void TearDown(){
+#pragma warning disable 0618
+            // Must match the Initialize matcher exactly or the handlers stay attached.
+            var group = commandContext.GetGroup(CommandMatcher.AllOf(CommandMatcher.Id, CommandMatcher.FinishInstantBuildingCommand));
+            group.OnEntityAdded -= Group_OnEntityAdded;
+            group.OnEntityRemoved -= Group_OnEntityRemoved;
+#pragma warning restore 0618
+        }
+
+    }
+}

@@ -1,0 +1,78 @@
+using Entitas;
+using UnityEngine;
+using TalmeRa.SurvivalCity.SVShared.Command;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+    /// <summary>
+    /// Forwards add and remove events of commands with both Id and FinishMissionCommand to every
+    /// listening screen.
+    /// </summary>
+    public class FinishMissionCommandGroupEventListenerSystem
+    : IInitializeSystem, ITearDownSystem {
+        CommandContext commandContext;
+        IGroup<UIEntity> finishMissionCommandGroupEventListenerGroup;
+
+        public FinishMissionCommandGroupEventListenerSystem(CommandContext commandContext, UIContext uiContext) {
+            this.commandContext = commandContext;
+            finishMissionCommandGroupEventListenerGroup = uiContext.GetGroup(UIMatcher.FinishMissionCommandGroupEventListener);
+        }
+
+        /// <summary>
+        /// Entitas passes whichever component caused the change; if it was the Id, the command
+        /// component is still on the entity and the Id comes from the argument.
+        /// </summary>
+        void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
+            FinishMissionCommandComponent fromComponent = component as FinishMissionCommandComponent;
+            IdComponent idComponent;
+            if (fromComponent == null) {
+                fromComponent = entity.finishMissionCommand;
+                // On removal the entity no longer holds the removed component, so it must be taken
+                // from the argument.
+                idComponent = (component as IdComponent);
+            } else {
+                idComponent = entity.id;
+            }
+            // Listeners are read on each event, so screens added later are covered without
+            // resubscribing.
+            var uiEntities = finishMissionCommandGroupEventListenerGroup.GetEntities();
+            foreach (var ui in uiEntities) {
+                ui.finishMissionCommandGroupEventListener.listener.FinishMissionCommandRemoved(idComponent.value, fromComponent);
+            }
+        }
+
+        void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
+            FinishMissionCommandComponent fromComponent = component as FinishMissionCommandComponent;
+            IdComponent idComponent;
+            if (fromComponent == null) {
+                fromComponent = entity.finishMissionCommand;
+                idComponent = (component as IdComponent);
+            } else {
+                idComponent = entity.id;
+            }
+            var uiEntities = finishMissionCommandGroupEventListenerGroup.GetEntities();
+            foreach (var ui in uiEntities) {
+                ui.finishMissionCommandGroupEventListener.listener.FinishMissionCommandAdded(idComponent.value, fromComponent);
+            }
+        }
+
+        public void Initialize(){
+#pragma warning disable 0618
+            // GetGroup returns the same cached group for an equal matcher, so TearDown can
+            // unsubscribe from this one.
+            var group = commandContext.GetGroup(CommandMatcher.AllOf(CommandMatcher.Id, CommandMatcher.FinishMissionCommand));
+            group.OnEntityAdded += Group_OnEntityAdded;
+            group.OnEntityRemoved += Group_OnEntityRemoved;
+#pragma warning restore 0618
+        }
+
+        public void TearDown(){
+#pragma warning disable 0618
+            // Must match the Initialize matcher exactly or the handlers stay attached.
+            var group = commandContext.GetGroup(CommandMatcher.AllOf(CommandMatcher.Id, CommandMatcher.FinishMissionCommand));
+            group.OnEntityAdded -= Group_OnEntityAdded;
+            group.OnEntityRemoved -= Group_OnEntityRemoved;
+#pragma warning restore 0618
+        }
+
+    }
+}

@@ -1,0 +1,78 @@
+using Entitas;
+using UnityEngine;
+using TalmeRa.SurvivalCity.SVShared.Command;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+    /// <summary>
+    /// Forwards add and remove events of commands with both Id and FinishMissionResponseCommand to
+    /// every listening screen.
+    /// </summary>
+    public class FinishMissionResponseCommandGroupEventListenerSystem
+    : IInitializeSystem, ITearDownSystem {
+        CommandContext commandContext;
+        IGroup<UIEntity> finishMissionResponseCommandGroupEventListenerGroup;
+
+        public FinishMissionResponseCommandGroupEventListenerSystem(CommandContext commandContext, UIContext uiContext) {
+            this.commandContext = commandContext;
+            finishMissionResponseCommandGroupEventListenerGroup = uiContext.GetGroup(UIMatcher.FinishMissionResponseCommandGroupEventListener);
+        }
+
+        /// <summary>
+        /// Entitas passes whichever component caused the change; if it was the Id, the command
+        /// component is still on the entity and the Id comes from the argument.
+        /// </summary>
+        void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
+            FinishMissionResponseCommandComponent fromComponent = component as FinishMissionResponseCommandComponent;
+            IdComponent idComponent;
+            if (fromComponent == null) {
+                fromComponent = entity.finishMissionResponseCommand;
+                // On removal the entity no longer holds the removed component, so it must be taken
+                // from the argument rather than from the entity.
+                idComponent = (component as IdComponent);
+            } else {
+                idComponent = entity.id;
+            }
+            // Listeners are read on each event, so screens added later are covered without
+            // resubscribing.
+            var uiEntities = finishMissionResponseCommandGroupEventListenerGroup.GetEntities();
+            foreach (var ui in uiEntities) {
+                ui.finishMissionResponseCommandGroupEventListener.listener.FinishMissionResponseCommandRemoved(idComponent.value, fromComponent);
+            }
+        }
+
+        void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
+            FinishMissionResponseCommandComponent fromComponent = component as FinishMissionResponseCommandComponent;
+            IdComponent idComponent;
+            if (fromComponent == null) {
+                fromComponent = entity.finishMissionResponseCommand;
+                idComponent = (component as IdComponent);
+            } else {
+                idComponent = entity.id;
+            }
+            var uiEntities = finishMissionResponseCommandGroupEventListenerGroup.GetEntities();
+            foreach (var ui in uiEntities) {
+                ui.finishMissionResponseCommandGroupEventListener.listener.FinishMissionResponseCommandAdded(idComponent.value, fromComponent);
+            }
+        }
+
+        public void Initialize(){
+#pragma warning disable 0618
+            // GetGroup returns the same cached group for an equal matcher, so TearDown can
+            // unsubscribe from the one subscribed here.
+            var group = commandContext.GetGroup(CommandMatcher.AllOf(CommandMatcher.Id, CommandMatcher.FinishMissionResponseCommand));
+            group.OnEntityAdded += Group_OnEntityAdded;
+            group.OnEntityRemoved += Group_OnEntityRemoved;
+#pragma warning restore 0618
+        }
+
+        public void TearDown(){
+#pragma warning disable 0618
+            // Must match the Initialize matcher exactly or the handlers stay attached.
+            var group = commandContext.GetGroup(CommandMatcher.AllOf(CommandMatcher.Id, CommandMatcher.FinishMissionResponseCommand));
+            group.OnEntityAdded -= Group_OnEntityAdded;
+            group.OnEntityRemoved -= Group_OnEntityRemoved;
+#pragma warning restore 0618
+        }
+
+    }
+}

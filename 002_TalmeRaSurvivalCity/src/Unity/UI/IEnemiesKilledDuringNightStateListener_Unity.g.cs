@@ -1,0 +1,11 @@
+using Entitas.CodeGeneration.Attributes;
+using Statistics;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Core;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+    public interface IEnemiesKilledDuringNightStateListener {
+        void EnemiesKilledDuringNightChanged(int newValue);
+        void EnemiesKilledDuringNightRemoved();
+    }
+}

@@ -1,0 +1,11 @@
+using Entitas.CodeGeneration.Attributes;
+using Statistics;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Command;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+    public interface IEquipCosumableInSlotCommandGroupEventListener {
+        void EquipCosumableInSlotCommandAdded(CommandEntityId entityId, EquipCosumableInSlotCommandComponent component);
+        void EquipCosumableInSlotCommandRemoved(CommandEntityId entityId, EquipCosumableInSlotCommandComponent component);
+    }
+}

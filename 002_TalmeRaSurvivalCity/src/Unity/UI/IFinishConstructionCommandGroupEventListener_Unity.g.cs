@@ -1,0 +1,11 @@
+using Entitas.CodeGeneration.Attributes;
+using Statistics;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Command;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+    public interface IFinishConstructionCommandGroupEventListener {
+        void FinishConstructionCommandAdded(CommandEntityId entityId, FinishConstructionCommandComponent component);
+        void FinishConstructionCommandRemoved(CommandEntityId entityId, FinishConstructionCommandComponent component);
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using Entitas.CodeGeneration.Attributes;
+using Statistics;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Core;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+
+    public interface IGearDetailsConsumableEventListener {
+        void GearDetailsConsumableAddedOrRemoved(ICollection<UIEntityId> uIEntities);
+    }
+}

@@ -1,0 +1,11 @@
+using Entitas.CodeGeneration.Attributes;
+using Statistics;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Command;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+    public interface IGetMapInfoCommandGroupEventListener {
+        void GetMapInfoCommandAdded(CommandEntityId entityId, GetMapInfoCommandComponent component);
+        void GetMapInfoCommandRemoved(CommandEntityId entityId, GetMapInfoCommandComponent component);
+    }
+}

@@ -1,0 +1,10 @@
+using Entitas.CodeGeneration.Attributes;
+using Statistics;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Core;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+    public interface IGoldShopMenuUIUniqueStateListener {
+        void IsGoldShopMenuUIChanged(bool newValue);
+    }
+}

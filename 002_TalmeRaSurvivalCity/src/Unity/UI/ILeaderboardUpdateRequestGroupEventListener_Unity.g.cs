@@ -1,0 +1,11 @@
+using Entitas.CodeGeneration.Attributes;
+using Statistics;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Meta;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+    public interface ILeaderboardUpdateRequestGroupEventListener {
+        void LeaderboardUpdateRequestAdded(MetaEntityId entityId);
+        void LeaderboardUpdateRequestRemoved(MetaEntityId entityId);
+    }
+}

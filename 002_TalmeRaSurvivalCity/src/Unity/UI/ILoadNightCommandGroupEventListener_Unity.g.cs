@@ -1,0 +1,11 @@
+using Entitas.CodeGeneration.Attributes;
+using Statistics;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Command;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+    public interface ILoadNightCommandGroupEventListener {
+        void LoadNightCommandAdded(CommandEntityId entityId, LoadNightCommandComponent component);
+        void LoadNightCommandRemoved(CommandEntityId entityId, LoadNightCommandComponent component);
+    }
+}

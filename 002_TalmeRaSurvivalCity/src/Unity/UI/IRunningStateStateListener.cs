@@ -1,0 +1,12 @@
+using Entitas;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Single flag callback; no removal call exists, so only the new value arrives.
+    /// </summary>
+    public interface IRunningStateStateListener
+    {
+        void IsRunningStateChanged(bool newValue);
+    }
+}

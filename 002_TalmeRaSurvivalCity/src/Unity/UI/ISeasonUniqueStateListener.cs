@@ -1,0 +1,14 @@
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// SeasonRemoved takes no template id, so a listener has to remember the last season itself.
+    /// </summary>
+    public interface ISeasonUniqueStateListener
+    {
+        void SeasonChanged(TemplateId newSeasonTemplateId);
+        void SeasonRemoved();
+    }
+}

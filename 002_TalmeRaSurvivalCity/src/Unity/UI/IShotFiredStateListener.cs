@@ -1,0 +1,14 @@
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Changed passes both target and instigator ids, while Removed passes neither.
+    /// </summary>
+    public interface IShotFiredStateListener
+    {
+        void ShotFiredChanged(CoreEntityId newTargetEntityId, CoreEntityId newInstigatorEntityId);
+        void ShotFiredRemoved();
+    }
+}

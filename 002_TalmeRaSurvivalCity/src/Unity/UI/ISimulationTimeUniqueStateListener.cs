@@ -1,0 +1,13 @@
+using Entitas;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// The simulation time arrives as a float; Removed passes no value.
+    /// </summary>
+    public interface ISimulationTimeUniqueStateListener
+    {
+        void SimulationTimeChanged(float newValue);
+        void SimulationTimeRemoved();
+    }
+}

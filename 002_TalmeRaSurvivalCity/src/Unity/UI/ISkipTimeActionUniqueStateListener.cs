@@ -1,0 +1,13 @@
+using Entitas;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Changed passes the target game time, while Removed gives no time.
+    /// </summary>
+    public interface ISkipTimeActionUniqueStateListener
+    {
+        void SkipTimeActionChanged(GameTime newTargetGameTime);
+        void SkipTimeActionRemoved();
+    }
+}

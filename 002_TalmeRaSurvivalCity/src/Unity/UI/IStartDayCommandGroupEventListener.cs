@@ -1,0 +1,14 @@
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Unlike the other command listeners, these calls pass only the entity id and no component.
+    /// </summary>
+    public interface IStartDayCommandGroupEventListener
+    {
+        void StartDayCommandAdded(CommandEntityId entityId);
+        void StartDayCommandRemoved(CommandEntityId entityId);
+    }
+}

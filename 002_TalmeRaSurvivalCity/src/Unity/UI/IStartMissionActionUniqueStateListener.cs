@@ -1,0 +1,14 @@
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// StartMissionActionRemoved gives no mission id, so a listener must remember it.
+    /// </summary>
+    public interface IStartMissionActionUniqueStateListener
+    {
+        void StartMissionActionChanged(MissionId newMissionId);
+        void StartMissionActionRemoved();
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Core entity ids for stationing changes; additions and removals share this single call.
+    /// </summary>
+    public interface IStationedInSurvivorSpotEventListener
+    {
+        void StationedInSurvivorSpotAddedOrRemoved(ICollection<CoreEntityId> coreEntities);
+    }
+}

@@ -1,0 +1,14 @@
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Changed gives the visited player's name and level; Removed passes neither.
+    /// </summary>
+    public interface IStrangerPlayerInfoOnVisitUniqueStateListener
+    {
+        void StrangerPlayerInfoOnVisitChanged(string newDisplayName, int newLevel);
+        void StrangerPlayerInfoOnVisitRemoved();
+    }
+}

@@ -1,0 +1,13 @@
+using Entitas;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// The crafting stat arrives as an int; Removed passes no value.
+    /// </summary>
+    public interface ISurvivorCraftingStatStateListener
+    {
+        void SurvivorCraftingStatChanged(int newValue);
+        void SurvivorCraftingStatRemoved();
+    }
+}

@@ -1,0 +1,13 @@
+using Entitas;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// The intelligence stat arrives as an int; Removed passes no value.
+    /// </summary>
+    public interface ISurvivorIntelligenceStatStateListener
+    {
+        void SurvivorIntelligenceStatChanged(int newValue);
+        void SurvivorIntelligenceStatRemoved();
+    }
+}

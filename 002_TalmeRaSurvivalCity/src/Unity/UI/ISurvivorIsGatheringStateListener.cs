@@ -1,0 +1,14 @@
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// SurvivorIsGatheringRemoved passes no building id, so a listener must remember it.
+    /// </summary>
+    public interface ISurvivorIsGatheringStateListener
+    {
+        void SurvivorIsGatheringChanged(CoreEntityId newBuildingEntityId);
+        void SurvivorIsGatheringRemoved();
+    }
+}

@@ -1,0 +1,13 @@
+using Entitas;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// The morale stat arrives as an int; Removed passes no value.
+    /// </summary>
+    public interface ISurvivorMoraleStatStateListener
+    {
+        void SurvivorMoraleStatChanged(int newValue);
+        void SurvivorMoraleStatRemoved();
+    }
+}

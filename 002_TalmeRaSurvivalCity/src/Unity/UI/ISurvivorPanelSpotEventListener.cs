@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// UI entity ids for panel spots; additions and removals share this single call.
+    /// </summary>
+    public interface ISurvivorPanelSpotEventListener
+    {
+        void SurvivorPanelSpotAddedOrRemoved(ICollection<UIEntityId> uIEntities);
+    }
+}

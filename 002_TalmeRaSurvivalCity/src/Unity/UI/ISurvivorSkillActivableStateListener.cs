@@ -1,0 +1,12 @@
+using Entitas;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Single flag callback; no removal call is defined.
+    /// </summary>
+    public interface ISurvivorSkillActivableStateListener
+    {
+        void IsSurvivorSkillActivableChanged(bool newValue);
+    }
+}

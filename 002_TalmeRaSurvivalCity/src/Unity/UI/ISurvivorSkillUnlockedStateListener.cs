@@ -1,0 +1,12 @@
+using Entitas;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Single unlock flag; no removal call is defined.
+    /// </summary>
+    public interface ISurvivorSkillUnlockedStateListener
+    {
+        void IsSurvivorSkillUnlockedChanged(bool newValue);
+    }
+}

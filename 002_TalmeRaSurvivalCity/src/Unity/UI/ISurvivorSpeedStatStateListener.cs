@@ -1,0 +1,13 @@
+using Entitas;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// The speed stat arrives as an int; Removed passes no value.
+    /// </summary>
+    public interface ISurvivorSpeedStatStateListener
+    {
+        void SurvivorSpeedStatChanged(int newValue);
+        void SurvivorSpeedStatRemoved();
+    }
+}

@@ -1,0 +1,14 @@
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// SurvivorSpotStateRemoved passes no state, so a listener must reset on its own.
+    /// </summary>
+    public interface ISurvivorSpotStateStateListener
+    {
+        void SurvivorSpotStateChanged(SurvivorSpotStates newValue);
+        void SurvivorSpotStateRemoved();
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Core entity ids for template changes; one call covers both additions and removals.
+    /// </summary>
+    public interface ISurvivorTemplateEventListener
+    {
+        void SurvivorTemplateAddedOrRemoved(ICollection<CoreEntityId> coreEntities);
+    }
+}

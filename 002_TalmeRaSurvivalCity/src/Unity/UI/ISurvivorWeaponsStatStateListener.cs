@@ -1,0 +1,13 @@
+using Entitas;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// The weapons stat arrives as an int; Removed passes no value.
+    /// </summary>
+    public interface ISurvivorWeaponsStatStateListener
+    {
+        void SurvivorWeaponsStatChanged(int newValue);
+        void SurvivorWeaponsStatRemoved();
+    }
+}

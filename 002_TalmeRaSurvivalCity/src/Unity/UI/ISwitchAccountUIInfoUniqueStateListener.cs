@@ -1,0 +1,15 @@
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Changed delivers the name, level, social system and switch action together; Removed passes
+    /// none of them.
+    /// </summary>
+    public interface ISwitchAccountUIInfoUniqueStateListener
+    {
+        void SwitchAccountUIInfoChanged(string newDisplayName, int newLevel, SocialSystemIds newSocialSystemId, SocialSwitchAction newSocialSwitchAction);
+        void SwitchAccountUIInfoRemoved();
+    }
+}

@@ -1,0 +1,14 @@
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Changed passes only the name and level; Removed passes neither value.
+    /// </summary>
+    public interface ISwitchGameCenterAccountUIInfoUniqueStateListener
+    {
+        void SwitchGameCenterAccountUIInfoChanged(string newDisplayName, int newLevel);
+        void SwitchGameCenterAccountUIInfoRemoved();
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
+using UniRx;
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Input entity ids, not core ids; additions and removals share this single call.
+    /// </summary>
+    public interface ITargetCoreEntityEventListener
+    {
+        void TargetCoreEntityAddedOrRemoved(ICollection<InputEntityId> inputEntities);
+    }
+}

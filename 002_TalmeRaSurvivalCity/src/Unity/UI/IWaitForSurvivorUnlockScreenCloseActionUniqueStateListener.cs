@@ -1,0 +1,10 @@
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Flag listener with no removal call; false also covers the flag being removed.
+    /// </summary>
+    public interface IWaitForSurvivorUnlockScreenCloseActionUniqueStateListener
+    {
+        void IsWaitForSurvivorUnlockScreenCloseActionChanged(bool newValue);
+    }
+}

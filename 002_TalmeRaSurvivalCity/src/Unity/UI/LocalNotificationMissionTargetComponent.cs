@@ -1,0 +1,14 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+ /// <summary>
+ /// Core entity of the mission this notification is about, indexed for lookup.
+ /// </summary>
+ [global::UIAttribute]
+ public class LocalNotificationMissionTargetComponent : IComponent {
+
+  [EntityIndex]
+  public TalmeRa.SurvivalCity.SVShared.CoreEntityId value;
+ }
+}

@@ -1,0 +1,14 @@
+using Entitas;
+using TalmeRa.SurvivalCity;
+using Entitas.CodeGeneration.Attributes.SurvivalCity;
+
+
+namespace TalmeRa.SurvivalCity.Unity.UI{
+    /// <summary>
+    /// A flag with no data; presence marks the drop value as locked.
+    /// </summary>
+    [UI]
+    [GenerateStateListener]
+    public class LockedDroppableElementValueComponent : IComponent{}
+    
+}

@@ -1,0 +1,16 @@
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.UIState;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+    /// <summary>
+    /// Registers the max stone change system first and the initial value system second, like the
+    /// other max state bundles.
+    /// </summary>
+    public class MaxStoneStateListenerSystems : Systems {
+        public MaxStoneStateListenerSystems(CoreContext coreContext, UIContext uiContext2) {
+                    Add(new NotifyMaxStoneStateListenerOnChangeSystem(coreContext, uiContext2));
+			Add(new CallMaxStoneStateListenerInitializeSystem(uiContext2, coreContext));
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+using Entitas.CodeGeneration.Attributes.SurvivalCity;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+ /// <summary>
+ /// Unique flag; present while the new survivor reward dialog is open.
+ /// </summary>
+ [global::UIAttribute]
+ [Unique]
+ [GenerateStateListenerAttribute]
+ public class NewSurvivorRewardUIComponent : IComponent {
+
+ }
+}

@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using GameContexts;
+using UnityEngine;
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Models;
+using TalmeRa.SurvivalCity.ResourceDictionary;
+using TalmeRa.SurvivalCity.SVShared.StateMachine;
+using Entitas.CodeGeneration.Attributes;
+
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+	/// <summary>
+	/// Sends the NightPreparationUI flag to every unique-state listener whenever the flag is set or
+	/// cleared.
+	/// </summary>
+	public class NotifyNightPreparationUIUniqueStateListenerOnChangeSystem : ReactiveSystem<UIEntity>
+	{
+        UIContext uiContext;
+		
+		public NotifyNightPreparationUIUniqueStateListenerOnChangeSystem( UIContext targetContext, UIContext uiContext2) : base(targetContext)
+		{
+            uiContext = uiContext2;
+		}
+
+		protected override ICollector<UIEntity> GetTrigger(IContext<UIEntity> context)
+		{
+			return context.CreateCollector(UIMatcher.NightPreparationUI.AddedOrRemoved());
+		}
+        
+		protected override bool Filter(UIEntity entity)
+		{
+            // Every collected entity passes, since listeners do not target a particular id.
+            return true;
+		}
+
+		protected override void Execute(List<UIEntity> entities)
+		{
+            foreach( var e in entities)
+            {
+                // Taken fresh each pass so that listeners added since the last pass are included.
+                UIEntity[] ents = uiContext.GetGroup( UIMatcher.NightPreparationUIUniqueStateListener).GetEntities();
+                
+                foreach( var ent in ents)
+                {
+                    // The current flag value is passed, so opening and closing share one callback.
+                    if( ent.hasNightPreparationUIUniqueStateListener)
+                        ent.nightPreparationUIUniqueStateListener.listener.IsNightPreparationUIChanged( e.isNightPreparationUI);
+                }
+            }
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using TalmeRa.SurvivalCity;
+using Entitas;
+using Entitas.CodeGeneration.Attributes.SurvivalCity;
+using TalmeRa.SurvivalCity.SVShared;
+
+
+namespace TalmeRa.SurvivalCity.Unity.UI{
+
+    /// <summary>
+    /// A flag with no data; presence marks the purchase as initializing.
+    /// </summary>
+    [UI]
+    [GenerateStateListener]
+    public class PurchaseInitializingComponent : IComponent{}
+    
+}

@@ -1,0 +1,77 @@
+using TalmeRa.SurvivalCity.SVShared;
+using System.Collections.Generic;
+
+namespace TalmeRa.SurvivalCity.Unity.UI {
+/// <summary>
+/// Notifier for the gold panel flag plus its late-join initializer.
+/// </summary>
+public class ShopMenuGoldUIUniqueStateListenerSystems : Entitas.Systems {
+	public ShopMenuGoldUIUniqueStateListenerSystems(global::UIContext uIContext, global::UIContext uiContext2) {
+		Add(new NotifyShopMenuGoldUIUniqueStateListenerOnChangeSystem(uIContext, uiContext2));
+		Add(new CallShopMenuGoldUIUniqueStateListenerInitializeSystem(uiContext2, uIContext));
+	}
+}
+
+/// <summary>
+/// The flag is unique, so every listener is told regardless of id.
+/// </summary>
+public class NotifyShopMenuGoldUIUniqueStateListenerOnChangeSystem : Entitas.ReactiveSystem<global::UIEntity> {
+	private global::UIContext uiContext;
+
+	public NotifyShopMenuGoldUIUniqueStateListenerOnChangeSystem(global::UIContext targetContext, global::UIContext uiContext2) : base(targetContext) {
+		this.uiContext = uiContext2;
+	}
+
+	protected override Entitas.ICollector<global::UIEntity> GetTrigger(Entitas.IContext<global::UIEntity> context) {
+		return context.CreateCollector(UIMatcher.ShopMenuGoldUI.AddedOrRemoved());
+	}
+
+	protected override bool Filter(global::UIEntity entity) {
+		// No id filter: the flag entity need not carry an id.
+		return true;
+	}
+
+	protected override void Execute(List<global::UIEntity> entities) {
+		foreach (var e in entities) {
+			// Array snapshot lets callbacks unregister listeners safely.
+			var listeners = uiContext.GetGroup(UIMatcher.ShopMenuGoldUIUniqueStateListener).GetEntities();
+			foreach (var listener in listeners) {
+				if (listener.hasShopMenuGoldUIUniqueStateListener) {
+					// Removal of the flag arrives as false.
+					listener.shopMenuGoldUIUniqueStateListener.listener.IsShopMenuGoldUIChanged(e.isShopMenuGoldUI);
+				}
+			}
+		}
+	}
+}
+
+public class CallShopMenuGoldUIUniqueStateListenerInitializeSystem: Entitas.IInitializeSystem, Entitas.ITearDownSystem, Entitas.ISystem {
+	private Entitas.IGroup<global::UIEntity> listenerGroup;
+	private global::UIContext uIContext;
+	private Entitas.IContext<global::UIEntity> uiContext2;
+
+	public CallShopMenuGoldUIUniqueStateListenerInitializeSystem(Entitas.IContext<global::UIEntity> uiContext2, global::UIContext uIContext) {
+		this.uIContext = uIContext;
+		this.uiContext2 = uiContext2;
+	}
+
+	public void Initialize() {
+		listenerGroup = uiContext2.GetGroup(global::UIMatcher.ShopMenuGoldUIUniqueStateListener);
+		listenerGroup.OnEntityAdded += Execute;
+	}
+
+	public void TearDown() {
+		listenerGroup.OnEntityAdded -= Execute;
+		listenerGroup = null;
+	}
+
+	void Execute(Entitas.IGroup<global::UIEntity> group, global::UIEntity listener, int index, Entitas.IComponent component) {
+		// Flag off sends nothing; a late listener only hears true.
+		if (!uIContext.isShopMenuGoldUI) {
+			return;
+		}
+
+		listener.shopMenuGoldUIUniqueStateListener.listener.IsShopMenuGoldUIChanged(true);
+	}
+}
+}

@@ -1,0 +1,17 @@
+using Entitas.CodeGeneration.Attributes;
+using TalmeRa.SurvivalCity.SVShared;
+
+#pragma warning disable CS1591
+
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Unique: only one pending switch is kept until the map info response arrives.
+    /// </summary>
+    [UI, Unique]
+    public class SwitchWorldMapWhenGetMapInfoResponseIsReceivedComponent : Entitas.IComponent
+    {
+        public MapId mapId;
+    }
+}
+#pragma warning restore CS1591

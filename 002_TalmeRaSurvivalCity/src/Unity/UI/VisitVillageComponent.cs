@@ -1,0 +1,17 @@
+using Entitas.CodeGeneration.Attributes;
+using TalmeRa.SurvivalCity.SVShared;
+
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+  /// <summary>
+  /// Unique visit request: target player, village and requested type.
+  /// </summary>
+  [UI]
+  [Unique]
+  public class VisitVillageComponent : Entitas.IComponent
+  {
+    public TalmeRa.SurvivalCity.PlayerId playerId;
+    public TalmeRa.SurvivalCity.VillageId villageId;
+    public VillageType requestVillageType;
+  }
+}

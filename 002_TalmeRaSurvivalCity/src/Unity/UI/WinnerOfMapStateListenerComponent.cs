@@ -1,0 +1,19 @@
+using TalmeRa.SurvivalCity.SVShared;
+using Entitas.CodeGeneration.Attributes;
+
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Listener slot on a UI entity for the map winner state of one target.
+    /// </summary>
+    [global::UIAttribute]
+    public class WinnerOfMapStateListenerComponent : Entitas.IComponent
+    {
+        /// <summary>
+        /// Indexed so listeners for one village entity can be looked up by id.
+        /// </summary>
+        [EntityIndex]
+        public MetaEntityId targetEntityId;
+        public IWinnerOfMapStateListener listener;
+    }
+}
