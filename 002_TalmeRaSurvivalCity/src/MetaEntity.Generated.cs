@@ -1,5 +1,4 @@
 using Entitas;
-using UnityEngine.Scripting;
 using TalmeRa.SurvivalCity.SVShared.Meta;
 
 

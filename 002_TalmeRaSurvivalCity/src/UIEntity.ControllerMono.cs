@@ -4,7 +4,6 @@
 using TalmeRa.SurvivalCity.Unity.UI;
 using Entitas;
 using UnityEngine;
-using UnityEngine.Scripting;
 
 public sealed partial class UIEntity : Entity {
 

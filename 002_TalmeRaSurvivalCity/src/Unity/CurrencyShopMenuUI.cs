@@ -1,6 +1,5 @@
 using UnityEngine;
 using TalmeRa.SurvivalCity.SVShared;
-using UnityEngine.Assertions;
 using Loxodon.Framework.Binding;
 using TalmeRa.SurvivalCity.Unity.UI;
 

@@ -1,7 +1,6 @@
 using GameSparks.Core;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
-using UnityEngine.Assertions;
 
 namespace TalmeRa.SurvivalCity.Unity
 {

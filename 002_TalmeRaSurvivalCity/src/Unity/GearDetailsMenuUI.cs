@@ -2,7 +2,6 @@ using System;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 using TalmeRa.SurvivalCity.Unity.UI;
 namespace TalmeRa.SurvivalCity.Unity {

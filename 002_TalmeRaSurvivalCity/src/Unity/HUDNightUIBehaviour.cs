@@ -3,7 +3,6 @@ using TalmeRa.SurvivalCity.Unity.UI;
 using Loxodon.Framework.Contexts;
 using UnityEngine;
 using TalmeRa.SurvivalCity.SVShared;
-using UnityEngine.Assertions;
 using Loxodon.Framework;
 using TalmeRa.SurvivalCity.Unity;
 

@@ -2,7 +2,6 @@ using Entitas.CodeGeneration.Attributes;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
-using UnityEngine.Assertions;
 
 namespace TalmeRa.SurvivalCity.SVShared.Core
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Newtonsoft.Json;
 using Entitas;
-using UnityEngine.Assertions;
 
 namespace TalmeRa.SurvivalCity.SVShared.Core
 {

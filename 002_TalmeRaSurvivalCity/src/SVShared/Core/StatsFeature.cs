@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 using UnityEngine;
-using UnityEngine.Assertions;
 
 namespace TalmeRa.SurvivalCity.SVShared.Core
 {

@@ -5,7 +5,6 @@ using TalmeRa.SurvivalCity.SVShared.Statistics;
 using TalmeRa.SurvivalCity.Unity.UI;
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
-using UnityEngine.Assertions;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
     /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using UnityEngine.Assertions;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -1,7 +1,6 @@
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Descriptors;
 using TalmeRa.SurvivalCity.Unity.UI;
-using UnityEngine.Assertions;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
     /// <summary>

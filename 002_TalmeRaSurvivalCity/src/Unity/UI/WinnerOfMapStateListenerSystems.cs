@@ -1,5 +1,4 @@
 using Entitas;
-using UnityEngine.Assertions;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -1,0 +1,45 @@
+// Stand-in for the engine's assets and their loading (UnityEngine TextAsset, Resources,
+// ResourceRequest, AsyncOperation): no asset ships here, so every load finds nothing.
+using System;
+
+namespace UnityEngine
+{
+    /// <summary>A text file asset.</summary>
+    public class TextAsset : Object
+    {
+        public TextAsset()
+        {
+        }
+
+        public TextAsset(string text)
+        {
+            this.text = text;
+        }
+
+        public string text { get; }
+    }
+
+    /// <summary>An operation that runs over frames; a coroutine that yields it waits until it is done.</summary>
+    public class AsyncOperation : YieldInstruction
+    {
+        public bool isDone { get; internal set; } = true;
+        public float progress { get { return isDone ? 1f : 0f; } }
+
+        internal override bool keepWaiting { get { return !isDone; } }
+    }
+
+    /// <summary>The answer of Resources.LoadAsync.</summary>
+    public class ResourceRequest : AsyncOperation
+    {
+        public Object asset { get { return null; } }
+    }
+
+    /// <summary>Loads assets from the game's Resources folders; there are none here.</summary>
+    public static class Resources
+    {
+        public static T Load<T>(string path) where T : Object { return null; }
+        public static T[] LoadAll<T>(string path) where T : Object { return Array.Empty<T>(); }
+        public static ResourceRequest LoadAsync<T>(string path) where T : Object { return new ResourceRequest(); }
+        public static T[] FindObjectsOfTypeAll<T>() where T : Object { return Array.Empty<T>(); }
+    }
+}

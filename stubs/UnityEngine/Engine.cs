@@ -1,0 +1,263 @@
+// Working replacement for the engine's frame loop: calls the engine messages of the game's
+// behaviours (Awake, OnEnable, Start, Update, LateUpdate, OnDisable, OnDestroy) by reflection,
+// advances Time and the coroutines. A host program calls Engine.Step once per frame.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    /// <summary>
+    /// The engine's loop for a host: GameObject.AddComponent sends Awake and OnEnable, and each
+    /// <see cref="Step"/> is one frame (Start once, Update, coroutines, LateUpdate).
+    /// </summary>
+    public static class Engine
+    {
+        static readonly List<Behaviour> behaviours = new List<Behaviour>();
+        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+
+        /// <summary>Plays one frame of <paramref name="deltaTime"/> seconds of real time.</summary>
+        public static void Step(float deltaTime)
+        {
+            Time.Advance(deltaTime);
+            foreach (var behaviour in Live())
+            {
+                if (behaviour.started || !behaviour.isActiveAndEnabled)
+                    continue;
+                behaviour.started = true;
+                Call(behaviour, "Start");
+            }
+            foreach (var behaviour in Live())
+            {
+                if (behaviour.started && behaviour.isActiveAndEnabled)
+                    Call(behaviour, "Update");
+            }
+            foreach (var behaviour in behaviours.OfType<MonoBehaviour>().ToArray())
+            {
+                foreach (var coroutine in behaviour.coroutines.ToArray())
+                    coroutine.Step();
+            }
+            foreach (var behaviour in Live())
+            {
+                if (behaviour.started && behaviour.isActiveAndEnabled)
+                    Call(behaviour, "LateUpdate");
+            }
+        }
+
+        static Behaviour[] Live()
+        {
+            return behaviours.Where(b => b.isActiveAndEnabled).ToArray();
+        }
+
+        /// <summary>Calls the parameterless method <paramref name="message"/> of the object, if its class has one.</summary>
+        internal static void Call(object target, string message)
+        {
+            var type = target.GetType();
+            MethodInfo method;
+            if (!methods.TryGetValue((type, message), out method))
+            {
+                for (var t = type; t != null && method == null; t = t.BaseType)
+                    method = t.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+                methods[(type, message)] = method;
+            }
+            if (method == null)
+                return;
+            try
+            {
+                var result = method.Invoke(target, null);
+                if (result is IEnumerator routine && target is MonoBehaviour owner)
+                    owner.StartCoroutine(routine);
+            }
+            catch (TargetInvocationException e)
+            {
+                Debug.LogException(e.InnerException);
+            }
+        }
+
+        internal static void Added(Component component)
+        {
+            if (component is Behaviour behaviour)
+                behaviours.Add(behaviour);
+            Refresh(component);
+        }
+
+        internal static void EnabledChanged(Behaviour behaviour, bool wasLive)
+        {
+            Refresh(behaviour);
+        }
+
+        internal static void ActiveChanged(GameObject gameObject, bool wasActive)
+        {
+            foreach (var component in gameObject.components.ToArray())
+                Refresh(component);
+            foreach (Transform child in gameObject.transform)
+                ActiveChanged(child.gameObject, wasActive);
+        }
+
+        /// <summary>Sends Awake once the object is active, then OnEnable or OnDisable when the behaviour goes live or not.</summary>
+        static void Refresh(Component component)
+        {
+            if (component.destroyed || !component.gameObject.activeInHierarchy)
+            {
+                if (component is MonoBehaviour mono)
+                    mono.StopAllCoroutines();
+            }
+            if (!component.awakened && !component.destroyed && component.gameObject.activeInHierarchy)
+            {
+                component.awakened = true;
+                Call(component, "Awake");
+            }
+            var behaviour = component as Behaviour;
+            if (behaviour == null || !behaviour.awakened)
+                return;
+            bool live = behaviour.isActiveAndEnabled;
+            if (live == behaviour.live)
+                return;
+            behaviour.live = live;
+            Call(behaviour, live ? "OnEnable" : "OnDisable");
+        }
+
+        internal static void Destroy(Object obj)
+        {
+            if (!obj)
+                return;
+            if (obj is GameObject gameObject)
+            {
+                foreach (Transform child in gameObject.transform)
+                    Destroy(child.gameObject);
+                foreach (var component in gameObject.components.ToArray().Reverse())
+                    DestroyComponent(component);
+                gameObject.destroyed = true;
+                gameObject.transform.parent = null;
+            }
+            else if (obj is Component component)
+            {
+                if (component is Transform)
+                    return;
+                DestroyComponent(component);
+                component.gameObject.components.Remove(component);
+            }
+            else
+            {
+                obj.destroyed = true;
+            }
+        }
+
+        static void DestroyComponent(Component component)
+        {
+            if (component is Behaviour behaviour && behaviour.live)
+            {
+                behaviour.live = false;
+                Call(behaviour, "OnDisable");
+            }
+            component.destroyed = true;
+            if (component.awakened)
+                Call(component, "OnDestroy");
+            if (component is MonoBehaviour mono)
+                mono.StopAllCoroutines();
+            if (component is Behaviour b)
+                behaviours.Remove(b);
+        }
+
+        /// <summary>A copy of a GameObject (with its children and components) or of a data object.</summary>
+        internal static Object Clone(Object original, Transform parent)
+        {
+            if (original is Component component)
+            {
+                var copy = (GameObject)Clone(component.gameObject, parent);
+                return copy.components[component.gameObject.components.IndexOf(component)];
+            }
+            if (original is GameObject gameObject)
+            {
+                var copy = CloneTree(gameObject, parent);
+                copy.name = gameObject.name + "(Clone)";
+                ActiveChanged(copy, false);
+                return copy;
+            }
+            var data = original.Copy();
+            data.name = original.name + "(Clone)";
+            return data;
+        }
+
+        static GameObject CloneTree(GameObject original, Transform parent)
+        {
+            var copy = (GameObject)original.Copy();
+            copy.components = new List<Component>();
+            var transform = (Transform)original.transform.Copy();
+            transform.Reset(copy);
+            copy.components.Add(transform);
+            transform.SetParent(parent, false);
+            foreach (var component in original.components.Skip(1))
+            {
+                var part = (Component)component.Copy();
+                part.Reset(copy);
+                copy.components.Add(part);
+                if (part is Behaviour behaviour)
+                    behaviours.Add(behaviour);
+            }
+            foreach (Transform child in original.transform)
+                CloneTree(child.gameObject, transform);
+            return copy;
+        }
+    }
+
+    /// <summary>Something a coroutine can yield to wait on; by default it resumes the next frame.</summary>
+    public class YieldInstruction
+    {
+        internal virtual bool keepWaiting { get { return false; } }
+    }
+
+    /// <summary>A routine started by MonoBehaviour.StartCoroutine, run a step per frame by <see cref="Engine"/>.</summary>
+    public sealed class Coroutine : YieldInstruction
+    {
+        readonly MonoBehaviour owner;
+        readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+        object waitingFor;
+        int resumeFrame;
+        bool done;
+
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine)
+        {
+            this.owner = owner;
+            stack.Push(routine);
+        }
+
+        internal override bool keepWaiting { get { return !done; } }
+
+        internal void Stop()
+        {
+            done = true;
+        }
+
+        internal void Step()
+        {
+            while (!done)
+            {
+                if (Time.frameCount < resumeFrame || (waitingFor is YieldInstruction wait && wait.keepWaiting))
+                    return;
+                waitingFor = null;
+                var top = stack.Peek();
+                if (!top.MoveNext())
+                {
+                    stack.Pop();
+                    if (stack.Count == 0)
+                    {
+                        done = true;
+                        owner.coroutines.Remove(this);
+                    }
+                    continue;
+                }
+                if (top.Current is IEnumerator nested)
+                {
+                    stack.Push(nested);
+                    continue;
+                }
+                waitingFor = top.Current;
+                resumeFrame = Time.frameCount + 1;
+                return;
+            }
+        }
+    }
+}

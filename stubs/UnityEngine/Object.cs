@@ -1,0 +1,316 @@
+// Stand-in for the engine's object model (UnityEngine Object, GameObject, Component, Behaviour,
+// MonoBehaviour, ScriptableObject): plain objects in memory whose engine messages (Awake, OnEnable,
+// Start, Update, ...) are called by Engine, written from the game's callers.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    /// <summary>
+    /// Base of every engine object. A destroyed object compares equal to null, as in the engine.
+    /// </summary>
+    public class Object
+    {
+        string objectName;
+
+        internal bool destroyed;
+
+        internal Object Copy()
+        {
+            return (Object)MemberwiseClone();
+        }
+
+        public virtual string name
+        {
+            get { return objectName; }
+            set { objectName = value; }
+        }
+
+        public static T Instantiate<T>(T original) where T : Object
+        {
+            return (T)Engine.Clone(original, null);
+        }
+
+        public static T Instantiate<T>(T original, Transform parent) where T : Object
+        {
+            return (T)Engine.Clone(original, parent);
+        }
+
+        public static void Destroy(Object obj)
+        {
+            Engine.Destroy(obj);
+        }
+
+        public static void DontDestroyOnLoad(Object target)
+        {
+        }
+
+        public static implicit operator bool(Object obj)
+        {
+            return !ReferenceEquals(obj, null) && !obj.destroyed;
+        }
+
+        public static bool operator ==(Object a, Object b)
+        {
+            bool aNull = !a;
+            bool bNull = !b;
+            if (aNull || bNull)
+                return aNull && bNull;
+            return ReferenceEquals(a, b);
+        }
+
+        public static bool operator !=(Object a, Object b)
+        {
+            return !(a == b);
+        }
+
+        public override bool Equals(object other)
+        {
+            return other is Object o ? this == o : other == null && destroyed;
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
+    }
+
+    /// <summary>An object in the scene: a transform and a list of components.</summary>
+    public sealed class GameObject : Object
+    {
+        internal List<Component> components = new List<Component>();
+        bool active = true;
+
+        public GameObject() : this("New Game Object")
+        {
+        }
+
+        public GameObject(string name)
+        {
+            this.name = name;
+            AddComponent<Transform>();
+        }
+
+        public GameObject(string name, params Type[] components) : this(name)
+        {
+            foreach (var type in components)
+                AddComponent(type);
+        }
+
+        public Transform transform { get { return (Transform)components[0]; } }
+
+        public GameObject gameObject { get { return this; } }
+
+        public string tag { get; set; } = "Untagged";
+
+        public bool activeSelf { get { return active; } }
+
+        public bool activeInHierarchy
+        {
+            get
+            {
+                var parent = transform.parent;
+                return active && !destroyed && (parent == null || parent.gameObject.activeInHierarchy);
+            }
+        }
+
+        public void SetActive(bool value)
+        {
+            if (active == value)
+                return;
+            bool wasActive = activeInHierarchy;
+            active = value;
+            Engine.ActiveChanged(this, wasActive);
+        }
+
+        public T AddComponent<T>() where T : Component
+        {
+            return (T)AddComponent(typeof(T));
+        }
+
+        public Component AddComponent(Type componentType)
+        {
+            var component = (Component)Activator.CreateInstance(componentType, true);
+            component.gameObject = this;
+            if (component is RectTransform rect && components.Count > 0)
+            {
+                // A UI element's transform takes the place of the plain one.
+                rect.TakeOver(transform);
+                components[0] = rect;
+                return rect;
+            }
+            components.Add(component);
+            Engine.Added(component);
+            return component;
+        }
+
+        public T GetComponent<T>()
+        {
+            return (T)(object)GetComponent(typeof(T));
+        }
+
+        public Component GetComponent(Type type)
+        {
+            return components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
+        }
+
+        public T[] GetComponents<T>()
+        {
+            return components.Where(c => !c.destroyed).OfType<T>().ToArray();
+        }
+
+        public T GetComponentInParent<T>()
+        {
+            for (var t = transform; t != null; t = t.parent)
+            {
+                var found = t.gameObject.GetComponent(typeof(T));
+                if (found != null && t.gameObject.activeInHierarchy)
+                    return (T)(object)found;
+            }
+            return default(T);
+        }
+
+        public T GetComponentInChildren<T>()
+        {
+            if (!activeInHierarchy)
+                return default(T);
+            var own = GetComponent(typeof(T));
+            if (own != null)
+                return (T)(object)own;
+            foreach (Transform child in transform)
+            {
+                var found = child.gameObject.GetComponentInChildren<T>();
+                if (found != null)
+                    return found;
+            }
+            return default(T);
+        }
+
+        public T[] GetComponentsInChildren<T>()
+        {
+            var result = new List<T>(GetComponents<T>());
+            foreach (Transform child in transform)
+                result.AddRange(child.gameObject.GetComponentsInChildren<T>());
+            return result.ToArray();
+        }
+    }
+
+    /// <summary>A part of a GameObject.</summary>
+    public class Component : Object
+    {
+        internal bool awakened;
+        internal bool started;
+        internal bool live;
+
+        public GameObject gameObject { get; internal set; }
+
+        /// <summary>Makes a copied component a fresh part of <paramref name="owner"/>.</summary>
+        internal virtual void Reset(GameObject owner)
+        {
+            gameObject = owner;
+            awakened = started = live = false;
+        }
+
+        public Transform transform { get { return gameObject.transform; } }
+
+        public override string name
+        {
+            get { return gameObject.name; }
+            set { gameObject.name = value; }
+        }
+
+        public string tag
+        {
+            get { return gameObject.tag; }
+            set { gameObject.tag = value; }
+        }
+
+        public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
+        public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
+        public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
+        public T GetComponentInParent<T>() { return gameObject.GetComponentInParent<T>(); }
+        public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
+        public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(); }
+    }
+
+    /// <summary>A component that can be enabled and disabled.</summary>
+    public class Behaviour : Component
+    {
+        bool isEnabled = true;
+
+        public bool enabled
+        {
+            get { return isEnabled; }
+            set
+            {
+                if (isEnabled == value)
+                    return;
+                bool wasLive = isActiveAndEnabled;
+                isEnabled = value;
+                Engine.EnabledChanged(this, wasLive);
+            }
+        }
+
+        public bool isActiveAndEnabled { get { return isEnabled && !destroyed && gameObject.activeInHierarchy; } }
+    }
+
+    /// <summary>A behaviour written by the game; its engine messages are called by <see cref="Engine"/>.</summary>
+    public class MonoBehaviour : Behaviour
+    {
+        internal List<Coroutine> coroutines = new List<Coroutine>();
+
+        internal override void Reset(GameObject owner)
+        {
+            base.Reset(owner);
+            coroutines = new List<Coroutine>();
+        }
+
+        /// <summary>Runs the routine to its first yield now, then on each frame.</summary>
+        public Coroutine StartCoroutine(IEnumerator routine)
+        {
+            var coroutine = new Coroutine(this, routine);
+            coroutines.Add(coroutine);
+            coroutine.Step();
+            return coroutine;
+        }
+
+        public void StopCoroutine(Coroutine routine)
+        {
+            if (routine == null)
+                return;
+            routine.Stop();
+            coroutines.Remove(routine);
+        }
+
+        public void StopAllCoroutines()
+        {
+            foreach (var coroutine in coroutines.ToArray())
+                StopCoroutine(coroutine);
+        }
+    }
+
+    /// <summary>A data object that is no part of the scene.</summary>
+    public class ScriptableObject : Object
+    {
+        public static T CreateInstance<T>() where T : ScriptableObject
+        {
+            return (T)CreateInstance(typeof(T));
+        }
+
+        public static ScriptableObject CreateInstance(Type type)
+        {
+            var instance = (ScriptableObject)Activator.CreateInstance(type, true);
+            instance.name = type.Name;
+            Engine.Call(instance, "Awake");
+            Engine.Call(instance, "OnEnable");
+            return instance;
+        }
+    }
+}
