@@ -3,7 +3,6 @@ using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity.UI;
 using UnityEngine;
-using UnityPlus.AssetManagement;
 
 namespace TalmeRa.SurvivalCity
 {

@@ -2,7 +2,6 @@ using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Core;
 using TalmeRa.SurvivalCity.Unity.UI;
-using UnityPlus.AssetManagement;
 
 namespace TalmeRa.SurvivalCity
 {

@@ -1,5 +1,4 @@
 using System;
-using MadCommons.UnityExts;
 
 namespace TalmeRa.SurvivalCity
 {

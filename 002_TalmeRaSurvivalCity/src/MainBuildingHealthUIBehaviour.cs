@@ -4,7 +4,6 @@ using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
 using UnityEngine;
-using DG.Tweening;
 using HutongGames.PlayMaker;
 
 /// <summary>

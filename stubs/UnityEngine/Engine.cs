@@ -62,11 +62,37 @@ namespace UnityEngine
                     method = t.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
                 methods[(type, message)] = method;
             }
-            if (method == null)
-                return;
+            if (method != null)
+                Invoke(target, method, null);
+        }
+
+        /// <summary>Calls the method <paramref name="message"/> with one argument, or none if it takes none; false if there is no such method.</summary>
+        internal static bool Call(object target, string message, object argument)
+        {
+            var type = target.GetType();
+            var parameterType = argument == null ? typeof(object) : argument.GetType();
+            for (var t = type; t != null; t = t.BaseType)
+            {
+                foreach (var candidate in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    var parameters = candidate.GetParameters();
+                    if (candidate.Name != message || parameters.Length > 1)
+                        continue;
+                    if (parameters.Length == 1 && !parameters[0].ParameterType.IsAssignableFrom(parameterType))
+                        continue;
+                    Invoke(target, candidate, parameters.Length == 0 ? null : new[] { argument });
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>Runs an engine message; an exception is logged and the frame goes on, as in the engine.</summary>
+        static void Invoke(object target, MethodInfo method, object[] arguments)
+        {
             try
             {
-                var result = method.Invoke(target, null);
+                var result = method.Invoke(target, arguments);
                 if (result is IEnumerator routine && target is MonoBehaviour owner)
                     owner.StartCoroutine(routine);
             }
@@ -83,17 +109,17 @@ namespace UnityEngine
             Refresh(component);
         }
 
-        internal static void EnabledChanged(Behaviour behaviour, bool wasLive)
+        internal static void EnabledChanged(Behaviour behaviour)
         {
             Refresh(behaviour);
         }
 
-        internal static void ActiveChanged(GameObject gameObject, bool wasActive)
+        internal static void ActiveChanged(GameObject gameObject)
         {
             foreach (var component in gameObject.components.ToArray())
                 Refresh(component);
             foreach (Transform child in gameObject.transform)
-                ActiveChanged(child.gameObject, wasActive);
+                ActiveChanged(child.gameObject);
         }
 
         /// <summary>Sends Awake once the object is active, then OnEnable or OnDisable when the behaviour goes live or not.</summary>
@@ -161,6 +187,12 @@ namespace UnityEngine
                 behaviours.Remove(b);
         }
 
+        /// <summary>The live behaviours of type T on active objects.</summary>
+        internal static T[] Find<T>()
+        {
+            return behaviours.Where(b => b.gameObject.activeInHierarchy).OfType<T>().ToArray();
+        }
+
         /// <summary>A copy of a GameObject (with its children and components) or of a data object.</summary>
         internal static Object Clone(Object original, Transform parent)
         {
@@ -173,7 +205,7 @@ namespace UnityEngine
             {
                 var copy = CloneTree(gameObject, parent);
                 copy.name = gameObject.name + "(Clone)";
-                ActiveChanged(copy, false);
+                ActiveChanged(copy);
                 return copy;
             }
             var data = original.Copy();

@@ -43,6 +43,11 @@ namespace UnityEngine
             Engine.Destroy(obj);
         }
 
+        public static T[] FindObjectsOfType<T>() where T : Object
+        {
+            return Engine.Find<T>();
+        }
+
         public static void DontDestroyOnLoad(Object target)
         {
         }
@@ -125,9 +130,18 @@ namespace UnityEngine
         {
             if (active == value)
                 return;
-            bool wasActive = activeInHierarchy;
             active = value;
-            Engine.ActiveChanged(this, wasActive);
+            Engine.ActiveChanged(this);
+        }
+
+        /// <summary>Calls the method of that name with one argument on every behaviour of the object that has it.</summary>
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        {
+            bool received = false;
+            foreach (var behaviour in components.OfType<MonoBehaviour>().ToArray())
+                received |= Engine.Call(behaviour, methodName, value);
+            if (!received && options == SendMessageOptions.RequireReceiver)
+                Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
 
         public T AddComponent<T>() where T : Component
@@ -232,6 +246,11 @@ namespace UnityEngine
             set { gameObject.tag = value; }
         }
 
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        {
+            gameObject.SendMessage(methodName, value, options);
+        }
+
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
         public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
         public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
@@ -252,9 +271,8 @@ namespace UnityEngine
             {
                 if (isEnabled == value)
                     return;
-                bool wasLive = isActiveAndEnabled;
                 isEnabled = value;
-                Engine.EnabledChanged(this, wasLive);
+                Engine.EnabledChanged(this);
             }
         }
 

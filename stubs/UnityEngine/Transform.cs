@@ -59,7 +59,6 @@ namespace UnityEngine
                 return;
             var worldPosition = position;
             var worldRotation = rotation;
-            bool wasActive = gameObject.activeInHierarchy;
             parentTransform?.children.Remove(this);
             parentTransform = newParent;
             newParent?.children.Add(this);
@@ -68,7 +67,7 @@ namespace UnityEngine
                 position = worldPosition;
                 rotation = worldRotation;
             }
-            Engine.ActiveChanged(gameObject, wasActive);
+            Engine.ActiveChanged(gameObject);
         }
 
         public int GetSiblingIndex()
@@ -164,5 +163,22 @@ namespace UnityEngine
         }
 
         public Vector2 sizeDelta { get; set; }
+    }
+
+    /// <summary>Conversions between screen points and UI rectangles.</summary>
+    public static class RectTransformUtility
+    {
+        /// <summary>The screen point in the rectangle's local plane; the camera is orthographic, or null for an overlay UI.</summary>
+        public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector2 localPoint)
+        {
+            Vector3 world = screenPoint;
+            if (cam != null)
+            {
+                float unitsPerPixel = 2f * cam.orthographicSize / Screen.height;
+                world = cam.transform.position + new Vector3((screenPoint.x - Screen.width / 2f) * unitsPerPixel, (screenPoint.y - Screen.height / 2f) * unitsPerPixel, 0f);
+            }
+            localPoint = rect.InverseTransformPoint(world);
+            return true;
+        }
     }
 }

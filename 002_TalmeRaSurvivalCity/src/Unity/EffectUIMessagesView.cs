@@ -1,7 +1,6 @@
 using System.IO;
 using Entitas;
 using Loxodon.Framework.Views;
-using MadCommons;
 using TalmeRa.SurvivalCity.SVShared.Core;
 using Loxodon.Framework.Asynchronous;
 using TalmeRa.SurvivalCity.SVShared;

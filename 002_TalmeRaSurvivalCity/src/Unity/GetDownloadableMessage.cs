@@ -3,7 +3,6 @@ using GameSparks.Api.Requests;
 using GameSparks.Api.Responses;
 using GameSparks.Core;
 using Loxodon.Framework.Bundles;
-using MadCommons.ProcessController.ConcreteProcess;
 using Newtonsoft.Json;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using GameSparks.Api.Responses;
-using MadCommons.ProcessController.ConcreteProcess;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using System.Linq;
-using DG.Tweening;
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity.UI;

@@ -1,4 +1,3 @@
-using DG.Tweening;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Command;
 using TalmeRa.SurvivalCity.Unity.UI;

@@ -1,5 +1,4 @@
 using Entitas;
-using MadCommons;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command {
     /// <summary>

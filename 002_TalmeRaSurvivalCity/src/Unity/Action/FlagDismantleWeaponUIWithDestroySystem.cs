@@ -3,7 +3,6 @@ using Entitas;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using TMPro;
 using Loxodon.Framework.Views;
 using Loxodon.Framework.Contexts;
 using Loxodon.Framework.Commands;

@@ -4,7 +4,6 @@ using Entitas;
 using TalmeRa.SurvivalCity.Unity.SharedData;
 using TalmeRa.SurvivalCity.Unity.View;
 using UnityEngine;
-using UnityEngine.Profiling;
 
 namespace TalmeRa.SurvivalCity.Unity.Action
 {

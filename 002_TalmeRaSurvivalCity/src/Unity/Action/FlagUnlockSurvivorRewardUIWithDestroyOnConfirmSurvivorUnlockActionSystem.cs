@@ -5,7 +5,6 @@ using TalmeRa.SurvivalCity.Unity.SharedData;
 using TalmeRa.SurvivalCity.Unity.View;
 using TalmeRa.Utilities.SmartLog;
 using UnityEngine;
-using UnityEngine.Profiling;
 
 namespace TalmeRa.SurvivalCity.Unity.Action
 {

@@ -1,6 +1,5 @@
 using TalmeRa.SurvivalCity.Unity.Input;
 using UnityEngine;
-using UnityEngine.Profiling;
 
 namespace TalmeRa.SurvivalCity.Unity.Input
 {

@@ -7,7 +7,6 @@ using Loxodon.Framework.Binding.Proxy;
 using Loxodon.Framework.Views;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.UI.Extensions.EasyTransition;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -6,7 +6,6 @@ using MobX.Stores.Meta.Stores;
 
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine.UI;
-using TMPro;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
 	/// <summary>

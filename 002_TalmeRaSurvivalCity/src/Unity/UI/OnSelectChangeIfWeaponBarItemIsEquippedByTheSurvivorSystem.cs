@@ -3,7 +3,6 @@ using Entitas;
 using UI.Components;
 using TalmeRa.SurvivalCity.Unity.Components;
 using UnityEngine.UI;
-using TMPro;
 using MobX.Stores.Core;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {

@@ -3,7 +3,6 @@ using System.Linq;
 using Entitas;
 using UI.Components;
 using UnityEngine.UI;
-using TMPro;
 using MobX.Stores.Meta.Stores;
 using MobX.Stores.Core;
 using TalmeRa.SurvivalCity.SVShared;

@@ -1,0 +1,60 @@
+// Stand-in for DOTween (DG.Tweening Tween, Tweener, Ease and the DO... shortcuts used): a tween sets
+// its end value at once and calls its OnComplete.
+using System;
+using UnityEngine;
+
+namespace DG.Tweening
+{
+    /// <summary>The curve of a tween.</summary>
+    public enum Ease
+    {
+        Unset,
+        Linear,
+        InSine,
+        OutSine,
+        InOutSine,
+        InQuad,
+        OutQuad,
+        InOutQuad,
+        OutBack,
+        OutBounce
+    }
+
+    /// <summary>A tween; here it is complete as soon as it is made.</summary>
+    public abstract class Tween
+    {
+        public bool active { get; internal set; }
+
+        public void Kill()
+        {
+            active = false;
+        }
+    }
+
+    /// <summary>A tween of one value.</summary>
+    public sealed class Tweener : Tween
+    {
+        internal Ease ease;
+    }
+
+    /// <summary>Settings on a tween, chained.</summary>
+    public static class TweenSettingsExtensions
+    {
+        public static Tweener SetEase(this Tweener tween, Ease ease)
+        {
+            tween.ease = ease;
+            return tween;
+        }
+    }
+
+    /// <summary>The DO... tweens of engine objects.</summary>
+    public static class ShortcutExtensions
+    {
+        /// <summary>Scales the transform to <paramref name="endValue"/> at once.</summary>
+        public static Tweener DOScale(this Transform target, Vector3 endValue, float duration)
+        {
+            target.localScale = endValue;
+            return new Tweener();
+        }
+    }
+}
