@@ -1,6 +1,5 @@
 using System;
 using Entitas;
-using Entitas.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity;

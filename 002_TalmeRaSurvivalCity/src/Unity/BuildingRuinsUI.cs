@@ -1,6 +1,5 @@
 using UnityEngine;
 using Entitas;
-using Entitas.Unity;
 using System.Collections.Generic;
 using TalmeRa.SurvivalCity.Unity.UI;
 using TalmeRa.SurvivalCity.Unity;

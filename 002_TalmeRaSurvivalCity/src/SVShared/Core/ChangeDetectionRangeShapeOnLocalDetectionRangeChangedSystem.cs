@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using Entitas.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared.Core;
 
 namespace TalmeRa.SurvivalCity.SVShared.Core {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using Entitas.SurvivalCity;
 
 namespace TalmeRa.SurvivalCity.SVShared.Core {
 

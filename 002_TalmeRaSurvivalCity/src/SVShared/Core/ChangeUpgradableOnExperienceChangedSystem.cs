@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Entitas.SurvivalCity;
 
 namespace TalmeRa.SurvivalCity.SVShared.Core {
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 using Entitas.CodeGeneration.Attributes.SurvivalCity;
-using Entitas.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared.Core;
 
 namespace TalmeRa.SurvivalCity.SVShared.Core {

@@ -6,7 +6,6 @@
 namespace TalmeRa.SurvivalCity.Unity.UI
 {
     using Entitas;
-    using Entitas.Configuration;
     using TalmeRa.SurvivalCity.SVShared.Command;
 
     /// <summary>

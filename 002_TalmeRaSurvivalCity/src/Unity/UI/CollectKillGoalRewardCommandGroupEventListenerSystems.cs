@@ -7,7 +7,6 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 {
     using System.Collections.Generic;
     using Entitas;
-    using Entitas.Configuration;
     using TalmeRa.SurvivalCity.SVShared.Command;
 
     /// <summary>

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Entitas;
-using Entitas.Unity;
 using UnityEngine.EventSystems;
 using UnityEngine.Events;
 
