@@ -1,5 +1,4 @@
 using Entitas;
-using UniRx;
 namespace TalmeRa.SurvivalCity.Unity.UI
 {
     /// <summary>

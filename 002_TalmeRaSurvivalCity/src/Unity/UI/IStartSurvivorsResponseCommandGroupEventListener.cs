@@ -1,7 +1,6 @@
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Command;
-using UniRx;
 namespace TalmeRa.SurvivalCity.Unity.UI
 {
     /// <summary>

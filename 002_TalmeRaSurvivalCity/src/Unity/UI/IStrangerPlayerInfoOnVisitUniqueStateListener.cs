@@ -1,6 +1,5 @@
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
-using UniRx;
 namespace TalmeRa.SurvivalCity.Unity.UI
 {
     /// <summary>

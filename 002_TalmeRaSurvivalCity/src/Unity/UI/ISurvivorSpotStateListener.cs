@@ -1,7 +1,6 @@
 using System.Numerics;
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
-using UniRx;
 namespace TalmeRa.SurvivalCity.Unity.UI
 {
     /// <summary>
