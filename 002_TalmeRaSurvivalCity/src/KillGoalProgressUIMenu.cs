@@ -1,5 +1,4 @@
 using Entitas;
-using Loxodon.Framework.Contexts;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Loxodon.Framework.ViewModels;
 using TalmeRa.GameSparksX.GameSparksUtilities;
 
 namespace TalmeRa.SurvivalCity.SVShared

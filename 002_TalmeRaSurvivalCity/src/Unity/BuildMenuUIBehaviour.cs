@@ -1,4 +1,3 @@
-using Loxodon.Framework.Contexts;
 using TalmeRa.SurvivalCity.Unity;
 using System;
 using UnityEngine;

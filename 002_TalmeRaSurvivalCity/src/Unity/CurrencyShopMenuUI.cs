@@ -1,7 +1,6 @@
 using UnityEngine;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine.Assertions;
-using Loxodon.Framework.Binding;
 using TalmeRa.SurvivalCity.Unity.UI;
 
 namespace TalmeRa.SurvivalCity.Unity

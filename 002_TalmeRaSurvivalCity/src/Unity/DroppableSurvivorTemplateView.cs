@@ -1,6 +1,5 @@
 using System;
 using TalmeRa.SurvivalCity.Constant;
-using Loxodon.Framework.Asynchronous;
 using TalmeRa.SurvivalCity.Unity.UI;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using System.IO;
 using Entitas;
-using Loxodon.Framework.Views;
 using MadCommons;
 using TalmeRa.SurvivalCity.SVShared.Core;
 using Loxodon.Framework.Asynchronous;

@@ -1,5 +1,3 @@
-using Loxodon.Framework.Contexts;
-using Loxodon.Framework.Views;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using Entitas;
-using Loxodon.Framework.Contexts;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;

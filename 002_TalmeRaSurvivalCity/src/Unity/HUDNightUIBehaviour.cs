@@ -1,10 +1,8 @@
 using Entitas;
 using TalmeRa.SurvivalCity.Unity.UI;
-using Loxodon.Framework.Contexts;
 using UnityEngine;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine.Assertions;
-using Loxodon.Framework;
 using TalmeRa.SurvivalCity.Unity;
 
 namespace TalmeRa.SurvivalCity.Unity

@@ -1,8 +1,4 @@
 using GameSparks.Core;
-using Loxodon.Framework.Binding;
-using Loxodon.Framework.Localizations;
-using Loxodon.Framework.Messaging;
-using Loxodon.Framework.Services;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Command;
 

@@ -1,4 +1,3 @@
-using Loxodon.Framework.Contexts;
 
 namespace TalmeRa.SurvivalCity.Unity
 {

@@ -1,9 +1,5 @@
 using System;
 using GameSparks.Core;
-using Loxodon.Framework.Binding;
-using Loxodon.Framework.Localizations;
-using Loxodon.Framework.Messaging;
-using Loxodon.Framework.Services;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Command;
 

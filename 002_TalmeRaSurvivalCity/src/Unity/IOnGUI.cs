@@ -1,4 +1,3 @@
-using Loxodon.Framework.Services;
 using System;
 
 namespace TalmeRa.SurvivalCity.Unity

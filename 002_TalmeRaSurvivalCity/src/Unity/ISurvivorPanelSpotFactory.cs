@@ -1,4 +1,3 @@
-using Loxodon.Framework.Contexts;
 using TalmeRa.SurvivalCity.SVShared;
 using System.Numerics;
 

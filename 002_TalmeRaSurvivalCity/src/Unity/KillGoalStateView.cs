@@ -6,8 +6,6 @@ using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity.UI;
 using TalmeRa.SurvivalCity.Unity;
 
-using Loxodon.Framework.Views;
-using Loxodon.Framework.Binding;
 
 namespace TalmeRa.SurvivalCity.Unity {
 	/// <summary>

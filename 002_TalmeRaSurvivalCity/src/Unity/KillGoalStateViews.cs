@@ -1,9 +1,7 @@
 using Entitas;
-using Loxodon.Framework.Views;
 using TalmeRa.SurvivalCity.SVShared;
 
 using System;
-using Loxodon.Framework.Binding;
 
 namespace TalmeRa.SurvivalCity.Unity {
 	/// <summary>

@@ -1,12 +1,9 @@
 using System;
 using Entitas;
-using Loxodon.Framework.Commands;
-using Loxodon.Framework.Views;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.Unity.UI;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine;
-using Loxodon.Framework.Binding;
 
 namespace TalmeRa.SurvivalCity.Unity {
 	/// <summary>

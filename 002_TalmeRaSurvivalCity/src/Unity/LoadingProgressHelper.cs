@@ -1,7 +1,6 @@
 using System.Collections;
 using Loxodon.Framework.Asynchronous;
 using Loxodon.Framework.Bundles;
-using Loxodon.Framework.Commands;
 using Loxodon.Framework.Execution;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine;

@@ -1,7 +1,4 @@
 using Entitas;
-using Loxodon.Framework.Commands;
-using Loxodon.Framework.Views;
-using Loxodon.Framework.Binding;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Command;

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using Loxodon.Framework.Commands;
-using Loxodon.Framework.Views;
-using Loxodon.Framework.Binding;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine;

@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using Entitas;
-using Loxodon.Framework.Commands;
-using Loxodon.Framework.Views;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine;
 using System;
-using Loxodon.Framework.Binding;
 
 using TalmeRa.SurvivalCity.Unity.UI;
 

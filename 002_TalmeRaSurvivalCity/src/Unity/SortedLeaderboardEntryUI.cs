@@ -1,10 +1,7 @@
 using Entitas;
-using Loxodon.Framework.Commands;
-using Loxodon.Framework.Views;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using System;
-using Loxodon.Framework.Binding;
 
 using TalmeRa.SurvivalCity.Unity.UI;
 

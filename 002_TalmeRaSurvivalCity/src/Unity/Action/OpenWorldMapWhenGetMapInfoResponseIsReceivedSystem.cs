@@ -1,8 +1,6 @@
 using Entitas;
-using Loxodon.Framework.Contexts;
 using UnityEngine.UI;
 
-using Loxodon.Framework.Views;
 using TalmeRa.SurvivalCity.SVShared;
 using System;
 

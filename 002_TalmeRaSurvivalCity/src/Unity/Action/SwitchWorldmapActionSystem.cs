@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Entitas;
 using UnityEngine.UI;
 
-using Loxodon.Framework.Views;
 using TalmeRa.SurvivalCity.SVShared;
 
 namespace TalmeRa.SurvivalCity.Unity.Action

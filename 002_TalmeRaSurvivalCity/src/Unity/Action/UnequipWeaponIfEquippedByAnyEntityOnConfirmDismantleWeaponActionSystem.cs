@@ -4,9 +4,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using TMPro;
-using Loxodon.Framework.Views;
-using Loxodon.Framework.Contexts;
-using Loxodon.Framework.Commands;
 using TalmeRa.SurvivalCity.SVShared;
 
 

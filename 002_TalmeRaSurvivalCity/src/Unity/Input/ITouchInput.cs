@@ -1,4 +1,3 @@
-using Loxodon.Framework.Services;
 
 namespace TalmeRa.SurvivalCity.Unity.Input
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using Loxodon.Log;
 using UnityEngine;
 
 namespace TalmeRa.SurvivalCity.Unity.Tutorial

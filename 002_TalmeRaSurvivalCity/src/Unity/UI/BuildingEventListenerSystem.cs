@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Loxodon.Framework.ViewModels;
 using Entitas;
 using Sequence = UnityEngine.Events.UnityEvent;
 

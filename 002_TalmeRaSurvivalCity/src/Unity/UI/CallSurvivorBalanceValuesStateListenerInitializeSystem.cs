@@ -1,6 +1,5 @@
 using System.Numerics;
 using Entitas;
-using Loxodon.Framework.Views;
 using TalmeRa.SurvivalCity.Api;
 using TalmeRa.SurvivalCity.Unity.Game;
 using UnityEngine;

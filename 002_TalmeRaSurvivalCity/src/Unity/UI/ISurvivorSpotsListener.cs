@@ -1,10 +1,6 @@
 using TalmeRa.SurvivalCity.AssetManagement;
 using TalmeRa.SurvivalCity.SVShared;
 using System.Collections.Generic;
-using Loxodon.Framework.Binding;
-using Loxodon.Framework.Binding.Contexts;
-using Loxodon.Framework.Binding.Proxy;
-using Loxodon.Framework.Views;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.UI.Extensions.EasyTransition;

@@ -1,4 +1,3 @@
-using Loxodon.Framework.Localization;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {
