@@ -1,7 +1,6 @@
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
 using HutongGames.PlayMaker;
-using HutongGames.PlayMaker.Actions;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine;
 
