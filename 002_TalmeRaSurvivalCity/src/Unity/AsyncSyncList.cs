@@ -4,6 +4,7 @@ using UnityEngine;
 using Loxodon.Framework.Asynchronous;
 using Loxodon.Framework.Execution;
 using System;
+using IAsyncResult = Loxodon.Framework.Asynchronous.IAsyncResult;
 
 namespace TalmeRa.SurvivalCity.Unity
 {
