@@ -7,7 +7,6 @@ using Loxodon.Framework.Execution;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
-using TalmeRa.SurvivalCity.Unity.Singletons;
 using UnityEngine;
 using UnityEngine.SocialPlatforms.Impl;
 
@@ -386,7 +385,7 @@ namespace TalmeRa.SurvivalCity
             var list = new List<KeyValuePair<TemplateId, TData>>();
             // The path names a folder. Every TextAsset under it is parsed as TData, so a JSON file
             // with a different schema placed there is read as this type.
-            var sourceListProgressResult = AssetLoaderService.GetAssetsAtPathAsync<TextAsset>(new AssetPath(path, AssetPath.Location.AssetBundle));
+            var sourceListProgressResult = Singletons.AssetLoaderService.GetAssetsAtPathAsync<TextAsset>(new AssetPath(path, AssetPath.Location.AssetBundle));
 
             while (!sourceListProgressResult.IsDone) 
             {
@@ -434,7 +433,7 @@ namespace TalmeRa.SurvivalCity
 
         IEnumerator DoCreateBalanceValues<TElement, TData>(IProgressPromise<float, TElement> promise, string path, Func<TData, TElement> getElement)
         {
-            var sourceProgressResult = AssetLoaderService.GetAssetAsync<TextAsset>(new AssetPath(path, AssetPath.Location.AssetBundle));
+            var sourceProgressResult = Singletons.AssetLoaderService.GetAssetAsync<TextAsset>(new AssetPath(path, AssetPath.Location.AssetBundle));
 
             while (!sourceProgressResult.IsDone)
             {
