@@ -1,6 +1,7 @@
 namespace TalmeRa.SurvivalCity
 {
     using System;
+    using IAsyncResult = Loxodon.Framework.Asynchronous.IAsyncResult;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
