@@ -2,7 +2,6 @@ using Entitas;
 using TalmeRa.SurvivalCity.Unity.UI;
 using UnityEngine;
 using TalmeRa.SurvivalCity.SVShared;
-using UnityEngine.Assertions;
 using TalmeRa.SurvivalCity.Unity;
 
 namespace TalmeRa.SurvivalCity.Unity
