@@ -21,6 +21,7 @@ namespace Loxodon.Framework.Execution
         /// </summary>
         public static void Start(IEnumerator routine, Func<bool> isStopped, Action<Exception> onEnd)
         {
+            ExecutorsDriver.Ensure();
             var r = new Routine(routine, isStopped, onEnd);
             if (r.Step())
                 running.Add(r);
