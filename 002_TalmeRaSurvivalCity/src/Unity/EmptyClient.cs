@@ -1,7 +1,6 @@
 using System;
 using GameSparks.Api.Responses;
 using GameSparks.Core;
-using GameSparks.RT;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVServerShared.Response;
 using TalmeRa.SurvivalCity.SVShared;

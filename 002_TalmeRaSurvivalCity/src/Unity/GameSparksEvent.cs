@@ -1,6 +1,5 @@
 using System;
 using GameSparks.Core;
-using GameSparks.RT;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine;
 

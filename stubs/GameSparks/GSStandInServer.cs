@@ -1,0 +1,242 @@
+// Stand-in for the game server behind the GameSparks SDK: answers requests in process, never
+// over a network. The game server's own logic is not rebuilt: it serves logins for this device,
+// acknowledges log events, reads the leaderboards and answers it holds, and answers every other
+// request with an error for the client's error path.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace GameSparks.Core
+{
+    /// <summary>
+    /// The in-process game server. A sent request is queued and answered on the next frame step
+    /// (DefaultPlatform.Update); the player of this device and its session token are kept in a
+    /// file under the folder the platform starts it with, so a second start is the same player.
+    /// </summary>
+    public static class GSStandInServer
+    {
+        const string DeviceFileName = "GameSparksDevice.json";
+
+        static readonly object sync = new object();
+        static readonly List<Action> pending = new List<Action>();
+        static readonly Dictionary<string, GSData> held = new Dictionary<string, GSData>();
+        static string deviceFile;
+
+        /// <summary>
+        /// Makes the server hold an answer for a request class and key (a log event's key, a
+        /// leaderboard's short code): its "scriptData" is merged into the response's script data,
+        /// its "data" is a leaderboard's entries.
+        /// </summary>
+        public static void Hold(string requestClass, string key, GSData answer)
+        {
+            lock (sync)
+            {
+                held[requestClass + "/" + key] = answer;
+            }
+        }
+
+        internal static void Start(string dataFolder)
+        {
+            deviceFile = Path.Combine(dataFolder, DeviceFileName);
+        }
+
+        internal static void Enqueue(GSRequestData request, Action<GSData> deliver)
+        {
+            var body = (IDictionary<string, object>)GSJson.From(request.JSON);
+            lock (sync)
+            {
+                pending.Add(() => deliver(Answer(new GSData(body))));
+            }
+        }
+
+        /// <summary>
+        /// Delivers the responses queued before this step; requests sent by their callbacks wait
+        /// for the next step.
+        /// </summary>
+        internal static void Step()
+        {
+            Action[] due;
+            lock (sync)
+            {
+                due = pending.ToArray();
+                pending.Clear();
+            }
+            foreach (var deliver in due)
+            {
+                try
+                {
+                    deliver();
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine("GameSparks stand-in: a response callback failed: " + e);
+                }
+            }
+        }
+
+        static GSData Answer(GSData request)
+        {
+            var requestClass = (request.GetString("@class") ?? string.Empty).TrimStart('.');
+            var response = new GSRequestData();
+            response.AddString("@class", "." + requestClass.Replace("Request", "Response"));
+            response.AddString("requestId", request.GetString("requestId"));
+            switch (requestClass)
+            {
+                case "DeviceAuthenticationRequest":
+                    return Login(response, LoadDevice());
+                case "RegistrationRequest":
+                    var device = LoadDevice();
+                    device["userName"] = request.GetString("userName");
+                    device["password"] = Hash(request.GetString("password"));
+                    device["displayName"] = request.GetString("displayName");
+                    return Login(response, device);
+                case "AuthenticationRequest":
+                    device = LoadDevice();
+                    if (device.GetValueOrDefault("userName") as string != request.GetString("userName")
+                        || device.GetValueOrDefault("password") as string != Hash(request.GetString("password")))
+                    {
+                        return Error(response, "DETAILS", "UNRECOGNISED");
+                    }
+                    return Login(response, device);
+                case "ChangeUserDetailsRequest":
+                    device = LoadDevice();
+                    device["userName"] = request.GetString("userName");
+                    device["password"] = Hash(request.GetString("newPassword"));
+                    SaveDevice(device);
+                    return response;
+                case "LogEventRequest":
+                    var attributes = new Dictionary<string, object>(request.BaseData);
+                    foreach (var name in new[] { "@class", "eventKey", "requestId", "scriptData", "durable" })
+                    {
+                        attributes.Remove(name);
+                    }
+                    response.BaseData["scriptData"] = attributes;
+                    return WithHeld(response, requestClass, request.GetString("eventKey"));
+                case "LeaderboardDataRequest":
+                case "AroundMeLeaderboardRequest":
+                    var shortCode = request.GetString("leaderboardShortCode");
+                    if (HeldAnswer(requestClass, shortCode) == null)
+                    {
+                        return Error(response, "leaderboardShortCode", "INVALID");
+                    }
+                    response.BaseData["scriptData"] = new Dictionary<string, object>();
+                    WithHeld(response, requestClass, shortCode);
+                    var entries = response.GetGSDataList("data") ?? new List<GSData>();
+                    response.BaseData["data"] = entries.Take((int)(request.GetLong("entryCount") ?? entries.Count)).ToList();
+                    return response;
+                case "DismissMessageRequest":
+                    return response;
+                case "ListMessageDetailRequest":
+                    response.BaseData["messageList"] = new List<object>();
+                    return response;
+                default:
+                    return Error(response, "error", "UNAVAILABLE");
+            }
+        }
+
+        /// <summary>
+        /// A successful login of the device's player, with a new session id in the script data.
+        /// </summary>
+        static GSData Login(GSRequestData response, Dictionary<string, object> device)
+        {
+            var newPlayer = !device.ContainsKey("userId");
+            if (newPlayer)
+            {
+                device["userId"] = Guid.NewGuid().ToString("N");
+                device["authToken"] = Guid.NewGuid().ToString();
+            }
+            SaveDevice(device);
+            response.AddString("userId", (string)device["userId"]);
+            response.AddString("authToken", (string)device["authToken"]);
+            response.AddString("displayName", device.GetValueOrDefault("displayName") as string);
+            response.AddBoolean("newPlayer", newPlayer);
+            response.BaseData["scriptData"] = new Dictionary<string, object> { { "sessionId", Guid.NewGuid().ToString() } };
+            if (GS.Instance.Platform is ISession session)
+            {
+                session.SetSession((string)device["userId"], (string)device["authToken"]);
+            }
+            return response;
+        }
+
+        static GSData Error(GSRequestData response, string name, string value)
+        {
+            response.BaseData["error"] = new Dictionary<string, object> { { name, value } };
+            return response;
+        }
+
+        static GSData HeldAnswer(string requestClass, string key)
+        {
+            lock (sync)
+            {
+                GSData answer;
+                return held.TryGetValue(requestClass + "/" + key, out answer) ? answer : null;
+            }
+        }
+
+        static GSData WithHeld(GSRequestData response, string requestClass, string key)
+        {
+            var answer = HeldAnswer(requestClass, key);
+            if (answer == null)
+            {
+                return response;
+            }
+            var copy = (IDictionary<string, object>)GSJson.From(answer.JSON);
+            foreach (var pair in copy)
+            {
+                if (pair.Key == "scriptData" && pair.Value is IDictionary<string, object> scriptData)
+                {
+                    var merged = response.GetGSData("scriptData").BaseData;
+                    foreach (var entry in scriptData)
+                    {
+                        merged[entry.Key] = entry.Value;
+                    }
+                }
+                else
+                {
+                    response.BaseData[pair.Key] = pair.Value;
+                }
+            }
+            return response;
+        }
+
+        static Dictionary<string, object> LoadDevice()
+        {
+            if (deviceFile != null && File.Exists(deviceFile))
+            {
+                var stored = GSJson.From(File.ReadAllText(deviceFile)) as IDictionary<string, object>;
+                if (stored != null)
+                {
+                    return new Dictionary<string, object>(stored);
+                }
+            }
+            return new Dictionary<string, object>();
+        }
+
+        static void SaveDevice(Dictionary<string, object> device)
+        {
+            if (deviceFile == null)
+            {
+                return;
+            }
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(deviceFile)));
+            File.WriteAllText(deviceFile, GSJson.To(device));
+        }
+
+        static string Hash(string password)
+        {
+            var bytes = SHA256.HashData(Encoding.UTF8.GetBytes(password ?? string.Empty));
+            return Convert.ToHexString(bytes);
+        }
+
+        /// <summary>
+        /// A platform that keeps the session of the player who logged in.
+        /// </summary>
+        internal interface ISession
+        {
+            void SetSession(string userId, string authToken);
+        }
+    }
+}
