@@ -9,7 +9,6 @@ using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.Singletons;
 using UnityEngine;
-using UnityEngine.SocialPlatforms.Impl;
 
 namespace TalmeRa.SurvivalCity
 {

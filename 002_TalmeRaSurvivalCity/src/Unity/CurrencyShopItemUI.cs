@@ -1,6 +1,5 @@
 using Entitas;
 using UnityEngine;
-using UnityEngine.Purchasing;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity.UI;
 using Util;

@@ -1,4 +1,3 @@
-using UnityEngine.Purchasing.Security;
 using TalmeRa.SurvivalCity;
 using Entitas;
 using Entitas.CodeGeneration.Attributes.SurvivalCity;

@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.Purchasing;
-using UnityEngine.Purchasing.Security;
 using TalmeRa.SurvivalCity;
 using Entitas;
 using Entitas.CodeGeneration.Attributes.SurvivalCity;
