@@ -8,7 +8,6 @@ using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
-using UnityEngine.SocialPlatforms.Impl;
 
 namespace TalmeRa.SurvivalCity
 {
