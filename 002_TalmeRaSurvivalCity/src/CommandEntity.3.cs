@@ -239,14 +239,14 @@ public sealed partial class CommandEntity : Entitas.Entity {
     /// <summary>
     /// PlayerId comes from TalmeRa.SurvivalCity, not from the SVShared namespace the other ids use.
     /// </summary>
-    public void AddLoadPlayerCommand(TalmeRa.SurvivalCity.PlayerId newPlayerId) {
+    public void AddLoadPlayerCommand(TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId) {
         var index = 75;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Command.LoadPlayerCommandComponent>(index);
         component.playerId = newPlayerId;
         AddComponent(index, component);
     }
 
-    public void ReplaceLoadPlayerCommand(TalmeRa.SurvivalCity.PlayerId newPlayerId) {
+    public void ReplaceLoadPlayerCommand(TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId) {
         var index = 75;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Command.LoadPlayerCommandComponent>(index);
         component.playerId = newPlayerId;
@@ -303,14 +303,14 @@ public sealed partial class CommandEntity : Entitas.Entity {
     /// <summary>
     /// VillageId, like PlayerId, comes from TalmeRa.SurvivalCity rather than SVShared.
     /// </summary>
-    public void AddLoadVillageCommand(TalmeRa.SurvivalCity.VillageId newVillageId) {
+    public void AddLoadVillageCommand(TalmeRa.SurvivalCity.SVShared.VillageId newVillageId) {
         var index = 78;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Command.LoadVillageCommandComponent>(index);
         component.villageId = newVillageId;
         AddComponent(index, component);
     }
 
-    public void ReplaceLoadVillageCommand(TalmeRa.SurvivalCity.VillageId newVillageId) {
+    public void ReplaceLoadVillageCommand(TalmeRa.SurvivalCity.SVShared.VillageId newVillageId) {
         var index = 78;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Command.LoadVillageCommandComponent>(index);
         component.villageId = newVillageId;

@@ -452,7 +452,7 @@ public sealed partial class CommandEntity {
     /// All three fields of slot 108 are always assigned together. The player, village and requested
     /// type travel as one request.
     /// </summary>
-    public void AddRequestVillageCommand(TalmeRa.SurvivalCity.PlayerId newPlayerId, TalmeRa.SurvivalCity.VillageId newVillageId, TalmeRa.SurvivalCity.SVShared.VillageType newRequestVillageType) {
+    public void AddRequestVillageCommand(TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId, TalmeRa.SurvivalCity.SVShared.VillageId newVillageId, TalmeRa.SurvivalCity.SVShared.VillageType newRequestVillageType) {
         var index = 108;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Command.RequestVillageCommandComponent>(index);
         component.playerId = newPlayerId;
@@ -461,7 +461,7 @@ public sealed partial class CommandEntity {
         AddComponent(index, component);
     }
 
-    public void ReplaceRequestVillageCommand(TalmeRa.SurvivalCity.PlayerId newPlayerId, TalmeRa.SurvivalCity.VillageId newVillageId, TalmeRa.SurvivalCity.SVShared.VillageType newRequestVillageType) {
+    public void ReplaceRequestVillageCommand(TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId, TalmeRa.SurvivalCity.SVShared.VillageId newVillageId, TalmeRa.SurvivalCity.SVShared.VillageType newRequestVillageType) {
         var index = 108;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Command.RequestVillageCommandComponent>(index);
         component.playerId = newPlayerId;

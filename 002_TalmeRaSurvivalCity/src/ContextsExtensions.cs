@@ -565,9 +565,9 @@ public static class ContextsExtensions {
     }
 
     // MetaPartOfRequirement
-    public static HashSet<MetaEntity> GetEntitiesWithPartOfRequirement(this IContext<MetaEntity> context, TalmeRa.SurvivalCity.RequirementId value) {
+    public static HashSet<MetaEntity> GetEntitiesWithPartOfRequirement(this IContext<MetaEntity> context, TalmeRa.SurvivalCity.SVShared.RequirementId value) {
         // All meta entities belonging to this requirement. Empty when none.
-        return ((EntityIndex<MetaEntity, TalmeRa.SurvivalCity.RequirementId>)context.GetEntityIndex("MetaPartOfRequirement")).GetEntities(value);
+        return ((EntityIndex<MetaEntity, TalmeRa.SurvivalCity.SVShared.RequirementId>)context.GetEntityIndex("MetaPartOfRequirement")).GetEntities(value);
     }
 
     // MetaPastMapOfPlayer
@@ -583,9 +583,9 @@ public static class ContextsExtensions {
     }
 
     // CorePendingPlayerLevelReward
-    public static HashSet<CoreEntity> GetEntitiesWithPendingPlayerLevelReward(this IContext<CoreEntity> context, TalmeRa.SurvivalCity.PlayerId playerId) {
+    public static HashSet<CoreEntity> GetEntitiesWithPendingPlayerLevelReward(this IContext<CoreEntity> context, TalmeRa.SurvivalCity.SVShared.PlayerId playerId) {
         // All pending level rewards of the player. Empty when none.
-        return ((EntityIndex<CoreEntity, TalmeRa.SurvivalCity.PlayerId>)context.GetEntityIndex("CorePendingPlayerLevelReward")).GetEntities(playerId);
+        return ((EntityIndex<CoreEntity, TalmeRa.SurvivalCity.SVShared.PlayerId>)context.GetEntityIndex("CorePendingPlayerLevelReward")).GetEntities(playerId);
     }
 
     // CorePendingPlayerMilestoneReward
@@ -601,17 +601,17 @@ public static class ContextsExtensions {
     }
 
     // CorePlayer
-    public static CoreEntity GetEntityWithPlayer(this IContext<CoreEntity> context, TalmeRa.SurvivalCity.PlayerId playerId) {
+    public static CoreEntity GetEntityWithPlayer(this IContext<CoreEntity> context, TalmeRa.SurvivalCity.SVShared.PlayerId playerId) {
         // Core-context player lookup. It shares its name with the meta overload below and is
         // resolved by context type. Null when the player has no core entity.
-        return ((PrimaryEntityIndex<CoreEntity, TalmeRa.SurvivalCity.PlayerId>)context.GetEntityIndex("CorePlayer")).GetEntity(playerId);
+        return ((PrimaryEntityIndex<CoreEntity, TalmeRa.SurvivalCity.SVShared.PlayerId>)context.GetEntityIndex("CorePlayer")).GetEntity(playerId);
     }
 
     // MetaPlayer
-    public static MetaEntity GetEntityWithPlayer(this IContext<MetaEntity> context, TalmeRa.SurvivalCity.PlayerId id) {
+    public static MetaEntity GetEntityWithPlayer(this IContext<MetaEntity> context, TalmeRa.SurvivalCity.SVShared.PlayerId id) {
         // Meta-context player lookup by the same PlayerId type. Null when the player has no meta
         // entity.
-        return ((PrimaryEntityIndex<MetaEntity, TalmeRa.SurvivalCity.PlayerId>)context.GetEntityIndex("MetaPlayer")).GetEntity(id);
+        return ((PrimaryEntityIndex<MetaEntity, TalmeRa.SurvivalCity.SVShared.PlayerId>)context.GetEntityIndex("MetaPlayer")).GetEntity(id);
     }
 
     // MetaPlayerLevelBalanceValues
@@ -653,9 +653,9 @@ public static class ContextsExtensions {
     }
 
     // MetaRequirementId
-    public static MetaEntity GetEntityWithRequirementId(this IContext<MetaEntity> context, TalmeRa.SurvivalCity.RequirementId value) {
+    public static MetaEntity GetEntityWithRequirementId(this IContext<MetaEntity> context, TalmeRa.SurvivalCity.SVShared.RequirementId value) {
         // At most one requirement per RequirementId. Null if absent.
-        return ((PrimaryEntityIndex<MetaEntity, TalmeRa.SurvivalCity.RequirementId>)context.GetEntityIndex("MetaRequirementId")).GetEntity(value);
+        return ((PrimaryEntityIndex<MetaEntity, TalmeRa.SurvivalCity.SVShared.RequirementId>)context.GetEntityIndex("MetaRequirementId")).GetEntity(value);
     }
 
     // MetaRewardBagBalanceValues
@@ -967,9 +967,9 @@ public static class ContextsExtensions {
     }
 
     // MetaVillageId
-    public static MetaEntity GetEntityWithVillageId(this IContext<MetaEntity> context, TalmeRa.SurvivalCity.VillageId villageId) {
+    public static MetaEntity GetEntityWithVillageId(this IContext<MetaEntity> context, TalmeRa.SurvivalCity.SVShared.VillageId villageId) {
         // Keyed by VillageId. Null if absent.
-        return ((PrimaryEntityIndex<MetaEntity, TalmeRa.SurvivalCity.VillageId>)context.GetEntityIndex("MetaVillageId")).GetEntity(villageId);
+        return ((PrimaryEntityIndex<MetaEntity, TalmeRa.SurvivalCity.SVShared.VillageId>)context.GetEntityIndex("MetaVillageId")).GetEntity(villageId);
     }
 
     // MetaVillageOfMap

@@ -446,7 +446,7 @@ public sealed partial class CoreEntity : Entity {
     /// Both ids are always written together. To change only the owner, pass the current village id
     /// back, as in ReplaceVillage(village.villageId, newOwner).
     /// </summary>
-    public void AddVillage(TalmeRa.SurvivalCity.VillageId newVillageId, TalmeRa.SurvivalCity.PlayerId newOwnerPlayerId) {
+    public void AddVillage(TalmeRa.SurvivalCity.SVShared.VillageId newVillageId, TalmeRa.SurvivalCity.SVShared.PlayerId newOwnerPlayerId) {
         var index = CoreComponentsLookup.village;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.VillageComponent>(index);
         component.villageId = newVillageId;
@@ -454,7 +454,7 @@ public sealed partial class CoreEntity : Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceVillage(TalmeRa.SurvivalCity.VillageId newVillageId, TalmeRa.SurvivalCity.PlayerId newOwnerPlayerId) {
+    public void ReplaceVillage(TalmeRa.SurvivalCity.SVShared.VillageId newVillageId, TalmeRa.SurvivalCity.SVShared.PlayerId newOwnerPlayerId) {
         var index = CoreComponentsLookup.village;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.VillageComponent>(index);
         component.villageId = newVillageId;

@@ -167,7 +167,7 @@ public sealed partial class CoreEntity : Entity
 		get { return HasComponent(290); }
 	}
 
-	public void AddPendingPlayerLevelReward(TalmeRa.SurvivalCity.PlayerId newPlayerId, int newValue)
+	public void AddPendingPlayerLevelReward(TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId, int newValue)
 	{
 		var index = 290;
 		var component = CreateComponent<PendingPlayerLevelRewardComponent>(index);
@@ -176,7 +176,7 @@ public sealed partial class CoreEntity : Entity
 		AddComponent(index, component);
 	}
 
-	public void ReplacePendingPlayerLevelReward(TalmeRa.SurvivalCity.PlayerId newPlayerId, int newValue)
+	public void ReplacePendingPlayerLevelReward(TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId, int newValue)
 	{
 		var index = 290;
 		var component = CreateComponent<PendingPlayerLevelRewardComponent>(index);
@@ -204,7 +204,7 @@ public sealed partial class CoreEntity : Entity
 	/// Argument order differs from AddPendingPlayerLevelReward: here the int comes first and the
 	/// player id second.
 	/// </summary>
-	public void AddPendingPlayerMilestoneReward(int newDayNumber, TalmeRa.SurvivalCity.PlayerId newPlayerId)
+	public void AddPendingPlayerMilestoneReward(int newDayNumber, TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId)
 	{
 		var index = 291;
 		var component = CreateComponent<PendingPlayerMilestoneRewardComponent>(index);
@@ -213,7 +213,7 @@ public sealed partial class CoreEntity : Entity
 		AddComponent(index, component);
 	}
 
-	public void ReplacePendingPlayerMilestoneReward(int newDayNumber, TalmeRa.SurvivalCity.PlayerId newPlayerId)
+	public void ReplacePendingPlayerMilestoneReward(int newDayNumber, TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId)
 	{
 		var index = 291;
 		var component = CreateComponent<PendingPlayerMilestoneRewardComponent>(index);
@@ -349,7 +349,7 @@ public sealed partial class CoreEntity : Entity
 		get { return HasComponent(296); }
 	}
 
-	public void AddPlayer(TalmeRa.SurvivalCity.PlayerId newPlayerId)
+	public void AddPlayer(TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId)
 	{
 		var index = 296;
 		var component = CreateComponent<PlayerComponent>(index);
@@ -357,7 +357,7 @@ public sealed partial class CoreEntity : Entity
 		AddComponent(index, component);
 	}
 
-	public void ReplacePlayer(TalmeRa.SurvivalCity.PlayerId newPlayerId)
+	public void ReplacePlayer(TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId)
 	{
 		var index = 296;
 		var component = CreateComponent<PlayerComponent>(index);

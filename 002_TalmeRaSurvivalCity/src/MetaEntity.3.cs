@@ -118,14 +118,14 @@ public sealed partial class MetaEntity : Entitas.Entity {
     /// This marks the entity as one piece of the requirement identified by newValue. Several
     /// entities can carry the same RequirementId, each holding one condition.
     /// </summary>
-    public void AddPartOfRequirement(TalmeRa.SurvivalCity.RequirementId newValue) {
+    public void AddPartOfRequirement(TalmeRa.SurvivalCity.SVShared.RequirementId newValue) {
         var componentIndex = MetaComponentsLookup.PartOfRequirement;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.PartOfRequirementComponent>(componentIndex);
         component.value = newValue;
         AddComponent(componentIndex, component);
     }
 
-    public void ReplacePartOfRequirement(TalmeRa.SurvivalCity.RequirementId newValue) {
+    public void ReplacePartOfRequirement(TalmeRa.SurvivalCity.SVShared.RequirementId newValue) {
         var componentIndex = MetaComponentsLookup.PartOfRequirement;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.PartOfRequirementComponent>(componentIndex);
         component.value = newValue;
@@ -234,7 +234,7 @@ public sealed partial class MetaEntity : Entitas.Entity {
     /// This attaches the player's id. If an entity index exists on PlayerId, adding a duplicate id
     /// on a second entity can conflict there, although nothing in this method checks for it.
     /// </summary>
-    public void AddPlayer(TalmeRa.SurvivalCity.PlayerId newId) {
+    public void AddPlayer(TalmeRa.SurvivalCity.SVShared.PlayerId newId) {
         var componentIndex = MetaComponentsLookup.Player;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.PlayerComponent>(componentIndex);
         component.id = newId;
@@ -244,7 +244,7 @@ public sealed partial class MetaEntity : Entitas.Entity {
     /// <summary>
     /// Replacing the id re-keys any index built on it in a single change event.
     /// </summary>
-    public void ReplacePlayer(TalmeRa.SurvivalCity.PlayerId newId) {
+    public void ReplacePlayer(TalmeRa.SurvivalCity.SVShared.PlayerId newId) {
         var componentIndex = MetaComponentsLookup.Player;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.PlayerComponent>(componentIndex);
         component.id = newId;

@@ -57,7 +57,7 @@ public sealed partial class MetaEntity {
     /// This is for an entity that does not yet hold index 86, since Entitas rejects a second add.
     /// ReplaceRequirementId covers the case where a value may already be present.
     /// </summary>
-    public void AddRequirementId(TalmeRa.SurvivalCity.RequirementId newValue) {
+    public void AddRequirementId(TalmeRa.SurvivalCity.SVShared.RequirementId newValue) {
         var index = 86;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.RequirementIdComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.RequirementIdComponent));
         // The value is written before AddComponent because adding raises the entity's change
@@ -66,7 +66,7 @@ public sealed partial class MetaEntity {
         AddComponent(index, component);
     }
 
-    public void ReplaceRequirementId(TalmeRa.SurvivalCity.RequirementId newValue) {
+    public void ReplaceRequirementId(TalmeRa.SurvivalCity.SVShared.RequirementId newValue) {
         var index = 86;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.RequirementIdComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.RequirementIdComponent));
         component.value = newValue;

@@ -9,7 +9,7 @@
 using System;
 using WaveNumberType = System.UInt16;
 using GameArea=TalmeRa.SurvivalCity.SVShared.GameArea;
-using VillageId=TalmeRa.SurvivalCity.VillageId;
+using VillageId=TalmeRa.SurvivalCity.SVShared.VillageId;
 
 public sealed partial class MetaEntity : Entitas.Entity
 {
@@ -341,14 +341,14 @@ public sealed partial class MetaEntity : Entitas.Entity
     /// SVShared.Meta; both are fully qualified, so the VillageId alias at the top does not affect
     /// them.
     /// </summary>
-    public void AddVillageId(TalmeRa.SurvivalCity.VillageId newVillageId) {
+    public void AddVillageId(TalmeRa.SurvivalCity.SVShared.VillageId newVillageId) {
         var index = MetaComponentsLookup.VillageId;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.VillageIdComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.VillageIdComponent));
         component.villageId = newVillageId;
         AddComponent(index, component);
     }
 
-    public void ReplaceVillageId(TalmeRa.SurvivalCity.VillageId newVillageId) {
+    public void ReplaceVillageId(TalmeRa.SurvivalCity.SVShared.VillageId newVillageId) {
         var index = MetaComponentsLookup.VillageId;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.VillageIdComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.VillageIdComponent));
         component.villageId = newVillageId;

@@ -2466,7 +2466,7 @@ public sealed class UIContext : Entitas.Context<UIEntity> {
     /// <summary>
     /// Throws if a visit is already pending.
     /// </summary>
-    public UIEntity SetVisitVillage(TalmeRa.SurvivalCity.PlayerId newPlayerId, TalmeRa.SurvivalCity.VillageId newVillageId, TalmeRa.SurvivalCity.SVShared.VillageType newRequestVillageType) {
+    public UIEntity SetVisitVillage(TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId, TalmeRa.SurvivalCity.SVShared.VillageId newVillageId, TalmeRa.SurvivalCity.SVShared.VillageType newRequestVillageType) {
         if (hasVisitVillage) {
             throw new Entitas.EntitasException("Could not set VisitVillage!\n" + this + " already has an entity with TalmeRa.SurvivalCity.Unity.UI.VisitVillageComponent!",
                 "You should check if the context already has a visitVillageEntity before setting it or use context.ReplaceVisitVillage().");
@@ -2479,7 +2479,7 @@ public sealed class UIContext : Entitas.Context<UIEntity> {
     /// <summary>
     /// Upsert, so a new visit overwrites a pending one.
     /// </summary>
-    public void ReplaceVisitVillage(TalmeRa.SurvivalCity.PlayerId newPlayerId, TalmeRa.SurvivalCity.VillageId newVillageId, TalmeRa.SurvivalCity.SVShared.VillageType newRequestVillageType) {
+    public void ReplaceVisitVillage(TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId, TalmeRa.SurvivalCity.SVShared.VillageId newVillageId, TalmeRa.SurvivalCity.SVShared.VillageType newRequestVillageType) {
         var entity = visitVillageEntity;
         if (entity == null) {
             entity = SetVisitVillage(newPlayerId, newVillageId, newRequestVillageType);

@@ -320,7 +320,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// PlayerId here is the TalmeRa.SurvivalCity type, not one from SVShared like the entity
         /// ids.
         /// </summary>
-        void PendingPlayerMilestoneRewardChanged(int newDayNumber, TalmeRa.SurvivalCity.PlayerId newPlayerId);
+        void PendingPlayerMilestoneRewardChanged(int newDayNumber, TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId);
         void PendingPlayerMilestoneRewardRemoved();
     }
     public interface IPerishedVillageUniqueStateListener {
@@ -364,7 +364,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
     /// so one public method on a class implementing both serves both contracts.
     /// </summary>
     public interface IPlayerStateListener {
-        void PlayerChanged(TalmeRa.SurvivalCity.PlayerId newId);
+        void PlayerChanged(TalmeRa.SurvivalCity.SVShared.PlayerId newId);
         void PlayerRemoved();
     }
     /// <summary>
@@ -373,7 +373,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
     /// interface implementation if the two must react differently.
     /// </summary>
     public interface IPlayerUniqueStateListener {
-        void PlayerChanged(TalmeRa.SurvivalCity.PlayerId newPlayerId);
+        void PlayerChanged(TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId);
         void PlayerRemoved();
     }
     public interface IPlayerWeaponEventListener {

@@ -10,8 +10,8 @@ namespace TalmeRa.SurvivalCity.Unity.UI
   [Unique]
   public class VisitVillageComponent : Entitas.IComponent
   {
-    public TalmeRa.SurvivalCity.PlayerId playerId;
-    public TalmeRa.SurvivalCity.VillageId villageId;
+    public TalmeRa.SurvivalCity.SVShared.PlayerId playerId;
+    public TalmeRa.SurvivalCity.SVShared.VillageId villageId;
     public VillageType requestVillageType;
   }
 }
