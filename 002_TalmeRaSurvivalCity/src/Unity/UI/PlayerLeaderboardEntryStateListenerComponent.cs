@@ -1,0 +1,16 @@
+using TalmeRa.SurvivalCity.SVShared;
+using Entitas.CodeGeneration.Attributes;
+
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Listener slot on a UI entity for the player leaderboard entry state of one meta entity.
+    /// </summary>
+    [global::UIAttribute]
+    public class PlayerLeaderboardEntryStateListenerComponent : Entitas.IComponent
+    {
+        [EntityIndex]
+        public MetaEntityId targetEntityId;
+        public IPlayerLeaderboardEntryStateListener listener;
+    }
+}

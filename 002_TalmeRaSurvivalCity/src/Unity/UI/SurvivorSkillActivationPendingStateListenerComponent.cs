@@ -1,0 +1,16 @@
+using TalmeRa.SurvivalCity.SVShared;
+using Entitas.CodeGeneration.Attributes;
+
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Listener slot on a UI entity for the survivor skill activation pending state of one core entity.
+    /// </summary>
+    [global::UIAttribute]
+    public class SurvivorSkillActivationPendingStateListenerComponent : Entitas.IComponent
+    {
+        [EntityIndex]
+        public CoreEntityId targetEntityId;
+        public ISurvivorSkillActivationPendingStateListener listener;
+    }
+}
