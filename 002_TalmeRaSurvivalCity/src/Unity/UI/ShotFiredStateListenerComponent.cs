@@ -1,0 +1,16 @@
+using TalmeRa.SurvivalCity.SVShared;
+using Entitas.CodeGeneration.Attributes;
+
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Listener slot on a UI entity for the shot fired state of one core entity.
+    /// </summary>
+    [global::UIAttribute]
+    public class ShotFiredStateListenerComponent : Entitas.IComponent
+    {
+        [EntityIndex]
+        public CoreEntityId targetEntityId;
+        public IShotFiredStateListener listener;
+    }
+}

@@ -1,0 +1,16 @@
+using TalmeRa.SurvivalCity.SVShared;
+using Entitas.CodeGeneration.Attributes;
+
+namespace TalmeRa.SurvivalCity.Unity.UI
+{
+    /// <summary>
+    /// Listener slot on a UI entity for the show loading screen state of one UI entity.
+    /// </summary>
+    [global::UIAttribute]
+    public class ShowLoadingScreenStateListenerComponent : Entitas.IComponent
+    {
+        [EntityIndex]
+        public UIEntityId targetEntityId;
+        public IShowLoadingScreenStateListener listener;
+    }
+}
