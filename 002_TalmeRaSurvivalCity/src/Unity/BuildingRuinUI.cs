@@ -108,7 +108,7 @@ namespace TalmeRa.SurvivalCity.Unity
         }
         
         
-        public void TransformChanged(SVShared.Transform2D newValue)
+        public void TransformChanged(Transform2D newValue)
         {
             buildingPosition = newValue.Position;
             UpdatePositionViews();

@@ -1,0 +1,9 @@
+using System;
+
+namespace TalmeRa.SurvivalCity.SVShared
+{
+    [Serializable]
+    public class MagazineBalanceValues
+    {
+    }
+}

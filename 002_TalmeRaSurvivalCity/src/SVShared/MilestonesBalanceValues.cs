@@ -1,0 +1,9 @@
+using System;
+
+namespace TalmeRa.SurvivalCity
+{
+    [Serializable]
+    public class MilestonesBalanceValues
+    {
+    }
+}
