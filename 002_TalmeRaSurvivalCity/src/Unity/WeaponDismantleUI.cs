@@ -96,11 +96,11 @@ namespace TalmeRa.SurvivalCity.Unity
             UnityContexts.SharedInstance.Action.CreateEntity().isCancelDismantleWeaponAction = true;
         }
 
-        public void DismantleWeaponResponseCommandAdded(CommandEntityId entityId, Command.DismantleWeaponResponseCommandComponent component)
+        public void DismantleWeaponResponseCommandAdded(CommandEntityId entityId, SVShared.Command.DismantleWeaponResponseCommandComponent component)
         {
             DismantleResponseViews.Trigger();
         }
 
-        public void DismantleWeaponResponseCommandRemoved(CommandEntityId entityId, Command.DismantleWeaponResponseCommandComponent component) { }
+        public void DismantleWeaponResponseCommandRemoved(CommandEntityId entityId, SVShared.Command.DismantleWeaponResponseCommandComponent component) { }
     }
 }

@@ -1,0 +1,10 @@
+using TalmeRa.SurvivalCity.SVShared.Core;
+
+namespace TalmeRa.SurvivalCity.Unity
+{
+    /// <summary>
+    /// Base for views that show a Bounds box, as the debug views draw it; subclasses push the value
+    /// to what they drive.
+    /// </summary>
+    public abstract class BoundsView : View<Bounds> {}
+}
