@@ -9,7 +9,6 @@ using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Core;
 
 using System.Numerics;
-using TalmeRa.SurvivalCity.SVShared.Data;
 
 namespace TalmeRa.SurvivalCity
 {	

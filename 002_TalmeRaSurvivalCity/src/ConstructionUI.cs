@@ -1,6 +1,5 @@
 using System.Numerics;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.SVShared.Action;
 using TalmeRa.SurvivalCity.SVShared.Command;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;

@@ -1,8 +1,6 @@
 using System;
-using EntityComponents;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.Unity.Entitas;
 using TalmeRa.SurvivalCity.Unity.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;

@@ -2,7 +2,6 @@ using System;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
-using TalmeRa.SurvivalCity.Unity.Entitas;
 using TalmeRa.SurvivalCity.Unity.UI;
 
 /// <summary>

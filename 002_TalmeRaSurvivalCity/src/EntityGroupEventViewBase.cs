@@ -3,7 +3,6 @@ using TalmeRa.SurvivalCity.SVShared;
 using Entitas;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
-using TalmeRa.SurvivalCity.Unity.Preconditions;
 using UnityEngine;
 
 namespace TalmeRa.SurvivalCity

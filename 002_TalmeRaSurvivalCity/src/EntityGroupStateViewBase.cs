@@ -8,7 +8,7 @@ namespace TalmeRa.SurvivalCity
     using Loxodon.Framework.Asynchronous;
     using TalmeRa.SurvivalCity.SVShared;
     using TalmeRa.SurvivalCity.Unity;
-    using TalmeRa.SurvivalCity.Unity.Singletons;
+    using static TalmeRa.SurvivalCity.Unity.Singletons;
     using UnityEngine;
 
   /// <summary>

@@ -1,7 +1,6 @@
 using Entitas;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
-using TalmeRa.SurvivalCity.Unity.Util;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using TalmeRa.SurvivalCity.Core;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
 using UnityEngine;

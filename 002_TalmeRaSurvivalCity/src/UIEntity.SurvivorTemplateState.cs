@@ -1,6 +1,4 @@
-using TalmeRa.SurvivalCity.HelpTools.DebugTools;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.Unity.HelpTools;
 using TalmeRa.SurvivalCity.Unity.UI;
 
 public sealed partial class UIEntity

@@ -1,7 +1,5 @@
-using TalmeRa.SurvivalCity.HelpTools.DebugTools;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
-using TalmeRa.SurvivalCity.Unity.HelpTools;
 using TalmeRa.SurvivalCity.Unity.UI;
 
 public sealed partial class UIEntity

@@ -1,6 +1,5 @@
 using System;
 using TalmeRa.SurvivalCity;
-using TalmeRa.SurvivalCity.Core;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
 using TalmeRa.SurvivalCity.SVShared;

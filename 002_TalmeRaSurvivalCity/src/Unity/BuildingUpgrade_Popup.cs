@@ -1,7 +1,6 @@
 using TalmeRa.SurvivalCity.SVShared;
 using System.Collections.Generic;
 using TNTAddons.Threading;
-using TalmeRa.SurvivalCity.Unity.UI.DisplayActions;
 
 namespace TalmeRa.SurvivalCity.Unity
 {

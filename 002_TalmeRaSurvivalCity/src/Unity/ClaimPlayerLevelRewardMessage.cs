@@ -1,5 +1,4 @@
 using GameSparks.Api.Messages;
-using TalmeRa.SurvivalCity.Response.Event;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 

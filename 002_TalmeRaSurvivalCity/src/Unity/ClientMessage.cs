@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GameSparks.Core;
-using TalmeRa.SurvivalCity.Response;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine;
 

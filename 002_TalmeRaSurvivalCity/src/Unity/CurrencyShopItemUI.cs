@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity.UI;
-using Util;
 using UnityEngine.Serialization;
 
 namespace TalmeRa.SurvivalCity.Unity

@@ -1,6 +1,5 @@
 using GameSparks.Api.Requests;
 using GameSparks.Api.Responses;
-using TalmeRa.SurvivalCity.Response.Event;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 

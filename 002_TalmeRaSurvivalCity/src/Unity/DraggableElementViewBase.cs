@@ -1,7 +1,5 @@
 using System;
-using TalmeRa.SurvivalCity.Constant;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.Unity.Constant;
 using TalmeRa.SurvivalCity.Unity.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using TalmeRa.SurvivalCity.SVShared;
 using Entitas;
-using TalmeRa.SurvivalCity.Unity.Preconditions;
 using UnityEngine;
 using TalmeRa.SurvivalCity.Unity.UI;
 

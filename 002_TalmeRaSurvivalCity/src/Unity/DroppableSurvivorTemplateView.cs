@@ -1,5 +1,4 @@
 using System;
-using TalmeRa.SurvivalCity.Constant;
 using Loxodon.Framework.Asynchronous;
 using TalmeRa.SurvivalCity.Unity.UI;
 using TalmeRa.SurvivalCity.SVShared;
@@ -7,7 +6,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using BitBenderGames;
-using TalmeRa.SurvivalCity.Unity.Preconditions;
 using TalmeRa.SurvivalCity.SVShared.Core;
 
 namespace TalmeRa.SurvivalCity.Unity

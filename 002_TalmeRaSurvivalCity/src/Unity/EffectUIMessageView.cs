@@ -1,5 +1,4 @@
 using System;
-using TalmeRa.SurvivalCity.Constant;
 using Loxodon.Framework.Asynchronous;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Core;

@@ -5,10 +5,8 @@ using MadCommons;
 using TalmeRa.SurvivalCity.SVShared.Core;
 using Loxodon.Framework.Asynchronous;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.Constant;
 using UnityEngine;
 using System;
-using TalmeRa.SurvivalCity.Unity.Preconditions;
 using TalmeRa.SurvivalCity.Unity.UI;
 
 namespace TalmeRa.SurvivalCity.Unity

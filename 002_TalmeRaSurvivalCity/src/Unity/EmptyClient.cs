@@ -3,7 +3,6 @@ using GameSparks.Api.Responses;
 using GameSparks.Core;
 using GameSparks.RT;
 using TalmeRa.SurvivalCity;
-using TalmeRa.SurvivalCity.SVServerShared.Response;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Entitas;
-using UI.Components;
 
 namespace TalmeRa.SurvivalCity.Unity {
 	/// <summary>

@@ -6,7 +6,6 @@ using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
-using TalmeRa.SurvivalCity.Unity.Util;
 using DG.Tweening;
 using HutongGames.PlayMaker;
 

@@ -1,6 +1,5 @@
 using Entitas;
 using TalmeRa.SurvivalCity.Unity.UI;
-using TalmeRa.SurvivalCity.Unity.Util;
 using UnityEngine;
 
 namespace TalmeRa.SurvivalCity.Unity

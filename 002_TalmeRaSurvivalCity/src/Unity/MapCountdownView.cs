@@ -1,6 +1,6 @@
 namespace TalmeRa.SurvivalCity.Unity
 {
-    using TalmeRa.SurvivalCity.Unity.Singletons;
+    using static TalmeRa.SurvivalCity.Unity.Singletons;
     using TalmeRa.SurvivalCity.SVShared;
     using UI;
     using UnityEngine;

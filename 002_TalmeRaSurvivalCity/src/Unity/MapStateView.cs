@@ -1,7 +1,6 @@
 namespace TalmeRa.SurvivalCity.Unity
 {
     using Entitas;
-    using Singletons;
     using SVShared;
     using UI;
 

@@ -1,7 +1,6 @@
 using SystemNumerics = System.Numerics;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Core;
-using TalmeRa.SurvivalCity.SVShared.Profile;
 using UnityEngine;
 
 namespace TalmeRa.SurvivalCity.Unity

@@ -1,5 +1,4 @@
 using System;
-using TalmeRa.SurvivalCity.SVShared.Commands;
 using GameObject = UnityEngine.GameObject;
 
 namespace TalmeRa.SurvivalCity.Unity

@@ -1,6 +1,5 @@
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Command;
-using TalmeRa.SurvivalCity.SVShared.Data;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
 using System;

@@ -1,7 +1,6 @@
 using System;
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared.Meta;
-using TalmeRa.SurvivalCity.Unity.View;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Core;
 using TalmeRa.SurvivalCity.Unity.UI;

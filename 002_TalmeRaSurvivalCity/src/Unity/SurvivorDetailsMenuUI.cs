@@ -6,7 +6,6 @@ using UnityEngine.UI.Extensions;
 using System.Collections.Generic;
 using TalmeRa.SurvivalCity.SVShared;
 using System;
-using TalmeRa.SurvivalCity.SVShared.Exceptions;
 
 namespace TalmeRa.SurvivalCity.Unity
 {

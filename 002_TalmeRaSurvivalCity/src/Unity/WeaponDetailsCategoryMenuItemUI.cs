@@ -1,6 +1,5 @@
 using System;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.SVShared.Action;
 using TalmeRa.SurvivalCity.Unity.UI;
 
 namespace TalmeRa.SurvivalCity.Unity

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Entitas;
-using TalmeRa.SurvivalCity.ExtendEntitas;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.Unity.View;
 
 namespace TalmeRa.SurvivalCity.Unity.Action
 {

@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Entitas;
-using TalmeRa.SurvivalCity.Unity.Balancing;
-using TalmeRa.SurvivalCity.Unity.Community;
-using TalmeRa.SurvivalCity.Unity.SharedData;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.Unity.View;
 using UnityEngine;
 
 namespace TalmeRa.SurvivalCity.Unity.Action

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Entitas;
-using TalmeRa.SurvivalCity.Unity.SharedData;
-using TalmeRa.SurvivalCity.Unity.View;
 using UnityEngine;
 using UnityEngine.Profiling;
 

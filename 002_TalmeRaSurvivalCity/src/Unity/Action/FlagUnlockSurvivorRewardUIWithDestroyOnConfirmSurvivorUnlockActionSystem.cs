@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Entitas;
-using TalmeRa.SurvivalCity.Unity.SharedData;
-using TalmeRa.SurvivalCity.Unity.View;
-using TalmeRa.Utilities.SmartLog;
 using UnityEngine;
 using UnityEngine.Profiling;
 

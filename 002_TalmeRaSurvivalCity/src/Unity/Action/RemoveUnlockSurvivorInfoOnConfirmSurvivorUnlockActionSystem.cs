@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Entitas;
-using TalmeRa.SurvivalCity.Unity.View;
 
 namespace TalmeRa.SurvivalCity.Unity.Action
 {

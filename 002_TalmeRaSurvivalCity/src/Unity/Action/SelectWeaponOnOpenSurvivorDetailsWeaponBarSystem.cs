@@ -1,15 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Entitas;
-using TalmeRa.SurvivalCity.ExtendEntitas;
 using TalmeRa.SurvivalCity.Unity;
-using TalmeRa.SurvivalCity.Unity.Balancing;
-using TalmeRa.SurvivalCity.Unity.Communication;
-using TalmeRa.SurvivalCity.Unity.Random;
-using TalmeRa.SurvivalCity.Unity.SharedData;
-using TalmeRa.SurvivalCity.Unity.View;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.Unity.Widgets;
 using UnityEngine;
 
 

@@ -3,10 +3,7 @@ using Entitas;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.Action;
-using TalmeRa.SurvivalCity.Unity.Balancing;
-using TalmeRa.SurvivalCity.Unity.SharedData;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.Unity.Widgets;
 using UnityEngine;
 
 namespace TalmeRa.SurvivalCity.Unity.Action

@@ -1,8 +1,5 @@
 using System;
 using Entitas;
-using TalmeRa.SurvivalCity.Unity.Balancing;
-using TalmeRa.SurvivalCity.Unity.SharedData;
-using TalmeRa.SurvivalCity.Unity.View;
 using UnityEngine;
 
 namespace TalmeRa.SurvivalCity.Unity.Action

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Numerics;
 using Entitas;
-using TalmeRa.SurvivalCity.SVClient;
 using TalmeRa.SurvivalCity.SVShared;
 
 namespace TalmeRa.SurvivalCity.Unity.Input {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Entitas;
-using TalmeRa.SurvivalCity.SVClient;
 using TalmeRa.SurvivalCity.SVShared;
 
 namespace TalmeRa.SurvivalCity.Unity.Input {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using TalmeRa.SurvivalCity.SVClient;
 using TalmeRa.SurvivalCity.SVShared;
 
 namespace TalmeRa.SurvivalCity.Unity.Input {

@@ -1,6 +1,4 @@
 using Entitas.CodeGeneration.Attributes;
-using TalmeRa.SurvivalCity.SVData;
-using TalmeRa.SurvivalCity.Unity.Tutorial.Sequences;
 
 #pragma warning disable CS1591
 

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
-using TalmeRa.SurvivalCity.Services;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.SVShared.Definition;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -1,8 +1,6 @@
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
-using TalmeRa.SurvivalCity.Services;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.SVShared.Definition;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

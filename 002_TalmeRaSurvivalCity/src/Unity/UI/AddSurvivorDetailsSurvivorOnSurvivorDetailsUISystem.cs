@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using UI.Components;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
 	public class AddSurvivorDetailsSurvivorOnSurvivorDetailsUISystem : ReactiveSystem<UIEntity> {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using TalmeRa.SurvivalCity.Unity.UI.Listener;
 
 
 namespace TalmeRa.SurvivalCity.Unity.UI

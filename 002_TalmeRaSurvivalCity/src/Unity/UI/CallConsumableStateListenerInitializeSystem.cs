@@ -1,6 +1,5 @@
 using Entitas;
 using UnityEngine;
-using Game.Plugins.Decorators;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

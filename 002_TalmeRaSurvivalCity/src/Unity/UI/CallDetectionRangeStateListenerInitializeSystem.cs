@@ -1,6 +1,5 @@
 using Entitas;
 using TalmeRa.SurvivalCity.Unity.Core;
-using TalmeRa.SurvivalCity.SVShared.UI;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -1,6 +1,5 @@
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.SVShared.UIState;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
     /// <summary>

@@ -1,10 +1,6 @@
-using GameContexts;
 using UnityEngine;
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.SVShared.Models;
-using TalmeRa.SurvivalCity.ResourceDictionary;
-using TalmeRa.SurvivalCity.SVShared.StateMachine;
 using Entitas.CodeGeneration.Attributes;
 
 namespace TalmeRa.SurvivalCity.Unity.UI

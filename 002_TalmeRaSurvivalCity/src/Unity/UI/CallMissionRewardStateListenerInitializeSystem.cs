@@ -1,7 +1,5 @@
 using Entitas;
 using TalmeRa.SurvivalCity.Unity;
-using TalmeRa.SurvivalCity.Unity.Engine;
-using TalmeRa.SurvivalCity.Unity.Logic;
 namespace TalmeRa.SurvivalCity.Unity.UI {
     /// <summary>
     /// Sends the current mission reward to each listener entity as soon as it joins the listener

@@ -1,7 +1,5 @@
 using Entitas;
 using TalmeRa.SurvivalCity.Unity;
-using TalmeRa.SurvivalCity.Unity.Engine;
-using TalmeRa.SurvivalCity.Unity.Logic;
 namespace TalmeRa.SurvivalCity.Unity.UI {
     /// <summary>
     /// Gives each new mission-successful listener the current flag as soon as it joins the group.

@@ -1,7 +1,5 @@
 using Entitas;
 using TalmeRa.SurvivalCity.Unity;
-using TalmeRa.SurvivalCity.Unity.Engine;
-using TalmeRa.SurvivalCity.Unity.Logic;
 namespace TalmeRa.SurvivalCity.Unity.UI {
     /// <summary>
     /// Gives each new on-mission listener the current mission id as soon as it joins the group.

@@ -1,8 +1,6 @@
 using System.Numerics;
 using Entitas;
 using Loxodon.Framework.Views;
-using TalmeRa.SurvivalCity.Api;
-using TalmeRa.SurvivalCity.Unity.Game;
 using UnityEngine;
 using Vector2Int = TalmeRa.SurvivalCity.SVShared.Vector2Int;
 

@@ -1,5 +1,4 @@
 using Entitas;
-using TalmeRa.SurvivalCity.SVShared.UI;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -1,5 +1,4 @@
 using Entitas;
-using Game.Plugins.Decorators;
 using TalmeRa.SurvivalCity.SVShared.Core;
 using static CoreMatcher;
 

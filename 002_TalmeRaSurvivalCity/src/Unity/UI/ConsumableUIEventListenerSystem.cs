@@ -1,6 +1,5 @@
 using Entitas;
 using System.Collections.Generic;
-using TalmeRa.Loot.Shared;
 using TalmeRa.SurvivalCity.SVShared;
 
 namespace TalmeRa.SurvivalCity.Unity.UI

@@ -1,7 +1,6 @@
 using Entitas;
 using System.Collections.Generic;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.Loot.Shared;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using Entitas;
-using UI.Components;
 using UnityEngine.UI;
 using TMPro;
-using MobX.Stores.Meta.Stores;
-using MobX.Stores.Core;
 using TalmeRa.SurvivalCity.SVShared;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {

@@ -1,5 +1,4 @@
 using TalmeRa.SurvivalCity.SVShared.Core;
-using TalmeRa.SurvivalCity.Unity.UtilExtensions;
 using System.Collections.Generic;
 
 namespace TalmeRa.SurvivalCity.Unity.UI

@@ -1,4 +1,3 @@
-using TalmeRa.SurvivalCity.Unity.UtilExtensions;
 using System.Collections.Generic;
 
 namespace TalmeRa.SurvivalCity.Unity.UI

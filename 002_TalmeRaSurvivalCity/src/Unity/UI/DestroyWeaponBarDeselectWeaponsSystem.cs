@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using UI.Components;
 using TalmeRa.SurvivalCity.SVShared;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {

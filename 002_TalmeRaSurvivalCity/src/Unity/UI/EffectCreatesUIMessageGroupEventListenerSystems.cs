@@ -1,6 +1,5 @@
 using Entitas;
 using System.Collections.Generic;
-using TalmeRa.SurvivalCity.SVShared.UI;
 using TalmeRa.SurvivalCity.Unity.Core;
 
 namespace TalmeRa.SurvivalCity.Unity.UI

@@ -1,7 +1,6 @@
 using Entitas;
 using System.Collections.Generic;
 using TalmeRa.SurvivalCity.Unity.Core;
-using TalmeRa.SurvivalCity.SVShared.UI;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

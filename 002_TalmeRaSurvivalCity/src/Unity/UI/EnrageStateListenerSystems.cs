@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared.Core;
 using TalmeRa.SurvivalCity.Unity.Core;
-using TalmeRa.SurvivalCity.SVShared.UI;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -1,5 +1,4 @@
 using Entitas;
-using TalmeRa.SurvivalCity.SVShared.UI;
 using TalmeRa.SurvivalCity.Unity.Core;
 
 namespace TalmeRa.SurvivalCity.Unity.UI

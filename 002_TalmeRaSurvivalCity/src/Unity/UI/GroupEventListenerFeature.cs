@@ -1,4 +1,3 @@
-using TalmeRa.SurvivalCity.Unity.Features;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
     /// <summary>

@@ -4,7 +4,6 @@ using Entitas;
 
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Core;
-using TalmeRa.SurvivalCity.Unity.UI.Util;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

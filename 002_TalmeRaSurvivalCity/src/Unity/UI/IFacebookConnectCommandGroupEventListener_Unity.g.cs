@@ -1,5 +1,4 @@
 using Entitas.CodeGeneration.Attributes;
-using Statistics;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Command;
 

@@ -1,8 +1,6 @@
 using Entitas.CodeGeneration.Attributes;
-using Statistics;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Core;
-using TalmeRa.SurvivalCity.SVShared.Statistic;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
     public interface IGameOverStatisticsUniqueStateListener {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas.CodeGeneration.Attributes;
-using Statistics;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Core;
 

@@ -1,4 +1,3 @@
-using TalmeRa.SurvivalCity.AssetManagement;
 using TalmeRa.SurvivalCity.SVShared;
 using System.Collections.Generic;
 using Loxodon.Framework.Binding;

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using UI.Components;
-using MobX.Stores.Core;
-using MobX.Stores.Meta.Stores;
 
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine.UI;

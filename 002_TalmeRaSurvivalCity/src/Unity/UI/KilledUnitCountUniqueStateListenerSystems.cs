@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.SVShared.Entitas;
 using TalmeRa.SurvivalCity.SVShared.Statistics;
 using TalmeRa.SurvivalCity.Unity.UI;
 using Entitas;

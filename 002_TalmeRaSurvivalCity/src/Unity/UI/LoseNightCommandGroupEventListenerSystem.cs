@@ -1,6 +1,5 @@
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
-using TalmeRa.SurvivalCity.Blueprints;
 using TalmeRa.SurvivalCity.SVShared.Command;
 
 namespace TalmeRa.SurvivalCity.Unity.UI

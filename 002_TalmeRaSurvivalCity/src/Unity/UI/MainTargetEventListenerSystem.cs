@@ -1,7 +1,6 @@
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
 using System.Collections.Generic;
-using TalmeRa.SurvivalCity.SVShared.UIState;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

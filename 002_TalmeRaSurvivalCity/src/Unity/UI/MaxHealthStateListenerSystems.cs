@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.SVShared.UIState;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
     /// <summary>

@@ -1,7 +1,6 @@
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.SVShared.Unity;
 using UnityEngine;
 
 namespace TalmeRa.SurvivalCity.Unity.UI

@@ -2,7 +2,6 @@ using Entitas;
 using UnityEngine;
 
 using TalmeRa.SurvivalCity.SVShared.Core;
-using TalmeRa.SurvivalCity.Unity.UI.Util;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

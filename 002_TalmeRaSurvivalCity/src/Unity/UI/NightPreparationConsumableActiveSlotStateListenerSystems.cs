@@ -1,4 +1,3 @@
-using GameContexts;
 using Entitas;
 
 namespace TalmeRa.SurvivalCity.Unity.UI

@@ -1,6 +1,4 @@
 using TalmeRa.SurvivalCity.Unity;
-using TalmeRa.SurvivalCity.Unity.Engine;
-using TalmeRa.SurvivalCity.Unity.Logic;
 namespace TalmeRa.SurvivalCity.Unity.UI {
     /// <summary>
     /// Pairs the night-weather notifier with its initial-state caller, adding the notifier first.

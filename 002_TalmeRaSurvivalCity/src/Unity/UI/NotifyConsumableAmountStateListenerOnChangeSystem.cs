@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using Game.Plugins.Decorators;
 using TalmeRa.SurvivalCity.SVShared.Core;
 using static CoreMatcher;
 

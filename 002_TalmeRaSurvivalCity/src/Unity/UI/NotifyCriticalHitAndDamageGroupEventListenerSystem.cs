@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using Entitas;
 
-using TalmeRa.SurvivalCity.Unity.ECS;
 using TalmeRa.SurvivalCity.SVShared.Core;
-using TalmeRa.SurvivalCity.Unity.UI.Util;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -1,7 +1,6 @@
 using Entitas;
 using System.Collections.Generic;
 using Entitas.CodeGeneration.Attributes;
-using TalmeRa.SurvivalCity.Blueprints;
 using TalmeRa.SurvivalCity.SVShared.Command;
 
 namespace TalmeRa.SurvivalCity.Unity.UI

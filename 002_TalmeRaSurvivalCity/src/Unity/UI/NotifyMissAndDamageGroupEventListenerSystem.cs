@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using TalmeRa.SurvivalCity.UnityInterfaces.Events;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

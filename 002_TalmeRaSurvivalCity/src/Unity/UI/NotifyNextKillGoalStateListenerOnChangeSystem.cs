@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GameContexts;
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
 

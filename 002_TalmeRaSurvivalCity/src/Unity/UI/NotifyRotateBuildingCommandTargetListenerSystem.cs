@@ -3,8 +3,6 @@ using Entitas;
 
 using TalmeRa.SurvivalCity.SVShared.Command;
 using TalmeRa.SurvivalCity.SVShared.Core;
-using TalmeRa.SurvivalCity.Unity.UI.Util;
-using TalmeRa.SurvivalCity.Unity.ECS;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

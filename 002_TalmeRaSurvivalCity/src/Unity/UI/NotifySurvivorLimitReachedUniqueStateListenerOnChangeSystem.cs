@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using TalmeRa.SurvivalCity.SVShared.UI;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -1,8 +1,5 @@
 using System.Linq;
 using Entitas;
-using UI.Components;
-using MobX.Stores.Meta.Stores;
-using MobX.Stores.Core;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
 	/// <summary>

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using Entitas;
-using UI.Components;
-using TalmeRa.SurvivalCity.Unity.Components;
 using UnityEngine.UI;
 using TMPro;
-using MobX.Stores.Core;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
 	/// <summary>

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Entitas;
-using UI.Components;
-using MobX.Stores.Meta.Stores;
-using MobX.Stores.Core;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
 	/// <summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
-using TalmeRa.SurvivalCity.Unity.View;
 using TalmeRa.SurvivalCity.SVShared.Command;
 
 namespace TalmeRa.SurvivalCity.Unity.UI

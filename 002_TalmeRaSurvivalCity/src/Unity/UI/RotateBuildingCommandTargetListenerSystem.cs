@@ -2,8 +2,6 @@ using Entitas;
 
 using TalmeRa.SurvivalCity.SVShared.Command;
 using TalmeRa.SurvivalCity.SVShared.Core;
-using TalmeRa.SurvivalCity.Unity.UI.Util;
-using TalmeRa.SurvivalCity.Unity.ECS;
 using IdComponent = TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 
 namespace TalmeRa.SurvivalCity.Unity.UI

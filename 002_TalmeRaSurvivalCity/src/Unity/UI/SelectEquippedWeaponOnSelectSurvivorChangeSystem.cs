@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using UI.Components;
-using MobX.Stores.Meta.Stores;
-using MobX.Stores.Core;
 using TalmeRa.SurvivalCity.SVShared;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {

@@ -2,8 +2,6 @@ using Entitas;
 
 using TalmeRa.SurvivalCity.SVShared.Command;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.Unity.UI.Util;
-using TalmeRa.SurvivalCity.Unity.UI.WorldSwitch;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using Entitas;
 
-using TalmeRa.SurvivalCity.SVShared.Data;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.Unity.UI.Util;
-using TalmeRa.SurvivalCity.Unity.UI.WorldSwitch;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

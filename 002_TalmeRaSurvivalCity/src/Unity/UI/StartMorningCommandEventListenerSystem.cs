@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Command;
-using TalmeRa.SurvivalCity.Unity.UI.Controllers;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -1,7 +1,6 @@
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Command;
-using TalmeRa.SurvivalCity.Unity.UI.Controllers;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -1,5 +1,4 @@
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.SVShared.Descriptors;
 using TalmeRa.SurvivalCity.Unity.UI;
 using UnityEngine.Assertions;
 

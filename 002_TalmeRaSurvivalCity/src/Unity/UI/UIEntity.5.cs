@@ -1,5 +1,4 @@
 using Entitas;
-using TalmeRa.SurvivalCity.Unity.Purchasing;
 using TalmeRa.SurvivalCity.SVShared;
 
 namespace TalmeRa.SurvivalCity.Unity.UI

@@ -8,7 +8,6 @@ using UnityEngine.Events;
 
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Core;
-using TalmeRa.SurvivalCity.SVShared.GameData;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -2,10 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.SVShared.Authoring;
 using TalmeRa.SurvivalCity.SVShared.Core;
-using TalmeRa.SurvivalCity.SVShared.GameData;
-using TalmeRa.SurvivalCity.SVShared.GameState;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -5,7 +5,6 @@ using Entitas;
 using Entitas.Unity;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Core;
-using TalmeRa.SurvivalCity.SVShared.GameData;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -1,5 +1,4 @@
 using TalmeRa.SurvivalCity;
-using TalmeRa.SurvivalCity.Commands;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
