@@ -7,7 +7,7 @@ using Loxodon.Framework.Execution;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
-using static TalmeRa.SurvivalCity.Unity.Singletons;
+using TalmeRa.SurvivalCity.Unity.Singletons;
 using UnityEngine;
 using UnityEngine.SocialPlatforms.Impl;
 
