@@ -1,6 +1,7 @@
 using System;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;

@@ -1,6 +1,7 @@
 using TalmeRa.SurvivalCity.SVShared.Core;
+using TalmeRa.SurvivalCity.Unity;
 
-namespace TalmeRa.SurvivalCity.Unity
+namespace TalmeRa.SurvivalCity
 {
     /// <summary>
     /// Base for views that show a Bounds box, as the debug views draw it; subclasses push the value
