@@ -14,9 +14,9 @@ namespace TalmeRa.SurvivalCity
         public class SocialDisconnectMessage : ClientMessage<SocialDisconnectRequest, SocialDisconnectResponse>
         {
             SocialSystemIds socialSystemId;
-            private readonly Action onSuccess;
+            private readonly System.Action onSuccess;
 
-            public SocialDisconnectMessage(IClient client, SocialSystemIds socialSystemId, Action onSuccess, params IServerResponse[] assumptedResponses) : base(client, assumptedResponses)
+            public SocialDisconnectMessage(IClient client, SocialSystemIds socialSystemId, System.Action onSuccess, params IServerResponse[] assumptedResponses) : base(client, assumptedResponses)
             {
                 this.socialSystemId = socialSystemId;
                 this.onSuccess = onSuccess;

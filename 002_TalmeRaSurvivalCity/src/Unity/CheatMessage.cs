@@ -12,10 +12,10 @@ namespace TalmeRa.SurvivalCity.Unity
     public class CheatMessage : TypeNamedLogEventMessage
     {
         private readonly string cheatKey;
-        private readonly Action success;
+        private readonly System.Action success;
         private readonly Container cheatParams;
 
-        public CheatMessage(IClient client, string cheatKey, Action success, string[] serializedCheatParams, params IServerResponse[] assumptedResponses) : base(client, assumptedResponses)
+        public CheatMessage(IClient client, string cheatKey, System.Action success, string[] serializedCheatParams, params IServerResponse[] assumptedResponses) : base(client, assumptedResponses)
         {
             this.cheatKey = cheatKey;
             this.success = success;

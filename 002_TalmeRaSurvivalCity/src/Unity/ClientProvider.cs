@@ -174,7 +174,7 @@ namespace TalmeRa.SurvivalCity.Unity {
 			return client.ReceivedLiveResponseForRequestId (requestId);
 		}
 
-		public void SubscribeForLiveResponseForRequestId (string requestId, Action action) {
+		public void SubscribeForLiveResponseForRequestId (string requestId, System.Action action) {
 			client.SubscribeForLiveResponseForRequestId (requestId, action);
 		}
 

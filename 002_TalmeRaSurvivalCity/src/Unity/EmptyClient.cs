@@ -56,7 +56,7 @@ namespace TalmeRa.SurvivalCity.Unity
 		public bool ReceivedLiveResponseForRequestId(string requestId) { return true; } // we want this guard to allow the execution
 		public void RegisterResponse<T>(Action<T> callback) where T : IServerResponse { }
         public void SendMessage(IMessage clientMessage) { }
-		public void SubscribeForLiveResponseForRequestId(string requestId, Action action) { }
+		public void SubscribeForLiveResponseForRequestId(string requestId, System.Action action) { }
 		public void UnregisterAllResponses() { }
 
         private readonly IMessageErrorHandler messageErrorHandler;

@@ -272,13 +272,13 @@ namespace TalmeRa.SurvivalCity.Unity {
 		}
 
 		readonly HashSet<string> receivedLiveResponses = new HashSet<string>();
-		readonly Dictionary<string, Action> liveResponseSubscriptions = new Dictionary<string, Action>();
+		readonly Dictionary<string, System.Action> liveResponseSubscriptions = new Dictionary<string, System.Action>();
 
 		public bool ReceivedLiveResponseForRequestId(string requestId) {
 			return receivedLiveResponses.Contains(requestId);
 		}
 
-		public void SubscribeForLiveResponseForRequestId(string requestId, Action action) {
+		public void SubscribeForLiveResponseForRequestId(string requestId, System.Action action) {
 			// Calls the action at once if the response came in before this subscription.
 			if (receivedLiveResponses.Contains(requestId)) {
 				action();

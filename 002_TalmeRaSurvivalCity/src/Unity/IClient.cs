@@ -42,7 +42,7 @@ namespace TalmeRa.SurvivalCity.Unity
 		/// <summary>
 		/// Registers an action to run when the live response for this request id arrives.
 		/// </summary>
-		void SubscribeForLiveResponseForRequestId(string requestId, Action action);
+		void SubscribeForLiveResponseForRequestId(string requestId, System.Action action);
 
 		string LatestReceivedLiveResponseRequestId
 		{

@@ -18,7 +18,7 @@ namespace TalmeRa.SurvivalCity.Unity
 		/// <summary>
 		/// This overload calls the success action once the player has been deleted.
 		/// </summary>
-		void DeletePlayer(Action success);
+		void DeletePlayer(System.Action success);
 
 		void DeletePlayer(string[] args);
 

@@ -8,6 +8,6 @@ namespace TalmeRa.SurvivalCity.Unity
         /// <summary>
         /// Raised once per Unity OnGUI pass.
         /// </summary>
-        event Action OnGUIEvent;
+        event System.Action OnGUIEvent;
     }
 }

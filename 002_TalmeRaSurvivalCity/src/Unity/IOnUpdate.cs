@@ -8,6 +8,6 @@ namespace TalmeRa.SurvivalCity.Unity
         /// <summary>
         /// Raised once per Unity Update frame.
         /// </summary>
-        event Action OnUpdateEvent;
+        event System.Action OnUpdateEvent;
     }
 }

@@ -24,7 +24,7 @@ namespace TalmeRa.SurvivalCity.Unity
 		/// <summary>
 		/// Callers waiting on deletion still continue; a null callback is ignored.
 		/// </summary>
-		public void DeletePlayer(Action success)
+		public void DeletePlayer(System.Action success)
 		{
 			if (success != null)
 				success();

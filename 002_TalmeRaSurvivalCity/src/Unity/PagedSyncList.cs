@@ -10,7 +10,7 @@ namespace TalmeRa.SurvivalCity.Unity
     /// </summary>
     public class PagedSyncList<TIdentifier, TInput, TOutput>
     {
-        public Action OnEndOfList;
+        public System.Action OnEndOfList;
         
         private Dictionary<TIdentifier, TOutput> objects;
         private Func<TInput, TIdentifier>        getIdentifier;

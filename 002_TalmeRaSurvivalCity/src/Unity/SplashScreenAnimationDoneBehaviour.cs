@@ -9,7 +9,7 @@ namespace TalmeRa.SurvivalCity.Unity {
         /// <summary>
         /// Starts as an empty action so AnimationDone works with no subscriber attached.
         /// </summary>
-        public Action OnSplashScreenDone = () => {};
+        public System.Action OnSplashScreenDone = () => {};
 
         public void AnimationDone() {
             OnSplashScreenDone();

@@ -13,10 +13,10 @@ namespace TalmeRa.SurvivalCity.Unity
     /// </summary>
     public class LeaveMapMessage : TypeNamedLogEventMessage
     {
-        private readonly Action onSuccess;
-        private readonly Action onFailure;
+        private readonly System.Action onSuccess;
+        private readonly System.Action onFailure;
 
-        public LeaveMapMessage(IClient client, Action onSuccess, Action onFailure, params IServerResponse[] assumptedResponses) : base(client, assumptedResponses)
+        public LeaveMapMessage(IClient client, System.Action onSuccess, System.Action onFailure, params IServerResponse[] assumptedResponses) : base(client, assumptedResponses)
         {
             this.onSuccess = onSuccess;
             this.onFailure = onFailure;
@@ -50,10 +50,10 @@ namespace TalmeRa.SurvivalCity.Unity
     /// </summary>
     public class ResetVillageMessage : TypeNamedLogEventMessage
     {
-        private readonly Action onSuccess;
-        private readonly Action onFailure;
+        private readonly System.Action onSuccess;
+        private readonly System.Action onFailure;
 
-        public ResetVillageMessage(IClient client, Action onSuccess, Action onFailure, params IServerResponse[] assumptedResponses) : base(client, assumptedResponses)
+        public ResetVillageMessage(IClient client, System.Action onSuccess, System.Action onFailure, params IServerResponse[] assumptedResponses) : base(client, assumptedResponses)
         {
             this.onSuccess = onSuccess;
             this.onFailure = onFailure;

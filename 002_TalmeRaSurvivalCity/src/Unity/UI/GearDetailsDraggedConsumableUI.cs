@@ -16,14 +16,14 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 
         public StringViews consumableClassViews;
 
-        private Action droppedDrag;
+        private System.Action droppedDrag;
         
         private UIEntityId listenerEntityId;
         /// <summary>
         /// A new listener entity is created only when none exists for the stored id, so a second
         /// SetUp adds to the same entity.
         /// </summary>
-        public void SetUp(UIEntityId identifier, Action droppedDrag) {
+        public void SetUp(UIEntityId identifier, System.Action droppedDrag) {
             UIEntity uiEntity = UnityContexts.SharedInstance.UI.GetEntityWithId(listenerEntityId);
             if(uiEntity == null) {
                 uiEntity = UnityContexts.SharedInstance.UI.CreateEntity();
