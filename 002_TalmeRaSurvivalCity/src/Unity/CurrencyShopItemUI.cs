@@ -2,7 +2,6 @@ using Entitas;
 using UnityEngine;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity.UI;
-using Util;
 using UnityEngine.Serialization;
 
 namespace TalmeRa.SurvivalCity.Unity

@@ -1,12 +1,10 @@
 using System;
-using TalmeRa.SurvivalCity.Constant;
 using TalmeRa.SurvivalCity.Unity.UI;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using BitBenderGames;
-using TalmeRa.SurvivalCity.Unity.Preconditions;
 using TalmeRa.SurvivalCity.SVShared.Core;
 
 namespace TalmeRa.SurvivalCity.Unity

@@ -7,6 +7,6 @@ namespace TalmeRa.SurvivalCity.Unity
         /// <summary>
         /// Raised once per Unity Update frame.
         /// </summary>
-        event Action OnUpdateEvent;
+        event System.Action OnUpdateEvent;
     }
 }

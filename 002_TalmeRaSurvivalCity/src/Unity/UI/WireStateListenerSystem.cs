@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Core;
-using TalmeRa.SurvivalCity.SVShared.GameData;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {
