@@ -1,9 +1,6 @@
-using Loxodon.Framework.Contexts;
-using Loxodon.Framework.Views;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
 using HutongGames.PlayMaker;
-using HutongGames.PlayMaker.Actions;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine;
 

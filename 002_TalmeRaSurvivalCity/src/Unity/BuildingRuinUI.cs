@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Entitas;
-using Entitas.Unity;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
@@ -108,7 +107,7 @@ namespace TalmeRa.SurvivalCity.Unity
         }
         
         
-        public void TransformChanged(SVShared.Transform2D newValue)
+        public void TransformChanged(Transform2D newValue)
         {
             buildingPosition = newValue.Position;
             UpdatePositionViews();

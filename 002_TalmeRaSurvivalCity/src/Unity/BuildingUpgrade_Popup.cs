@@ -1,6 +1,5 @@
 using TalmeRa.SurvivalCity.SVShared;
 using System.Collections.Generic;
-using TalmeRa.SurvivalCity.Unity.UI.DisplayActions;
 
 namespace TalmeRa.SurvivalCity.Unity
 {

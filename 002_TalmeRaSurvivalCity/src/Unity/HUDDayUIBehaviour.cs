@@ -1,12 +1,10 @@
 using UnityEngine;
 using System;
 using Entitas;
-using Loxodon.Framework.Contexts;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
-using TalmeRa.SurvivalCity.Unity.Util;
 using HutongGames.PlayMaker;
 
 namespace TalmeRa.SurvivalCity.Unity

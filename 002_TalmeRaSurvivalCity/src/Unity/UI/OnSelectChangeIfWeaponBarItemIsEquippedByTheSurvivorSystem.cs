@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
-using UI.Components;
-using TalmeRa.SurvivalCity.Unity.Components;
 using UnityEngine.UI;
-using MobX.Stores.Core;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
 	/// <summary>

@@ -2,13 +2,11 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Entitas;
-using Entitas.Unity;
 using UnityEngine.EventSystems;
 using UnityEngine.Events;
 
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Core;
-using TalmeRa.SurvivalCity.SVShared.GameData;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {
