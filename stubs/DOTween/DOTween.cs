@@ -1,5 +1,5 @@
 // Stand-in for DOTween (DG.Tweening Tween, Tweener, Ease and the DO... shortcuts used): a tween sets
-// its end value at once and calls its OnComplete.
+// its end value at once (the game hangs no OnComplete on one).
 using System;
 using UnityEngine;
 
@@ -8,26 +8,16 @@ namespace DG.Tweening
     /// <summary>The curve of a tween.</summary>
     public enum Ease
     {
-        Unset,
         Linear,
-        InSine,
-        OutSine,
-        InOutSine,
-        InQuad,
-        OutQuad,
-        InOutQuad,
-        OutBack,
         OutBounce
     }
 
     /// <summary>A tween; here it is complete as soon as it is made.</summary>
     public abstract class Tween
     {
-        public bool active { get; internal set; }
-
+        /// <summary>Stops the tween; it is complete already here.</summary>
         public void Kill()
         {
-            active = false;
         }
     }
 

@@ -10,18 +10,11 @@ namespace TMPro
     {
     }
 
-    /// <summary>Text styles, combinable.</summary>
+    /// <summary>Text styles, combinable; the game's assets name them, its code names none.</summary>
     [System.Flags]
     public enum FontStyles
     {
-        Normal = 0,
-        Bold = 1,
-        Italic = 2,
-        Underline = 4,
-        LowerCase = 8,
-        UpperCase = 16,
-        SmallCaps = 32,
-        Strikethrough = 64
+        Normal = 0
     }
 
     /// <summary>The colours at the four corners of a text's gradient.</summary>

@@ -61,20 +61,13 @@ namespace UnityEngine
     /// <summary>The platform the game runs on.</summary>
     public enum RuntimePlatform
     {
-        LinuxPlayer,
-        Android,
-        IPhonePlayer
+        LinuxPlayer
     }
 
     /// <summary>How the application was installed.</summary>
     public enum ApplicationInstallMode
     {
-        Unknown,
-        Store,
-        DeveloperBuild,
-        Adhoc,
-        Enterprise,
-        Editor
+        Unknown
     }
 
     /// <summary>Facts about the running application.</summary>
@@ -173,7 +166,7 @@ namespace UnityEngine
             Save();
         }
 
-        public static void Save()
+        static void Save()
         {
             File.WriteAllText(FilePath, JsonConvert.SerializeObject(Values, Formatting.Indented));
         }
@@ -188,8 +181,6 @@ namespace UnityEngine
         {
             generator = new System.Random(seed);
         }
-
-        public static float value { get { return (float)generator.NextDouble(); } }
 
         /// <summary>A point evenly spread inside the circle of radius 1.</summary>
         public static Vector2 insideUnitCircle

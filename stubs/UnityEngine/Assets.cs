@@ -19,13 +19,11 @@ namespace UnityEngine
         public string text { get; }
     }
 
-    /// <summary>An operation that runs over frames; a coroutine that yields it waits until it is done.</summary>
-    public class AsyncOperation : YieldInstruction
+    /// <summary>An operation that runs over frames; here each is done when it is made.</summary>
+    public class AsyncOperation
     {
-        public bool isDone { get; internal set; } = true;
-        public float progress { get { return isDone ? 1f : 0f; } }
-
-        internal override bool keepWaiting { get { return !isDone; } }
+        public bool isDone { get { return true; } }
+        public float progress { get { return 1f; } }
     }
 
     /// <summary>The answer of Resources.LoadAsync.</summary>

@@ -25,14 +25,9 @@ namespace UnityEngine
     {
         None = 0,
         Return = 13,
-        Escape = 27,
-        Space = 32,
         Q = 113,
         UpArrow = 273,
-        BackQuote = 96,
-        F1 = 282,
-        Mouse0 = 323,
-        Mouse1 = 324
+        Mouse0 = 323
     }
 
     /// <summary>Keyboard, mouse and touch input: nothing is pressed here.</summary>

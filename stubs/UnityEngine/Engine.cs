@@ -1,8 +1,7 @@
 // Working replacement for the engine's frame loop: calls the engine messages of the game's
-// behaviours (Awake, OnEnable, Start, Update, LateUpdate, OnDisable, OnDestroy) by reflection,
-// advances Time and the coroutines. A host program calls Engine.Step once per frame.
+// behaviours (Awake, OnEnable, Start, Update, LateUpdate, OnDisable, OnDestroy) by reflection and
+// advances Time. A host program calls Engine.Step once per frame.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -11,7 +10,7 @@ namespace UnityEngine
 {
     /// <summary>
     /// The engine's loop for a host: GameObject.AddComponent sends Awake and OnEnable, and each
-    /// <see cref="Step"/> is one frame (Start once, Update, coroutines, LateUpdate).
+    /// <see cref="Step"/> is one frame (Start once, Update, LateUpdate).
     /// </summary>
     public static class Engine
     {
@@ -33,11 +32,6 @@ namespace UnityEngine
             {
                 if (behaviour.started && behaviour.isActiveAndEnabled)
                     Call(behaviour, "Update");
-            }
-            foreach (var behaviour in behaviours.OfType<MonoBehaviour>().ToArray())
-            {
-                foreach (var coroutine in behaviour.coroutines.ToArray())
-                    coroutine.Step();
             }
             foreach (var behaviour in Live())
             {
@@ -92,9 +86,7 @@ namespace UnityEngine
         {
             try
             {
-                var result = method.Invoke(target, arguments);
-                if (result is IEnumerator routine && target is MonoBehaviour owner)
-                    owner.StartCoroutine(routine);
+                method.Invoke(target, arguments);
             }
             catch (TargetInvocationException e)
             {
@@ -125,11 +117,6 @@ namespace UnityEngine
         /// <summary>Sends Awake once the object is active, then OnEnable or OnDisable when the behaviour goes live or not.</summary>
         static void Refresh(Component component)
         {
-            if (component.destroyed || !component.gameObject.activeInHierarchy)
-            {
-                if (component is MonoBehaviour mono)
-                    mono.StopAllCoroutines();
-            }
             if (!component.awakened && !component.destroyed && component.gameObject.activeInHierarchy)
             {
                 component.awakened = true;
@@ -181,8 +168,6 @@ namespace UnityEngine
             component.destroyed = true;
             if (component.awakened)
                 Call(component, "OnDestroy");
-            if (component is MonoBehaviour mono)
-                mono.StopAllCoroutines();
             if (component is Behaviour b)
                 behaviours.Remove(b);
         }
@@ -191,6 +176,12 @@ namespace UnityEngine
         internal static T[] Find<T>()
         {
             return behaviours.Where(b => b.gameObject.activeInHierarchy).OfType<T>().ToArray();
+        }
+
+        /// <summary>The transform of a copied GameObject or component, or null for a data object.</summary>
+        internal static Transform TransformOf(Object obj)
+        {
+            return obj is GameObject gameObject ? gameObject.transform : (obj as Component)?.transform;
         }
 
         /// <summary>A copy of a GameObject (with its children and components) or of a data object.</summary>
@@ -232,64 +223,6 @@ namespace UnityEngine
             foreach (Transform child in original.transform)
                 CloneTree(child.gameObject, transform);
             return copy;
-        }
-    }
-
-    /// <summary>Something a coroutine can yield to wait on; by default it resumes the next frame.</summary>
-    public class YieldInstruction
-    {
-        internal virtual bool keepWaiting { get { return false; } }
-    }
-
-    /// <summary>A routine started by MonoBehaviour.StartCoroutine, run a step per frame by <see cref="Engine"/>.</summary>
-    public sealed class Coroutine : YieldInstruction
-    {
-        readonly MonoBehaviour owner;
-        readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
-        object waitingFor;
-        int resumeFrame;
-        bool done;
-
-        internal Coroutine(MonoBehaviour owner, IEnumerator routine)
-        {
-            this.owner = owner;
-            stack.Push(routine);
-        }
-
-        internal override bool keepWaiting { get { return !done; } }
-
-        internal void Stop()
-        {
-            done = true;
-        }
-
-        internal void Step()
-        {
-            while (!done)
-            {
-                if (Time.frameCount < resumeFrame || (waitingFor is YieldInstruction wait && wait.keepWaiting))
-                    return;
-                waitingFor = null;
-                var top = stack.Peek();
-                if (!top.MoveNext())
-                {
-                    stack.Pop();
-                    if (stack.Count == 0)
-                    {
-                        done = true;
-                        owner.coroutines.Remove(this);
-                    }
-                    continue;
-                }
-                if (top.Current is IEnumerator nested)
-                {
-                    stack.Push(nested);
-                    continue;
-                }
-                waitingFor = top.Current;
-                resumeFrame = Time.frameCount + 1;
-                return;
-            }
         }
     }
 }

@@ -19,11 +19,8 @@ namespace UnityEngine
     /// <summary>The kind of a GUI event.</summary>
     public enum EventType
     {
-        MouseDown = 0,
-        MouseUp = 1,
         KeyDown = 4,
         KeyUp = 5,
-        Repaint = 7,
         Layout = 8
     }
 

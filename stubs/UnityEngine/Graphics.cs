@@ -40,12 +40,12 @@ namespace UnityEngine
         DontRequireReceiver
     }
 
-    /// <summary>A camera; <see cref="main"/> is the enabled one tagged MainCamera.</summary>
+    /// <summary>A camera; <see cref="main"/> is the scene's one camera.</summary>
     public sealed class Camera : Behaviour
     {
         static Camera mainCamera;
 
-        /// <summary>The scene's main camera, made on first use with a GameObject tagged MainCamera.</summary>
+        /// <summary>The scene's main camera, made on first use.</summary>
         public static Camera main
         {
             get
@@ -53,7 +53,6 @@ namespace UnityEngine
                 if (!mainCamera)
                 {
                     var gameObject = new GameObject("Main Camera");
-                    gameObject.tag = "MainCamera";
                     mainCamera = gameObject.AddComponent<Camera>();
                 }
                 return mainCamera;
@@ -91,10 +90,7 @@ namespace UnityEngine
     /// <summary>The style of a font.</summary>
     public enum FontStyle
     {
-        Normal,
-        Bold,
-        Italic,
-        BoldAndItalic
+        Normal
     }
 
     /// <summary>Draws something.</summary>

@@ -2,7 +2,6 @@
 // MonoBehaviour, ScriptableObject): plain objects in memory whose engine messages (Awake, OnEnable,
 // Start, Update, ...) are called by Engine, written from the game's callers.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -33,9 +32,24 @@ namespace UnityEngine
             return (T)Engine.Clone(original, null);
         }
 
-        public static T Instantiate<T>(T original, Transform parent) where T : Object
+        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
         {
-            return (T)Engine.Clone(original, parent);
+            var copy = (T)Engine.Clone(original, null);
+            Engine.TransformOf(copy)?.SetParent(parent, worldPositionStays);
+            return copy;
+        }
+
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
+        {
+            var copy = (T)Engine.Clone(original, null);
+            var transform = Engine.TransformOf(copy);
+            if (transform != null)
+            {
+                transform.SetParent(parent, false);
+                transform.position = position;
+                transform.rotation = rotation;
+            }
+            return copy;
         }
 
         public static void Destroy(Object obj)
@@ -93,27 +107,15 @@ namespace UnityEngine
         internal List<Component> components = new List<Component>();
         bool active = true;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name)
         {
             this.name = name;
             AddComponent<Transform>();
         }
 
-        public GameObject(string name, params Type[] components) : this(name)
-        {
-            foreach (var type in components)
-                AddComponent(type);
-        }
-
         public Transform transform { get { return (Transform)components[0]; } }
 
         public GameObject gameObject { get { return this; } }
-
-        public string tag { get; set; } = "Untagged";
 
         public bool activeSelf { get { return active; } }
 
@@ -151,6 +153,9 @@ namespace UnityEngine
 
         public Component AddComponent(Type componentType)
         {
+            // A UI element sits on a RectTransform, as the engine's UI components require.
+            if (typeof(EventSystems.UIBehaviour).IsAssignableFrom(componentType) && !(transform is RectTransform))
+                AddComponent(typeof(RectTransform));
             var component = (Component)Activator.CreateInstance(componentType, true);
             component.gameObject = this;
             if (component is RectTransform rect && components.Count > 0)
@@ -170,7 +175,7 @@ namespace UnityEngine
             return (T)(object)GetComponent(typeof(T));
         }
 
-        public Component GetComponent(Type type)
+        internal Component GetComponent(Type type)
         {
             return components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
         }
@@ -189,30 +194,6 @@ namespace UnityEngine
                     return (T)(object)found;
             }
             return default(T);
-        }
-
-        public T GetComponentInChildren<T>()
-        {
-            if (!activeInHierarchy)
-                return default(T);
-            var own = GetComponent(typeof(T));
-            if (own != null)
-                return (T)(object)own;
-            foreach (Transform child in transform)
-            {
-                var found = child.gameObject.GetComponentInChildren<T>();
-                if (found != null)
-                    return found;
-            }
-            return default(T);
-        }
-
-        public T[] GetComponentsInChildren<T>()
-        {
-            var result = new List<T>(GetComponents<T>());
-            foreach (Transform child in transform)
-                result.AddRange(child.gameObject.GetComponentsInChildren<T>());
-            return result.ToArray();
         }
     }
 
@@ -240,23 +221,13 @@ namespace UnityEngine
             set { gameObject.name = value; }
         }
 
-        public string tag
-        {
-            get { return gameObject.tag; }
-            set { gameObject.tag = value; }
-        }
-
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             gameObject.SendMessage(methodName, value, options);
         }
 
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-        public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
         public T GetComponentInParent<T>() { return gameObject.GetComponentInParent<T>(); }
-        public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
-        public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(); }
     }
 
     /// <summary>A component that can be enabled and disabled.</summary>
@@ -282,53 +253,10 @@ namespace UnityEngine
     /// <summary>A behaviour written by the game; its engine messages are called by <see cref="Engine"/>.</summary>
     public class MonoBehaviour : Behaviour
     {
-        internal List<Coroutine> coroutines = new List<Coroutine>();
-
-        internal override void Reset(GameObject owner)
-        {
-            base.Reset(owner);
-            coroutines = new List<Coroutine>();
-        }
-
-        /// <summary>Runs the routine to its first yield now, then on each frame.</summary>
-        public Coroutine StartCoroutine(IEnumerator routine)
-        {
-            var coroutine = new Coroutine(this, routine);
-            coroutines.Add(coroutine);
-            coroutine.Step();
-            return coroutine;
-        }
-
-        public void StopCoroutine(Coroutine routine)
-        {
-            if (routine == null)
-                return;
-            routine.Stop();
-            coroutines.Remove(routine);
-        }
-
-        public void StopAllCoroutines()
-        {
-            foreach (var coroutine in coroutines.ToArray())
-                StopCoroutine(coroutine);
-        }
     }
 
     /// <summary>A data object that is no part of the scene.</summary>
     public class ScriptableObject : Object
     {
-        public static T CreateInstance<T>() where T : ScriptableObject
-        {
-            return (T)CreateInstance(typeof(T));
-        }
-
-        public static ScriptableObject CreateInstance(Type type)
-        {
-            var instance = (ScriptableObject)Activator.CreateInstance(type, true);
-            instance.name = type.Name;
-            Engine.Call(instance, "Awake");
-            Engine.Call(instance, "OnEnable");
-            return instance;
-        }
     }
 }

@@ -24,7 +24,6 @@ namespace UnityEngine.EventSystems
                     currentSystem = new GameObject("EventSystem").AddComponent<EventSystem>();
                 return currentSystem;
             }
-            set { currentSystem = value; }
         }
 
         public bool IsPointerOverGameObject() { return false; }

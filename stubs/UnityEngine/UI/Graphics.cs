@@ -20,6 +20,13 @@ namespace UnityEngine.UI
     public class Image : MaskableGraphic
     {
         public Sprite sprite { get; set; }
+
+        /// <summary>Sizes the image to its sprite's pixel size.</summary>
+        public void SetNativeSize()
+        {
+            if (sprite != null && transform is RectTransform rect)
+                rect.sizeDelta = new Vector2(sprite.textureRect.width, sprite.textureRect.height);
+        }
     }
 
     /// <summary>Shows a text.</summary>
