@@ -1,29 +1,24 @@
-using System.Collections.Generic;
-using TalmeRa.SurvivalCity;
+using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The game's own classes over the engine's stand-in: settings stored in PlayerPrefs, and a
+    /// The game's own classes over the engine's stand-in: a setting stored in PlayerPrefs, and a
     /// behaviour driven by the frame loop.
     /// </summary>
     public class EngineTests
     {
         [Fact]
-        public void SettingsStoredByOneInstanceAreReadByANewOne()
+        public void ReportSettingIsStoredInPlayerPrefs()
         {
-            var key = "EngineTests.MusicEnabled";
-            var values = new Dictionary<string, int> { ["gold"] = 12 };
-            var writer = new PlayerPrefsClientSettings();
-            writer.SetBoolValue(key, false);
-            writer.SetValue(key + ".values", values);
+            ReportService.DisplayError = true;
+            Assert.True(ReportService.DisplayError);
+            Assert.Equal(1, PlayerPrefs.GetInt("Indicator_Report_Bug_Int"));
 
-            var reader = new PlayerPrefsClientSettings();
-            Assert.False(reader.GetBoolValue(key, true));
-            Assert.Equal(12, reader.GetValue<Dictionary<string, int>>(key + ".values")["gold"]);
-            Assert.True(reader.GetBoolValue("EngineTests.Missing", true));
+            ReportService.DisplayError = false;
+            Assert.False(ReportService.DisplayError);
         }
 
         [Fact]
