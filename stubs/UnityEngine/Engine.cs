@@ -184,18 +184,24 @@ namespace UnityEngine
             return obj is GameObject gameObject ? gameObject.transform : (obj as Component)?.transform;
         }
 
-        /// <summary>A copy of a GameObject (with its children and components) or of a data object.</summary>
-        internal static Object Clone(Object original, Transform parent)
+        /// <summary>
+        /// A copy of a GameObject (with its children and components) or of a data object. The copied
+        /// components' fields that named a part of the original now name the same part of the copy.
+        /// </summary>
+        internal static Object Clone(Object original)
         {
             if (original is Component component)
             {
-                var copy = (GameObject)Clone(component.gameObject, parent);
+                var copy = (GameObject)Clone(component.gameObject);
                 return copy.components[component.gameObject.components.IndexOf(component)];
             }
             if (original is GameObject gameObject)
             {
-                var copy = CloneTree(gameObject, parent);
+                var counterparts = new Dictionary<Object, Object>();
+                var copy = CloneTree(gameObject, null, counterparts);
                 copy.name = gameObject.name + "(Clone)";
+                foreach (var part in counterparts.Values.OfType<Component>())
+                    Remap(part, counterparts);
                 ActiveChanged(copy);
                 return copy;
             }
@@ -204,25 +210,37 @@ namespace UnityEngine
             return data;
         }
 
-        static GameObject CloneTree(GameObject original, Transform parent)
+        static GameObject CloneTree(GameObject original, Transform parent, Dictionary<Object, Object> counterparts)
         {
             var copy = (GameObject)original.Copy();
+            counterparts[original] = copy;
             copy.components = new List<Component>();
-            var transform = (Transform)original.transform.Copy();
-            transform.Reset(copy);
-            copy.components.Add(transform);
-            transform.SetParent(parent, false);
-            foreach (var component in original.components.Skip(1))
+            foreach (var component in original.components)
             {
                 var part = (Component)component.Copy();
                 part.Reset(copy);
                 copy.components.Add(part);
+                counterparts[component] = part;
                 if (part is Behaviour behaviour)
                     behaviours.Add(behaviour);
             }
+            copy.transform.SetParent(parent, false);
             foreach (Transform child in original.transform)
-                CloneTree(child.gameObject, transform);
+                CloneTree(child.gameObject, copy.transform, counterparts);
             return copy;
+        }
+
+        static void Remap(Component part, Dictionary<Object, Object> counterparts)
+        {
+            for (var type = part.GetType(); type != typeof(Component); type = type.BaseType)
+            {
+                foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    Object counterpart;
+                    if (field.GetValue(part) is Object value && counterparts.TryGetValue(value, out counterpart))
+                        field.SetValue(part, counterpart);
+                }
+            }
         }
     }
 }

@@ -29,19 +29,19 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            return (T)Engine.Clone(original, null);
+            return (T)Engine.Clone(original);
         }
 
         public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
         {
-            var copy = (T)Engine.Clone(original, null);
+            var copy = (T)Engine.Clone(original);
             Engine.TransformOf(copy)?.SetParent(parent, worldPositionStays);
             return copy;
         }
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
         {
-            var copy = (T)Engine.Clone(original, null);
+            var copy = (T)Engine.Clone(original);
             var transform = Engine.TransformOf(copy);
             if (transform != null)
             {
