@@ -1,5 +1,5 @@
 // Stand-in for the UI extensions' HorizontalScrollSnap (UnityEngine.UI.Extensions): keeps the list of
-// pages and the current page; it moves nothing on screen.
+// pages and the current page; it moves nothing on screen, and the game's own scrolls send no events.
 using System;
 using System.Collections.Generic;
 using UnityEngine.Events;
@@ -19,7 +19,10 @@ namespace UnityEngine.UI.Extensions
 
         public List<GameObject> ChildObjects { get; } = new List<GameObject>();
 
+        /// <summary>Sent when a swipe settles on a page; no swipe comes here.</summary>
+#pragma warning disable CS0067
         public event Action<int> OnSelectionChangedEarlyEndEvent;
+#pragma warning restore CS0067
 
         public SelectionPageChangedEvent OnSelectionPageChangedEvent { get; } = new SelectionPageChangedEvent();
 

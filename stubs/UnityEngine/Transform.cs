@@ -55,7 +55,7 @@ namespace UnityEngine
 
         public void SetParent(Transform newParent, bool worldPositionStays)
         {
-            if (parentTransform == newParent)
+            if (ReferenceEquals(parentTransform, newParent))
                 return;
             var worldPosition = position;
             var worldRotation = rotation;
