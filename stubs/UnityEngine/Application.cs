@@ -54,7 +54,7 @@ namespace UnityEngine
             string text = message == null ? "Null" : message.ToString();
             var writer = type == LogType.Log ? Console.Out : Console.Error;
             writer.WriteLine(type == LogType.Log ? text : type + ": " + text);
-            Application.Send(text, type == LogType.Exception ? ((Exception)message).StackTrace ?? "" : "", type);
+            Application.Send(text, (message as Exception)?.StackTrace ?? "", type);
         }
     }
 
