@@ -72,7 +72,6 @@ namespace Entitas
             return names;
         }
 
-        public int totalComponents { get { return _totalComponents; } }
         public ContextInfo contextInfo { get { return _contextInfo; } }
         public int count { get { return _entities.Count; } }
 

@@ -25,7 +25,6 @@ namespace Entitas
         /// </summary>
         const int MaxPooledComponents = 32;
 
-        int _totalComponents;
         int _creationIndex;
         bool _isEnabled;
         IComponent[] _components;
@@ -35,10 +34,8 @@ namespace Entitas
         IComponent[] _componentsCache;
         string _toStringCache;
 
-        public int totalComponents { get { return _totalComponents; } }
         public int creationIndex { get { return _creationIndex; } }
         public bool isEnabled { get { return _isEnabled; } }
-        public ContextInfo contextInfo { get { return _contextInfo; } }
         public int retainCount { get { return _aerc.retainCount; } }
 
         /// <summary>
@@ -47,7 +44,6 @@ namespace Entitas
         public void Initialize(int creationIndex, int totalComponents, Stack<IComponent>[] componentPools, ContextInfo contextInfo, IAERC aerc)
         {
             Reactivate(creationIndex);
-            _totalComponents = totalComponents;
             _components = new IComponent[totalComponents];
             _componentPools = componentPools;
             _contextInfo = contextInfo;

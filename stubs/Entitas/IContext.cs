@@ -10,8 +10,6 @@ namespace Entitas
     {
         event ContextEntityChanged OnEntityCreated;
 
-        int totalComponents { get; }
-        int count { get; }
         ContextInfo contextInfo { get; }
 
         void AddEntityIndex(IEntityIndex entityIndex);

@@ -16,10 +16,8 @@ namespace Entitas
         event EntityEvent OnEntityReleased;
         event EntityEvent OnDestroyEntity;
 
-        int totalComponents { get; }
         int creationIndex { get; }
         bool isEnabled { get; }
-        ContextInfo contextInfo { get; }
         int retainCount { get; }
 
         void AddComponent(int index, IComponent component);
