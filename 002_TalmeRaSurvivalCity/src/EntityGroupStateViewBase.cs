@@ -1,6 +1,7 @@
 namespace TalmeRa.SurvivalCity
 {
     using System;
+    using IAsyncResult = Loxodon.Framework.Asynchronous.IAsyncResult;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
@@ -8,7 +9,7 @@ namespace TalmeRa.SurvivalCity
     using Loxodon.Framework.Asynchronous;
     using TalmeRa.SurvivalCity.SVShared;
     using TalmeRa.SurvivalCity.Unity;
-    using TalmeRa.SurvivalCity.Unity.Singletons;
+    using static TalmeRa.SurvivalCity.Unity.Singletons;
     using UnityEngine;
 
   /// <summary>

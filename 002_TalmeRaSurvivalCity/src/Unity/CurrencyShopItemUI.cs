@@ -1,9 +1,7 @@
 using Entitas;
 using UnityEngine;
-using UnityEngine.Purchasing;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity.UI;
-using Util;
 using UnityEngine.Serialization;
 
 namespace TalmeRa.SurvivalCity.Unity

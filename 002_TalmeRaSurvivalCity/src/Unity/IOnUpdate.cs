@@ -1,4 +1,3 @@
-using Loxodon.Framework.Services;
 using System;
 
 namespace TalmeRa.SurvivalCity.Unity
@@ -8,6 +7,6 @@ namespace TalmeRa.SurvivalCity.Unity
         /// <summary>
         /// Raised once per Unity Update frame.
         /// </summary>
-        event Action OnUpdateEvent;
+        event System.Action OnUpdateEvent;
     }
 }

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.SVShared.Entitas;
 using TalmeRa.SurvivalCity.SVShared.Statistics;
 using TalmeRa.SurvivalCity.Unity.UI;
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
-using UnityEngine.Assertions;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
     /// <summary>
