@@ -1,6 +1,5 @@
 using TalmeRa.SurvivalCity.SVShared;
 using System.Collections.Generic;
-using TNTAddons.Threading;
 
 namespace TalmeRa.SurvivalCity.Unity
 {

@@ -3,7 +3,6 @@ using Entitas;
 
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine.UI;
-using TMPro;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
 	/// <summary>
