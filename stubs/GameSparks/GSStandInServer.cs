@@ -43,6 +43,16 @@ namespace GameSparks.Core
             deviceFile = Path.Combine(dataFolder, DeviceFileName);
         }
 
+        /// <summary>
+        /// The player and session token kept for this device, or nulls before its first login.
+        /// </summary>
+        internal static void StoredSession(out string userId, out string authToken)
+        {
+            var device = LoadDevice();
+            userId = device.GetValueOrDefault("userId") as string;
+            authToken = device.GetValueOrDefault("authToken") as string;
+        }
+
         internal static void Enqueue(GSRequestData request, Action<GSData> deliver)
         {
             var body = (IDictionary<string, object>)GSJson.From(request.JSON);
@@ -72,7 +82,7 @@ namespace GameSparks.Core
                 }
                 catch (Exception e)
                 {
-                    Console.Error.WriteLine("GameSparks stand-in: a response callback failed: " + e);
+                    UnityEngine.Debug.LogException(e);
                 }
             }
         }
