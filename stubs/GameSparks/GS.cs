@@ -1,6 +1,6 @@
 // Stand-in for the GameSparks SDK's entry points (GameSparks.Core GS, GSInstance, IGSPlatform;
-// GameSparks.Api.Messages GSMessage, GSMessageHandler; GameSparksSettings): written from the
-// game's callers. Nothing connects to a network; the service counts as available once a platform
+// GameSparks.Api GSMessageHandler; GameSparks.Api.Messages GSMessage; GameSparksSettings):
+// written from the game's callers. Nothing connects to a network; the service counts as available once a platform
 // has started it.
 using System;
 using GameSparks.Core;
@@ -72,6 +72,17 @@ namespace GameSparks.Core
     }
 }
 
+namespace GameSparks.Api
+{
+    /// <summary>
+    /// Where pushed messages are delivered.
+    /// </summary>
+    public static class GSMessageHandler
+    {
+        public static Action<GameSparks.Api.Messages.GSMessage> _AllMessages;
+    }
+}
+
 namespace GameSparks.Api.Messages
 {
     /// <summary>
@@ -85,14 +96,6 @@ namespace GameSparks.Api.Messages
         }
 
         public GSData BaseData { get; }
-    }
-
-    /// <summary>
-    /// Where pushed messages are delivered.
-    /// </summary>
-    public static class GSMessageHandler
-    {
-        public static Action<GSMessage> _AllMessages;
     }
 }
 
