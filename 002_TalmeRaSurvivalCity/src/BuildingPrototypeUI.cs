@@ -1,6 +1,5 @@
 using System;
 using Entitas;
-using Entitas.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity;
@@ -9,7 +8,6 @@ using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Core;
 
 using System.Numerics;
-using TalmeRa.SurvivalCity.SVShared.Data;
 
 namespace TalmeRa.SurvivalCity
 {	

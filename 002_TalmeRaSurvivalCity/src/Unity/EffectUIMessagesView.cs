@@ -1,14 +1,11 @@
 using System.IO;
 using Entitas;
-using Loxodon.Framework.Views;
 using MadCommons;
 using TalmeRa.SurvivalCity.SVShared.Core;
 using Loxodon.Framework.Asynchronous;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.Constant;
 using UnityEngine;
 using System;
-using TalmeRa.SurvivalCity.Unity.Preconditions;
 using TalmeRa.SurvivalCity.Unity.UI;
 
 namespace TalmeRa.SurvivalCity.Unity
