@@ -96,5 +96,4 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public TalmeRa.SurvivalCity.Unity.UI.StartDayResponseCommandGroupEventListenerComponent startDayResponseCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.StartDayResponseCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.StartDayResponseCommandGroupEventListener); } }
-    public bool hasStartDayResponseCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.StartDayResponseCommandGroupEventListener); } }
 }

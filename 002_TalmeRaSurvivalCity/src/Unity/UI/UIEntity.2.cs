@@ -1,7 +1,7 @@
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
 
-namespace TalmeRa.SurvivalCity.Unity.UI {
+using TalmeRa.SurvivalCity.Unity.UI;
     public sealed partial class UIEntity : Entitas.Entity {
 
     /// <summary>
@@ -646,5 +646,4 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
     public void RemoveMissionCompletedUIUniqueStateListener() {
         RemoveComponent(UIComponentsLookup.MissionCompletedUIUniqueStateListener);
     }
-}
 }

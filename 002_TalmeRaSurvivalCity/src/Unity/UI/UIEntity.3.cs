@@ -1,6 +1,6 @@
 using TalmeRa.SurvivalCity.SVShared;
 
-namespace TalmeRa.SurvivalCity.Unity.UI {
+using TalmeRa.SurvivalCity.Unity.UI;
     public sealed partial class UIEntity
     {
 
@@ -710,4 +710,3 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         public StoneStateListenerComponent stoneStateListener { get { return (StoneStateListenerComponent)GetComponent(UIComponentsLookup.StoneStateListener); } }
         public bool hasStoneStateListener { get { return HasComponent(UIComponentsLookup.StoneStateListener); } }
     }
-}

@@ -1,8 +1,7 @@
 using TalmeRa.SurvivalCity.SVShared;
 
 
-namespace TalmeRa.SurvivalCity.Unity.UI
-{
+using TalmeRa.SurvivalCity.Unity.UI;
 	public sealed partial class UIEntity : Entitas.Entity
 	{
 		public void AddStoneStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IStoneStateListener newListener) {
@@ -500,4 +499,3 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 		public TalmeRa.SurvivalCity.Unity.UI.SurvivorDetailsSelectedSurvivorBeforeLeftComponent survivorDetailsSelectedSurvivorBeforeLeft { get { return (TalmeRa.SurvivalCity.Unity.UI.SurvivorDetailsSelectedSurvivorBeforeLeftComponent)GetComponent(734); } }
 		public bool hasSurvivorDetailsSelectedSurvivorBeforeLeft { get { return HasComponent(734); } }
 	}
-}

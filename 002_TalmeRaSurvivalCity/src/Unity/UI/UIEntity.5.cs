@@ -1,8 +1,7 @@
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
 
-namespace TalmeRa.SurvivalCity.Unity.UI
-{
+using TalmeRa.SurvivalCity.Unity.UI;
 	public sealed partial class UIEntity : Entity
 	{
 		/// <summary>
@@ -815,4 +814,3 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 			}
 		}
 	}
-}

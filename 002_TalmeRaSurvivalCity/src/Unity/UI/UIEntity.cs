@@ -3,7 +3,7 @@ using System.Numerics;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 
-namespace TalmeRa.SurvivalCity.Unity.UI {
+using TalmeRa.SurvivalCity.Unity.UI;
     public sealed partial class UIEntity : Entitas.Entity {
         /// <summary>
         /// Index 42 must match the slot this component type has in the UI context's component list,
@@ -558,4 +558,3 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
             ReplaceComponent(index, component);
         }
     }
-}
