@@ -95,6 +95,11 @@ namespace TalmeRa.SurvivalCity
 
         public static GameTime operator -(GameTime a, GameTime b) => FromTotalSeconds(a.TotalSeconds - b.TotalSeconds);
 
+        /// <summary>
+        /// The ratio of two times, for example the part of a duration that has passed.
+        /// </summary>
+        public static float operator /(GameTime a, GameTime b) => (float)a.TotalSeconds / b.TotalSeconds;
+
         public static bool operator ==(GameTime a, GameTime b) => a.TotalSeconds == b.TotalSeconds;
 
         public static bool operator !=(GameTime a, GameTime b) => a.TotalSeconds != b.TotalSeconds;

@@ -1,9 +1,14 @@
 using System;
+using System.Collections.Generic;
 
 namespace TalmeRa.SurvivalCity.SVShared
 {
+    /// <summary>
+    /// Versioned wrapper for one consumable's values.
+    /// </summary>
     [Serializable]
-    public class ConsumableBalanceData
+    public class ConsumableBalanceData : VersionedData
     {
+        public ConsumableBalanceValues balanceValues;
     }
 }

@@ -1,9 +1,23 @@
 using System;
+using System.Collections.Generic;
+
+namespace TalmeRa.SurvivalCity.SVShared
+{
+    /// <summary>
+    /// The consumable slots in order; slot ids count from 1.
+    /// </summary>
+    [Serializable]
+    public class ConsumableSlotsBalanceValues
+    {
+        public ConsumableSlotBalanceValues[] slots;
+    }
+}
 
 namespace TalmeRa.SurvivalCity.SVShared
 {
     [Serializable]
-    public class ConsumableSlotsBalanceValues
+    public class ConsumableSlotBalanceValues
     {
+        public int requiredPlayerLevel;
     }
 }

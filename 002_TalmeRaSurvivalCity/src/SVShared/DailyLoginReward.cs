@@ -1,9 +1,24 @@
 using System;
+using System.Collections.Generic;
+
+namespace TalmeRa.SurvivalCity.SVShared
+{
+    /// <summary>
+    /// One daily login reward: the loot table or bag it grants.
+    /// </summary>
+    [Serializable]
+    public class DailyLoginReward
+    {
+        public DailyLoginRewardItem reward;
+    }
+}
 
 namespace TalmeRa.SurvivalCity.SVShared
 {
     [Serializable]
-    public class DailyLoginReward
+    public class DailyLoginRewardItem
     {
+        public TemplateId templateId;
+        public LootTableOrBagType type;
     }
 }

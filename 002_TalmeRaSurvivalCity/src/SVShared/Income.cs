@@ -1,9 +1,13 @@
-using System;
-
 namespace TalmeRa.SurvivalCity.SVShared
 {
-    [Serializable]
-    public class Income
+    /// <summary>
+    /// What a building gives when it is gathered, harvested or torn down: currencies and
+    /// resources, added to the player's stock together.
+    /// </summary>
+    [System.Serializable]
+    public struct Income
     {
+        public CurrencyConfig currency;
+        public ResourceConfig resource;
     }
 }

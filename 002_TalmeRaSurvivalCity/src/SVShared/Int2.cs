@@ -37,6 +37,10 @@ public struct Int2 : IEquatable<Int2>
 
     public static Int2 operator -(Int2 a) => new Int2(-a.x, -a.y);
 
+    public static Int2 operator *(Int2 a, int factor) => new Int2(a.x * factor, a.y * factor);
+
+    public System.Numerics.Vector2 ToVector2() => new System.Numerics.Vector2(x, y);
+
     public static bool operator ==(Int2 a, Int2 b) => a.x == b.x && a.y == b.y;
 
     public static bool operator !=(Int2 a, Int2 b) => !(a == b);
@@ -48,4 +52,18 @@ public struct Int2 : IEquatable<Int2>
     public override int GetHashCode() => (x * 397) ^ y;
 
     public override string ToString() => string.Format("({0}, {1})", x, y);
+}
+
+/// <summary>
+/// Conversions from board positions to cells.
+/// </summary>
+public static class Int2Extensions
+{
+    /// <summary>
+    /// The cell that holds the position: each axis rounded down, so (-0.5, 1.5) gives (-1, 1).
+    /// </summary>
+    public static Int2 FloorToInt2(this System.Numerics.Vector2 position)
+    {
+        return new Int2((int)Math.Floor(position.X), (int)Math.Floor(position.Y));
+    }
 }

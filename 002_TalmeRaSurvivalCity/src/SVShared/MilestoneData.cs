@@ -2,8 +2,12 @@ using System;
 
 namespace TalmeRa.SurvivalCity
 {
+    /// <summary>
+    /// Versioned wrapper for one milestone's values.
+    /// </summary>
     [Serializable]
-    public class MilestoneData
+    public class MilestoneData : VersionedData
     {
+        public MilestoneBalanceValues balanceValues;
     }
 }

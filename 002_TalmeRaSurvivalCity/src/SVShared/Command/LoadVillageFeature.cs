@@ -14,7 +14,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
             IVillageResourcesFactory villageResourcesFactory, IDayFactory dayFactory, IMissionFactory missionFactory,
             IMoveSpeedStatService moveSpeedStatService, IBuildResourceEfficiencyStatService buildResourceEfficiencyStatService, 
             IBuildSpeedStatService buildSpeedStatService, ISurvivorStatEffectsServicesProvider survivorStatEffectsServicesProvider, 
-            IConsumableSlotFactory consumableSlotFactory, INightWaveBalanceValuesLoaderService nightWaveBalanceValuesLoaderService, 
+            IConsumableSlotFactory consumableSlotFactory, SurvivalCity.Unity.INightWaveBalanceValuesLoaderService nightWaveBalanceValuesLoaderService, 
             IRandomNumberService randomNumberService, INightLoader nightLoader, IWeatherService weatherService, 
             IWeatherFactory weatherFactory, ISeasonService seasonService)
         {
