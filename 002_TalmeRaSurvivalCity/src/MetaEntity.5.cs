@@ -8,7 +8,6 @@
 
 using System;
 using WaveNumberType = System.UInt16;
-using GameArea=TalmeRa.SurvivalCity.SVShared.GameArea;
 using VillageId=TalmeRa.SurvivalCity.SVShared.VillageId;
 
 public sealed partial class MetaEntity : Entitas.Entity

@@ -1,5 +1,4 @@
 using Entitas.CodeGeneration.Attributes;
-using TalmeRa.SurvivalCity.Common;
 using System;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using System;
-using TalmeRa.SurvivalCity.Common;
 
 namespace TalmeRa.SurvivalCity.SVShared
 {

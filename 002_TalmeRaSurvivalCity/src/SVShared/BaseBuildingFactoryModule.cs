@@ -1,5 +1,3 @@
-using Shared.Extensions.Utils;
-using Stores.Extensions;
 using System.Numerics;
 
 namespace TalmeRa.SurvivalCity.SVShared

@@ -1,4 +1,3 @@
-using TalmeRa.SurvivalCity.Common;
 using System;
 using UnityEngine;
 

@@ -1,6 +1,4 @@
 using System.Numerics;
-using Core.Balancing;
-using TalmeRa.MetaCore;
 
 namespace TalmeRa.SurvivalCity.SVShared
 {

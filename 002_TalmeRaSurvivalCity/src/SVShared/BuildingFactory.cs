@@ -1,4 +1,3 @@
-using Stores.Extensions;
 
 namespace TalmeRa.SurvivalCity.SVShared
 {

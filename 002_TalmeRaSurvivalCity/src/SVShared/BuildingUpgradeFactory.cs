@@ -1,4 +1,3 @@
-using Core.Balancing;
 using TalmeRa.MetaCore;
 
 namespace TalmeRa.SurvivalCity.SVShared

@@ -1,5 +1,4 @@
 using System.Numerics;
-using Core.Balancing;
 
 namespace TalmeRa.SurvivalCity.SVShared
 {

@@ -1,7 +1,4 @@
 using System;
-using TalmeRa.SurvivalCity.Config;
-using TalmeRa.SurvivalCity.Meta;
-using TalmeRa.SurvivalCity.SVShared.Service;
 
 namespace TalmeRa.SurvivalCity.SVShared
 {

@@ -1,4 +1,3 @@
-using TalmeRa.GameSparksX.GameSparksUtilities;
 
 namespace TalmeRa.SurvivalCity.SVShared
 {

@@ -1,6 +1,4 @@
 using Entitas;
-using TalmeRa.SurvivalCity.SVShared.Common;
-using TalmeRa.SurvivalCity.SVShared.SVNumeric;
 
 
 namespace TalmeRa.SurvivalCity.SVShared.Command

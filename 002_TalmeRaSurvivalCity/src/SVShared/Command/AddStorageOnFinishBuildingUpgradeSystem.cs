@@ -1,5 +1,4 @@
 using Entitas;
-using TalmeRa.SurvivalCity.SVShared.SyncUtils;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using TalmeRa.OnlyLegends.Meta.MetaEntity;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command
 {

@@ -1,5 +1,4 @@
 using Entitas;
-using TalmeRa.SurvivalCity.SVShared.Service;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command
 {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using Sanity.Entitas;
-using TalmeRa.SurvivalCity.SVShared.Reward;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command
 {

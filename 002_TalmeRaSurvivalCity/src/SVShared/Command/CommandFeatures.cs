@@ -1,4 +1,3 @@
-using TalmeRa.SurvivalCity.SVShared.Rewards.Factory;
 using TalmeRa.SurvivalCity.SVShared.Core;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command {

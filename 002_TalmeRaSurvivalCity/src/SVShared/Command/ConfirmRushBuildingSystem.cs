@@ -1,7 +1,4 @@
 using Entitas;
-using TalmeRa.SurvivalCity.SVShared.Factory;
-using TalmeRa.SurvivalCity.SVShared.SyncUtils;
-using TalmeRa.SurvivalCity.SVShared.Service;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command
 {

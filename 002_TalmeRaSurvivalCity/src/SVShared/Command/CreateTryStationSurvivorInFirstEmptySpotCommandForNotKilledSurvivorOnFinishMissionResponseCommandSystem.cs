@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using TalmeRa.SurvivalCity.SVShared.Extensions;
 using Entitas;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command

@@ -1,5 +1,4 @@
 using Entitas;
-using Sanity.Entitas;
 using TalmeRa.SurvivalCity.SVShared.Meta;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using TalmeRa.SurvivalCity.SVShared.Rewards;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command {
 	/// <summary>

@@ -1,6 +1,4 @@
 using Entitas;
-using Sanity.Entitas;
-using TalmeRa.SurvivalCity.SVShared.Services;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command
 {

@@ -1,5 +1,4 @@
 using Entitas;
-using Sanity.Entitas;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command
 {

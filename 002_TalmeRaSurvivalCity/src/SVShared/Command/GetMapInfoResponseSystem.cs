@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 using Newtonsoft.Json;
-using TalmeRa.SurvivalCity.SVShared.Data;
-using TalmeRa.SurvivalCity.SVShared.Extensions;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using TalmeRa.SurvivalCity.SVShared.Rewards.Factory;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command {
 	/// <summary>

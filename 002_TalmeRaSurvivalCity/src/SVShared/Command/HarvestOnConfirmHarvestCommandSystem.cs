@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using Sanity.Entitas;
 using TalmeRa.SurvivalCity.SVShared.Meta;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using Sanity.Entitas;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command
 {

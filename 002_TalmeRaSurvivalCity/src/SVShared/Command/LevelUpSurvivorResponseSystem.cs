@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using TalmeRa.SurvivalCity.SVShared.Extensions;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Entitas;
 using JetBrains.Annotations;
 using TalmeRa.SurvivalCity.SVShared.Meta;
-using TalmeRa.SurvivalCity.SVShared.Facade;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using TalmeRa.SurvivalCity.SVShared.Extensions;
 using Entitas;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command

@@ -1,4 +1,3 @@
-using TalmeRa.SurvivalCity.SVShared.Rewards.Factory;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command {
 	/// <summary>

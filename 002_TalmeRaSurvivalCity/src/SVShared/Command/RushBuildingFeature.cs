@@ -1,8 +1,5 @@
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared.Command;
-using TalmeRa.SurvivalCity.SVShared.Factory;
-using TalmeRa.SurvivalCity.SVShared.SyncUtils;
-using TalmeRa.SurvivalCity.SVShared.Service;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command
 {

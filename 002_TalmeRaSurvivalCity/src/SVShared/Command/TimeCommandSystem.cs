@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using TalmeRa.OnlyLegends.Consumables.Services;
-using TalmeRa.OnlyLegends.Meta.MetaEntity;
-using TalmeRa.SurvivalCity.Meta.MetaEntity;
-using TalmeRa.SurvivalCity.Services;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using TalmeRa.SurvivalCity.SVShared.Core.Helper;
 
 namespace TalmeRa.SurvivalCity.SVShared.Core
 {

@@ -1,4 +1,3 @@
-using TalmeRa.SurvivalCity.SVShared.Unity;
 using System.Collections.Generic;
 using UnityEngine;
 using Newtonsoft.Json;

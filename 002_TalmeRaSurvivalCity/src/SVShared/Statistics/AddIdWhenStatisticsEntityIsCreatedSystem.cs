@@ -1,5 +1,4 @@
 using Entitas;
-using TalmeRa.SurvivalCity.SVShared.Statistics.Extended;
 
 namespace TalmeRa.SurvivalCity.SVShared.Statistics
 {
