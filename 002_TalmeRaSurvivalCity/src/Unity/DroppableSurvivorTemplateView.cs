@@ -1,5 +1,4 @@
 using System;
-using Loxodon.Framework.Asynchronous;
 using TalmeRa.SurvivalCity.Unity.UI;
 using TalmeRa.SurvivalCity.SVShared;
 using UnityEngine;

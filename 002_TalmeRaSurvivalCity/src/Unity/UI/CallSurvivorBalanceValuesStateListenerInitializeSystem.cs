@@ -1,6 +1,5 @@
 using System.Numerics;
 using Entitas;
-using Loxodon.Framework.Views;
 using UnityEngine;
 using Vector2Int = TalmeRa.SurvivalCity.SVShared.Vector2Int;
 

@@ -1,6 +1,5 @@
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity.UI;
-using UnityEngine.Assertions;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
     /// <summary>
