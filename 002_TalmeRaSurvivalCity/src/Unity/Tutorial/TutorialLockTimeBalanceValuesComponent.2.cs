@@ -1,6 +1,5 @@
 using Entitas.CodeGeneration.Attributes;
 using TalmeRa.SurvivalCity.SVShared;
-using SVData = TalmeRa.SurvivalCity.SVData;
 using TalmeRa.SurvivalCity.Unity.Action;
 using System.Numerics;
 

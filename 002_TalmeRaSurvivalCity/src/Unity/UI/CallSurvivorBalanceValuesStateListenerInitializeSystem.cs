@@ -1,7 +1,6 @@
 using System.Numerics;
 using Entitas;
 using UnityEngine;
-using Vector2Int = TalmeRa.SurvivalCity.SVShared.Vector2Int;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -14,7 +14,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             MetaContext metaContext,
             TalmeRa.SurvivalCity.SVShared.IUtcTimeService utcTimeService,
             IDailyOfferFactory dailyOfferFactory,
-            TalmeRa.SurvivalCity.Unity.UI.IRewardBagBalanceValuesService rewardBagBalanceValuesService)
+            TalmeRa.SurvivalCity.Unity.IRewardBagBalanceValuesService rewardBagBalanceValuesService)
         {
             Add(new TalmeRa.SurvivalCity.Unity.UI.UpdateDailyOfferForNewBalanceValuesSystem(metaContext, uiContext, coreContext, utcTimeService, dailyOfferFactory, rewardBagBalanceValuesService));
             Add(new TalmeRa.SurvivalCity.Unity.UI.UpdateExpiredDailyOffersSystem(coreContext, uiContext, metaContext, utcTimeService, dailyOfferFactory, rewardBagBalanceValuesService));
