@@ -1,0 +1,16 @@
+// Working replacement for Loxodon Framework's loader builder interface: makes the loader of a
+// bundle, as the game's GameSparksUnityWebRequestBundleLoaderBuilder does.
+using System;
+
+namespace Loxodon.Framework.Bundles
+{
+    /// <summary>
+    /// Makes the loader for one bundle.
+    /// </summary>
+    public interface ILoaderBuilder
+    {
+        Uri BaseUri { get; set; }
+
+        BundleLoader Create(BundleManager manager, BundleInfo bundleInfo, BundleLoader[] dependencies);
+    }
+}
