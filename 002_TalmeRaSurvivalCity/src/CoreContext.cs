@@ -129,7 +129,7 @@ public sealed class CoreContext : Entitas.Context<CoreEntity> {
     public TalmeRa.SurvivalCity.SVShared.Core.CameraComponent camera { get { return cameraEntity.camera; } }
     public bool hasCamera { get { return cameraEntity != null; } }
 
-    public CoreEntity SetCamera(Matrix4x4 newTransform, float newOrthographicSize, RectangleF newPixelRect) {
+    public CoreEntity SetCamera(System.Numerics.Matrix4x4 newTransform, float newOrthographicSize, System.Drawing.RectangleF newPixelRect) {
         if (hasCamera) {
             throw new Entitas.EntitasException("Could not set Camera!\n" + this + " already has an entity with TalmeRa.SurvivalCity.SVShared.Core.CameraComponent!",
                 "You should check if the context already has a cameraEntity before setting it or use context.ReplaceCamera().");
@@ -139,7 +139,7 @@ public sealed class CoreContext : Entitas.Context<CoreEntity> {
         return entity;
     }
 
-    public void ReplaceCamera(Matrix4x4 newTransform, float newOrthographicSize, RectangleF newPixelRect) {
+    public void ReplaceCamera(System.Numerics.Matrix4x4 newTransform, float newOrthographicSize, System.Drawing.RectangleF newPixelRect) {
         var entity = cameraEntity;
         if (entity == null) {
             entity = SetCamera(newTransform, newOrthographicSize, newPixelRect);
@@ -354,7 +354,7 @@ public sealed class CoreContext : Entitas.Context<CoreEntity> {
     public TalmeRa.SurvivalCity.SVShared.Core.GameBoardComponent gameBoard { get { return gameBoardEntity.gameBoard; } }
     public bool hasGameBoard { get { return gameBoardEntity != null; } }
 
-    public CoreEntity SetGameBoard(Matrix4x4 newTransform, global::Int2 newGridSize) {
+    public CoreEntity SetGameBoard(System.Numerics.Matrix4x4 newTransform, Int2 newGridSize) {
         if (hasGameBoard) {
             throw new Entitas.EntitasException("Could not set GameBoard!\n" + this + " already has an entity with TalmeRa.SurvivalCity.SVShared.Core.GameBoardComponent!",
                 "You should check if the context already has a gameBoardEntity before setting it or use context.ReplaceGameBoard().");
@@ -364,7 +364,7 @@ public sealed class CoreContext : Entitas.Context<CoreEntity> {
         return entity;
     }
 
-    public void ReplaceGameBoard(Matrix4x4 newTransform, global::Int2 newGridSize) {
+    public void ReplaceGameBoard(System.Numerics.Matrix4x4 newTransform, Int2 newGridSize) {
         var entity = gameBoardEntity;
         if (entity == null) {
             entity = SetGameBoard(newTransform, newGridSize);
@@ -392,7 +392,7 @@ public sealed class CoreContext : Entitas.Context<CoreEntity> {
     public TalmeRa.SurvivalCity.SVShared.Core.GameTimeComponent gameTime { get { return gameTimeEntity.gameTime; } }
     public bool hasGameTime { get { return gameTimeEntity != null; } }
 
-    public CoreEntity SetGameTime(GameTime newValue) {
+    public CoreEntity SetGameTime(TalmeRa.SurvivalCity.GameTime newValue) {
         if (hasGameTime) {
             throw new Entitas.EntitasException("Could not set GameTime!\n" + this + " already has an entity with TalmeRa.SurvivalCity.SVShared.Core.GameTimeComponent!",
                 "You should check if the context already has a gameTimeEntity before setting it or use context.ReplaceGameTime().");
@@ -402,7 +402,7 @@ public sealed class CoreContext : Entitas.Context<CoreEntity> {
         return entity;
     }
 
-    public void ReplaceGameTime(GameTime newValue) {
+    public void ReplaceGameTime(TalmeRa.SurvivalCity.GameTime newValue) {
         var entity = gameTimeEntity;
         if (entity == null) {
             entity = SetGameTime(newValue);

@@ -67,7 +67,7 @@ public sealed class TutorialContext : Entitas.Context<TutorialEntity> {
     public TalmeRa.SurvivalCity.Unity.Tutorial.TutorialFinalVillageComponent tutorialFinalVillage { get { return tutorialFinalVillageEntity.tutorialFinalVillage; } }
     public bool hasTutorialFinalVillage { get { return tutorialFinalVillageEntity != null; } }
 
-    public TutorialEntity SetTutorialFinalVillage(BuildingData[] newBuildingsData, SurvivorData[] newSurvivorsData, ConsumableData[] newConsumableData) {
+    public TutorialEntity SetTutorialFinalVillage(TalmeRa.SurvivalCity.Unity.BuildingData[] newBuildingsData, TalmeRa.SurvivalCity.Unity.SurvivorData[] newSurvivorsData, TalmeRa.SurvivalCity.Unity.ConsumableData[] newConsumableData) {
         if (hasTutorialFinalVillage) {
             throw new Entitas.EntitasException("Could not set TutorialFinalVillage!\n" + this + " already has an entity with TalmeRa.SurvivalCity.Unity.Tutorial.TutorialFinalVillageComponent!",
                 "You should check if the context already has a tutorialFinalVillageEntity before setting it or use context.ReplaceTutorialFinalVillage().");
@@ -77,7 +77,7 @@ public sealed class TutorialContext : Entitas.Context<TutorialEntity> {
         return entity;
     }
 
-    public void ReplaceTutorialFinalVillage(BuildingData[] newBuildingsData, SurvivorData[] newSurvivorsData, ConsumableData[] newConsumableData) {
+    public void ReplaceTutorialFinalVillage(TalmeRa.SurvivalCity.Unity.BuildingData[] newBuildingsData, TalmeRa.SurvivalCity.Unity.SurvivorData[] newSurvivorsData, TalmeRa.SurvivalCity.Unity.ConsumableData[] newConsumableData) {
         var entity = tutorialFinalVillageEntity;
         if (entity == null) {
             entity = SetTutorialFinalVillage(newBuildingsData, newSurvivorsData, newConsumableData);

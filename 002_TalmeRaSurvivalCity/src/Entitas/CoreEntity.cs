@@ -21,7 +21,6 @@ using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Core;
 using Entitas;
 
-namespace Entitas {
     public sealed partial class CoreEntity : Entitas.Entity {
 
         public void ReplaceLocalCollider(TalmeRa.SurvivalCity.SVShared.Shape2D newShape) {
@@ -723,4 +722,3 @@ namespace Entitas {
             RemoveComponent(250);
         }
     }
-}

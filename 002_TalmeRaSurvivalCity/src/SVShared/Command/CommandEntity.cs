@@ -5,8 +5,6 @@ using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.SVShared.Command;
 
 #pragma warning disable 1591
-namespace TalmeRa.SurvivalCity.SVShared.Command
-{
 	public sealed partial class CommandEntity
     {
 		public void ReplaceStartNightCommand(System.Collections.Generic.Dictionary < TalmeRa.SurvivalCity.SVShared.SurvivorId , TalmeRa.SurvivalCity.SVShared.SurvivorSpotId > newActiveSurvivorWithPosition) {
@@ -557,5 +555,4 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
 			AddComponent(index, component);
 		}
     }
-}
 #pragma warning restore 1591

@@ -1,0 +1,10 @@
+namespace TalmeRa.SurvivalCity.Unity.Action
+{
+	/// <summary>
+	/// Request to switch the automatic defence.
+	/// </summary>
+	[ActionAttribute]
+	public class AutoDefendActionComponent : Entitas.IComponent
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace TalmeRa.SurvivalCity.Unity.Action
+{
+	/// <summary>
+	/// Request to cancel destroying a ruin.
+	/// </summary>
+	[ActionAttribute]
+	public class CancelDestroyRuinActionComponent : Entitas.IComponent
+	{
+	}
+}

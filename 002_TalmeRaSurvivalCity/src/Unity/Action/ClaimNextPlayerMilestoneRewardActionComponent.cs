@@ -1,0 +1,10 @@
+namespace TalmeRa.SurvivalCity.Unity.Action
+{
+	/// <summary>
+	/// Request to claim the next player milestone reward.
+	/// </summary>
+	[ActionAttribute]
+	public class ClaimNextPlayerMilestoneRewardActionComponent : Entitas.IComponent
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace TalmeRa.SurvivalCity.Unity.Action
+{
+	/// <summary>
+	/// Confirms buying resources.
+	/// </summary>
+	[ActionAttribute]
+	public class ConfirmBuyResourcesActionComponent : Entitas.IComponent
+	{
+	}
+}

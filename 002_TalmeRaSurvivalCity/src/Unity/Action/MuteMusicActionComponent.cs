@@ -1,0 +1,10 @@
+namespace TalmeRa.SurvivalCity.Unity.Action
+{
+	/// <summary>
+	/// Request to mute the music.
+	/// </summary>
+	[ActionAttribute]
+	public class MuteMusicActionComponent : Entitas.IComponent
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace TalmeRa.SurvivalCity.Unity.Action
+{
+	/// <summary>
+	/// Request to unmute the sound.
+	/// </summary>
+	[ActionAttribute]
+	public class UnmuteSoundActionComponent : Entitas.IComponent
+	{
+	}
+}
