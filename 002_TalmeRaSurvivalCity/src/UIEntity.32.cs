@@ -8,15 +8,10 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// once, a component type listed here must hold no per-entity state. Any field added to one of
     /// these types would be seen, and overwritten, by every entity that carries the flag.
     /// </summary>
-    static readonly AnyConsumableEmptyAndPurchasableComponent               anyConsumableEmptyAndPurchasableComponent               = new AnyConsumableEmptyAndPurchasableComponent();
-    static readonly AssignableComponent                                     assignableComponent                                     = new AssignableComponent();
-    static readonly AssignSurvivorUIComponent                               assignSurvivorUIComponent                               = new AssignSurvivorUIComponent();
-    static readonly BeingDraggedComponent                                   beingDraggedComponent                                   = new BeingDraggedComponent();
     static readonly BuildMenuItemSelectedComponent                          buildMenuItemSelectedComponent                          = new BuildMenuItemSelectedComponent();
     static readonly BuildMenuUIComponent                                    buildMenuUIComponent                                    = new BuildMenuUIComponent();
     static readonly BuyCurrencyUIComponent                                  buyCurrencyUIComponent                                  = new BuyCurrencyUIComponent();
     static readonly BuyResourcesUIComponent                                 buyResourcesUIComponent                                 = new BuyResourcesUIComponent();
-    static readonly CancelMissionUIComponent                                cancelMissionUIComponent                                = new CancelMissionUIComponent();
     static readonly ConfirmPurchaseUIComponent                              confirmPurchaseUIComponent                              = new ConfirmPurchaseUIComponent();
     static readonly ConsumableSelectedComponent                             consumableSelectedComponent                             = new ConsumableSelectedComponent();
     /// <summary>
@@ -60,7 +55,6 @@ public sealed partial class UIEntity : Entitas.Entity {
     static readonly GearDetailsSlotComponent                                gearDetailsSlotComponent                                = new GearDetailsSlotComponent();
     static readonly GearDetailsUIComponent                                  gearDetailsUIComponent                                  = new GearDetailsUIComponent();
     static readonly GoldShopMenuUIComponent                                 goldShopMenuUIComponent                                 = new GoldShopMenuUIComponent();
-    static readonly HasNextKillGoalLevelComponent                           hasNextKillGoalLevelComponent                           = new HasNextKillGoalLevelComponent();
     static readonly InitialDayHasBeenSetComponent                           initialDayHasBeenSetComponent                           = new InitialDayHasBeenSetComponent();
     static readonly InProcessForFinishMissionComponent                      inProcessForFinishMissionComponent                      = new InProcessForFinishMissionComponent();
     static readonly InSurvivorMovementModeComponent                         inSurvivorMovementModeComponent                         = new InSurvivorMovementModeComponent();
@@ -91,22 +85,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// the next means removing one flag and adding another. Otherwise the entity may carry two
     /// stages at once, since each type can sit on the entity on its own.
     /// </summary>
-    static readonly PurchaseConfirmedComponent                              purchaseConfirmedComponent                              = new PurchaseConfirmedComponent();
-    static readonly PurchaseInitializingComponent                           purchaseInitializingComponent                           = new PurchaseInitializingComponent();
-    static readonly PurchasePendingComponent                                purchasePendingComponent                                = new PurchasePendingComponent();
-    static readonly PurchaseRequestedComponent                              purchaseRequestedComponent                              = new PurchaseRequestedComponent();
-    static readonly RemoveSurvivorFromVillageActionComponent                removeSurvivorFromVillageActionComponent                = new RemoveSurvivorFromVillageActionComponent();
-    static readonly RemoveSurvivorFromVillageUIComponent                    removeSurvivorFromVillageUIComponent                    = new RemoveSurvivorFromVillageUIComponent();
-    static readonly RepairVillageUIComponent                                repairVillageUIComponent                                = new RepairVillageUIComponent();
-    static readonly ResetUIInfoComponent                                    resetUIInfoComponent                                    = new ResetUIInfoComponent();
-    static readonly RestorePurchasesMessageComponent                        restorePurchasesMessageComponent                        = new RestorePurchasesMessageComponent();
     static readonly RushBuildingUIComponent                                 rushBuildingUIComponent                                 = new RushBuildingUIComponent();
-    static readonly ShopLootCasesUIComponent                                shopLootCasesUIComponent                                = new ShopLootCasesUIComponent();
-    static readonly ShopMenuCategoryItemIsSelectedComponent                 shopMenuCategoryItemIsSelectedComponent                 = new ShopMenuCategoryItemIsSelectedComponent();
-    static readonly ShopMenuDefensesUIComponent                             shopMenuDefensesUIComponent                             = new ShopMenuDefensesUIComponent();
-    static readonly ShopMenuGoldUIComponent                                 shopMenuGoldUIComponent                                 = new ShopMenuGoldUIComponent();
-    static readonly ShopMenuMercenariesUIComponent                          shopMenuMercenariesUIComponent                          = new ShopMenuMercenariesUIComponent();
-    static readonly ShopMenuWindowComponent                                 shopMenuWindowComponent                                 = new ShopMenuWindowComponent();
     static readonly ShowFpsComponent                                        showFpsComponent                                        = new ShowFpsComponent();
     static readonly ShowLoadingBarComponent                                 showLoadingBarComponent                                 = new ShowLoadingBarComponent();
     static readonly ShowLoadingScreenComponent                              showLoadingScreenComponent                              = new ShowLoadingScreenComponent();
