@@ -1,8 +1,8 @@
 public sealed partial class CoreEntity {
-  public bool hasWeaponParts { get { return HasComponent(CoreComponentsLookup.weaponParts); } }
+  public bool hasWeaponParts { get { return HasComponent(CoreComponentsLookup.WeaponParts); } }
 
   public void AddWeaponParts(int newAmount) {
-    var index = CoreComponentsLookup.weaponParts;
+    var index = CoreComponentsLookup.WeaponParts;
     // CreateComponent takes an instance from this index's component pool, so every field must be
     // set here. A recycled instance could still hold an older amount.
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WeaponPartsComponent>(index);
@@ -13,7 +13,7 @@ public sealed partial class CoreEntity {
   }
 
   public void ReplaceWeaponParts(int newAmount) {
-    var index = CoreComponentsLookup.weaponParts;
+    var index = CoreComponentsLookup.WeaponParts;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WeaponPartsComponent>(index);
     component.amount = newAmount;
     // ReplaceComponent works whether or not the entity already has weapon parts: it adds when
@@ -25,11 +25,11 @@ public sealed partial class CoreEntity {
   public void RemoveWeaponParts() {
     // Entitas throws if the component is missing, so check hasWeaponParts first when its presence
     // is unsure.
-    RemoveComponent(CoreComponentsLookup.weaponParts);
+    RemoveComponent(CoreComponentsLookup.WeaponParts);
   }
 
   public bool isWeaponPlaceholder {
-    get { return HasComponent(CoreComponentsLookup.weaponPlaceholder); }
+    get { return HasComponent(CoreComponentsLookup.WeaponPlaceholder); }
     set {
       // The comparison makes the setter idempotent: setting true twice or false twice does
       // nothing, so AddComponent never meets an existing flag and RemoveComponent never meets an
@@ -38,9 +38,9 @@ public sealed partial class CoreEntity {
         if (value) {
           // The flag carries no data, so the same weaponPlaceholderComponent instance is attached
           // rather than a fresh one from the pool.
-          AddComponent(CoreComponentsLookup.weaponPlaceholder, weaponPlaceholderComponent);
+          AddComponent(CoreComponentsLookup.WeaponPlaceholder, weaponPlaceholderComponent);
         } else {
-          RemoveComponent(CoreComponentsLookup.weaponPlaceholder);
+          RemoveComponent(CoreComponentsLookup.WeaponPlaceholder);
         }
       }
     }
@@ -50,19 +50,19 @@ public sealed partial class CoreEntity {
   /// GetComponent throws when the component is absent. Test hasWeaponsStatEffect before reading
   /// target.
   /// </summary>
-  public TalmeRa.SurvivalCity.SVShared.Core.WeaponsStatEffectComponent weaponsStatEffect { get { return (TalmeRa.SurvivalCity.SVShared.Core.WeaponsStatEffectComponent)GetComponent(CoreComponentsLookup.weaponsStatEffect); } }
+  public TalmeRa.SurvivalCity.SVShared.Core.WeaponsStatEffectComponent weaponsStatEffect { get { return (TalmeRa.SurvivalCity.SVShared.Core.WeaponsStatEffectComponent)GetComponent(CoreComponentsLookup.WeaponsStatEffect); } }
 
-  public bool hasWeaponsStatEffect { get { return HasComponent(CoreComponentsLookup.weaponsStatEffect); } }
+  public bool hasWeaponsStatEffect { get { return HasComponent(CoreComponentsLookup.WeaponsStatEffect); } }
 
   public void AddWeaponsStatEffect(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTarget) {
-    var index = CoreComponentsLookup.weaponsStatEffect;
+    var index = CoreComponentsLookup.WeaponsStatEffect;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WeaponsStatEffectComponent>(index);
     component.target = newTarget;
     AddComponent(index, component);
   }
 
   public void ReplaceWeaponsStatEffect(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTarget) {
-    var index = CoreComponentsLookup.weaponsStatEffect;
+    var index = CoreComponentsLookup.WeaponsStatEffect;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WeaponsStatEffectComponent>(index);
     component.target = newTarget;
     // A new pooled instance replaces the old one. Holders of a previously read weaponsStatEffect
@@ -71,15 +71,15 @@ public sealed partial class CoreEntity {
   }
 
   public void RemoveWeaponsStatEffect() {
-    RemoveComponent(CoreComponentsLookup.weaponsStatEffect);
+    RemoveComponent(CoreComponentsLookup.WeaponsStatEffect);
   }
 
-  public TalmeRa.SurvivalCity.SVShared.Core.WeaponTemplateComponent weaponTemplate { get { return (TalmeRa.SurvivalCity.SVShared.Core.WeaponTemplateComponent)GetComponent(CoreComponentsLookup.weaponTemplate); } }
+  public TalmeRa.SurvivalCity.SVShared.Core.WeaponTemplateComponent weaponTemplate { get { return (TalmeRa.SurvivalCity.SVShared.Core.WeaponTemplateComponent)GetComponent(CoreComponentsLookup.WeaponTemplate); } }
 
-  public bool hasWeaponTemplate { get { return HasComponent(CoreComponentsLookup.weaponTemplate); } }
+  public bool hasWeaponTemplate { get { return HasComponent(CoreComponentsLookup.WeaponTemplate); } }
 
   public void AddWeaponTemplate(TalmeRa.SurvivalCity.SVShared.TemplateId newValue) {
-    var index = CoreComponentsLookup.weaponTemplate;
+    var index = CoreComponentsLookup.WeaponTemplate;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WeaponTemplateComponent>(index);
     component.value = newValue;
     // Throws if a weapon template is already attached. Use ReplaceWeaponTemplate to change it.
@@ -87,22 +87,22 @@ public sealed partial class CoreEntity {
   }
 
   public void ReplaceWeaponTemplate(TalmeRa.SurvivalCity.SVShared.TemplateId newValue) {
-    var index = CoreComponentsLookup.weaponTemplate;
+    var index = CoreComponentsLookup.WeaponTemplate;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WeaponTemplateComponent>(index);
     component.value = newValue;
     ReplaceComponent(index, component);
   }
 
   public void RemoveWeaponTemplate() {
-    RemoveComponent(CoreComponentsLookup.weaponTemplate);
+    RemoveComponent(CoreComponentsLookup.WeaponTemplate);
   }
 
-  public TalmeRa.SurvivalCity.SVShared.Core.WeaponTypeComponent weaponType { get { return (TalmeRa.SurvivalCity.SVShared.Core.WeaponTypeComponent)GetComponent(CoreComponentsLookup.weaponType); } }
+  public TalmeRa.SurvivalCity.SVShared.Core.WeaponTypeComponent weaponType { get { return (TalmeRa.SurvivalCity.SVShared.Core.WeaponTypeComponent)GetComponent(CoreComponentsLookup.WeaponType); } }
 
-  public bool hasWeaponType { get { return HasComponent(CoreComponentsLookup.weaponType); } }
+  public bool hasWeaponType { get { return HasComponent(CoreComponentsLookup.WeaponType); } }
 
   public void AddWeaponType(TalmeRa.SurvivalCity.SVShared.WeaponType newValue) {
-    var index = CoreComponentsLookup.weaponType;
+    var index = CoreComponentsLookup.WeaponType;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WeaponTypeComponent>(index);
     component.value = newValue;
     // Throws if a weapon type is already attached. Use ReplaceWeaponType to change it.
@@ -110,22 +110,22 @@ public sealed partial class CoreEntity {
   }
 
   public void ReplaceWeaponType(TalmeRa.SurvivalCity.SVShared.WeaponType newValue) {
-    var index = CoreComponentsLookup.weaponType;
+    var index = CoreComponentsLookup.WeaponType;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WeaponTypeComponent>(index);
     component.value = newValue;
     ReplaceComponent(index, component);
   }
 
   public void RemoveWeaponType() {
-    RemoveComponent(CoreComponentsLookup.weaponType);
+    RemoveComponent(CoreComponentsLookup.WeaponType);
   }
 
-  public TalmeRa.SurvivalCity.SVShared.Core.WeaponUpgradeCostsComponent weaponUpgradeCosts { get { return (TalmeRa.SurvivalCity.SVShared.Core.WeaponUpgradeCostsComponent)GetComponent(CoreComponentsLookup.weaponUpgradeCosts); } }
+  public TalmeRa.SurvivalCity.SVShared.Core.WeaponUpgradeCostsComponent weaponUpgradeCosts { get { return (TalmeRa.SurvivalCity.SVShared.Core.WeaponUpgradeCostsComponent)GetComponent(CoreComponentsLookup.WeaponUpgradeCosts); } }
 
-  public bool hasWeaponUpgradeCosts { get { return HasComponent(CoreComponentsLookup.weaponUpgradeCosts); } }
+  public bool hasWeaponUpgradeCosts { get { return HasComponent(CoreComponentsLookup.WeaponUpgradeCosts); } }
 
   public void AddWeaponUpgradeCosts(int newLevel, TalmeRa.SurvivalCity.SVShared.Costs newCosts) {
-    var index = CoreComponentsLookup.weaponUpgradeCosts;
+    var index = CoreComponentsLookup.WeaponUpgradeCosts;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WeaponUpgradeCostsComponent>(index);
     component.level = newLevel;
     // Level and costs are set together on one instance, so a single replace event carries both and
@@ -135,7 +135,7 @@ public sealed partial class CoreEntity {
   }
 
   public void ReplaceWeaponUpgradeCosts(int newLevel, TalmeRa.SurvivalCity.SVShared.Costs newCosts) {
-    var index = CoreComponentsLookup.weaponUpgradeCosts;
+    var index = CoreComponentsLookup.WeaponUpgradeCosts;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WeaponUpgradeCostsComponent>(index);
     component.level = newLevel;
     component.costs = newCosts;
@@ -145,15 +145,15 @@ public sealed partial class CoreEntity {
   }
 
   public void RemoveWeaponUpgradeCosts() {
-    RemoveComponent(CoreComponentsLookup.weaponUpgradeCosts);
+    RemoveComponent(CoreComponentsLookup.WeaponUpgradeCosts);
   }
 
-  public TalmeRa.SurvivalCity.SVShared.Core.WeaponUpgradeStatsComponent weaponUpgradeStats { get { return (TalmeRa.SurvivalCity.SVShared.Core.WeaponUpgradeStatsComponent)GetComponent(CoreComponentsLookup.weaponUpgradeStats); } }
+  public TalmeRa.SurvivalCity.SVShared.Core.WeaponUpgradeStatsComponent weaponUpgradeStats { get { return (TalmeRa.SurvivalCity.SVShared.Core.WeaponUpgradeStatsComponent)GetComponent(CoreComponentsLookup.WeaponUpgradeStats); } }
 
-  public bool hasWeaponUpgradeStats { get { return HasComponent(CoreComponentsLookup.weaponUpgradeStats); } }
+  public bool hasWeaponUpgradeStats { get { return HasComponent(CoreComponentsLookup.WeaponUpgradeStats); } }
 
   public void AddWeaponUpgradeStats(TalmeRa.SurvivalCity.SVShared.WeaponUpgradeValues newValues) {
-    var index = CoreComponentsLookup.weaponUpgradeStats;
+    var index = CoreComponentsLookup.WeaponUpgradeStats;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WeaponUpgradeStatsComponent>(index);
     // This stores the reference as given, so later changes to newValues show through the component
     // without any replace event firing.
@@ -162,29 +162,29 @@ public sealed partial class CoreEntity {
   }
 
   public void ReplaceWeaponUpgradeStats(TalmeRa.SurvivalCity.SVShared.WeaponUpgradeValues newValues) {
-    var index = CoreComponentsLookup.weaponUpgradeStats;
+    var index = CoreComponentsLookup.WeaponUpgradeStats;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WeaponUpgradeStatsComponent>(index);
     component.values = newValues;
     ReplaceComponent(index, component);
   }
 
   public void RemoveWeaponUpgradeStats() {
-    RemoveComponent(CoreComponentsLookup.weaponUpgradeStats);
+    RemoveComponent(CoreComponentsLookup.WeaponUpgradeStats);
   }
 
-  public TalmeRa.SurvivalCity.SVShared.Core.WeatherComponent weather { get { return (TalmeRa.SurvivalCity.SVShared.Core.WeatherComponent)GetComponent(CoreComponentsLookup.weather); } }
+  public TalmeRa.SurvivalCity.SVShared.Core.WeatherComponent weather { get { return (TalmeRa.SurvivalCity.SVShared.Core.WeatherComponent)GetComponent(CoreComponentsLookup.Weather); } }
 
-  public bool hasWeather { get { return HasComponent(CoreComponentsLookup.weather); } }
+  public bool hasWeather { get { return HasComponent(CoreComponentsLookup.Weather); } }
 
   public void AddWeather(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
-    var index = CoreComponentsLookup.weather;
+    var index = CoreComponentsLookup.Weather;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WeatherComponent>(index);
     component.templateId = newTemplateId;
     AddComponent(index, component);
   }
 
   public void ReplaceWeather(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
-    var index = CoreComponentsLookup.weather;
+    var index = CoreComponentsLookup.Weather;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WeatherComponent>(index);
     component.templateId = newTemplateId;
     // A weather change must go through ReplaceWeather, not by editing weather.templateId in place,
@@ -193,30 +193,30 @@ public sealed partial class CoreEntity {
   }
 
   public void RemoveWeather() {
-    RemoveComponent(CoreComponentsLookup.weather);
+    RemoveComponent(CoreComponentsLookup.Weather);
   }
 
   public bool isWin {
-    get { return HasComponent(CoreComponentsLookup.win); }
+    get { return HasComponent(CoreComponentsLookup.Win); }
     set {
       // Same guard as the other flags: only a real change touches the entity, so repeated writes
       // raise no add or remove events.
       if (value != isWin) {
         if (value) {
-          AddComponent(CoreComponentsLookup.win, winComponent);
+          AddComponent(CoreComponentsLookup.Win, winComponent);
         } else {
-          RemoveComponent(CoreComponentsLookup.win);
+          RemoveComponent(CoreComponentsLookup.Win);
         }
       }
     }
   }
 
-  public TalmeRa.SurvivalCity.SVShared.Core.WireComponent wire { get { return (TalmeRa.SurvivalCity.SVShared.Core.WireComponent)GetComponent(CoreComponentsLookup.wire); } }
+  public TalmeRa.SurvivalCity.SVShared.Core.WireComponent wire { get { return (TalmeRa.SurvivalCity.SVShared.Core.WireComponent)GetComponent(CoreComponentsLookup.Wire); } }
 
-  public bool hasWire { get { return HasComponent(CoreComponentsLookup.wire); } }
+  public bool hasWire { get { return HasComponent(CoreComponentsLookup.Wire); } }
 
   public void AddWire(int newAmount) {
-    var index = CoreComponentsLookup.wire;
+    var index = CoreComponentsLookup.Wire;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WireComponent>(index);
     // The amount is stored without checks, so zero or negative amounts reach the component exactly
     // as passed.
@@ -225,7 +225,7 @@ public sealed partial class CoreEntity {
   }
 
   public void ReplaceWire(int newAmount) {
-    var index = CoreComponentsLookup.wire;
+    var index = CoreComponentsLookup.Wire;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WireComponent>(index);
     component.amount = newAmount;
     // Replace fires a change event on every call, even if the amount is the same, so reactive
@@ -234,15 +234,15 @@ public sealed partial class CoreEntity {
   }
 
   public void RemoveWire() {
-    RemoveComponent(CoreComponentsLookup.wire);
+    RemoveComponent(CoreComponentsLookup.Wire);
   }
 
-  public TalmeRa.SurvivalCity.SVShared.Core.WoodComponent wood { get { return (TalmeRa.SurvivalCity.SVShared.Core.WoodComponent)GetComponent(CoreComponentsLookup.wood); } }
+  public TalmeRa.SurvivalCity.SVShared.Core.WoodComponent wood { get { return (TalmeRa.SurvivalCity.SVShared.Core.WoodComponent)GetComponent(CoreComponentsLookup.Wood); } }
 
-  public bool hasWood { get { return HasComponent(CoreComponentsLookup.wood); } }
+  public bool hasWood { get { return HasComponent(CoreComponentsLookup.Wood); } }
 
   public void AddWood(int newAmount) {
-    var index = CoreComponentsLookup.wood;
+    var index = CoreComponentsLookup.Wood;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WoodComponent>(index);
     // Same rule as wire: any int is stored, and AddWood throws if wood already exists.
     component.amount = newAmount;
@@ -250,26 +250,26 @@ public sealed partial class CoreEntity {
   }
 
   public void ReplaceWood(int newAmount) {
-    var index = CoreComponentsLookup.wood;
+    var index = CoreComponentsLookup.Wood;
     var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.WoodComponent>(index);
     component.amount = newAmount;
     ReplaceComponent(index, component);
   }
 
   public void RemoveWood() {
-    RemoveComponent(CoreComponentsLookup.wood);
+    RemoveComponent(CoreComponentsLookup.Wood);
   }
 
   public bool isZombie {
-    get { return HasComponent(CoreComponentsLookup.zombie); }
+    get { return HasComponent(CoreComponentsLookup.Zombie); }
     set {
       // The guard lets callers write isZombie = true on an entity that is already a zombie without
       // an exception or a duplicate event.
       if (value != isZombie) {
         if (value) {
-          AddComponent(CoreComponentsLookup.zombie, zombieComponent);
+          AddComponent(CoreComponentsLookup.Zombie, zombieComponent);
         } else {
-          RemoveComponent(CoreComponentsLookup.zombie);
+          RemoveComponent(CoreComponentsLookup.Zombie);
         }
       }
     }
