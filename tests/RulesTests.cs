@@ -1,0 +1,89 @@
+using TalmeRa.SurvivalCity;
+using TalmeRa.SurvivalCity.SVShared;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The game rules read from balancing JSON as the game reads it (Json with its converters),
+    /// worked out by the game's own services, and the game-time arithmetic of the day's clock.
+    /// </summary>
+    public class RulesTests
+    {
+        const string BuildingJson = @"{
+            ""version"": 3,
+            ""id"": ""FoodStorage_Level1"",
+            ""balanceValues"": {
+                ""meta"": {
+                    ""buildingClass"": ""FoodStorage"",
+                    ""level"": 1,
+                    ""cost"": { ""currency"": { ""gold"": 0, ""gem"": 0 }, ""resource"": { ""wood"": 120, ""stone"": 40 } },
+                    ""buildDurationSeconds"": 5400,
+                    ""health"": 800,
+                    ""size"": { ""x"": 2, ""y"": 3 },
+                    ""upgradeTemplateId"": ""FoodStorage_Level2"",
+                    ""buildingParts"": {
+                        ""repairable"": { ""repairDurationSeconds"": 600, ""repairCosts"": { ""resource"": { ""wood"": 30 } } }
+                    }
+                },
+                ""view"": { ""resource"": ""Buildings/FoodStorage"" }
+            }
+        }";
+
+        [Fact]
+        public void BuildExperienceComesFromTheBuildingsBuildTime()
+        {
+            var building = Json.Deserialize<BuildingBalanceData>(BuildingJson).balanceValues;
+            var service = new BuildExperienceService(new BuildExperienceBalanceValues { experiencePerHour = 10f, bonusForEveryFullHour = 4f });
+
+            // 5400 s is 1.5 hours: 1.5 * 10 plus one full-hour bonus of 4.
+            Assert.Equal(19f, service.CalculateExperienceForBuildTime(building.meta.buildDurationSeconds), 3);
+            Assert.Equal(120, building.meta.cost.resource.wood);
+            Assert.Equal(new Int2(2, 3), building.meta.size);
+            Assert.Equal("Buildings/FoodStorage", building.view.resource.assetPath);
+            var repairable = Assert.IsType<Repairable>(Assert.Single(building.meta.buildingParts.components));
+            Assert.Equal(600, repairable.repairDurationSeconds);
+            Assert.Equal(30, repairable.repairCosts.resource.wood);
+        }
+
+        [Fact]
+        public void NightRestartCostsRiseWithEachRetryAndStayAtTheLastTier()
+        {
+            var misc = Json.Deserialize<MiscBalanceValues>(@"{ ""nightRestart"": { ""nightRestartCosts"": [
+                { ""costs"": { ""currency"": { ""gem"": 5 } } },
+                { ""costs"": { ""currency"": { ""gem"": 10 } } } ] } }");
+            var defeatService = new DefeatService();
+
+            Assert.Equal(5, defeatService.GetNightRetryCosts(0, misc.nightRestart).currency.gem);
+            Assert.Equal(10, defeatService.GetNightRetryCosts(1, misc.nightRestart).currency.gem);
+            Assert.Equal(10, defeatService.GetNightRetryCosts(7, misc.nightRestart).currency.gem);
+        }
+
+        [Fact]
+        public void AConstructionStartedLateInTheDayEndsOnTheNextDay()
+        {
+            var now = new GameTime(4, GameTime.MaxSeconds - 100);
+            var buildEnd = now + new GameTime(300);
+
+            Assert.Equal(5, buildEnd.Day);
+            Assert.Equal(200, buildEnd.Seconds);
+            Assert.Equal(300, buildEnd.TotalSeconds - now.TotalSeconds);
+            // The remaining time as the update systems clamp it: never below zero.
+            Assert.Equal(new GameTime(300), GameTime.Clamp(buildEnd - now, GameTime.Zero, GameTime.MaxValue));
+            Assert.Equal(GameTime.Zero, GameTime.Clamp(now - buildEnd, GameTime.Zero, GameTime.MaxValue));
+            Assert.True(now < buildEnd);
+            Assert.Equal(0.5f, new GameTime(150) / (buildEnd - now), 3);
+        }
+
+        [Fact]
+        public void TheClockHeldAtTheEndOfTheDayKeepsItsDay()
+        {
+            // The evening starts when the clock reads exactly MaxSeconds of the current day.
+            var evening = new GameTime(2, GameTime.MaxSeconds);
+
+            Assert.Equal(2, evening.day);
+            Assert.Equal(GameTime.MaxSeconds, evening.seconds);
+            Assert.Equal(new GameTime(3, 0), evening);
+        }
+    }
+}
