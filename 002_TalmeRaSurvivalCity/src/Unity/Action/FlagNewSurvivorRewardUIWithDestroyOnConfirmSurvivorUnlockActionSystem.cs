@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Entitas;
 using UnityEngine;
-using UnityEngine.Profiling;
 
 namespace TalmeRa.SurvivalCity.Unity.Action
 {

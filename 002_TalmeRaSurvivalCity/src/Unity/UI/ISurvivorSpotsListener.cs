@@ -2,7 +2,6 @@ using TalmeRa.SurvivalCity.SVShared;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.UI.Extensions.EasyTransition;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Entitas;
 using UnityEngine.UI;
-using TMPro;
 using TalmeRa.SurvivalCity.SVShared;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
