@@ -82,6 +82,11 @@ namespace TalmeRa.SurvivalCity
             return new GameTime((int)day, (int)(totalSeconds - day * MaxSeconds));
         }
 
+        /// <summary>
+        /// This time moved on by the given seconds, carrying over into later days.
+        /// </summary>
+        public GameTime AddSeconds(int seconds) => FromTotalSeconds(TotalSeconds + seconds);
+
         public static GameTime Clamp(GameTime value, GameTime min, GameTime max)
         {
             if (value < min)

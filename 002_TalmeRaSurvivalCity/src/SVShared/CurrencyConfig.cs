@@ -33,6 +33,14 @@ namespace TalmeRa.SurvivalCity.SVShared
         public bool OnlyGold => gold > 0 && gem == 0;
 
         /// <summary>
+        /// A price in currencies only, such as a mercenary's, read as a cost with no resources.
+        /// </summary>
+        public static implicit operator Costs(CurrencyConfig currency)
+        {
+            return new Costs(currency);
+        }
+
+        /// <summary>
         /// Convert.ToInt32(float) rounds half to even, as in ResourceConfig.
         /// </summary>
         public static CurrencyConfig operator *(CurrencyConfig currencyConfig, float multiplier)
