@@ -1,60 +1,47 @@
-using System.Threading;
+using System.Collections;
+using System.Diagnostics;
+using Loxodon.Framework.Execution;
+using IAsyncResult = Loxodon.Framework.Asynchronous.IAsyncResult;
 
 namespace TalmeRa.SurvivalCity.Unity
 {
     /// <summary>
-    /// One-shot timer that calls back once after a delay unless stopped first. Initialize and Stop
-    /// may race with the elapsing timer: a stopped or replaced timer never calls back.
+    /// One-shot timer that calls back once after a delay of real time unless stopped first. The
+    /// wait runs on the game's frame loop, so the callback comes on the game's own thread, between
+    /// frames, like every other game callback.
     /// </summary>
     public class ThreadSafeTimer
     {
-        private readonly object timerLock = new object();
-        private Timer timer;
-        private int generation;
+        private IAsyncResult waiting;
 
         /// <summary>
-        /// Starts the timer anew; a timer still running is replaced and will not call back.
+        /// Starts the timer anew; a wait still running is dropped and will not call back.
         /// </summary>
         public void Initialize(int milliseconds, System.Action callback)
         {
-            lock (timerLock)
-            {
-                StopTimer();
-                var started = generation;
-                timer = new Timer(state => Elapsed(started, callback), null, milliseconds, Timeout.Infinite);
-            }
+            Stop();
+            waiting = Executors.RunOnCoroutine(Wait(milliseconds, callback));
         }
 
         public void Stop()
         {
-            lock (timerLock)
+            if (waiting != null)
             {
-                StopTimer();
+                waiting.Cancel();
+                waiting = null;
             }
         }
 
-        private void Elapsed(int started, System.Action callback)
+        private IEnumerator Wait(int milliseconds, System.Action callback)
         {
-            lock (timerLock)
+            var elapsed = Stopwatch.StartNew();
+            while (elapsed.ElapsedMilliseconds < milliseconds)
             {
-                if (started != generation)
-                {
-                    return;
-                }
-                StopTimer();
+                yield return null;
             }
-            // Called outside the lock, so the callback may start or stop the timer itself.
+            waiting = null;
+            // The callback may start the timer again.
             callback();
-        }
-
-        private void StopTimer()
-        {
-            generation++;
-            if (timer != null)
-            {
-                timer.Dispose();
-                timer = null;
-            }
         }
     }
 }
