@@ -3,9 +3,9 @@ using TalmeRa.SurvivalCity.SVShared;
 namespace TalmeRa.SurvivalCity
 {
     /// <summary>
-    /// What a session starts with after login: the authentication token, the supported version,
-    /// the player's, village's and location's configs, the downloadables and manifest, the view
-    /// settings and the session id. A reload after an account switch starts from a new one.
+    /// What a session starts from after signing in: the account's token and session id, the
+    /// client version the server supports, and the player, village, location, downloadables,
+    /// manifest and settings the server sent. All of it describes one account.
     /// </summary>
     public class StartConfig
     {
@@ -19,9 +19,9 @@ namespace TalmeRa.SurvivalCity
         public readonly PlayerViewSettings playerSettings;
         public readonly string sessionId;
 
-        public StartConfig(string authenticationToken, string supportedVersion, PlayerConfig playerConfig,
-            VillageConfig villageConfig, LocationConfig locationConfig, DownloadablesConfig downloadablesConfig,
-            ManifestConfig manifestConfig, PlayerViewSettings playerSettings, string sessionId)
+        public StartConfig(string authenticationToken, string supportedVersion, PlayerConfig playerConfig, VillageConfig villageConfig,
+            LocationConfig locationConfig, DownloadablesConfig downloadablesConfig, ManifestConfig manifestConfig,
+            PlayerViewSettings playerSettings, string sessionId)
         {
             this.authenticationToken = authenticationToken;
             this.supportedVersion = supportedVersion;

@@ -5,7 +5,6 @@ using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
-using DG.Tweening;
 using HutongGames.PlayMaker;
 
 namespace TalmeRa.SurvivalCity.Unity

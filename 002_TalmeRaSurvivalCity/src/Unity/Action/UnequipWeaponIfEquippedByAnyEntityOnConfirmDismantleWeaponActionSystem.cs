@@ -3,7 +3,6 @@ using Entitas;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using TMPro;
 using TalmeRa.SurvivalCity.SVShared;
 
 

@@ -3,8 +3,6 @@ using Entitas;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using TMPro;
-using DG.Tweening;
 using TalmeRa.SurvivalCity.SVShared;
 
 namespace TalmeRa.SurvivalCity.Unity.Action

@@ -4,17 +4,19 @@ using Entitas;
 namespace TalmeRa.SurvivalCity.Unity.Tutorial
 {
     /// <summary>
-    /// Base for systems that end one tutorial step on a core event: while the tutorial stands on
-    /// that step and a collected core entity passes CoreContextFilter, a change to the following
-    /// step number is requested (ChangeTutorialStepSystem applies it).
+    /// Base of the systems that move the tutorial on from one step: while the tutorial is at that
+    /// step and a collected core entity passes CoreContextFilter, it asks for the following step
+    /// (the step number plus one) through a ChangeTutorialStep request, once per batch.
     /// </summary>
     public abstract class TriggerNextTutorialStepBaseSystem : ReactiveSystem<CoreEntity>
     {
-        private TutorialContext tutorialContext;
-        private TutorialStep step;
+        protected readonly CoreContext coreContext;
+        protected readonly TutorialContext tutorialContext;
+        private readonly TutorialStep step;
 
         protected TriggerNextTutorialStepBaseSystem(CoreContext coreContext, TutorialContext tutorialContext, TutorialStep step) : base(coreContext)
         {
+            this.coreContext = coreContext;
             this.tutorialContext = tutorialContext;
             this.step = step;
         }
@@ -26,13 +28,14 @@ namespace TalmeRa.SurvivalCity.Unity.Tutorial
             return tutorialContext.hasTutorialStep && tutorialContext.tutorialStep.value == (int)step && CoreContextFilter(entity);
         }
 
-        /// <summary>
-        /// One request however many entities passed; the step numbers count up one by one, for
-        /// example ClickMainBuilding (5) is followed by SwipeSurvivor (6).
-        /// </summary>
         protected override void Execute(List<CoreEntity> entities)
         {
-            tutorialContext.CreateEntity().AddChangeTutorialStep((int)step + 1);
+            // Filter already checked the step, but an earlier system of the same frame may have
+            // moved on since.
+            if (tutorialContext.hasTutorialStep && tutorialContext.tutorialStep.value == (int)step)
+            {
+                tutorialContext.CreateEntity().AddChangeTutorialStep((int)step + 1);
+            }
         }
     }
 }
