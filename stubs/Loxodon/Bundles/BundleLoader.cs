@@ -92,6 +92,7 @@ namespace Loxodon.Framework.Bundles
 
             var result = new ProgressResult<float, IBundle>(false);
             var load = loadResult;
+            result.UpdateProgress(load.Progress);
             load.Callbackable().OnProgressCallback(result.UpdateProgress);
             load.Callbackable().OnCallback(r =>
             {
