@@ -74,7 +74,7 @@ namespace I2.Loc
             var path = FindGameFile(SourceFile);
             if (path == null)
             {
-                Console.Error.WriteLine("I2 Localization: " + SourceFile + " was not found; terms translate to themselves.");
+                UnityEngine.Debug.LogWarning("I2 Localization: " + SourceFile + " was not found; terms translate to themselves.");
                 return;
             }
 

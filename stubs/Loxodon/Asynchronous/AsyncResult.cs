@@ -111,7 +111,7 @@ namespace Loxodon.Framework.Asynchronous
             }
             catch (Exception e)
             {
-                Console.Error.WriteLine("A result handler failed: " + e);
+                UnityEngine.Debug.LogException(e);
             }
         }
 

@@ -18,7 +18,7 @@ namespace Loxodon.Framework.Bundles
             CoroutineLoop.Start(task.GetRoutine(), null, e =>
             {
                 if (e != null)
-                    System.Console.Error.WriteLine("A loading task failed: " + e);
+                    UnityEngine.Debug.LogException(e);
                 task.Dispose();
             });
         }
