@@ -21,30 +21,29 @@ namespace Loxodon.Framework.Execution
         /// </summary>
         public static void Start(IEnumerator routine, Func<bool> isStopped, Action<Exception> onEnd)
         {
-            ExecutorsDriver.Ensure();
             var r = new Routine(routine, isStopped, onEnd);
-            if (r.Step())
-                running.Add(r);
-        }
-
-        /// <summary>
-        /// Advances every running routine by one frame.
-        /// </summary>
-        public static void Tick()
-        {
-            foreach (var r in running.ToArray())
+            lock (running)
             {
-                if (!r.Step())
-                    running.Remove(r);
+                ExecutorsDriver.Ensure();
+                if (r.Step())
+                    running.Add(r);
             }
         }
 
         /// <summary>
-        /// How many routines are still running.
+        /// Advances every running routine by one frame. Frames driven from several threads at once
+        /// take turns.
         /// </summary>
-        public static int Count
+        public static void Tick()
         {
-            get { return running.Count; }
+            lock (running)
+            {
+                foreach (var r in running.ToArray())
+                {
+                    if (!r.Step())
+                        running.Remove(r);
+                }
+            }
         }
 
         private class Routine
