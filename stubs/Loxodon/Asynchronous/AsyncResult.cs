@@ -18,10 +18,6 @@ namespace Loxodon.Framework.Asynchronous
         private Exception exception;
         private List<Action> handlers = new List<Action>();
 
-        public AsyncResult() : this(false)
-        {
-        }
-
         public AsyncResult(bool cancelable)
         {
             this.cancelable = cancelable;

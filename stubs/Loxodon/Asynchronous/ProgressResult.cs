@@ -13,10 +13,6 @@ namespace Loxodon.Framework.Asynchronous
         private TProgress progress;
         private readonly List<Action<TProgress>> progressHandlers = new List<Action<TProgress>>();
 
-        public ProgressResult() : this(false)
-        {
-        }
-
         public ProgressResult(bool cancelable) : base(cancelable)
         {
         }

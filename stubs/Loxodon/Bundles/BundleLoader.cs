@@ -22,13 +22,10 @@ namespace Loxodon.Framework.Bundles
 
         protected BundleLoader(Uri uri, BundleInfo bundleInfo, BundleLoader[] dependencies, BundleManager manager)
         {
-            Uri = uri;
             BundleInfo = bundleInfo;
             this.dependencies = dependencies ?? new BundleLoader[0];
             this.manager = manager;
         }
-
-        public Uri Uri { get; private set; }
 
         public BundleInfo BundleInfo { get; private set; }
 
