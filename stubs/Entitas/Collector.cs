@@ -124,15 +124,4 @@ namespace Entitas
             return new Collector<TEntity>(groups, groupEvents);
         }
     }
-
-    /// <summary>
-    /// group.CreateCollector(groupEvent).
-    /// </summary>
-    public static class CollectorGroupExtension
-    {
-        public static ICollector<TEntity> CreateCollector<TEntity>(this IGroup<TEntity> group, GroupEvent groupEvent = GroupEvent.Added) where TEntity : class, IEntity
-        {
-            return new Collector<TEntity>(group, groupEvent);
-        }
-    }
 }

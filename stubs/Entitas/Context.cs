@@ -281,3 +281,17 @@ namespace Entitas
         }
     }
 }
+
+namespace Entitas
+{
+    /// <summary>
+    /// context.GetEntities(matcher): the entities of the matcher's group.
+    /// </summary>
+    public static class ContextExtension
+    {
+        public static TEntity[] GetEntities<TEntity>(this IContext<TEntity> context, IMatcher<TEntity> matcher) where TEntity : class, IEntity
+        {
+            return context.GetGroup(matcher).GetEntities();
+        }
+    }
+}

@@ -229,6 +229,23 @@ namespace Entitas
             return new T();
         }
 
+        /// <summary>
+        /// The untyped form of CreateComponent, for callers that name the component type at run time.
+        /// </summary>
+        public IComponent CreateComponent(int index, Type type)
+        {
+            var pool = GetComponentPool(index);
+            while (pool.Count > 0)
+            {
+                var pooled = pool.Pop();
+                if (pooled != null && pooled.GetType() == type)
+                {
+                    return pooled;
+                }
+            }
+            return (IComponent)Activator.CreateInstance(type);
+        }
+
         public void Retain(object owner)
         {
             _aerc.Retain(owner);

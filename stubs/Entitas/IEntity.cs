@@ -29,6 +29,7 @@ namespace Entitas
         bool HasComponents(int[] indices);
         bool HasAnyComponent(int[] indices);
         T CreateComponent<T>(int index) where T : new();
+        IComponent CreateComponent(int index, System.Type type);
 
         void Retain(object owner);
         void Release(object owner);

@@ -177,6 +177,18 @@ namespace Entitas
             return this;
         }
 
+        /// <summary>
+        /// Adds several systems in the given order.
+        /// </summary>
+        public Systems Add(params ISystem[] systems)
+        {
+            foreach (var system in systems)
+            {
+                Add(system);
+            }
+            return this;
+        }
+
         public virtual void Initialize()
         {
             for (int i = 0; i < _initializeSystems.Count; i++)
