@@ -142,10 +142,7 @@ namespace Entitas
             _reusableEntities.Push(tEntity);
         }
 
-        /// <summary>
-        /// Destroys every entity of this context.
-        /// </summary>
-        public void DestroyAllEntities()
+        void DestroyAllEntities()
         {
             foreach (var entity in GetEntities())
             {
@@ -161,11 +158,6 @@ namespace Entitas
         {
             DestroyAllEntities();
             _creationIndex = _startCreationIndex;
-        }
-
-        public bool HasEntity(TEntity entity)
-        {
-            return _entities.Contains(entity);
         }
 
         /// <summary>

@@ -23,7 +23,6 @@ namespace Entitas
     public interface IContext<TEntity> : IContext where TEntity : class, IEntity
     {
         TEntity CreateEntity();
-        bool HasEntity(TEntity entity);
         TEntity[] GetEntities();
         IGroup<TEntity> GetGroup(IMatcher<TEntity> matcher);
     }
