@@ -1,82 +1,57 @@
-using System.Collections.Generic;
 using System.Linq;
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared;
-using TalmeRa.SurvivalCity.Unity;
-using TalmeRa.SurvivalCity.Unity.Input;
+using TalmeRa.SurvivalCity.SVShared.Command;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The entity-component-system core under the game's input context, its tap systems and the
-    /// entity indices it registers on that context.
+    /// The entity-component-system core under the game's own contexts, command systems and the
+    /// entity indices that Contexts registers.
     /// </summary>
     public class EntitasTests
     {
-        /// <summary>
-        /// The game's tap system, counting the batches its collector hands to Execute.
-        /// </summary>
-        class CountedTapSystem : MakeNewTouchesEligibleToBeATapSystem
+        [Fact]
+        public void ARestartCommandReachesTheUnloadSystemOnceThroughItsCollector()
         {
-            public readonly List<List<InputEntity>> batches = new List<List<InputEntity>>();
+            var contexts = new Contexts();
+            var commands = new Feature("Commands");
+            commands.Add(new UnloadVillageOnRestartSystem(contexts.command));
+            var unloadCommands = contexts.command.GetGroup(CommandMatcher.UnloadVillageCommand);
 
-            public CountedTapSystem(InputContext context) : base(context)
-            {
-            }
+            contexts.command.CreateEntity().isRestart = true;
+            commands.Execute();
+            Assert.Equal(1, unloadCommands.count);
 
-            protected override void Execute(List<InputEntity> entities)
-            {
-                batches.Add(entities.ToList());
-                base.Execute(entities);
-            }
+            // Nothing new was collected, so the next frame creates no second unload command.
+            commands.Execute();
+            Assert.Equal(1, unloadCommands.count);
         }
 
         [Fact]
-        public void ANewTouchReachesTheTapSystemOnceThroughItsCollector()
+        public void EntityIndicesReturnTheCommandsOfAKey()
         {
-            var context = new InputContext();
-            var system = new CountedTapSystem(context);
-            var feature = new Feature("Tap");
-            feature.Add(system);
+            var contexts = new Contexts();
+            new AddIdWhenCommandEntityIsCreatedSystem(contexts.command).Initialize();
+            var building = new CoreEntityId { value = 7 };
 
-            var touch = context.CreateEntity();
-            touch.AddTouchStart(new System.Numerics.Vector2(1, 2), 0.5f);
-            context.CreateEntity().isTap = true;
-            feature.Execute();
-            feature.Execute();
+            var first = contexts.command.CreateEntity();
+            first.AddRotateBuildingCommand(building);
+            var second = contexts.command.CreateEntity();
+            second.AddRotateBuildingCommand(building);
+            var elsewhere = contexts.command.CreateEntity();
+            elsewhere.AddRotateBuildingCommand(new CoreEntityId { value = 8 });
 
-            var batch = Assert.Single(system.batches);
-            Assert.Same(touch, Assert.Single(batch));
-            Assert.True(touch.isPossibleTap);
-        }
+            Assert.Equal(new[] { first, second }.OrderBy(e => e.creationIndex), contexts.command.GetEntitiesWithRotateBuildingCommand(building).OrderBy(e => e.creationIndex));
+            var secondId = second.id.value;
+            Assert.Same(second, contexts.command.GetEntityWithId(secondId));
+            Assert.Throws<EntitasException>(() => contexts.command.CreateEntity().ReplaceId(secondId));
 
-        [Fact]
-        public void EntityIndicesReturnTheEntitiesOfAKey()
-        {
-            var context = new InputContext();
-            new IdFeature(context).Initialize();
-            // The two indices as UnityContexts registers them on the input context.
-            var ids = new PrimaryEntityIndex<InputEntity, InputEntityId>("InputId", context.GetGroup(InputMatcher.Id), (e, c) => ((TalmeRa.SurvivalCity.Unity.Input.IdComponent)c).value);
-            var modifiers = new EntityIndex<InputEntity, ModifierType>("InputSimulationTimeModifier", context.GetGroup(InputMatcher.SimulationTimeModifier), (e, c) => ((SimulationTimeModifierComponent)c).type);
-            context.AddEntityIndex(ids);
-            context.AddEntityIndex(modifiers);
-
-            var slow = context.CreateEntity();
-            slow.AddSimulationTimeModifier(ModifierType.Multiply, 0.5f);
-            var fast = context.CreateEntity();
-            fast.AddSimulationTimeModifier(ModifierType.Multiply, 2f);
-            var fixedTime = context.CreateEntity();
-            fixedTime.AddSimulationTimeModifier(ModifierType.Set, 1f);
-
-            Assert.Equal(new[] { slow, fast }.OrderBy(e => e.creationIndex), modifiers.GetEntities(ModifierType.Multiply).OrderBy(e => e.creationIndex));
-            Assert.Same(fast, ids.GetEntity(new InputEntityId { value = fast.creationIndex }));
-            Assert.Throws<EntitasException>(() => context.CreateEntity().ReplaceId(fast.id.value));
-
-            fixedTime.ReplaceSimulationTimeModifier(ModifierType.Multiply, 3f);
-            fast.Destroy();
-            Assert.Equal(new[] { slow, fixedTime }.OrderBy(e => e.creationIndex), modifiers.GetEntities(ModifierType.Multiply).OrderBy(e => e.creationIndex));
-            Assert.Empty(modifiers.GetEntities(ModifierType.Set));
+            elsewhere.ReplaceRotateBuildingCommand(building);
+            second.Destroy();
+            Assert.Equal(new[] { first, elsewhere }.OrderBy(e => e.creationIndex), contexts.command.GetEntitiesWithRotateBuildingCommand(building).OrderBy(e => e.creationIndex));
+            Assert.Null(contexts.command.GetEntityWithId(secondId));
         }
     }
 }
