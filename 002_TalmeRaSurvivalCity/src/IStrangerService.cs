@@ -5,7 +5,7 @@ namespace TalmeRa.SurvivalCity
     /// </summary>
     public interface IStrangerService
     {
-        bool IsStrangerVillage(VillageId villageId, CoreContext coreContext, MetaContext metaContext);
-        bool IsStrangerPlayer(PlayerId playerId, CoreContext coreContext);
+        bool IsStrangerVillage(SVShared.VillageId villageId, CoreContext coreContext, MetaContext metaContext);
+        bool IsStrangerPlayer(SVShared.PlayerId playerId, CoreContext coreContext);
     }
 }

@@ -5,7 +5,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
     /// </summary>
     public interface IVillageIdStateListener
     {
-        void VillageIdChanged(VillageId newVillageId);
+        void VillageIdChanged(SVShared.VillageId newVillageId);
         void VillageIdRemoved();
     }
 }

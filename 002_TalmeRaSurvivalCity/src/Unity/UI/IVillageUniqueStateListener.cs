@@ -5,7 +5,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         /// <summary>
         /// The village id and owner id always arrive as one pair.
         /// </summary>
-        void VillageChanged(VillageId newVillageId, PlayerId newOwnerPlayerId);
+        void VillageChanged(SVShared.VillageId newVillageId, SVShared.PlayerId newOwnerPlayerId);
         void VillageRemoved();
     }
 }

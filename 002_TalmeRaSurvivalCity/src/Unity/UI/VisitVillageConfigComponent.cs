@@ -8,6 +8,6 @@ namespace TalmeRa.SurvivalCity.Unity.UI
   [UI]
   public class VisitVillageConfigComponent : Entitas.IComponent
   {
-    public VillageId villageId;
+    public SVShared.VillageId villageId;
   }
 }
