@@ -82,6 +82,11 @@ namespace TalmeRa.SurvivalCity
             return new GameTime((int)day, (int)(totalSeconds - day * MaxSeconds));
         }
 
+        /// <summary>
+        /// This time moved on by the given seconds, carrying over into later days.
+        /// </summary>
+        public GameTime AddSeconds(int seconds) => FromTotalSeconds(TotalSeconds + seconds);
+
         public static GameTime Clamp(GameTime value, GameTime min, GameTime max)
         {
             if (value < min)
@@ -94,6 +99,11 @@ namespace TalmeRa.SurvivalCity
         public static GameTime operator +(GameTime a, GameTime b) => FromTotalSeconds(a.TotalSeconds + b.TotalSeconds);
 
         public static GameTime operator -(GameTime a, GameTime b) => FromTotalSeconds(a.TotalSeconds - b.TotalSeconds);
+
+        /// <summary>
+        /// The ratio of two times, for example the part of a duration that has passed.
+        /// </summary>
+        public static float operator /(GameTime a, GameTime b) => (float)a.TotalSeconds / b.TotalSeconds;
 
         public static bool operator ==(GameTime a, GameTime b) => a.TotalSeconds == b.TotalSeconds;
 

@@ -12,7 +12,7 @@ namespace UnityEngine
         Transform parentTransform;
 
         public Vector3 localPosition { get; set; }
-        public Quaternion localRotation { get; set; } = Quaternion.identity;
+        internal Quaternion localRotation { get; set; } = Quaternion.identity;
         public Vector3 localScale { get; set; } = Vector3.one;
 
         public Transform parent
@@ -55,11 +55,10 @@ namespace UnityEngine
 
         public void SetParent(Transform newParent, bool worldPositionStays)
         {
-            if (parentTransform == newParent)
+            if (ReferenceEquals(parentTransform, newParent))
                 return;
             var worldPosition = position;
             var worldRotation = rotation;
-            bool wasActive = gameObject.activeInHierarchy;
             parentTransform?.children.Remove(this);
             parentTransform = newParent;
             newParent?.children.Add(this);
@@ -68,7 +67,7 @@ namespace UnityEngine
                 position = worldPosition;
                 rotation = worldRotation;
             }
-            Engine.ActiveChanged(gameObject, wasActive);
+            Engine.ActiveChanged(gameObject);
         }
 
         public int GetSiblingIndex()
@@ -90,7 +89,7 @@ namespace UnityEngine
             SetSiblingIndex(int.MaxValue);
         }
 
-        public Vector3 lossyScale
+        internal Vector3 lossyScale
         {
             get
             {
@@ -131,7 +130,7 @@ namespace UnityEngine
             return position + rotation * Vector3.Scale(lossyScale, point);
         }
 
-        public Vector3 InverseTransformPoint(Vector3 point)
+        internal Vector3 InverseTransformPoint(Vector3 point)
         {
             var local = Quaternion.Inverse(rotation) * (point - position);
             var scale = lossyScale;
@@ -164,5 +163,22 @@ namespace UnityEngine
         }
 
         public Vector2 sizeDelta { get; set; }
+    }
+
+    /// <summary>Conversions between screen points and UI rectangles.</summary>
+    public static class RectTransformUtility
+    {
+        /// <summary>The screen point in the rectangle's local plane; the camera is orthographic, or null for an overlay UI.</summary>
+        public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector2 localPoint)
+        {
+            Vector3 world = screenPoint;
+            if (cam != null)
+            {
+                float unitsPerPixel = 2f * cam.orthographicSize / Screen.height;
+                world = cam.transform.position + new Vector3((screenPoint.x - Screen.width / 2f) * unitsPerPixel, (screenPoint.y - Screen.height / 2f) * unitsPerPixel, 0f);
+            }
+            localPoint = rect.InverseTransformPoint(world);
+            return true;
+        }
     }
 }

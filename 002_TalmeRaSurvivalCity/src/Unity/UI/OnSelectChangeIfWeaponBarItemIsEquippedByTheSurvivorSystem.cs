@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 using UnityEngine.UI;
-using TMPro;
 
 namespace TalmeRa.SurvivalCity.Unity.UI {
 	/// <summary>
