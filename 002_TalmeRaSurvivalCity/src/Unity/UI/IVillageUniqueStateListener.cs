@@ -1,5 +1,3 @@
-using TalmeRa.SurvivalCity.SVShared;
-
 namespace TalmeRa.SurvivalCity.Unity.UI
 {
     public interface IVillageUniqueStateListener
