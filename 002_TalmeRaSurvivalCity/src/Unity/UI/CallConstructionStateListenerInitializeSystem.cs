@@ -1,5 +1,6 @@
 using Entitas;
 using UnityEngine;
+using Game.Plugins.Decorators;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {

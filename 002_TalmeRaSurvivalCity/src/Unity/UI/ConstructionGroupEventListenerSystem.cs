@@ -1,4 +1,5 @@
 using Entitas;
+using Game.Plugins.Decorators;
 using TalmeRa.SurvivalCity.SVShared.Core;
 using static CoreMatcher;
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
+using Game.Plugins.Decorators;
 using TalmeRa.SurvivalCity.SVShared.Core;
 using static CoreMatcher;
 
