@@ -1,0 +1,94 @@
+using System.Collections.Generic;
+using Entitas;
+
+namespace TalmeRa.SurvivalCity.SVShared.Meta
+{
+    /// <summary>
+    /// Keeps every building count requirement fulfilled exactly while the village holds at least
+    /// count buildings of its class: checked when the requirement is added and again whenever a
+    /// building is added or removed.
+    /// </summary>
+    public class OwnedBuildingCountRequirementFeature : Feature
+    {
+        public OwnedBuildingCountRequirementFeature(MetaContext metaContext, CoreContext coreContext)
+        {
+            Add(new SetOwnedBuildingCountRequirementFulfilledOnAddedSystem(metaContext, coreContext));
+            Add(new UpdateOwnedBuildingCountRequirementsOnBuildingChangedSystem(metaContext, coreContext));
+        }
+
+        internal static void Update(MetaEntity requirement, IGroup<CoreEntity> buildings)
+        {
+            int owned = 0;
+            foreach (var building in buildings.GetEntities())
+            {
+                if (building.building.buildingClass == requirement.ownedBuildingCountRequirement.buildingClass)
+                {
+                    owned++;
+                }
+            }
+            bool fulfilled = owned >= requirement.ownedBuildingCountRequirement.count;
+            if (requirement.isRequirementFulfilled != fulfilled)
+            {
+                requirement.isRequirementFulfilled = fulfilled;
+            }
+        }
+    }
+
+    public class SetOwnedBuildingCountRequirementFulfilledOnAddedSystem : ReactiveSystem<MetaEntity>
+    {
+        readonly IGroup<CoreEntity> buildings;
+
+        public SetOwnedBuildingCountRequirementFulfilledOnAddedSystem(MetaContext metaContext, CoreContext coreContext) : base(metaContext)
+        {
+            buildings = coreContext.GetGroup(CoreMatcher.Building);
+        }
+
+        protected override ICollector<MetaEntity> GetTrigger(IContext<MetaEntity> context)
+        {
+            return context.CreateCollector(MetaMatcher.OwnedBuildingCountRequirement);
+        }
+
+        protected override bool Filter(MetaEntity entity)
+        {
+            return entity.hasOwnedBuildingCountRequirement;
+        }
+
+        protected override void Execute(List<MetaEntity> entities)
+        {
+            foreach (var entity in entities)
+            {
+                OwnedBuildingCountRequirementFeature.Update(entity, buildings);
+            }
+        }
+    }
+
+    public class UpdateOwnedBuildingCountRequirementsOnBuildingChangedSystem : ReactiveSystem<CoreEntity>
+    {
+        readonly IGroup<CoreEntity> buildings;
+        readonly IGroup<MetaEntity> requirements;
+
+        public UpdateOwnedBuildingCountRequirementsOnBuildingChangedSystem(MetaContext metaContext, CoreContext coreContext) : base(coreContext)
+        {
+            buildings = coreContext.GetGroup(CoreMatcher.Building);
+            requirements = metaContext.GetGroup(MetaMatcher.OwnedBuildingCountRequirement);
+        }
+
+        protected override ICollector<CoreEntity> GetTrigger(IContext<CoreEntity> context)
+        {
+            return context.CreateCollector(CoreMatcher.Building.AddedOrRemoved());
+        }
+
+        protected override bool Filter(CoreEntity entity)
+        {
+            return true;
+        }
+
+        protected override void Execute(List<CoreEntity> entities)
+        {
+            foreach (var requirement in requirements.GetEntities())
+            {
+                OwnedBuildingCountRequirementFeature.Update(requirement, buildings);
+            }
+        }
+    }
+}
