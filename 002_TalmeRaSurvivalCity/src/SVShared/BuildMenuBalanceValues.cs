@@ -15,6 +15,9 @@ namespace TalmeRa.SurvivalCity.SVShared
 
 namespace TalmeRa.SurvivalCity.SVShared
 {
+    /// <summary>
+    /// One entry of the build menu: the building template it offers.
+    /// </summary>
     [Serializable]
     public class BuildMenuItemBalanceValues
     {

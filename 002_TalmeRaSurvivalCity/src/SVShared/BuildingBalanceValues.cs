@@ -123,6 +123,9 @@ namespace TalmeRa.SurvivalCity.SVShared
         public MaxCountRequirementBalanceValues[] requirements = new MaxCountRequirementBalanceValues[0];
     }
 
+    /// <summary>
+    /// One count limit tier: the number of buildings allowed once its requirements are met.
+    /// </summary>
     [Serializable]
     public class MaxCountRequirementBalanceValues
     {

@@ -15,6 +15,9 @@ namespace TalmeRa.SurvivalCity.SVShared
 
 namespace TalmeRa.SurvivalCity.SVShared
 {
+    /// <summary>
+    /// One consumable slot: the player level that unlocks it.
+    /// </summary>
     [Serializable]
     public class ConsumableSlotBalanceValues
     {

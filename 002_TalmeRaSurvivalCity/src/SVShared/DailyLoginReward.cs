@@ -15,6 +15,9 @@ namespace TalmeRa.SurvivalCity.SVShared
 
 namespace TalmeRa.SurvivalCity.SVShared
 {
+    /// <summary>
+    /// The loot table or reward bag a daily login reward names.
+    /// </summary>
     [Serializable]
     public class DailyLoginRewardItem
     {

@@ -62,6 +62,9 @@ namespace TalmeRa.SurvivalCity.SVShared
         public SurvivorStatModificatorBalanceValues[] survivorStatModificators = new SurvivorStatModificatorBalanceValues[0];
     }
 
+    /// <summary>
+    /// The amount added to one survivor stat.
+    /// </summary>
     [Serializable]
     public class SurvivorStatModificatorBalanceValues
     {

@@ -28,6 +28,9 @@ namespace TalmeRa.SurvivalCity.SVShared
         public string text;
     }
 
+    /// <summary>
+    /// What schedules a notification.
+    /// </summary>
     [Serializable]
     public class LocalNotificationTriggerBalanceValues
     {

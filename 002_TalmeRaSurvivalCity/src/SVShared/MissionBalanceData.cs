@@ -32,6 +32,9 @@ namespace TalmeRa.SurvivalCity.SVShared
         }
     }
 
+    /// <summary>
+    /// Extra loot tables a mission grants with the given chance (0 to 1).
+    /// </summary>
     [Serializable]
     public class MissionBonusLootBalanceValues
     {

@@ -15,6 +15,9 @@ namespace TalmeRa.SurvivalCity.SVShared
 
 namespace TalmeRa.SurvivalCity.SVShared
 {
+    /// <summary>
+    /// The map and raid settings of the multiplayer file.
+    /// </summary>
     [Serializable]
     public class MultiplayerBalanceValues
     {

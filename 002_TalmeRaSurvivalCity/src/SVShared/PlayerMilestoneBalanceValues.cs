@@ -15,6 +15,9 @@ namespace TalmeRa.SurvivalCity.SVShared
 
 namespace TalmeRa.SurvivalCity.SVShared
 {
+    /// <summary>
+    /// One day milestone and the loot tables it rewards.
+    /// </summary>
     [Serializable]
     public class PlayerMilestoneBalanceValue
     {

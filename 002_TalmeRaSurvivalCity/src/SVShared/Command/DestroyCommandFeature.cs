@@ -15,6 +15,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
         }
     }
 
+    /// <summary>
+    /// Destroys each command entity as soon as it is flagged with Destroy.
+    /// </summary>
     public class DestroyCommandEntitiesMarkedForDestructionSystem : ReactiveSystem<CommandEntity>
     {
         public DestroyCommandEntitiesMarkedForDestructionSystem(CommandContext commandContext) : base(commandContext)

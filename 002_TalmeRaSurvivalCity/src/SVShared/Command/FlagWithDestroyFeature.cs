@@ -16,6 +16,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
         }
     }
 
+    /// <summary>
+    /// Flags every command entity that received its id with Destroy.
+    /// </summary>
     public class FlagNewCommandsWithDestroySystem : ReactiveSystem<CommandEntity>
     {
         public FlagNewCommandsWithDestroySystem(CommandContext commandContext) : base(commandContext)

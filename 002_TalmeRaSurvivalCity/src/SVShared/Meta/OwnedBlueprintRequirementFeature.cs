@@ -34,6 +34,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
         }
     }
 
+    /// <summary>
+    /// Checks a blueprint requirement when it is added.
+    /// </summary>
     public class SetOwnedBlueprintRequirementFulfilledOnAddedSystem : ReactiveSystem<MetaEntity>
     {
         readonly IGroup<CoreEntity> blueprints;
@@ -62,6 +65,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
         }
     }
 
+    /// <summary>
+    /// Checks every blueprint requirement again when a blueprint is added or removed.
+    /// </summary>
     public class UpdateOwnedBlueprintRequirementsOnBlueprintChangedSystem : ReactiveSystem<CoreEntity>
     {
         readonly IGroup<CoreEntity> blueprints;

@@ -34,6 +34,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
         }
     }
 
+    /// <summary>
+    /// Checks a building count requirement when it is added.
+    /// </summary>
     public class SetOwnedBuildingCountRequirementFulfilledOnAddedSystem : ReactiveSystem<MetaEntity>
     {
         readonly IGroup<CoreEntity> buildings;
@@ -62,6 +65,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
         }
     }
 
+    /// <summary>
+    /// Checks every building count requirement again when a building is added or removed.
+    /// </summary>
     public class UpdateOwnedBuildingCountRequirementsOnBuildingChangedSystem : ReactiveSystem<CoreEntity>
     {
         readonly IGroup<CoreEntity> buildings;

@@ -16,6 +16,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
         }
     }
 
+    /// <summary>
+    /// Sets a requirement fulfilled when all its parts are, once per requirement and batch.
+    /// </summary>
     public class UpdateRequirementOnPartChangedSystem : ReactiveSystem<MetaEntity>
     {
         readonly MetaContext metaContext;

@@ -28,6 +28,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
         }
     }
 
+    /// <summary>
+    /// Checks a player level requirement when it is added.
+    /// </summary>
     public class SetPlayerLevelRequirementFulfilledOnAddedSystem : ReactiveSystem<MetaEntity>
     {
         readonly CoreContext coreContext;
@@ -56,6 +59,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
         }
     }
 
+    /// <summary>
+    /// Checks every player level requirement again when the player level changes.
+    /// </summary>
     public class UpdatePlayerLevelRequirementsOnPlayerLevelChangedSystem : ReactiveSystem<CoreEntity>
     {
         readonly CoreContext coreContext;

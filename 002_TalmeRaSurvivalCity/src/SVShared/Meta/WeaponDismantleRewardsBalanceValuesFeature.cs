@@ -18,6 +18,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
         }
     }
 
+    /// <summary>
+    /// Creates the dismantle reward entities, one per weapon level.
+    /// </summary>
     public class LoadWeaponDismantleRewardsBalanceValuesInitializeSystem : IInitializeSystem
     {
         readonly MetaContext context;

@@ -13,6 +13,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
         }
     }
 
+    /// <summary>
+    /// Creates the upgrade cost entities, one per weapon level.
+    /// </summary>
     public class LoadWeaponUpgradeCostsBalanceValuesInitializeSystem : IInitializeSystem
     {
         readonly MetaContext context;

@@ -13,6 +13,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
         }
     }
 
+    /// <summary>
+    /// Creates the weapon balance entities, one per template.
+    /// </summary>
     public class LoadWeaponsBalanceValuesInitializeSystem : IInitializeSystem
     {
         readonly MetaContext context;

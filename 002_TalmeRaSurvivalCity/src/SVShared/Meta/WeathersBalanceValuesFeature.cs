@@ -13,6 +13,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
         }
     }
 
+    /// <summary>
+    /// Creates the weather balance entities, one per template.
+    /// </summary>
     public class LoadWeathersBalanceValuesInitializeSystem : IInitializeSystem
     {
         readonly MetaContext context;
