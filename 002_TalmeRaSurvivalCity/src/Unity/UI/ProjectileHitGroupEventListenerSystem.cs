@@ -23,11 +23,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CoreEntity> group, CoreEntity entity, int index, IComponent component) {
             var projectileHit = component as ProjectileHitComponent;
-            IdComponent id;
+            SVShared.Core.IdComponent id;
            
             if (projectileHit == null) {
                 projectileHit = entity.projectileHit;
-                id = component as IdComponent;
+                id = component as SVShared.Core.IdComponent;
             } else {
                 id = entity.id;
             }
@@ -46,11 +46,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityAdded(IGroup<CoreEntity> group, CoreEntity entity, int index, IComponent component) {
             var projectileHit = component as ProjectileHitComponent;
-            IdComponent id;
+            SVShared.Core.IdComponent id;
            
             if (projectileHit == null) {
                 projectileHit = entity.projectileHit;
-                id = component as IdComponent;
+                id = component as SVShared.Core.IdComponent;
             } else {
                 id = entity.id;
             }
