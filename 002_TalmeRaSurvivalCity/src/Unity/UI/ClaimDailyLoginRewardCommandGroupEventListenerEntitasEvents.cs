@@ -1,6 +1,7 @@
 using Entitas;
 
 using TalmeRa.SurvivalCity.SVShared;
+using Command = TalmeRa.SurvivalCity.SVShared.Command;
 
 using System.Collections.Generic;
 

@@ -38,7 +38,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             // it is being read.
             CoreEntity[] selectedEntities = selectedBuildingsGroup.GetEntities();
             foreach (var entity in selectedEntities) {
-                if (entity.selectedLayer.value == VillageLayer.Building) {
+                if (entity.selectedLayer.value == SelectedLayerType.BuildingAndConstruction) {
                     commandContext.CreateEntity().AddDeselectCommand(entity.id.value);
                 }
             }

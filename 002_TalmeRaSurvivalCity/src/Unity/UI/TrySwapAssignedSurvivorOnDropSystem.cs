@@ -54,7 +54,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 
 					// Missing survivors, those without a status, and those not awaiting orders are
 					// dropped without assignment.
-					if (survivorEntity != null && survivorEntity.hasSurvivorStatus && survivorEntity.survivorStatus.value == SurvivorStatus.AwaitingYourOrders) 
+					if (survivorEntity != null && survivorEntity.hasSurvivorStatus && survivorEntity.survivorStatus.value == SurvivorStatusType.Available) 
 					{
 						var assignedSurvivorInfoThatReceivedDrop = uiContext.GetEntityWithId (assignedSurvivorBeingDragged.assignedSurvivorBeingDraggedInfo.assignableEntityId);
 						// If this survivor already sits in another slot, the duplicate-clearing

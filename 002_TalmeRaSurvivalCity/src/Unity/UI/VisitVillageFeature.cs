@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Entitas;
 using TalmeRa.SurvivalCity.SVShared.Command;
+using TalmeRa.SurvivalCity.SVShared;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {
