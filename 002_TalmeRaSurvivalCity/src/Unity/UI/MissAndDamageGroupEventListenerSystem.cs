@@ -42,7 +42,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
                 {
                     _idComponent = entity.id;
                 }
-                _component = entity.miss;
+                _component = (MissComponent)entity.GetComponent(CoreComponentsLookup.Miss);
             }
             else
             {
