@@ -2,13 +2,15 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Command;
+using TalmeRa.SurvivalCity.SVShared.Core;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The typed ids as the game stores them: written inline by InlineIdConverter and used as
-    /// dictionary keys after reading back.
+    /// The generated contexts with their entity indices, and the typed ids as the game stores
+    /// them: written inline by InlineIdConverter and used as dictionary keys after reading back.
     /// </summary>
     public class ContextsTests
     {
@@ -46,6 +48,26 @@ namespace Tests
             Assert.Equal(saved.blueprint, read.blueprint);
             var experience = new Dictionary<SurvivorId, float> { { read.survivor, 1.5f } };
             Assert.Equal(1.5f, experience[new SurvivorId(42)]);
+        }
+
+        [Fact]
+        public void SelectCommandSelectsTheCoreEntityFoundByItsId()
+        {
+            var contexts = new Contexts();
+            new AddIdWhenCoreEntityIsCreatedSystem(contexts.core).Initialize();
+            var other = contexts.core.CreateEntity();
+            other.isSelectable = true;
+            var target = contexts.core.CreateEntity();
+            target.isSelectable = true;
+            var system = new SelectEntityOnSelectCommandSystem(contexts.command, contexts.core);
+
+            contexts.command.CreateEntity().AddSelectCommand(target.id.value);
+            system.Execute();
+
+            Assert.NotEqual(other.id.value, target.id.value);
+            Assert.Same(target, contexts.core.GetEntityWithId(target.id.value));
+            Assert.True(target.isSelected);
+            Assert.False(other.isSelected);
         }
     }
 }
