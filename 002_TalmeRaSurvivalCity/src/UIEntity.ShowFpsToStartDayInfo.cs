@@ -1,14 +1,9 @@
-//
-// The other part of the generated UI entity code for indices 670 to 694, which the first commit
-// lacks: the flags and values between ShowFps and StartDayInfo that UIContext and the
-// systems read and set. The shared flag instances stand in UIEntity.32.cs.
-//
-
 /// <summary>
-/// Flag and value accessors for the UI entity between ShowFps and StartDayInfo, in the shape of
-/// the other generated parts.
+/// The UIEntity members of the UI components from ShowFps to StartDayInfo (the settings, loading
+/// screen, social connect and start-day states), in the shape of the other UIEntity parts.
 /// </summary>
 public sealed partial class UIEntity : Entitas.Entity {
+
     public bool isShowFps {
         get { return HasComponent(UIComponentsLookup.ShowFps); }
         set {
@@ -17,6 +12,19 @@ public sealed partial class UIEntity : Entitas.Entity {
                     AddComponent(UIComponentsLookup.ShowFps, showFpsComponent);
                 } else {
                     RemoveComponent(UIComponentsLookup.ShowFps);
+                }
+            }
+        }
+    }
+
+    public bool isShowLoadingBar {
+        get { return HasComponent(UIComponentsLookup.ShowLoadingBar); }
+        set {
+            if (value != isShowLoadingBar) {
+                if (value) {
+                    AddComponent(UIComponentsLookup.ShowLoadingBar, showLoadingBarComponent);
+                } else {
+                    RemoveComponent(UIComponentsLookup.ShowLoadingBar);
                 }
             }
         }
@@ -35,6 +43,27 @@ public sealed partial class UIEntity : Entitas.Entity {
         }
     }
 
+    public TalmeRa.SurvivalCity.Unity.UI.SkipTimeActionComponent skipTimeAction { get { return (TalmeRa.SurvivalCity.Unity.UI.SkipTimeActionComponent)GetComponent(UIComponentsLookup.SkipTimeAction); } }
+    public bool hasSkipTimeAction { get { return HasComponent(UIComponentsLookup.SkipTimeAction); } }
+
+    public void AddSkipTimeAction(TalmeRa.SurvivalCity.GameTime newTargetGameTime) {
+        var index = UIComponentsLookup.SkipTimeAction;
+        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.SkipTimeActionComponent>(index);
+        component.targetGameTime = newTargetGameTime;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceSkipTimeAction(TalmeRa.SurvivalCity.GameTime newTargetGameTime) {
+        var index = UIComponentsLookup.SkipTimeAction;
+        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.SkipTimeActionComponent>(index);
+        component.targetGameTime = newTargetGameTime;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveSkipTimeAction() {
+        RemoveComponent(UIComponentsLookup.SkipTimeAction);
+    }
+
     public bool isSocialConnectAsked {
         get { return HasComponent(UIComponentsLookup.SocialConnectAsked); }
         set {
@@ -46,6 +75,27 @@ public sealed partial class UIEntity : Entitas.Entity {
                 }
             }
         }
+    }
+
+    public TalmeRa.SurvivalCity.Unity.UI.SocialConnectAttemptsComponent socialConnectAttempts { get { return (TalmeRa.SurvivalCity.Unity.UI.SocialConnectAttemptsComponent)GetComponent(UIComponentsLookup.SocialConnectAttempts); } }
+    public bool hasSocialConnectAttempts { get { return HasComponent(UIComponentsLookup.SocialConnectAttempts); } }
+
+    public void AddSocialConnectAttempts(int newValue) {
+        var index = UIComponentsLookup.SocialConnectAttempts;
+        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.SocialConnectAttemptsComponent>(index);
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceSocialConnectAttempts(int newValue) {
+        var index = UIComponentsLookup.SocialConnectAttempts;
+        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.SocialConnectAttemptsComponent>(index);
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveSocialConnectAttempts() {
+        RemoveComponent(UIComponentsLookup.SocialConnectAttempts);
     }
 
     public bool isSocialConnectConnected {
@@ -74,53 +124,6 @@ public sealed partial class UIEntity : Entitas.Entity {
         }
     }
 
-    public bool isSoundMuted {
-        get { return HasComponent(UIComponentsLookup.SoundMuted); }
-        set {
-            if (value != isSoundMuted) {
-                if (value) {
-                    AddComponent(UIComponentsLookup.SoundMuted, soundMutedComponent);
-                } else {
-                    RemoveComponent(UIComponentsLookup.SoundMuted);
-                }
-            }
-        }
-    }
-
-    public TalmeRa.SurvivalCity.Unity.UI.SkipTimeActionComponent skipTimeAction { get { return (TalmeRa.SurvivalCity.Unity.UI.SkipTimeActionComponent)GetComponent(UIComponentsLookup.SkipTimeAction); } }
-    public bool hasSkipTimeAction { get { return HasComponent(UIComponentsLookup.SkipTimeAction); } }
-
-    public void AddSkipTimeAction(TalmeRa.SurvivalCity.GameTime newTargetGameTime) {
-        var index = UIComponentsLookup.SkipTimeAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.SkipTimeActionComponent>(index);
-        component.targetGameTime = newTargetGameTime;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceSkipTimeAction(TalmeRa.SurvivalCity.GameTime newTargetGameTime) {
-        var index = UIComponentsLookup.SkipTimeAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.SkipTimeActionComponent>(index);
-        component.targetGameTime = newTargetGameTime;
-        ReplaceComponent(index, component);
-    }
-
-    public TalmeRa.SurvivalCity.Unity.UI.SocialConnectAttemptsComponent socialConnectAttempts { get { return (TalmeRa.SurvivalCity.Unity.UI.SocialConnectAttemptsComponent)GetComponent(UIComponentsLookup.SocialConnectAttempts); } }
-    public bool hasSocialConnectAttempts { get { return HasComponent(UIComponentsLookup.SocialConnectAttempts); } }
-
-    public void AddSocialConnectAttempts(int newValue) {
-        var index = UIComponentsLookup.SocialConnectAttempts;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.SocialConnectAttemptsComponent>(index);
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceSocialConnectAttempts(int newValue) {
-        var index = UIComponentsLookup.SocialConnectAttempts;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.SocialConnectAttemptsComponent>(index);
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
     public TalmeRa.SurvivalCity.Unity.UI.SocialConnectSwitchAccountsUIComponent socialConnectSwitchAccountsUI { get { return (TalmeRa.SurvivalCity.Unity.UI.SocialConnectSwitchAccountsUIComponent)GetComponent(UIComponentsLookup.SocialConnectSwitchAccountsUI); } }
     public bool hasSocialConnectSwitchAccountsUI { get { return HasComponent(UIComponentsLookup.SocialConnectSwitchAccountsUI); } }
 
@@ -142,6 +145,10 @@ public sealed partial class UIEntity : Entitas.Entity {
         component.socialSystemId = newSocialSystemId;
         component.socialSwitchAction = newSocialSwitchAction;
         ReplaceComponent(index, component);
+    }
+
+    public void RemoveSocialConnectSwitchAccountsUI() {
+        RemoveComponent(UIComponentsLookup.SocialConnectSwitchAccountsUI);
     }
 
     public TalmeRa.SurvivalCity.Unity.UI.SocialConnectSwitchSuccessComponent socialConnectSwitchSuccess { get { return (TalmeRa.SurvivalCity.Unity.UI.SocialConnectSwitchSuccessComponent)GetComponent(UIComponentsLookup.SocialConnectSwitchSuccess); } }
@@ -177,6 +184,23 @@ public sealed partial class UIEntity : Entitas.Entity {
         ReplaceComponent(index, component);
     }
 
+    public void RemoveSocialConnectSwitchSuccess() {
+        RemoveComponent(UIComponentsLookup.SocialConnectSwitchSuccess);
+    }
+
+    public bool isSoundMuted {
+        get { return HasComponent(UIComponentsLookup.SoundMuted); }
+        set {
+            if (value != isSoundMuted) {
+                if (value) {
+                    AddComponent(UIComponentsLookup.SoundMuted, soundMutedComponent);
+                } else {
+                    RemoveComponent(UIComponentsLookup.SoundMuted);
+                }
+            }
+        }
+    }
+
     public TalmeRa.SurvivalCity.Unity.UI.StartDayInfoComponent startDayInfo { get { return (TalmeRa.SurvivalCity.Unity.UI.StartDayInfoComponent)GetComponent(UIComponentsLookup.StartDayInfo); } }
     public bool hasStartDayInfo { get { return HasComponent(UIComponentsLookup.StartDayInfo); } }
 
@@ -192,5 +216,9 @@ public sealed partial class UIEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.StartDayInfoComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
+    }
+
+    public void RemoveStartDayInfo() {
+        RemoveComponent(UIComponentsLookup.StartDayInfo);
     }
 }

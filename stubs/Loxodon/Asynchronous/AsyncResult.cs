@@ -18,10 +18,6 @@ namespace Loxodon.Framework.Asynchronous
         private Exception exception;
         private List<Action> handlers = new List<Action>();
 
-        public AsyncResult() : this(false)
-        {
-        }
-
         public AsyncResult(bool cancelable)
         {
             this.cancelable = cancelable;
@@ -111,7 +107,7 @@ namespace Loxodon.Framework.Asynchronous
             }
             catch (Exception e)
             {
-                Console.Error.WriteLine("A result handler failed: " + e);
+                UnityEngine.Debug.LogException(e);
             }
         }
 

@@ -22,13 +22,10 @@ namespace Loxodon.Framework.Bundles
 
         protected BundleLoader(Uri uri, BundleInfo bundleInfo, BundleLoader[] dependencies, BundleManager manager)
         {
-            Uri = uri;
             BundleInfo = bundleInfo;
             this.dependencies = dependencies ?? new BundleLoader[0];
             this.manager = manager;
         }
-
-        public Uri Uri { get; private set; }
 
         public BundleInfo BundleInfo { get; private set; }
 
@@ -92,6 +89,7 @@ namespace Loxodon.Framework.Bundles
 
             var result = new ProgressResult<float, IBundle>(false);
             var load = loadResult;
+            result.UpdateProgress(load.Progress);
             load.Callbackable().OnProgressCallback(result.UpdateProgress);
             load.Callbackable().OnCallback(r =>
             {
