@@ -118,14 +118,14 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             var assignNewSurvivorCommandComponent =
                 component as AssignNewSurvivorCommandComponent;
 
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             // The Id was removed, so the id comes from the component argument and the command is
             // still on the entity.
             if (assignNewSurvivorCommandComponent == null)
             {
                 assignNewSurvivorCommandComponent = entity.assignNewSurvivorCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -154,14 +154,14 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             var assignNewSurvivorCommandComponent =
                 component as AssignNewSurvivorCommandComponent;
 
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             // The Id was added last, so take the id from the argument and read the command off the
             // entity.
             if (assignNewSurvivorCommandComponent == null)
             {
                 assignNewSurvivorCommandComponent = entity.assignNewSurvivorCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

@@ -107,14 +107,14 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             var buyConsumableCommandComponent =
                 component as BuyConsumableCommandComponent;
 
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             // The Id triggered the removal, so the id comes from the argument and the command is
             // still on the entity.
             if (buyConsumableCommandComponent == null)
             {
                 buyConsumableCommandComponent = entity.buyConsumableCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -139,14 +139,14 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             var buyConsumableCommandComponent =
                 component as BuyConsumableCommandComponent;
 
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             // The Id was added last, so take the id from the argument and read the command off the
             // entity.
             if (buyConsumableCommandComponent == null)
             {
                 buyConsumableCommandComponent = entity.buyConsumableCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

@@ -107,14 +107,14 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             var buyDailyOfferCommandComponent =
                 component as BuyDailyOfferCommandComponent;
 
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             // The Id triggered the removal, so the id comes from the argument and the command is
             // still on the entity.
             if (buyDailyOfferCommandComponent == null)
             {
                 buyDailyOfferCommandComponent = entity.buyDailyOfferCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -139,14 +139,14 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             var buyDailyOfferCommandComponent =
                 component as BuyDailyOfferCommandComponent;
 
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             // The Id was added last, so take the id from the argument and read the command off the
             // entity.
             if (buyDailyOfferCommandComponent == null)
             {
                 buyDailyOfferCommandComponent = entity.buyDailyOfferCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

@@ -107,14 +107,14 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             var buyDailyOfferResponseCommandComponent =
                 component as BuyDailyOfferResponseCommandComponent;
 
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             // The Id triggered the removal, so the id comes from the argument and the response is
             // still on the entity.
             if (buyDailyOfferResponseCommandComponent == null)
             {
                 buyDailyOfferResponseCommandComponent = entity.buyDailyOfferResponseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -139,14 +139,14 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             var buyDailyOfferResponseCommandComponent =
                 component as BuyDailyOfferResponseCommandComponent;
 
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             // The Id was added last, so take the id from the argument and read the response off
             // the entity.
             if (buyDailyOfferResponseCommandComponent == null)
             {
                 buyDailyOfferResponseCommandComponent = entity.buyDailyOfferResponseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

@@ -25,13 +25,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var removedComponent = component as BuyGoodsResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             if (removedComponent == null) {
                 removedComponent = entity.buyGoodsResponseCommand;
                 // The entity lost its Id, so the id is read from the removed component rather than
                 // from entity.id.
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -47,11 +47,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var componentInstance = component as BuyGoodsResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             if (componentInstance == null) {
                 componentInstance = entity.buyGoodsResponseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

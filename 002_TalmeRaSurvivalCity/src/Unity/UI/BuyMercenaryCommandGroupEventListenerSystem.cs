@@ -24,13 +24,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var removedComponent = component as BuyMercenaryCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             if (removedComponent == null) {
                 removedComponent = entity.buyMercenaryCommand;
                 // The Id component was removed, so entity.id no longer holds it and the passed
                 // instance supplies the value.
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -46,11 +46,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var componentInstance = component as BuyMercenaryCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             if (componentInstance == null) {
                 componentInstance = entity.buyMercenaryCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

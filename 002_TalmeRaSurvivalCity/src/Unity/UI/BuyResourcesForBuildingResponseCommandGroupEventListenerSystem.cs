@@ -25,12 +25,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var removedComponent = component as BuyResourcesForBuildingResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             if (removedComponent == null) {
                 removedComponent = entity.buyResourcesForBuildingResponseCommand;
                 // The Id was the removed component, so its value is taken from the argument.
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -46,11 +46,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var componentInstance = component as BuyResourcesForBuildingResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             if (componentInstance == null) {
                 componentInstance = entity.buyResourcesForBuildingResponseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

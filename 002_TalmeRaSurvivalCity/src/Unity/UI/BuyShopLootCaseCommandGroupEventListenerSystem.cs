@@ -24,12 +24,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var removedComponent = component as BuyShopLootCaseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             if (removedComponent == null) {
                 removedComponent = entity.buyShopLootCaseCommand;
                 // The Id was removed, so the passed component supplies the id value.
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -45,11 +45,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var componentInstance = component as BuyShopLootCaseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             if (componentInstance == null) {
                 componentInstance = entity.buyShopLootCaseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

@@ -24,13 +24,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var removedComponent = component as BuyShopLootCaseResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             if (removedComponent == null) {
                 removedComponent = entity.buyShopLootCaseResponseCommand;
                 // Because the Id itself was removed, entity.id cannot supply it, and the passed
                 // instance is used.
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -46,11 +46,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var componentInstance = component as BuyShopLootCaseResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
 
             if (componentInstance == null) {
                 componentInstance = entity.buyShopLootCaseResponseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

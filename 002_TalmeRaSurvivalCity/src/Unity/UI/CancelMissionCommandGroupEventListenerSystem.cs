@@ -25,11 +25,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 		/// </summary>
 		void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
 			var command = component as CancelMissionCommandComponent;
-			IdComponent idCommand;
+			TalmeRa.SurvivalCity.SVShared.Command.IdComponent idCommand;
 
 			if (command == null) {
 				command = entity.cancelMissionCommand;
-				idCommand = component as IdComponent;
+				idCommand = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 			} else {
 				idCommand = entity.id;
 			}
@@ -45,11 +45,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 		/// </summary>
 		void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
 			var command = component as CancelMissionCommandComponent;
-			IdComponent idCommand;
+			TalmeRa.SurvivalCity.SVShared.Command.IdComponent idCommand;
 
 			if (command == null) {
 				command = entity.cancelMissionCommand;
-				idCommand = component as IdComponent;
+				idCommand = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 			} else {
 				idCommand = entity.id;
 			}

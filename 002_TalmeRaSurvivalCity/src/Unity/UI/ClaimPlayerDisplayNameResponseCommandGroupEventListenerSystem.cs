@@ -39,13 +39,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(Entitas.IGroup<CommandEntity> group, CommandEntity entity, int index, Entitas.IComponent component)
         {
             ClaimPlayerDisplayNameResponseCommandComponent claimPlayerDisplayNameResponseCommandComponent = component as ClaimPlayerDisplayNameResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             // The group matches only Id plus the command, so if the argument is not the command it
             // must be the IdComponent.
             if (claimPlayerDisplayNameResponseCommandComponent == null)
             {
                 claimPlayerDisplayNameResponseCommandComponent = entity.claimPlayerDisplayNameResponseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -68,11 +68,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(Entitas.IGroup<CommandEntity> group, CommandEntity entity, int index, Entitas.IComponent component)
         {
             ClaimPlayerDisplayNameResponseCommandComponent claimPlayerDisplayNameResponseCommandComponent = component as ClaimPlayerDisplayNameResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (claimPlayerDisplayNameResponseCommandComponent == null)
             {
                 claimPlayerDisplayNameResponseCommandComponent = entity.claimPlayerDisplayNameResponseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

@@ -34,13 +34,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(Entitas.IGroup<CommandEntity> group, CommandEntity entity, int index, Entitas.IComponent component)
         {
             ClaimPlayerLevelRewardCommandComponent claimPlayerLevelRewardCommandComponent = component as ClaimPlayerLevelRewardCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             // The group matches exactly Id plus the command, so if the argument is not the command
             // it is the IdComponent.
             if (claimPlayerLevelRewardCommandComponent == null)
             {
                 claimPlayerLevelRewardCommandComponent = entity.claimPlayerLevelRewardCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -63,11 +63,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(Entitas.IGroup<CommandEntity> group, CommandEntity entity, int index, Entitas.IComponent component)
         {
             ClaimPlayerLevelRewardCommandComponent claimPlayerLevelRewardCommandComponent = component as ClaimPlayerLevelRewardCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (claimPlayerLevelRewardCommandComponent == null)
             {
                 claimPlayerLevelRewardCommandComponent = entity.claimPlayerLevelRewardCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

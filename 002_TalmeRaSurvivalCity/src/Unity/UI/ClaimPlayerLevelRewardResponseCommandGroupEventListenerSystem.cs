@@ -35,13 +35,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(Entitas.IGroup<CommandEntity> group, CommandEntity entity, int index, Entitas.IComponent component)
         {
             ClaimPlayerLevelRewardResponseCommandComponent claimPlayerLevelRewardResponseCommandComponent = component as ClaimPlayerLevelRewardResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             // A null cast means the Id left the group instead. The group's matcher allows only
             // these two components.
             if (claimPlayerLevelRewardResponseCommandComponent == null)
             {
                 claimPlayerLevelRewardResponseCommandComponent = entity.claimPlayerLevelRewardResponseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -64,11 +64,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(Entitas.IGroup<CommandEntity> group, CommandEntity entity, int index, Entitas.IComponent component)
         {
             ClaimPlayerLevelRewardResponseCommandComponent claimPlayerLevelRewardResponseCommandComponent = component as ClaimPlayerLevelRewardResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (claimPlayerLevelRewardResponseCommandComponent == null)
             {
                 claimPlayerLevelRewardResponseCommandComponent = entity.claimPlayerLevelRewardResponseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

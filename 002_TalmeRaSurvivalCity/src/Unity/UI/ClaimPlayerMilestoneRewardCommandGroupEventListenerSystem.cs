@@ -34,13 +34,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(Entitas.IGroup<CommandEntity> group, CommandEntity entity, int index, Entitas.IComponent component)
         {
             ClaimPlayerMilestoneRewardCommandComponent claimPlayerMilestoneRewardCommandComponent = component as ClaimPlayerMilestoneRewardCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             // Null means the removed component was the Id. The group matches only Id plus the
             // command.
             if (claimPlayerMilestoneRewardCommandComponent == null)
             {
                 claimPlayerMilestoneRewardCommandComponent = entity.claimPlayerMilestoneRewardCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -62,11 +62,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(Entitas.IGroup<CommandEntity> group, CommandEntity entity, int index, Entitas.IComponent component)
         {
             ClaimPlayerMilestoneRewardCommandComponent claimPlayerMilestoneRewardCommandComponent = component as ClaimPlayerMilestoneRewardCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (claimPlayerMilestoneRewardCommandComponent == null)
             {
                 claimPlayerMilestoneRewardCommandComponent = entity.claimPlayerMilestoneRewardCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

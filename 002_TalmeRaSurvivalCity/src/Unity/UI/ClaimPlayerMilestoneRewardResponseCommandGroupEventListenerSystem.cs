@@ -34,12 +34,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(Entitas.IGroup<CommandEntity> group, CommandEntity entity, int index, Entitas.IComponent component)
         {
             ClaimPlayerMilestoneRewardResponseCommandComponent claimPlayerMilestoneRewardResponseCommandComponent = component as ClaimPlayerMilestoneRewardResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             // Null means the Id was removed. The group's matcher allows only these two components.
             if (claimPlayerMilestoneRewardResponseCommandComponent == null)
             {
                 claimPlayerMilestoneRewardResponseCommandComponent = entity.claimPlayerMilestoneRewardResponseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -62,11 +62,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(Entitas.IGroup<CommandEntity> group, CommandEntity entity, int index, Entitas.IComponent component)
         {
             ClaimPlayerMilestoneRewardResponseCommandComponent claimPlayerMilestoneRewardResponseCommandComponent = component as ClaimPlayerMilestoneRewardResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (claimPlayerMilestoneRewardResponseCommandComponent == null)
             {
                 claimPlayerMilestoneRewardResponseCommandComponent = entity.claimPlayerMilestoneRewardResponseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

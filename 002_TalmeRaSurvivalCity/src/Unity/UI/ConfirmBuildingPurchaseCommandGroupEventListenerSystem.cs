@@ -28,11 +28,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             ConfirmBuildingPurchaseCommandComponent removedConfirmBuildingPurchaseCommandComponent = component as ConfirmBuildingPurchaseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (removedConfirmBuildingPurchaseCommandComponent == null)
             {
                 removedConfirmBuildingPurchaseCommandComponent = entity.confirmBuildingPurchaseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -54,11 +54,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             ConfirmBuildingPurchaseCommandComponent removedConfirmBuildingPurchaseCommandComponent = component as ConfirmBuildingPurchaseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (removedConfirmBuildingPurchaseCommandComponent == null)
             {
                 removedConfirmBuildingPurchaseCommandComponent = entity.confirmBuildingPurchaseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

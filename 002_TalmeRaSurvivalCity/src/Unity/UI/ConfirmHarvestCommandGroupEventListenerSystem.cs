@@ -27,11 +27,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             ConfirmHarvestCommandComponent removedConfirmHarvestCommandComponent = component as ConfirmHarvestCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (removedConfirmHarvestCommandComponent == null)
             {
                 removedConfirmHarvestCommandComponent = entity.confirmHarvestCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -52,11 +52,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             ConfirmHarvestCommandComponent removedConfirmHarvestCommandComponent = component as ConfirmHarvestCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (removedConfirmHarvestCommandComponent == null)
             {
                 removedConfirmHarvestCommandComponent = entity.confirmHarvestCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

@@ -28,11 +28,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             ConfirmInstantBuildingPurchaseCommandComponent removedConfirmInstantBuildingPurchaseCommandComponent = component as ConfirmInstantBuildingPurchaseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (removedConfirmInstantBuildingPurchaseCommandComponent == null)
             {
                 removedConfirmInstantBuildingPurchaseCommandComponent = entity.confirmInstantBuildingPurchaseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -53,11 +53,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             ConfirmInstantBuildingPurchaseCommandComponent removedConfirmInstantBuildingPurchaseCommandComponent = component as ConfirmInstantBuildingPurchaseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (removedConfirmInstantBuildingPurchaseCommandComponent == null)
             {
                 removedConfirmInstantBuildingPurchaseCommandComponent = entity.confirmInstantBuildingPurchaseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

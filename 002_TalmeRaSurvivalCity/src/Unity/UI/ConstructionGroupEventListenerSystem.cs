@@ -27,14 +27,14 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             // group requires both. Whichever one is missing from the arguments is read from the
             // entity.
             var construction = component as ConstructionComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Core.IdComponent id;
 
             // On removal, the removed component is passed as the argument and no longer sits on
             // the entity. Taking it from the argument keeps its last value available.
             if (construction == null)
             {
                 construction = entity.construction;
-                id = component as IdComponent; 
+                id = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent; 
             }
             else
             {
@@ -52,12 +52,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         private void Group_OnEntityAdded(IGroup<CoreEntity> group, CoreEntity entity, int index, IComponent component)
         {
 			var construction = component as ConstructionComponent;
-			IdComponent id;
+			TalmeRa.SurvivalCity.SVShared.Core.IdComponent id;
 
 			if (construction == null)
 			{
 				construction = entity.construction;
-				id = component as IdComponent;
+				id = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
 			}
 			else
 			{

@@ -33,12 +33,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 			// The triggering component is either the equipped-in-slot one or the id; whichever it
 			// is not is read from the entity.
 			var equipment = component as ConsumableEquippedInSlotComponent;
-			IdComponent id;
+			TalmeRa.SurvivalCity.SVShared.Core.IdComponent id;
 			if (equipment == null) {
 				equipment = entity.consumableEquippedInSlot;
 				// On removal the passed component is the old one, so the id is taken from it
 				// rather than from the entity.
-				id = component as IdComponent;
+				id = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
 			} else {
 				id = entity.id;
 			}
@@ -53,10 +53,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 		void Group_OnEntityAdded (IGroup<CoreEntity> group, CoreEntity entity, int index, IComponent component)
 		{
 			var equipment = component as ConsumableEquippedInSlotComponent;
-			IdComponent id;
+			TalmeRa.SurvivalCity.SVShared.Core.IdComponent id;
 			if (equipment == null) {
 				equipment = entity.consumableEquippedInSlot;
-				id = component as IdComponent;
+				id = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
 			} else {
 				id = entity.id;
 			}

@@ -27,7 +27,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             // the entity.
             var _component = component as CriticalHitComponent;
             DamageComponent _damageComponent;
-            IdComponent _idComponent;
+            TalmeRa.SurvivalCity.SVShared.Core.IdComponent _idComponent;
             if (_component == null)
             {
                 _damageComponent = component as DamageComponent;
@@ -36,7 +36,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
                     _damageComponent = entity.damage;
                     // When Id is the component that was removed, its value comes only from the
                     // event argument.
-                    _idComponent = component as IdComponent;
+                    _idComponent = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
                 }
                 else
                 {

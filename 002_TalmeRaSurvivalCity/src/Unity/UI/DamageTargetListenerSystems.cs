@@ -71,14 +71,14 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(Entitas.IGroup<CoreEntity> group, CoreEntity entity, int index, Entitas.IComponent component)
         {
             var damageComponent = component as DamageComponent;
-            IdComponent idComponent = null;
+            TalmeRa.SurvivalCity.SVShared.Core.IdComponent idComponent = null;
 
             // Not a DamageComponent, so Id was removed; the damage is read from the entity and the
             // id from the argument.
             if (damageComponent == null)
             {
                 damageComponent = entity.damage;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
             }
             else
             {
@@ -100,12 +100,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(Entitas.IGroup<CoreEntity> group, CoreEntity entity, int index, Entitas.IComponent component)
         {
             var damageComponent = component as DamageComponent;
-            IdComponent idComponent = null;
+            TalmeRa.SurvivalCity.SVShared.Core.IdComponent idComponent = null;
 
             if (damageComponent == null)
             {
                 damageComponent = entity.damage;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
             }
             else
             {

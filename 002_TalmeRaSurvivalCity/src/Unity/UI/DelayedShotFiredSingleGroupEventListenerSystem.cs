@@ -24,13 +24,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
             // The component handed over is the one that changed. If it was the shot, the id is
             // read from the entity. If it was the id, the shot is read from the entity.
             var delayedShotFiredComponent = component as DelayedShotFiredComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Core.IdComponent id;
             if (delayedShotFiredComponent == null)
             {
                 delayedShotFiredComponent = entity.delayedShotFired;
                 // When the id component was removed it may no longer be on the entity, so the
                 // removed component supplies the value.
-                id = component as IdComponent;
+                id = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
             } else
             {
                 id = entity.id;
@@ -48,11 +48,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
             // The same split as for removal applies, so the shot and id are found whichever
             // component completed the match.
             var delayedShotFiredComponent = component as DelayedShotFiredComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Core.IdComponent id;
             if (delayedShotFiredComponent == null)
             {
                 delayedShotFiredComponent = entity.delayedShotFired;
-                id = component as IdComponent;
+                id = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
             }
             else
             {

@@ -78,10 +78,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityRemoved(IGroup<StatisticsEntity> group, StatisticsEntity entity, int index, IComponent component) {
             DiscoveredUnitComponent data = component as DiscoveredUnitComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Statistics.IdComponent id;
             if(data == null) {
                 data = entity.discoveredUnit;
-                id = component as IdComponent;
+                id = component as TalmeRa.SurvivalCity.SVShared.Statistics.IdComponent;
             }
             else id = entity.id;
             // GetEntities returns an array copy, so listeners may add or remove listener entities
@@ -97,10 +97,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityAdded(IGroup<StatisticsEntity> group, StatisticsEntity entity, int index, IComponent component) {
             DiscoveredUnitComponent data = component as DiscoveredUnitComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Statistics.IdComponent id;
             if(data == null) {
                 data = entity.discoveredUnit;
-                id = component as IdComponent;
+                id = component as TalmeRa.SurvivalCity.SVShared.Statistics.IdComponent;
             }
             else id = entity.id;
             foreach(UIEntity e in discoveredUnitGroupEventListenerGroup.GetEntities()) {

@@ -25,12 +25,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var c = component as DismantleWeaponResponseCommandComponent;
-			IdComponent id;
+			TalmeRa.SurvivalCity.SVShared.Command.IdComponent id;
             // Not the command component, so the Id was removed instead. The command is still on
             // the entity and the id value comes from the removed component.
             if (c == null) {
 				c = entity.dismantleWeaponResponseCommand;
-				id = component as IdComponent;
+				id = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 			} else {
 				id = entity.id;
 			}
@@ -48,10 +48,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var c = component as DismantleWeaponResponseCommandComponent;
-			IdComponent id;
+			TalmeRa.SurvivalCity.SVShared.Command.IdComponent id;
 			if (c == null) {
 				c = entity.dismantleWeaponResponseCommand;
-				id = component as IdComponent;
+				id = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 			} else {
 				id = entity.id;
 			}

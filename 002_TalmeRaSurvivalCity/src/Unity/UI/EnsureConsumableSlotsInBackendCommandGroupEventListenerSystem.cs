@@ -21,8 +21,8 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// supplies the value. Otherwise the command part went and the Id is still on the entity.
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
-            var c = component as IdComponent;
-			IdComponent id;
+            var c = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
+			TalmeRa.SurvivalCity.SVShared.Command.IdComponent id;
             if (c == null) {
 				id = entity.id;
 			} else {
@@ -38,8 +38,8 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// Same id resolution as removal, so either component arriving last yields the id.
         /// </summary>
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
-            var c = component as IdComponent;
-			IdComponent id;
+            var c = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
+			TalmeRa.SurvivalCity.SVShared.Command.IdComponent id;
 			if (c == null) {
 				id = entity.id;
 			} else {

@@ -22,10 +22,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var c = component as EquipWeaponClientCommandComponent;
-			IdComponent id;
+			TalmeRa.SurvivalCity.SVShared.Command.IdComponent id;
             if (c == null) {
 				c = entity.equipWeaponClientCommand;
-				id = component as IdComponent;
+				id = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 			} else {
 				id = entity.id;
 			}
@@ -40,10 +40,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var c = component as EquipWeaponClientCommandComponent;
-			IdComponent id;
+			TalmeRa.SurvivalCity.SVShared.Command.IdComponent id;
 			if (c == null) {
 				c = entity.equipWeaponClientCommand;
-				id = component as IdComponent;
+				id = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 			} else {
 				id = entity.id;
 			}

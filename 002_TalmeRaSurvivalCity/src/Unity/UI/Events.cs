@@ -31,11 +31,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         private void Group_OnEntityRemoved(IGroup<CommandEntity> @group, CommandEntity entity, int index, IComponent component)
         {
             var listeningComponent = component as ConfirmInstantBuildingUpgradeCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (listeningComponent == null)
             {
                 listeningComponent = entity.confirmInstantBuildingUpgradeCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -57,11 +57,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         private void Group_OnEntityAdded(IGroup<CommandEntity> @group, CommandEntity entity, int index, IComponent component)
         {
             var listeningComponent = component as ConfirmInstantBuildingUpgradeCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (listeningComponent == null)
             {
                 listeningComponent = entity.confirmInstantBuildingUpgradeCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -169,10 +169,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         private void Group_OnEntityRemoved(IGroup<CommandEntity> @group, CommandEntity entity, int index,
             IComponent component) {
             var listeningComponent = component as CostsResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(listeningComponent == null) {
                 listeningComponent = entity.costsResponseCommand; 
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -184,10 +184,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         private void Group_OnEntityAdded(IGroup<CommandEntity> @group, CommandEntity entity, int index,
             IComponent component) {
             var listeningComponent = component as CostsResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(listeningComponent == null) {
                 listeningComponent = entity.costsResponseCommand; 
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -280,7 +280,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
                         // the Id component itself, the id comes from the parameter, because on
                         // removal it is already gone from the entity. Otherwise the id is read
                         // from the entity.
-                        var listeningComponent = component as IdComponent;
+                        var listeningComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             if(listeningComponent == null) {
                 listeningComponent = entity.id;
             }
@@ -294,7 +294,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
                         // An entity joins the AllOf(Id, DefeatCommand) group when either component
                         // arrives. If the arriving component was the defeat command, the id is
                         // taken from the entity.
-                        var listeningComponent = component as IdComponent;
+                        var listeningComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             if(listeningComponent == null) {
                 listeningComponent = entity.id;
             }
@@ -379,10 +379,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             // components is not in the parameter is read from the entity, where it is still
             // present.
             var listeningComponent = component as DefeatResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(listeningComponent == null) {
                 listeningComponent = entity.defeatResponseCommand; 
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -394,10 +394,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         private void Group_OnEntityAdded(IGroup<CommandEntity> @group, CommandEntity entity, int index,
             IComponent component) {
             var listeningComponent = component as DefeatResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(listeningComponent == null) {
                 listeningComponent = entity.defeatResponseCommand; 
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -478,10 +478,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         private void Group_OnEntityRemoved(IGroup<CommandEntity> @group, CommandEntity entity, int index,
             IComponent component) {
             var listeningComponent = component as DestroyRuinCommand;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(listeningComponent == null) {
                 listeningComponent = entity.destroyRuinCommand; 
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -493,10 +493,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         private void Group_OnEntityAdded(IGroup<CommandEntity> @group, CommandEntity entity, int index,
             IComponent component) {
             var listeningComponent = component as DestroyRuinCommand;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(listeningComponent == null) {
                 listeningComponent = entity.destroyRuinCommand; 
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -576,10 +576,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             // The parameter is either the departing command or the departing Id. The other half is
             // taken from the entity, which still holds it during the removal event.
             var listeningComponent = component as DismantleWeaponCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(listeningComponent == null) {
                 listeningComponent = entity.dismantleWeaponCommand; 
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -591,10 +591,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         private void Group_OnEntityAdded(IGroup<CommandEntity> @group, CommandEntity entity, int index,
             IComponent component) {
             var listeningComponent = component as DismantleWeaponCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(listeningComponent == null) {
                 listeningComponent = entity.dismantleWeaponCommand; 
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

@@ -29,7 +29,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             // If the Id itself was removed, entity.id is no longer readable, so the outgoing
             // IdComponent passed in supplies the value; otherwise the entity still holds it.
-            var idComponent = component as IdComponent ?? entity.id;
+            var idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent ?? entity.id;
 
             // GetEntities returns an array snapshot, so a listener that removes itself during the
             // callback does not disturb this loop.
@@ -39,7 +39,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         }
 
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
-            var idComponent = component as IdComponent ?? entity.id;
+            var idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent ?? entity.id;
 
             foreach (var uiEntity in facebookConnectCommandGroupEventListenerGroup.GetEntities()) {
                 uiEntity.facebookConnectCommandGroupEventListener.listener.FacebookConnectCommandAdded(idComponent.value);

@@ -23,12 +23,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             FinishGatherResourceCommandComponent fromComponent = component as FinishGatherResourceCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (fromComponent == null) {
                 fromComponent = entity.finishGatherResourceCommand;
                 // On removal the entity no longer holds the removed component, so it must be taken
                 // from the argument rather than from the entity.
-                idComponent = (component as IdComponent);
+                idComponent = (component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent);
             } else {
                 idComponent = entity.id;
             }
@@ -42,10 +42,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             FinishGatherResourceCommandComponent fromComponent = component as FinishGatherResourceCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (fromComponent == null) {
                 fromComponent = entity.finishGatherResourceCommand;
-                idComponent = (component as IdComponent);
+                idComponent = (component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent);
             } else {
                 idComponent = entity.id;
             }

@@ -23,7 +23,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 		{			
 			// On removal, the component passed in may be the removed Id itself, which is already
 			// gone from the entity. Using it keeps the id readable.
-			var id = component as IdComponent;
+			var id = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
 			if (id == null)
 				id = entity.id;
 
@@ -38,7 +38,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 		{	
 			// The same fallback as on removal: use the passed Id if it is the one just added,
 			// otherwise the entity's own.
-			var id = component as IdComponent;
+			var id = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
 			if (id == null)
 				id = entity.id;
 

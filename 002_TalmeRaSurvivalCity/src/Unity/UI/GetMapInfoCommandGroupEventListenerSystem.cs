@@ -29,13 +29,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             var getMapInfoComponent = component as GetMapInfoCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             // When the component is not the map-info command, it must be the Id, because only Id
             // and GetMapInfoCommand are in the matcher.
             if(getMapInfoComponent == null)
             {
                 getMapInfoComponent = entity.getMapInfoCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -58,11 +58,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             var getMapInfoComponent = component as GetMapInfoCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(getMapInfoComponent == null)
             {
                 getMapInfoComponent = entity.getMapInfoCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

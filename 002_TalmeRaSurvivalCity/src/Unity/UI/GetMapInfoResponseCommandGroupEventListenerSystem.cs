@@ -27,13 +27,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             var getMapInfoResponseComponent = component as GetMapInfoResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             // A null cast means the Id caused the event, since the matcher holds only Id and
             // GetMapInfoResponseCommand.
             if(getMapInfoResponseComponent == null)
             {
                 getMapInfoResponseComponent = entity.getMapInfoResponseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -55,11 +55,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             var getMapInfoResponseComponent = component as GetMapInfoResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(getMapInfoResponseComponent == null)
             {
                 getMapInfoResponseComponent = entity.getMapInfoResponseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

@@ -26,7 +26,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
-            var idComponent = component as IdComponent;
+            var idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             if(idComponent == null)
             {
                 idComponent = entity.id;
@@ -45,7 +45,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         /// </summary>
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
-            var idComponent = component as IdComponent;
+            var idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             if(idComponent == null)
             {
                 idComponent = entity.id;

@@ -19,7 +19,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         void Group_OnEntityRemoved(IGroup<MetaEntity> group, MetaEntity entity, int index, IComponent component) {
             // If Id itself was removed, entity.id is no longer readable, so the id must come from
             // the removed component. Otherwise Id is still present on the entity.
-            var idComponent = component as IdComponent;
+            var idComponent = component as TalmeRa.SurvivalCity.SVShared.Meta.IdComponent;
             if (idComponent == null) {
                 idComponent = entity.id;
             }
@@ -38,7 +38,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         void Group_OnEntityAdded(IGroup<MetaEntity> group, MetaEntity entity, int index, IComponent component) {
             // Same id lookup as on removal, so both handlers report the same value for the same
             // entity.
-            var idComponent = component as IdComponent;
+            var idComponent = component as TalmeRa.SurvivalCity.SVShared.Meta.IdComponent;
             if (idComponent == null) {
                 idComponent = entity.id;
             }

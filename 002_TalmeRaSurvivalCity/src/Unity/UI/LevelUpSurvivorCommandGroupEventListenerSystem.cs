@@ -27,13 +27,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             var levelUpSurvivorCommandComponent = component as LevelUpSurvivorCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             // If the cast fails, the Id is what changed, as the matcher holds only Id and
             // LevelUpSurvivorCommand.
             if(levelUpSurvivorCommandComponent == null)
             {
                 levelUpSurvivorCommandComponent = entity.levelUpSurvivorCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -56,11 +56,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             var levelUpSurvivorCommandComponent = component as LevelUpSurvivorCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(levelUpSurvivorCommandComponent == null)
             {
                 levelUpSurvivorCommandComponent = entity.levelUpSurvivorCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

@@ -27,11 +27,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             LevelUpSurvivorResponseCommandComponent levelUpSurvivorResponseCommandComponent = component as LevelUpSurvivorResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(levelUpSurvivorResponseCommandComponent == null)
             {
                 levelUpSurvivorResponseCommandComponent = entity.levelUpSurvivorResponseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -55,11 +55,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             LevelUpSurvivorResponseCommandComponent levelUpSurvivorResponseCommandComponent = component as LevelUpSurvivorResponseCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(levelUpSurvivorResponseCommandComponent == null)
             {
                 levelUpSurvivorResponseCommandComponent = entity.levelUpSurvivorResponseCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

@@ -25,7 +25,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
-            IdComponent idComponent = component as IdComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             if(idComponent == null) idComponent = entity.id;
 
             var entities = m_LoseNightCommandGroupEventListenerGroup.GetEntities();
@@ -41,7 +41,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         /// </summary>
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
-            IdComponent idComponent = component as IdComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             if (idComponent == null) idComponent = entity.id;
 
             var entities = m_LoseNightCommandGroupEventListenerGroup.GetEntities();

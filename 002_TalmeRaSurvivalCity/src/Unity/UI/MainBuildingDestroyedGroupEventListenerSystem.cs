@@ -20,7 +20,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         {
             // On removal, the component passed may be the Id itself, taken off the entity, so its
             // value is read from the component. Otherwise the entity still holds its id.
-            var idComponent = component as IdComponent;
+            var idComponent = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
             if (idComponent == null)
             {
                 idComponent = entity.id;
@@ -33,7 +33,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         }
         void Group_OnEntityAdded(IGroup<CoreEntity> group, CoreEntity entity, int index, IComponent component)
         {
-            var idComponent = component as IdComponent;
+            var idComponent = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
             if (idComponent == null)
             {
                 idComponent = entity.id;

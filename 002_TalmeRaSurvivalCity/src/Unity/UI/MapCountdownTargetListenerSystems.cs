@@ -74,12 +74,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI{
         /// </summary>
         void Group_OnEntityRemoved(IGroup<MetaEntity> group, MetaEntity entity, int index, IComponent component) {
             var mapCountdown = component as MapCountdownComponent;
-            IdComponent idComponent = null;
+            TalmeRa.SurvivalCity.SVShared.Meta.IdComponent idComponent = null;
             // Not the countdown, so the removed component must be Id. The countdown is read from
             // the entity and the id from the component.
             if (mapCountdown == null) {
                 mapCountdown = entity.mapCountdown;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Meta.IdComponent;
             } else {
                 // The countdown was removed, so Id is still on the entity.
                 idComponent = entity.id;
@@ -98,10 +98,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI{
         /// </summary>
         void Group_OnEntityAdded(IGroup<MetaEntity> group, MetaEntity entity, int index, IComponent component) {
             var mapCountdown = component as MapCountdownComponent;
-            IdComponent idComponent = null;
+            TalmeRa.SurvivalCity.SVShared.Meta.IdComponent idComponent = null;
             if (mapCountdown == null) {
                 mapCountdown = entity.mapCountdown;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Meta.IdComponent;
             } else {
                 idComponent = entity.id;
             }

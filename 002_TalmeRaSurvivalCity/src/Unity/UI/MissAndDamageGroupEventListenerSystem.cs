@@ -27,7 +27,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             // from the entity. Only the id is used.
             var _component = component as MissComponent;
             DamageComponent _damageComponent;
-            IdComponent _idComponent;
+            TalmeRa.SurvivalCity.SVShared.Core.IdComponent _idComponent;
             if (_component == null)
             {
                 _damageComponent = component as DamageComponent;
@@ -36,13 +36,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI
                     _damageComponent = entity.damage;
                     // When Id was the component removed, its value is available only from the
                     // event argument.
-                    _idComponent = component as IdComponent;
+                    _idComponent = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
                 }
                 else
                 {
                     _idComponent = entity.id;
                 }
-                _component = entity.miss;
+                _component = (MissComponent)entity.GetComponent(CoreComponentsLookup.Miss);
             }
             else
             {

@@ -26,11 +26,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             MoveConsumableInSlotCommandComponent moveConsumableInSlotCommandComponent = component as MoveConsumableInSlotCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(moveConsumableInSlotCommandComponent == null)
             {
                 moveConsumableInSlotCommandComponent = entity.moveConsumableInSlotCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -51,11 +51,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             MoveConsumableInSlotCommandComponent moveConsumableInSlotCommandComponent = component as MoveConsumableInSlotCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(moveConsumableInSlotCommandComponent == null)
             {
                 moveConsumableInSlotCommandComponent = entity.moveConsumableInSlotCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {

@@ -74,10 +74,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityRemoved(IGroup<StatisticsEntity> group, StatisticsEntity entity, int index, IComponent component) {
             NightResultComponent data = component as NightResultComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Statistics.IdComponent id;
             if(data == null) {
                 data = entity.nightResult;
-                id = component as IdComponent;
+                id = component as TalmeRa.SurvivalCity.SVShared.Statistics.IdComponent;
             }
             else id = entity.id;
             // Iterates an array copy, so listener changes during the callback are tolerated.
@@ -92,10 +92,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityAdded(IGroup<StatisticsEntity> group, StatisticsEntity entity, int index, IComponent component) {
             NightResultComponent data = component as NightResultComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Statistics.IdComponent id;
             if(data == null) {
                 data = entity.nightResult;
-                id = component as IdComponent;
+                id = component as TalmeRa.SurvivalCity.SVShared.Statistics.IdComponent;
             }
             else id = entity.id;
             foreach(UIEntity e in nightResultGroupEventListenerGroup.GetEntities()) {

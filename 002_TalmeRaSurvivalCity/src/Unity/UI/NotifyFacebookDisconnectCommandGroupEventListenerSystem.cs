@@ -67,7 +67,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             // Prefers the removed IdComponent when it is what changed, because entity.id is then
             // no longer present.
-            var idComponent = component as IdComponent ?? entity.id;
+            var idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent ?? entity.id;
 
             // Iterates a snapshot so listeners may unregister during the call.
             foreach (var uiEntity in facebookDisconnectCommandGroupEventListenerGroup.GetEntities()) {
@@ -76,7 +76,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         }
 
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
-            var idComponent = component as IdComponent ?? entity.id;
+            var idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent ?? entity.id;
 
             foreach (var uiEntity in facebookDisconnectCommandGroupEventListenerGroup.GetEntities()) {
                 uiEntity.facebookDisconnectCommandGroupEventListener.listener.FacebookDisconnectCommandAdded(idComponent.value);

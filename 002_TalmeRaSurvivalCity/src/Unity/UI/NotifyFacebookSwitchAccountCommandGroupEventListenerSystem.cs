@@ -61,7 +61,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             // When the Id is what left, entity.id is gone, so the passed component supplies the
             // value.
-            var idComponent = component as IdComponent ?? entity.id;
+            var idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent ?? entity.id;
 
             foreach (var uiEntity in facebookSwitchAccountCommandGroupEventListenerGroup.GetEntities()) {
                 uiEntity.facebookSwitchAccountCommandGroupEventListener.listener.FacebookSwitchAccountCommandRemoved(idComponent.value);
@@ -69,7 +69,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         }
 
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
-            var idComponent = component as IdComponent ?? entity.id;
+            var idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent ?? entity.id;
 
             foreach (var uiEntity in facebookSwitchAccountCommandGroupEventListenerGroup.GetEntities()) {
                 uiEntity.facebookSwitchAccountCommandGroupEventListener.listener.FacebookSwitchAccountCommandAdded(idComponent.value);

@@ -63,12 +63,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             // command component, that instance is used, because on removal the entity no longer
             // has it.
             var finishBuildingRepairCommandComponent = component as FinishBuildingRepairCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(finishBuildingRepairCommandComponent == null) {
                 finishBuildingRepairCommandComponent = entity.finishBuildingRepairCommand;
                 // Here the change was to Id, so the command is still on the entity and the id
                 // comes from the passed component.
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 // The command component changed, so the Id is still on the entity.
                 idComponent = entity.id;
@@ -82,10 +82,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var finishBuildingRepairCommandComponent = component as FinishBuildingRepairCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(finishBuildingRepairCommandComponent == null) {
                 finishBuildingRepairCommandComponent = entity.finishBuildingRepairCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

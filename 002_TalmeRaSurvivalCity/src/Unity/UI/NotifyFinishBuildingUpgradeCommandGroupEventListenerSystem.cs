@@ -61,12 +61,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             // Uses the passed component if the command itself changed, since it is already gone
             // from the entity on removal.
             var finishBuildingUpgradeCommandComponent = component as FinishBuildingUpgradeCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(finishBuildingUpgradeCommandComponent == null) {
                 finishBuildingUpgradeCommandComponent = entity.finishBuildingUpgradeCommand;
                 // Only the Id changed, so the command is read from the entity and the id from the
                 // outgoing component.
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 // The command changed, so the id is still readable from the entity.
                 idComponent = entity.id;
@@ -80,10 +80,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var finishBuildingUpgradeCommandComponent = component as FinishBuildingUpgradeCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(finishBuildingUpgradeCommandComponent == null) {
                 finishBuildingUpgradeCommandComponent = entity.finishBuildingUpgradeCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

@@ -60,11 +60,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             // Picks each value from wherever it still exists: the passed component if it is the
             // one that changed, otherwise the entity.
             var finishConstructionCommandComponent = component as FinishConstructionCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(finishConstructionCommandComponent == null) {
                 finishConstructionCommandComponent = entity.finishConstructionCommand;
                 // Only the Id changed, so the command is still on the entity.
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 // The command changed, so the Id is still on the entity.
                 idComponent = entity.id;
@@ -78,10 +78,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var finishConstructionCommandComponent = component as FinishConstructionCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if(finishConstructionCommandComponent == null) {
                 finishConstructionCommandComponent = entity.finishConstructionCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

@@ -23,11 +23,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CoreEntity> group, CoreEntity entity, int index, IComponent component) {
             var projectileHit = component as ProjectileHitComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Core.IdComponent id;
            
             if (projectileHit == null) {
                 projectileHit = entity.projectileHit;
-                id = component as IdComponent;
+                id = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
             } else {
                 id = entity.id;
             }
@@ -46,11 +46,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         void Group_OnEntityAdded(IGroup<CoreEntity> group, CoreEntity entity, int index, IComponent component) {
             var projectileHit = component as ProjectileHitComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Core.IdComponent id;
            
             if (projectileHit == null) {
                 projectileHit = entity.projectileHit;
-                id = component as IdComponent;
+                id = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
             } else {
                 id = entity.id;
             }

@@ -29,11 +29,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         private void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             RemoveCompletedMissionCommandComponent removeCompletedMissionCommandComponent = component as RemoveCompletedMissionCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             // If the argument is not the command, the Id component triggered the removal.
             if (removeCompletedMissionCommandComponent == null) {
                 removeCompletedMissionCommandComponent = entity.removeCompletedMissionCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -50,10 +50,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         private void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             RemoveCompletedMissionCommandComponent removeCompletedMissionCommandComponent = component as RemoveCompletedMissionCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (removeCompletedMissionCommandComponent == null) {
                 removeCompletedMissionCommandComponent = entity.removeCompletedMissionCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

@@ -29,11 +29,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         private void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             RemoveSurvivorCommandComponent removeSurvivorCommandComponent = component as RemoveSurvivorCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             // A null cast means the Id component triggered the event.
             if (removeSurvivorCommandComponent == null) {
                 removeSurvivorCommandComponent = entity.removeSurvivorCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -48,10 +48,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         private void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             RemoveSurvivorCommandComponent removeSurvivorCommandComponent = component as RemoveSurvivorCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (removeSurvivorCommandComponent == null) {
                 removeSurvivorCommandComponent = entity.removeSurvivorCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

@@ -29,11 +29,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         private void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             RepairInstantBuildingCommandComponent repairInstantBuildingCommandComponent = component as RepairInstantBuildingCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             // Not the command, so the Id component caused the event.
             if (repairInstantBuildingCommandComponent == null) {
                 repairInstantBuildingCommandComponent = entity.repairInstantBuildingCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -48,10 +48,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         private void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             RepairInstantBuildingCommandComponent repairInstantBuildingCommandComponent = component as RepairInstantBuildingCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (repairInstantBuildingCommandComponent == null) {
                 repairInstantBuildingCommandComponent = entity.repairInstantBuildingCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

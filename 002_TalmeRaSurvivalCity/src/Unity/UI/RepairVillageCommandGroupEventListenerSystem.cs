@@ -28,7 +28,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// the argument is used. Otherwise the Id is still on the entity.
         /// </summary>
         private void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
-            IdComponent idComponent = component as IdComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             if (idComponent == null) {
                 idComponent = entity.id;
             }
@@ -43,7 +43,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// otherwise.
         /// </summary>
         private void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
-            IdComponent idComponent = component as IdComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             if (idComponent == null) {
                 idComponent = entity.id;
             }

@@ -29,11 +29,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         private void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             RequestResourcesForBuildingCommandComponent requestResourcesForBuildingCommandComponent = component as RequestResourcesForBuildingCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             // A null cast means the removed component was the Id.
             if (requestResourcesForBuildingCommandComponent == null) {
                 requestResourcesForBuildingCommandComponent = entity.requestResourcesForBuildingCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -49,10 +49,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         private void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             RequestResourcesForBuildingCommandComponent requestResourcesForBuildingCommandComponent = component as RequestResourcesForBuildingCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (requestResourcesForBuildingCommandComponent == null) {
                 requestResourcesForBuildingCommandComponent = entity.requestResourcesForBuildingCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

@@ -72,10 +72,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var RequestResourcesForBuildingRepairCommandComponent = component as RequestResourcesForBuildingRepairCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (RequestResourcesForBuildingRepairCommandComponent == null) {
                 RequestResourcesForBuildingRepairCommandComponent = entity.requestResourcesForBuildingRepairCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -91,10 +91,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         /// </summary>
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var RequestResourcesForBuildingRepairCommandComponent = component as RequestResourcesForBuildingRepairCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (RequestResourcesForBuildingRepairCommandComponent == null) {
                 RequestResourcesForBuildingRepairCommandComponent = entity.requestResourcesForBuildingRepairCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

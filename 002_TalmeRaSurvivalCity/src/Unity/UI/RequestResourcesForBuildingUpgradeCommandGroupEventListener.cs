@@ -71,10 +71,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var RequestResourcesForBuildingUpgradeCommandComponent = component as RequestResourcesForBuildingUpgradeCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (RequestResourcesForBuildingUpgradeCommandComponent == null) {
                 RequestResourcesForBuildingUpgradeCommandComponent = entity.requestResourcesForBuildingUpgradeCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -90,10 +90,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         /// </summary>
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var RequestResourcesForBuildingUpgradeCommandComponent = component as RequestResourcesForBuildingUpgradeCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (RequestResourcesForBuildingUpgradeCommandComponent == null) {
                 RequestResourcesForBuildingUpgradeCommandComponent = entity.requestResourcesForBuildingUpgradeCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

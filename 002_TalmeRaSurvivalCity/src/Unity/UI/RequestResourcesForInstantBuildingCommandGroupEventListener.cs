@@ -69,10 +69,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var RequestResourcesForInstantBuildingCommandComponent = component as RequestResourcesForInstantBuildingCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (RequestResourcesForInstantBuildingCommandComponent == null) {
                 RequestResourcesForInstantBuildingCommandComponent = entity.requestResourcesForInstantBuildingCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -88,10 +88,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         /// </summary>
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var RequestResourcesForInstantBuildingCommandComponent = component as RequestResourcesForInstantBuildingCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (RequestResourcesForInstantBuildingCommandComponent == null) {
                 RequestResourcesForInstantBuildingCommandComponent = entity.requestResourcesForInstantBuildingCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

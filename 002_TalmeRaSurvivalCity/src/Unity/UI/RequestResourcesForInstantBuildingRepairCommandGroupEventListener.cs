@@ -70,10 +70,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var RequestResourcesForInstantBuildingRepairCommandComponent = component as RequestResourcesForInstantBuildingRepairCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (RequestResourcesForInstantBuildingRepairCommandComponent == null) {
                 RequestResourcesForInstantBuildingRepairCommandComponent = entity.requestResourcesForInstantBuildingRepairCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }
@@ -89,10 +89,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         /// </summary>
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var RequestResourcesForInstantBuildingRepairCommandComponent = component as RequestResourcesForInstantBuildingRepairCommandComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (RequestResourcesForInstantBuildingRepairCommandComponent == null) {
                 RequestResourcesForInstantBuildingRepairCommandComponent = entity.requestResourcesForInstantBuildingRepairCommand;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             } else {
                 idComponent = entity.id;
             }

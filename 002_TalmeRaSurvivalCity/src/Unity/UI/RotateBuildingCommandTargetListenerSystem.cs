@@ -29,11 +29,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             // When it is the Id, the rotate command is read from the entity and the removed Id
             // comes from the event argument.
             var _component = component as RotateBuildingCommandComponent;
-            IdComponent _idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent _idComponent;
             if (_component == null)
             {
                 _component = entity.rotateBuildingCommand;
-                _idComponent = component as IdComponent;
+                _idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
 			{
@@ -58,11 +58,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             // The same resolution as on removal. On add, both components are on the entity
             // whichever one triggered the event.
             var _component = component as RotateBuildingCommandComponent;
-            IdComponent _idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent _idComponent;
             if (_component == null)
             {
                 _component = entity.rotateBuildingCommand;
-                _idComponent = component as IdComponent;
+                _idComponent = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
 			{

@@ -27,13 +27,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             // On removal the component passed is the old one, which the entity may no longer
             // carry.
             var shotFiredComponent = component as ShotFiredComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Core.IdComponent idComponent;
             if (shotFiredComponent == null)
             {
                 // Id was the component removed, so ShotFired is still on the entity and the id
                 // comes from the event.
                 shotFiredComponent = entity.shotFired;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
             }
             else
             {
@@ -51,11 +51,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         private void Group_OnEntityAdded(IGroup<CoreEntity> group, CoreEntity entity, int index, IComponent component)
         {
             var shotFiredComponent = component as ShotFiredComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Core.IdComponent idComponent;
             if (shotFiredComponent == null)
             {
                 shotFiredComponent = entity.shotFired;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
             }
             else
             {

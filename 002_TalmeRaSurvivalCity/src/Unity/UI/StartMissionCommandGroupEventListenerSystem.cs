@@ -34,7 +34,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 				actualComponent = entity.startMissionCommand;
 			}
 
-			var ccid = component as IdComponent;
+			var ccid = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 			if(ccid == null)
 			{
 				ccid = entity.id;
@@ -57,7 +57,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 				actualComponent = entity.startMissionCommand;
 			}
 
-			var ccid = component as IdComponent;
+			var ccid = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 			if(ccid == null)
 			{
 				ccid = entity.id;

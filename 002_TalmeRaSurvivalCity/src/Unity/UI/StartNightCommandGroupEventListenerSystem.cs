@@ -31,7 +31,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 
 			// This falls back to the entity's Id when the changed component was the command
 			// itself.
-			var ccid = component as IdComponent;
+			var ccid = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 			if(ccid == null)
 			{
 				ccid = entity.id;
@@ -53,7 +53,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 				actualComponent = entity.startNightCommand;
 			}
 
-			var ccid = component as IdComponent;
+			var ccid = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 			if(ccid == null)
 			{
 				ccid = entity.id;

@@ -31,7 +31,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 			}
 
 			// When the command is the removed component, the Id is still present on the entity.
-			var ccid = component as IdComponent;
+			var ccid = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 			if(ccid == null)
 			{
 				ccid = entity.id;
@@ -53,7 +53,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 				actualComponent = entity.startNightResponseCommand;
 			}
 
-			var ccid = component as IdComponent;
+			var ccid = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 			if(ccid == null)
 			{
 				ccid = entity.id;

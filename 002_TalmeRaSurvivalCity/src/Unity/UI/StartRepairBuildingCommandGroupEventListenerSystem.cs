@@ -31,7 +31,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 
 			// When the command was the component that changed, the Id still holds the value to
 			// report.
-			var ccid = component as IdComponent;
+			var ccid = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 			if(ccid == null)
 			{
 				ccid = entity.id;
@@ -54,7 +54,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 				actualComponent = entity.startRepairBuildingCommand;
 			}
 
-			var ccid = component as IdComponent;
+			var ccid = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 			if(ccid == null)
 			{
 				ccid = entity.id;

@@ -31,7 +31,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 			}
 
 			// When the command changed, the Id is still on the entity and gives the value.
-			var ccid = component as IdComponent;
+			var ccid = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 			if(ccid == null)
 			{
 				ccid = entity.id;
@@ -53,7 +53,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 				actualComponent = entity.startSurvivorsResponseCommand;
 			}
 
-			var ccid = component as IdComponent;
+			var ccid = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 			if(ccid == null)
 			{
 				ccid = entity.id;

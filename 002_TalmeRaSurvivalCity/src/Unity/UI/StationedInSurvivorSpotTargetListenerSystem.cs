@@ -26,13 +26,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             // On removal this is the old component, so its spotId is the spot being left, which
             // routes the event to that spot's listeners.
             var chatMessageComponent = component as StationedInSurvivorSpotComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Core.IdComponent idComponent;
             if (chatMessageComponent == null)
             {
                 // Id was removed, so the stationed component is still on the entity and the id
                 // comes from the event.
                 chatMessageComponent = entity.stationedInSurvivorSpot;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
             }
             else
             {
@@ -54,11 +54,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         private void Group_OnEntityAdded(IGroup<CoreEntity> @group, CoreEntity entity, int index, IComponent component)
         {
             var chatMessageComponent = component as StationedInSurvivorSpotComponent;
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Core.IdComponent idComponent;
             if (chatMessageComponent == null)
             {
                 chatMessageComponent = entity.stationedInSurvivorSpot;
-                idComponent = component as IdComponent;
+                idComponent = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
             }
             else
             {

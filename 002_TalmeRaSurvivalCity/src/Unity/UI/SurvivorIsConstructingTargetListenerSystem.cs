@@ -73,13 +73,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 		void Group_OnEntityRemoved(IGroup<CoreEntity> group, CoreEntity entity, int index, IComponent component)
 		{	
 			SurvivorIsConstructing survivorIsConstructing = component as SurvivorIsConstructing;
-			IdComponent idComponent;
+			TalmeRa.SurvivalCity.SVShared.Core.IdComponent idComponent;
 			if (survivorIsConstructing == null)
 			{
 				// When Id was the removed component, the construction data is still on the entity,
 				// so it is read from there.
 				survivorIsConstructing = entity.survivorIsConstructing;
-				idComponent = component as IdComponent;
+				idComponent = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
 			}
 			else
 			{
@@ -102,11 +102,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 			// Either component can complete the match, so the same either-or resolution as in the
 			// removal handler applies.
 			SurvivorIsConstructing survivorIsConstructing = component as SurvivorIsConstructing;
-			IdComponent idComponent;
+			TalmeRa.SurvivalCity.SVShared.Core.IdComponent idComponent;
 			if (survivorIsConstructing == null)
 			{
 				survivorIsConstructing = entity.survivorIsConstructing;
-				idComponent = component as IdComponent;
+				idComponent = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
 			}
 			else
 			{

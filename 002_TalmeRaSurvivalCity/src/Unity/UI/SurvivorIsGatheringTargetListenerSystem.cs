@@ -25,7 +25,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             var targetValue = (component as SurvivorIsGatheringComponent) ?? entity.survivorIsGathering;
             // If the event component is the gathering one, the id comes from the entity; otherwise
             // the event component is taken as the removed IdComponent.
-            var idValue = !(component is SurvivorIsGatheringComponent) ? component as IdComponent : entity.id;;
+            var idValue = !(component is SurvivorIsGatheringComponent) ? component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent : entity.id;;
     		// Listeners are keyed by the building id, not the survivor id, so all elements
     		// watching one building hear about each survivor there.
     		var uiEntries = uiContext.GetEntitiesWithSurvivorIsGatheringTargetListener(targetValue.buildingEntityId);
@@ -39,7 +39,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             var targetValue = (component as SurvivorIsGatheringComponent) ?? entity.survivorIsGathering;
             // Same split as on removal: the id is taken from the event only when the event
             // component is not the gathering component.
-            var idValue = !(component is SurvivorIsGatheringComponent) ? component as IdComponent : entity.id;;
+            var idValue = !(component is SurvivorIsGatheringComponent) ? component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent : entity.id;;
     		var uiEntries = uiContext.GetEntitiesWithSurvivorIsGatheringTargetListener(targetValue.buildingEntityId);
     		foreach(var uiEntry in uiEntries)
     			uiEntry.survivorIsGatheringTargetListener.listener.SurvivorIsGatheringAdded(idValue.value, targetValue);

@@ -25,7 +25,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             var targetValue = (component as SurvivorIsUpgradingComponent) ?? entity.survivorIsUpgrading;
             // The id is read from the entity when the event component is the upgrading one, else
             // the event component is taken as the IdComponent.
-            var idValue = !(component is SurvivorIsUpgradingComponent) ? component as IdComponent : entity.id;;
+            var idValue = !(component is SurvivorIsUpgradingComponent) ? component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent : entity.id;;
     		// Listeners are keyed by the building id, so every element watching that building is
     		// told about each survivor upgrading it.
     		var uiEntries = uiContext.GetEntitiesWithSurvivorIsUpgradingTargetListener(targetValue.buildingEntityId);
@@ -39,7 +39,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             var targetValue = (component as SurvivorIsUpgradingComponent) ?? entity.survivorIsUpgrading;
             // Same split as on removal: the event supplies the id only when it is not the
             // upgrading component.
-            var idValue = !(component is SurvivorIsUpgradingComponent) ? component as IdComponent : entity.id;;
+            var idValue = !(component is SurvivorIsUpgradingComponent) ? component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent : entity.id;;
     		var uiEntries = uiContext.GetEntitiesWithSurvivorIsUpgradingTargetListener(targetValue.buildingEntityId);
     		foreach(var uiEntry in uiEntries)
     			uiEntry.survivorIsUpgradingTargetListener.listener.SurvivorIsUpgradingAdded(idValue.value, targetValue);

@@ -24,10 +24,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         private void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var cmdComponent = (component as SurvivorLimitExceededCommandComponent);
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (cmdComponent == null) {
                 cmdComponent = entity.survivorLimitExceededCommand;
-                idComponent = (component as IdComponent);
+                idComponent = (component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent);
             }
             else {
                 idComponent = entity.id;
@@ -45,10 +45,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         private void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var cmdComponent = (component as SurvivorLimitExceededCommandComponent);
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (cmdComponent == null) {
                 cmdComponent = entity.survivorLimitExceededCommand;
-                idComponent = (component as IdComponent);
+                idComponent = (component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent);
             }
             else {
                 idComponent = entity.id;

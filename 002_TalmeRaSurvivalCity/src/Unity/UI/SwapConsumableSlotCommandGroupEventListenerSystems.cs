@@ -76,10 +76,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         private void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var cmdComponent = (component as SwapConsumableSlotCommandComponent);
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (cmdComponent == null) {
                 cmdComponent = entity.swapConsumableSlotCommand;
-                idComponent = (component as IdComponent);
+                idComponent = (component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent);
             }
             else {
                 idComponent = entity.id;
@@ -95,10 +95,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         private void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var cmdComponent = (component as SwapConsumableSlotCommandComponent);
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (cmdComponent == null) {
                 cmdComponent = entity.swapConsumableSlotCommand;
-                idComponent = (component as IdComponent);
+                idComponent = (component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent);
             }
             else {
                 idComponent = entity.id;

@@ -63,10 +63,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         private void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var cmdComponent = (component as UnequipWeaponBackendCommandComponent);
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (cmdComponent == null) {
                 cmdComponent = entity.unequipWeaponBackendCommand;
-                idComponent = (component as IdComponent);
+                idComponent = (component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent);
             }
             else {
                 idComponent = entity.id;
@@ -82,10 +82,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// </summary>
         private void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
             var cmdComponent = (component as UnequipWeaponBackendCommandComponent);
-            IdComponent idComponent;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent idComponent;
             if (cmdComponent == null) {
                 cmdComponent = entity.unequipWeaponBackendCommand;
-                idComponent = (component as IdComponent);
+                idComponent = (component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent);
             }
             else {
                 idComponent = entity.id;

@@ -26,7 +26,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         /// </summary>
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
-            var updatePlayerCountdownsCommand = component as IdComponent;
+            var updatePlayerCountdownsCommand = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             if (updatePlayerCountdownsCommand == null)
             {
                 updatePlayerCountdownsCommand = entity.id;
@@ -41,7 +41,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         }
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
-            var updatePlayerCountdownsCommand = component as IdComponent;
+            var updatePlayerCountdownsCommand = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             if (updatePlayerCountdownsCommand == null)
             {
                 updatePlayerCountdownsCommand = entity.id;

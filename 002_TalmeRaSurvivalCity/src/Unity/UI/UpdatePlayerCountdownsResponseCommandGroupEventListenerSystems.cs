@@ -85,13 +85,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             var updatePlayerCountdownsResponseCommand = component as UpdatePlayerCountdownsResponseCommandComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent id;
             // When the argument is not the response command it is taken to be the Id component,
             // the only other component in the matcher.
             if (updatePlayerCountdownsResponseCommand == null)
             {
                 updatePlayerCountdownsResponseCommand = entity.updatePlayerCountdownsResponseCommand;
-                id = component as IdComponent;
+                id = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -107,11 +107,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             var updatePlayerCountdownsResponseCommand = component as UpdatePlayerCountdownsResponseCommandComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent id;
             if (updatePlayerCountdownsResponseCommand == null)
             {
                 updatePlayerCountdownsResponseCommand = entity.updatePlayerCountdownsResponseCommand;
-                id = component as IdComponent;
+                id = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 
             }
             else

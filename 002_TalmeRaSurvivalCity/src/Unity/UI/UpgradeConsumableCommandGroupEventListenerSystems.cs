@@ -83,11 +83,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             var upgradeConsumableCommand = component as UpgradeConsumableCommandComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent id;
             if (upgradeConsumableCommand == null)
             {
                 upgradeConsumableCommand = entity.upgradeConsumableCommand;
-                id = component as IdComponent;
+                id = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -104,11 +104,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             var upgradeConsumableCommand = component as UpgradeConsumableCommandComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent id;
             if (upgradeConsumableCommand == null)
             {
                 upgradeConsumableCommand = entity.upgradeConsumableCommand;
-                id = component as IdComponent;
+                id = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 
             }
             else

@@ -81,11 +81,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             var upgradeWeaponCommand = component as UpgradeWeaponCommandComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent id;
             if (upgradeWeaponCommand == null)
             {
                 upgradeWeaponCommand = entity.upgradeWeaponCommand;
-                id = component as IdComponent;
+                id = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -103,11 +103,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             var upgradeWeaponCommand = component as UpgradeWeaponCommandComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent id;
             if (upgradeWeaponCommand == null)
             {
                 upgradeWeaponCommand = entity.upgradeWeaponCommand;
-                id = component as IdComponent;
+                id = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 
             }
             else

@@ -79,11 +79,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             var virtualGoodResponseCommand = component as VirtualGoodResponseCommandComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent id;
             if (virtualGoodResponseCommand == null)
             {
                 virtualGoodResponseCommand = entity.virtualGoodResponseCommand;
-                id = component as IdComponent;
+                id = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
             }
             else
             {
@@ -100,11 +100,11 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component)
         {
             var virtualGoodResponseCommand = component as VirtualGoodResponseCommandComponent;
-            IdComponent id;
+            TalmeRa.SurvivalCity.SVShared.Command.IdComponent id;
             if (virtualGoodResponseCommand == null)
             {
                 virtualGoodResponseCommand = entity.virtualGoodResponseCommand;
-                id = component as IdComponent;
+                id = component as TalmeRa.SurvivalCity.SVShared.Command.IdComponent;
 
             }
             else

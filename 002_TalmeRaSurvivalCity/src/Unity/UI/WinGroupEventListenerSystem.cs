@@ -79,7 +79,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         {
             // On removal the removed component is passed in; if it was the Id itself, entity.id is
             // already gone, so the id is read from the component first.
-            var idComponent = component as IdComponent;
+            var idComponent = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
             if (idComponent == null)
                 idComponent = entity.id;
 
@@ -92,7 +92,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 
         void Group_OnEntityAdded(IGroup<CoreEntity> group, CoreEntity entity, int index, IComponent component)
         {
-            var idComponent = component as IdComponent;
+            var idComponent = component as TalmeRa.SurvivalCity.SVShared.Core.IdComponent;
             if (idComponent == null)
                 idComponent = entity.id;
 
