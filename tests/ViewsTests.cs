@@ -1,0 +1,102 @@
+using System.Collections.Generic;
+using Loxodon.Framework.Asynchronous;
+using TalmeRa.SurvivalCity.Unity;
+using TalmeRa.SurvivalCity.Unity.UI;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// A state change in a context reaches the game's UI behaviour through its listener system,
+    /// and the value the behaviour sets on its views set reaches every view in it.
+    /// </summary>
+    public class ViewsTests
+    {
+        /// <summary>The views under test: each keeps every value it was asked to show.</summary>
+        public class RecordingIntView : IntView
+        {
+            public readonly List<int> Shown = new List<int>();
+
+            protected override IProgressResult<float> OnValueChanged()
+            {
+                Shown.Add(Value);
+                return null;
+            }
+        }
+
+        public class RecordingBoolView : BoolView
+        {
+            public readonly List<bool> Shown = new List<bool>();
+
+            protected override IProgressResult<float> OnValueChanged()
+            {
+                Shown.Add(Value);
+                return null;
+            }
+        }
+
+        private static T CreateView<T>() where T : Component
+        {
+            return new GameObject(typeof(T).Name).AddComponent<T>();
+        }
+
+        /// <summary>
+        /// The behaviour is added to an inactive object, so its OnEnable (which registers itself
+        /// through the shared contexts) does not run; the test registers it on its own contexts.
+        /// </summary>
+        private static T CreateInactiveBehaviour<T>() where T : Component
+        {
+            var gameObject = new GameObject(typeof(T).Name);
+            gameObject.SetActive(false);
+            return gameObject.AddComponent<T>();
+        }
+
+        [Fact]
+        public void KilledUnitCountReachesEveryIntViewOfTheCounter()
+        {
+            var statistics = new StatisticsContext();
+            var ui = new UIContext();
+            var systems = new KilledUnitCountUniqueStateListenerSystems(statistics, ui);
+            systems.Initialize();
+
+            var counter = CreateInactiveBehaviour<KilledUnitCounterBehaviour>();
+            var first = CreateView<RecordingIntView>();
+            var second = CreateView<RecordingIntView>();
+            counter.killedUnitCount = new IntViews { views = new IntView[] { first, second } };
+            ui.CreateEntity().AddKilledUnitCountUniqueStateListener(counter);
+
+            var count = statistics.CreateEntity();
+            count.AddKilledUnitCount(12);
+            systems.Execute();
+            count.ReplaceKilledUnitCount(13);
+            systems.Execute();
+
+            Assert.Equal(new[] { 12, 13 }, first.Shown);
+            Assert.Equal(new[] { 12, 13 }, second.Shown);
+            Assert.Equal(13, counter.killedUnitCount.Value);
+        }
+
+        [Fact]
+        public void AutoDefendFlagReachesTheBoolViewAndItsClearingTurnsItOff()
+        {
+            var core = new CoreContext();
+            var ui = new UIContext();
+            var systems = new AutoDefendUniqueStateListenerSystems(core, ui);
+            systems.Initialize();
+
+            var autoDefend = CreateInactiveBehaviour<AutoDefendUI>();
+            var enabledView = CreateView<RecordingBoolView>();
+            autoDefend.AutoDefendEnabeldViews = new BoolViews { views = new BoolView[] { enabledView } };
+            ui.CreateEntity().AddAutoDefendUniqueStateListener(autoDefend);
+
+            core.isAutoDefend = true;
+            systems.Execute();
+            Assert.True(enabledView.Value);
+
+            core.isAutoDefend = false;
+            systems.Execute();
+            Assert.Equal(new[] { true, false }, enabledView.Shown);
+        }
+    }
+}
