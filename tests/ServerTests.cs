@@ -1,0 +1,112 @@
+using GameSparks.Core;
+using TalmeRa.SurvivalCity;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.Unity;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The game's client (GamesparksClient and its messages) against the in-process GameSparks
+    /// server: answers come on the next frame and reach the game's handlers and error path.
+    /// </summary>
+    public class ServerTests
+    {
+        [Fact]
+        public void LogEventResponseReachesTheHandlerRegisteredForItOnTheNextFrame()
+        {
+            var client = StartClient(out var gameObject, out var errors);
+            ClaimPlayerDisplayNameResponse received = null;
+            client.RegisterResponse<ClaimPlayerDisplayNameResponse>(response => received = response);
+            GSStandInServer.Hold("LogEventRequest", "ClaimPlayerDisplayName", new GSRequestData(
+                "{\"scriptData\":{\"events\":[{\"type\":\"ClaimPlayerDisplayNameResponse\",\"content\":{\"displayName\":\"Ada\"}}]}}"));
+
+            client.SendMessage(new ClaimPlayerDisplayNameMessage(client, "Ada"));
+            Assert.True(client.IsHandlingMessage);
+            Assert.Null(received);
+
+            Engine.Step(0.02f);
+
+            Assert.Equal("Ada", received.displayName);
+            Assert.False(client.IsHandlingMessage);
+            Assert.Equal(0, errors.Popups);
+            Stop(client, gameObject);
+        }
+
+        [Fact]
+        public void RequestTheServerCannotServeTakesTheClientsErrorPath()
+        {
+            var client = StartClient(out var gameObject, out var errors);
+
+            client.SendMessage(new ListGameFriendsMessage(client));
+            Engine.Step(0.02f);
+
+            Assert.Equal(1, errors.Popups);
+            Assert.True(errors.Restarted);
+            Assert.False(client.IsHandlingMessage);
+            Stop(client, gameObject);
+        }
+
+        [Fact]
+        public void DeviceLoginIsTheSamePlayerOnASecondStart()
+        {
+            var client = StartClient(out var gameObject, out _);
+            SilentAuthenticationSuccessResponse first = null;
+            client.SendMessage(new SilentDeviceAuthenticationMessage(client, response => first = response, null));
+            Engine.Step(0.02f);
+            var userId = client.UserId;
+            Stop(client, gameObject);
+
+            client = StartClient(out gameObject, out _);
+            Assert.Equal(userId, client.UserId);
+            SilentAuthenticationSuccessResponse second = null;
+            client.SendMessage(new SilentDeviceAuthenticationMessage(client, response => second = response, null));
+            Engine.Step(0.02f);
+
+            Assert.False(string.IsNullOrEmpty(userId));
+            Assert.Equal(first.authenticationToken, second.authenticationToken);
+            Assert.NotEqual(first.sessionId, second.sessionId);
+            Assert.Equal(userId, client.UserId);
+            Stop(client, gameObject);
+        }
+
+        static GamesparksClient StartClient(out GameObject gameObject, out ErrorHandler errors)
+        {
+            gameObject = new GameObject("GameSparks");
+            gameObject.AddComponent<SettingsProvider>();
+            errors = new ErrorHandler();
+            return new GamesparksClient("Test", "analytics-user", new ClientLoginInfo(), gameObject, errors);
+        }
+
+        static void Stop(GamesparksClient client, GameObject gameObject)
+        {
+            client.Dispose();
+            Object.Destroy(gameObject);
+        }
+
+        /// <summary>
+        /// Hands the platform its server settings, as the game's settings component does.
+        /// </summary>
+        class SettingsProvider : MonoBehaviour, IGameSparksSettingsProvider
+        {
+            public GameSparksSettings GameSparksSettings { get; } = new GameSparksSettings();
+        }
+
+        /// <summary>
+        /// Counts the error popups and restarts that the client asks for.
+        /// </summary>
+        class ErrorHandler : IMessageErrorHandler
+        {
+            public int Popups;
+            public bool Restarted;
+            public bool IsTimeOutPopupShowing => false;
+            public void ShowTimoutPopup() { }
+            public void CloseTimeoutPopup() { }
+            public void ShowConnectionWarningPopup() { }
+            public void CloseConnectionWarningPopup() { }
+            public void ShowErrorPopup(IErrorMessage errorMessage) { Popups++; }
+            public void RestartApp() { Restarted = true; }
+        }
+    }
+}
