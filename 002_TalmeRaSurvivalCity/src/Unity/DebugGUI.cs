@@ -30,9 +30,9 @@ namespace TalmeRa.SurvivalCity.Unity
 
         private void Update()
         {
-            if ( Input.touchCount > 0 )
+            if ( UnityEngine.Input.touchCount > 0 )
             {
-                var touch = Input.GetTouch( 0 );
+                var touch = UnityEngine.Input.GetTouch( 0 );
 
                 if ( touch.phase == TouchPhase.Moved || touch.phase == TouchPhase.Stationary )
                 {
@@ -51,9 +51,9 @@ namespace TalmeRa.SurvivalCity.Unity
                     totalPress = 0f;
                 }
             }
-            else if ( Input.GetMouseButton( 0 ) )
+            else if ( UnityEngine.Input.GetMouseButton( 0 ) )
             {
-                var pos = new Vector2( Input.mousePosition.x / Screen.width, Input.mousePosition.y / Screen.height );
+                var pos = new Vector2( UnityEngine.Input.mousePosition.x / Screen.width, UnityEngine.Input.mousePosition.y / Screen.height );
 
                 if ( pos.x > 0.95f && pos.y < 0.05f )
                 {

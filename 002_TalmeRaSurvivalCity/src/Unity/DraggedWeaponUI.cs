@@ -60,7 +60,7 @@ namespace TalmeRa.SurvivalCity.Unity
 
         void Update()
         {
-            if (Input.GetMouseButtonUp(0))
+            if (UnityEngine.Input.GetMouseButtonUp(0))
             {
                 if (droppedDrag != null)
                 {
@@ -189,7 +189,7 @@ namespace TalmeRa.SurvivalCity.Unity
             Vector2 localPosition;
             RectTransformUtility.ScreenPointToLocalPointInRectangle(
                 canvas.transform as RectTransform,
-                Input.mousePosition, canvas.worldCamera,
+                UnityEngine.Input.mousePosition, canvas.worldCamera,
                 out localPosition);
 
             transform.position = canvas.transform.TransformPoint(localPosition);

@@ -218,7 +218,7 @@ namespace TalmeRa.SurvivalCity.Unity {
 			LatestReceivedLiveResponseRequestId = requestId;
 			// Recorded so that later subscribers for this request id are called straight away.
 			receivedLiveResponses.Add(requestId);
-			Action action;
+			System.Action action;
 			if (liveResponseSubscriptions.TryGetValue(requestId, out action)) {
 				if (action != null) {
 					action();
@@ -285,7 +285,7 @@ namespace TalmeRa.SurvivalCity.Unity {
 				return;
 			}
 
-			Action storedAction;
+			System.Action storedAction;
 			if (!liveResponseSubscriptions.TryGetValue(requestId, out storedAction)) {
 				storedAction = action;
 				liveResponseSubscriptions[requestId] = storedAction;

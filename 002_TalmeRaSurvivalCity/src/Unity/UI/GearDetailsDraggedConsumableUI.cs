@@ -47,7 +47,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
         /// once, then input is restored and the copy destroyed.
         /// </summary>
         private void Update() {
-            if(Input.GetMouseButtonUp(0)) {
+            if(UnityEngine.Input.GetMouseButtonUp(0)) {
                 if(droppedDrag != null) {
                     droppedDrag();
                     droppedDrag = null;
@@ -63,7 +63,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
             Vector2 localPoint;
             // The screen point is mapped through the canvas camera so the copy tracks the pointer
             // in both overlay and camera canvases.
-            RectTransformUtility.ScreenPointToLocalPointInRectangle(parentCanvas.transform as RectTransform, Input.mousePosition, parentCanvas.worldCamera, out localPoint);
+            RectTransformUtility.ScreenPointToLocalPointInRectangle(parentCanvas.transform as RectTransform, UnityEngine.Input.mousePosition, parentCanvas.worldCamera, out localPoint);
             transform.position = parentCanvas.transform.TransformPoint(localPoint);
         }
         #endregion
