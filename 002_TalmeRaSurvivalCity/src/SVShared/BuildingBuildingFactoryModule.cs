@@ -45,7 +45,7 @@ namespace TalmeRa.SurvivalCity.SVShared
 
             // Only the Main building becomes the context's main target, and it depends on the
             // village entity.
-            if (buildingEntity.building.buildingClass == BuildingClass.Main)
+            if (buildingEntity.building.buildingClass == BuildingClass.MainBuilding)
             {
                 coreContext.ReplaceMainTarget(buildingEntity.id.value);
                 coreContext.mainTargetEntity.ReplaceDependency(coreContext.villageEntity.id.value);

@@ -236,7 +236,7 @@ namespace TalmeRa.SurvivalCity.SVShared
         private void SetBaitEffect(CoreEntity effectInstance, CoreEntityId instigatorId, EffectBalanceValues effectBalanceValues)
         {
             // Bait needs a shape so that targets in range can be drawn to it.
-            if (effectBalanceValues.baitPriorityType != BaitPriorityType.None)
+            if (effectBalanceValues.baitPriorityType != PriorityType.None)
             {
                 effectInstance.AddBaitPriorityType(effectBalanceValues.baitPriorityType);
                 effectInstance.AddLocalAttackRange(effectBalanceValues.shape.CreateShape2D());

@@ -87,5 +87,16 @@ namespace TalmeRa.SurvivalCity.SVShared
         {
             root.Query(buffer, bounds, filter);
         }
+
+        private readonly List<CoreEntity> existsBuffer = new();
+
+        public bool Exists(Bounds bounds, Func<CoreEntity, bool> filter)
+        {
+            existsBuffer.Clear();
+            root.Query(existsBuffer, bounds, filter);
+            var found = existsBuffer.Count > 0;
+            existsBuffer.Clear();
+            return found;
+        }
     }
 }

@@ -86,6 +86,7 @@ namespace TalmeRa.SurvivalCity.SVShared
     Floodlight,
     Piggybank,
     GemMine,
+    None,
   }
 
   public enum BuildingGroup

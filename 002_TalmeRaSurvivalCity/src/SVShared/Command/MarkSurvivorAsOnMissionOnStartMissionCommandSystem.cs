@@ -46,7 +46,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
 			var survivor = coreContext.GetEntityWithSurvivor(survivorId);
 
 			if (survivor == null || !survivor.hasSurvivorStatus
-				|| survivor.survivorStatus.value != SurvivorStatusType.Idle)
+				|| survivor.survivorStatus.value != SurvivorStatusType.Available)
 			{
 				return;
 			}

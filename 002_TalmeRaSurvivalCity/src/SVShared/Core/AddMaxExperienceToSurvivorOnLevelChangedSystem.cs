@@ -36,7 +36,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
                 // stays.
                 if (balanceValues != null)
                 {
-                    int maxExperience = balanceValues.survivorLevelBalanceValues.expForNextLevel;
+                    float maxExperience = balanceValues.survivorLevelBalanceValues.expForNextLevel;
                     entity.ReplaceMaxExperience(maxExperience);
                 }
             }

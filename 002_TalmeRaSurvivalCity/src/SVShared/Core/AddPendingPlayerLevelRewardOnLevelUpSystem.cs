@@ -56,11 +56,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
                     // The reward targets the level the entity holds now, before any level-up
                     // command is applied.
                     int targetLevel = entity.playerLevel.value;
-                    coreContext
-                        .CreateEntity()
-                        .AddPendingPlayerLevelReward(targetPlayerId, targetLevel)
-                        .AddDependency(playerEntityId)
-                    ;
+                    var rewardEntity = coreContext.CreateEntity();
+                    rewardEntity.AddPendingPlayerLevelReward(targetPlayerId, targetLevel);
+                    rewardEntity.AddDependency(playerEntityId);
                 }
             }
         }

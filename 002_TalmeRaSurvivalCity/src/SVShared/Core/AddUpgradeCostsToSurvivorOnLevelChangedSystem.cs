@@ -35,7 +35,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
                 // When the level has no balance entry, the earlier cost is kept unchanged.
                 if (balanceValues != null)
                 {
-                    int costs = balanceValues.survivorLevelBalanceValues.costsForNextLevel;
+                    Costs costs = balanceValues.survivorLevelBalanceValues.costsForNextLevel;
                     survivorEntity.ReplaceUpgradeCost(costs);
                 }
             }

@@ -35,7 +35,8 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
             // Overwriting row 2 keeps the conversion planar, so the 2D direction is not skewed by
             // depth. The matrix is a copy, so the caller's value is unchanged.
             gameBoardMatrix.SetRow(2, new Vector4(0, 0, 1, 0));
-            return (Vector2)gameBoardMatrix.MultiplyVector((Vector3)worldDirection2D);
+            var cellDirection = gameBoardMatrix.MultiplyVector(new Vector3(worldDirection2D, 0f));
+            return new Vector2(cellDirection.X, cellDirection.Y);
         }
 
         public Vector2 WorldPosition2DToCellCoordinates(Vector2 worldPosition2D, Matrix4x4 gameBoardMatrix)
@@ -44,7 +45,8 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
             // 2D cell coordinates.
             gameBoardMatrix.SetRow(2, new Vector4(0, 0, 1, 0));
             gameBoardMatrix = gameBoardMatrix.Invert();
-            return (Vector2)gameBoardMatrix.MultiplyPoint3x4((Vector3)worldPosition2D);
+            var cellCoordinates = gameBoardMatrix.MultiplyPoint3x4(new Vector3(worldPosition2D, 0f));
+            return new Vector2(cellCoordinates.X, cellCoordinates.Y);
         }
 
         public Vector3 WorldPositionToGameBoardCoordinates(Vector3 worldPosition, Matrix4x4 gameBoardMatrix)

@@ -85,7 +85,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
         {
             // AddedOrRemoved also catches survivors that leave a spot, so the flag is reset when
             // they go.
-            return context.CreateCollector(CoreMatcher.AddedOrRemoved(CoreMatcher.AllOf(CoreMatcher.Survivor, CoreMatcher.StationedInSurvivorSpot)));
+            return context.CreateCollector(CoreMatcher.AllOf(CoreMatcher.Survivor, CoreMatcher.StationedInSurvivorSpot).AddedOrRemoved());
         }
 
         protected override bool Filter(CoreEntity entity)

@@ -1,3 +1,5 @@
+using Entitas;
+
 namespace TalmeRa.SurvivalCity.SVShared.Meta
 {
 	public class LoadAutoDefendAIBalanceValuesInitializeSystem : IInitializeSystem
