@@ -37,7 +37,7 @@ namespace TalmeRa.SurvivalCity.Unity.Action {
                 var playerId = coreContext.player.playerId;
                 // An empty village id makes the visit system check the stranger status by player
                 // instead of by village.
-                context.CreateEntity().AddVisitVillageAction(playerId, VillageId.Empty, SVShared.VillageType.Current);
+                context.CreateEntity().AddVisitVillageAction(playerId, SVShared.VillageId.Empty, SVShared.VillageType.Current);
 
             }
         }

@@ -57,7 +57,7 @@ namespace TalmeRa.SurvivalCity.Unity.Action
                 // The visit entity must exist before the stranger flag is set on it.
                 uiContext.SetVisitVillage(entity.visitVillageAction.playerId, entity.visitVillageAction.villageId, entity.visitVillageAction.requestVillageType);
 
-                if (entity.visitVillageAction.villageId != VillageId.Empty)
+                if (entity.visitVillageAction.villageId != SVShared.VillageId.Empty)
                     uiContext.visitVillageEntity.isVisitStrangerVillage = strangerService.IsStrangerVillage(entity.visitVillageAction.villageId, coreContext, metaContext);
                 else
                     uiContext.visitVillageEntity.isVisitStrangerVillage = strangerService.IsStrangerPlayer(entity.visitVillageAction.playerId, coreContext);
