@@ -71,12 +71,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 		/// the entity.
 		/// </summary>
 		void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
-			var command = component as Command.ClaimMapRewardCommandComponent;
-			Command.IdComponent idCommand;
+			var command = component as SVShared.Command.ClaimMapRewardCommandComponent;
+			SVShared.Command.IdComponent idCommand;
 
 			if (command == null) {
 				command = entity.claimMapRewardCommand;
-				idCommand = component as Command.IdComponent;
+				idCommand = component as SVShared.Command.IdComponent;
 			} else {
 				idCommand = entity.id;
 			}
@@ -91,12 +91,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 		/// after Initialize; earlier ones come from the replay system.
 		/// </summary>
 		void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
-			var command = component as Command.ClaimMapRewardCommandComponent;
-			Command.IdComponent idCommand;
+			var command = component as SVShared.Command.ClaimMapRewardCommandComponent;
+			SVShared.Command.IdComponent idCommand;
 
 			if (command == null) {
 				command = entity.claimMapRewardCommand;
-				idCommand = component as Command.IdComponent;
+				idCommand = component as SVShared.Command.IdComponent;
 			} else {
 				idCommand = entity.id;
 			}
