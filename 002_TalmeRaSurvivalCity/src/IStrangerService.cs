@@ -1,3 +1,5 @@
+using TalmeRa.SurvivalCity.SVShared;
+
 namespace TalmeRa.SurvivalCity
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using TalmeRa.SurvivalCity.SVShared;
 using Entitas.CodeGeneration.Attributes;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
