@@ -40,7 +40,7 @@ namespace Tests
                 Assert.Empty(exceptions);
                 Assert.True(core.hasVillage);
                 var buildings = core.GetGroup(CoreMatcher.Building).GetEntities();
-                Assert.Contains(buildings, building => building.building.buildingClass == BuildingClass.Main);
+                Assert.Contains(buildings, building => building.building.buildingClass == BuildingClass.MainBuilding);
                 Assert.True(buildings.Length >= 2);
                 Assert.Single(survivors.GetEntities());
             }
