@@ -142,10 +142,7 @@ namespace Entitas
             _reusableEntities.Push(tEntity);
         }
 
-        /// <summary>
-        /// Destroys every entity of this context.
-        /// </summary>
-        public void DestroyAllEntities()
+        void DestroyAllEntities()
         {
             foreach (var entity in GetEntities())
             {
@@ -161,11 +158,6 @@ namespace Entitas
         {
             DestroyAllEntities();
             _creationIndex = _startCreationIndex;
-        }
-
-        public bool HasEntity(TEntity entity)
-        {
-            return _entities.Contains(entity);
         }
 
         /// <summary>
@@ -278,6 +270,20 @@ namespace Entitas
         public override string ToString()
         {
             return _contextInfo.name;
+        }
+    }
+}
+
+namespace Entitas
+{
+    /// <summary>
+    /// context.GetEntities(matcher): the entities of the matcher's group.
+    /// </summary>
+    public static class ContextExtension
+    {
+        public static TEntity[] GetEntities<TEntity>(this IContext<TEntity> context, IMatcher<TEntity> matcher) where TEntity : class, IEntity
+        {
+            return context.GetGroup(matcher).GetEntities();
         }
     }
 }

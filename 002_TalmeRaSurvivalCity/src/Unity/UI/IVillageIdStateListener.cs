@@ -1,5 +1,3 @@
-using TalmeRa.SurvivalCity.SVShared;
-
 namespace TalmeRa.SurvivalCity.Unity.UI
 {
     /// <summary>
@@ -7,7 +5,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
     /// </summary>
     public interface IVillageIdStateListener
     {
-        void VillageIdChanged(VillageId newVillageId);
+        void VillageIdChanged(SVShared.VillageId newVillageId);
         void VillageIdRemoved();
     }
 }
