@@ -1,7 +1,6 @@
 // The engine's part: a GameObject with the game's start behaviour, then one frame after another
 // until the frame count given on the command line (300 if none). The game's log goes to the
 // console; the exit code is 1 when the game logged an exception.
-using System;
 using System.Globalization;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
@@ -22,5 +21,5 @@ for (var frame = 0; frame < frames; frame++)
     Engine.Step(1f / 30f);
 }
 
-Console.WriteLine("{0} frames, {1} exceptions", frames, exceptions);
+System.Console.WriteLine("{0} frames, {1} exceptions", frames, exceptions);
 return exceptions == 0 ? 0 : 1;
