@@ -1,13 +1,13 @@
 namespace TalmeRa.SurvivalCity.Unity
 {
     /// <summary>
-    /// The kinds of loading process, each given as the number of core ticks the loading waits
-    /// after its loads are done (the coreTickBuffer of the loading process).
+    /// Values for the UI context's unique loading process, which holds how many core ticks to wait
+    /// after loading before it counts as finished.
     /// </summary>
     public static class LoadingProcessType
     {
         /// <summary>
-        /// No process is running: nothing to wait for.
+        /// No process is running, so there is nothing to wait for.
         /// </summary>
         public const int NoProcess = 0;
     }
