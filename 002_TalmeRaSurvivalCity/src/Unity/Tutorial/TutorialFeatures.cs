@@ -1,0 +1,68 @@
+using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Core;
+
+namespace TalmeRa.SurvivalCity.Unity.Tutorial
+{
+    /// <summary>
+    /// Groups the tutorial systems of the client: step changes first, then the values swapped in
+    /// when the tutorial starts, the locks that hold while it runs, the triggers that move it to
+    /// the next step, and last the systems that undo the tutorial's changes when it finishes.
+    /// </summary>
+    public class TutorialFeatures : Feature
+    {
+        public TutorialFeatures(
+            TutorialContext tutorialContext,
+            CoreContext coreContext,
+            CommandContext commandContext,
+            UIContext uiContext,
+            InputContext inputContext,
+            MetaContext metaContext,
+            StatisticsContext statisticsContext,
+            IUtcTimeService utcTimeService,
+            ISurvivorFactory survivorFactory,
+            IWeaponFactory weaponFactory,
+            IMoveSpeedStatService moveSpeedStatService,
+            IBuildResourceEfficiencyStatService buildResourceEfficiencyStatService,
+            IBuildSpeedStatService buildSpeedStatService,
+            ISurvivorStatEffectsServicesProvider survivorStatEffectsServicesProvider,
+            ITracking tracking,
+            ITutorialStartup tutorialStartup,
+            ITickTimeConverter tickTimeConverter)
+        {
+            // Step changes
+            Add(new ChangeTutorialStepSystem(tutorialContext));
+
+            // Values swapped in when the tutorial initialises
+            Add(new SetTutorialTimeBalanceValuesSystem(tutorialContext, metaContext));
+            Add(new SetRushBuildingBalanceValuesSystem(tutorialContext, metaContext));
+
+            // Locks and clamps while the tutorial runs
+            Add(new BuildingsAreNotRotateableSystem(coreContext, tutorialContext));
+            Add(new BuildingsAreNotUpgradableSystem(coreContext, tutorialContext));
+            Add(new ConsumablesAreNotPurchaseableSystem(coreContext, tutorialContext));
+            Add(new ClampBuildingHealthSystem(coreContext));
+            Add(new ClampGrenadesAmountOnFirstDaySystem(coreContext));
+            Add(new ReduceCooldownOfGrenadesOnFirstDaySystem(coreContext, tickTimeConverter));
+            Add(new SetGameTimeForTutorialTickSystem(coreContext));
+            Add(new SetSkipTimeActionTargetToEndOfTimeSystem(uiContext, coreContext));
+            Add(new RemoveFocusCoreEntityOnRushBuildingInfoSystem(uiContext, inputContext));
+            Add(new BlockDeselectInFirstNightWhenMainBuildingIsSelectedSystem(tutorialContext, inputContext, coreContext));
+            Add(new RemoveFreezeTimeOnStartNightResponseSystem(commandContext, coreContext));
+
+            // Triggers for the next step
+            Add(new TriggerNextStepOnMainBuildingSelectedSystem(coreContext, tutorialContext));
+            Add(new TriggerNextStepOnFirstWaveKilledSystem(coreContext, tutorialContext));
+            Add(new TriggerNextStepOnConsumableUsedSystem(coreContext, tutorialContext));
+
+            // Undo the tutorial's changes when it finishes
+            Add(new RemoveFreezeTimeOnTutorialFinishedSystem(tutorialContext, coreContext));
+            Add(new ResetCanFocusUnitsOnTutorialFinishedSystem(tutorialContext, inputContext));
+            Add(new ResetTimeBalanceValuesOnTutorialFinishedSystem(tutorialContext, metaContext));
+            Add(new ResetRushBuildingBalanceValuesOnTutorialFinishedSystem(tutorialContext, metaContext));
+            Add(new RevertRotateableOnTutorialFinishSystem(tutorialContext, coreContext));
+            Add(new RevertUpgradeableOnTutorialFinishSystem(tutorialContext, coreContext));
+            Add(new RevertConsumablesAreNotPurchasableOnTutorialFinishSystem(tutorialContext, coreContext));
+        }
+    }
+}
