@@ -1,13 +1,15 @@
 // Stand-in for the game server behind the GameSparks SDK: answers requests in process, never
-// over a network. The game server's own logic is not rebuilt: it serves logins for this device,
-// acknowledges log events, reads the leaderboards and answers it holds, and answers every other
-// request with an error for the client's error path.
+// over a network. The game server's own logic is not rebuilt: it serves logins for this device
+// (a new player starts from the game's shipped start player and village), acknowledges log
+// events, reads the leaderboards and answers it holds, and answers every other request with an
+// error for the client's error path.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using Loxodon.Framework.Bundles;
 
 namespace GameSparks.Core
 {
@@ -19,6 +21,8 @@ namespace GameSparks.Core
     public static class GSStandInServer
     {
         const string DeviceFileName = "GameSparksDevice.json";
+        const string StartPlayerFile = "Scripts/Balancing/json/player/Player_Start.json";
+        const string StartVillageFile = "Scripts/Balancing/json/villages/Village_Start.json";
 
         static readonly object sync = new object();
         static readonly List<Action> pending = new List<Action>();
@@ -148,7 +152,9 @@ namespace GameSparks.Core
         }
 
         /// <summary>
-        /// A successful login of the device's player, with a new session id in the script data.
+        /// A successful login of the device's player: a new session id and the player's start
+        /// data in the script data, as the game's LoginMessage reads it. The player and village
+        /// are kept with the device, so a returning player gets the same ones back.
         /// </summary>
         static GSData Login(GSRequestData response, Dictionary<string, object> device)
         {
@@ -158,17 +164,87 @@ namespace GameSparks.Core
                 device["userId"] = Guid.NewGuid().ToString("N");
                 device["authToken"] = Guid.NewGuid().ToString();
             }
+            var userId = (string)device["userId"];
+            if (!(device.GetValueOrDefault("player") is Dictionary<string, object>))
+            {
+                device["player"] = StartPlayer(userId);
+            }
+            if (!(device.GetValueOrDefault("village") is Dictionary<string, object>))
+            {
+                device["village"] = StartVillage(userId);
+            }
             SaveDevice(device);
-            response.AddString("userId", (string)device["userId"]);
+            response.AddString("userId", userId);
             response.AddString("authToken", (string)device["authToken"]);
             response.AddString("displayName", device.GetValueOrDefault("displayName") as string);
             response.AddBoolean("newPlayer", newPlayer);
-            response.BaseData["scriptData"] = new Dictionary<string, object> { { "sessionId", Guid.NewGuid().ToString() } };
+            var player = (Dictionary<string, object>)device["player"];
+            response.BaseData["scriptData"] = new Dictionary<string, object>
+            {
+                { "sessionId", Guid.NewGuid().ToString() },
+                { "player", player },
+                { "village", device["village"] },
+                { "location", new Dictionary<string, object>() },
+                { "downloadable", new Dictionary<string, object> { { "downloadables", new Dictionary<string, object>() } } },
+                { "manifest", new Dictionary<string, object>() },
+                { "playerSettings", new Dictionary<string, object>
+                    {
+                        { "bools", new Dictionary<string, object>() },
+                        { "floats", new Dictionary<string, object>() },
+                        { "strings", new Dictionary<string, object>() },
+                        { "ints", new Dictionary<string, object>() }
+                    }
+                },
+                { "tutorialFinished", player.GetValueOrDefault("tutorialFinished") as bool? ?? true }
+            };
             if (GS.Instance.Platform is ISession session)
             {
-                session.SetSession((string)device["userId"], (string)device["authToken"]);
+                session.SetSession(userId, (string)device["authToken"]);
             }
             return response;
+        }
+
+        /// <summary>
+        /// A new player: the game's start player (PlayerConfig) with the user id as its id.
+        /// </summary>
+        static Dictionary<string, object> StartPlayer(string userId)
+        {
+            var player = ShippedObject(StartPlayerFile);
+            player["id"] = userId;
+            return player;
+        }
+
+        /// <summary>
+        /// A new player's village: the villageConfig of the game's start village, with a new id,
+        /// owned by the player (an empty owner would make it a perished village) and its day
+        /// starting now. IsPerished is worked out from the owner, so the shipped value is dropped.
+        /// </summary>
+        static Dictionary<string, object> StartVillage(string userId)
+        {
+            var balanceValues = ShippedObject(StartVillageFile).GetValueOrDefault("balanceValues") as Dictionary<string, object>;
+            var village = balanceValues?.GetValueOrDefault("villageConfig") is Dictionary<string, object> config
+                ? new Dictionary<string, object>(config)
+                : new Dictionary<string, object>();
+            village.Remove("IsPerished");
+            village["id"] = Guid.NewGuid().ToString("N");
+            village["ownerPlayerId"] = userId;
+            var day = village.GetValueOrDefault("day") as IDictionary<string, object> ?? new Dictionary<string, object>();
+            var now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            day["dayStartUtcSeconds"] = now;
+            day["currentTimeUtcSeconds"] = now;
+            village["day"] = day;
+            return village;
+        }
+
+        /// <summary>
+        /// A JSON object from the game's shipped files, found as the bundle resources find them;
+        /// empty when the file is not there.
+        /// </summary>
+        static Dictionary<string, object> ShippedObject(string path)
+        {
+            var file = GameFiles.Find(path, false);
+            var shipped = file == null ? null : GSJson.From(File.ReadAllText(file)) as IDictionary<string, object>;
+            return shipped == null ? new Dictionary<string, object>() : new Dictionary<string, object>(shipped);
         }
 
         static GSData Error(GSRequestData response, string name, string value)
