@@ -101,6 +101,7 @@ namespace TalmeRa.SurvivalCity.Unity.Action
 
             // Settings, notifications and tracking
             Add(new PlayerSettingsActionFeature(actionContext, uiContext, commandContext));
+            Add(new AudioFeature(actionContext, uiContext));
             Add(new LocalizationFeature(actionContext, uiContext, localizationService, playerSettingsService));
             Add(new LocalNotificationsFeature(actionContext, localNotificationService));
             Add(new TrackingActionFeature(actionContext, uiContext));
