@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using TalmeRa.SurvivalCity;
+using TalmeRa.SurvivalCity.Unity;
 
 namespace TalmeRa.SurvivalCity
 {

@@ -47,5 +47,18 @@ namespace TalmeRa.SurvivalCity.SVShared
         {
             return !left.Equals(right);
         }
+
+        /// <summary>
+        /// Panel spots are ordered by their index.
+        /// </summary>
+        public static bool operator >(SurvivorPanelSpotId left, SurvivorPanelSpotId right)
+        {
+            return left.value > right.value;
+        }
+
+        public static bool operator <(SurvivorPanelSpotId left, SurvivorPanelSpotId right)
+        {
+            return left.value < right.value;
+        }
     }
 }

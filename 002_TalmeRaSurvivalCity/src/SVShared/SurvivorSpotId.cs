@@ -34,6 +34,15 @@ namespace TalmeRa.SurvivalCity.SVShared
             return buildingId + "/" + spotIndex;
         }
 
+        /// <summary>
+        /// Orders by building id, then by spot index within the building.
+        /// </summary>
+        public int CompareTo(SurvivorSpotId other)
+        {
+            int byBuilding = buildingId.value.CompareTo(other.buildingId.value);
+            return byBuilding != 0 ? byBuilding : spotIndex.CompareTo(other.spotIndex);
+        }
+
         public static bool operator ==(SurvivorSpotId left, SurvivorSpotId right)
         {
             return left.Equals(right);

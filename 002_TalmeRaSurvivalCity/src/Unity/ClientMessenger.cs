@@ -715,7 +715,7 @@ namespace TalmeRa.SurvivalCity.Unity
         public void NightResultAdded(StatisticsEntityId entityId, Statistics.NightResultComponent component)
         {
             client.SendMessage(new FinishNightMessage(client, component.won, component.lostSurvivorIds, component.lostBuildingIds, component.discoveredUnits, component.survivorExperience,
-                component.survivorPositions, component.usedConsumables, component.playerExperience, component.killedUnits));
+                component.survivorPositions, component.usedConsumables, component.playerExperience, component.killedUnits, 0));
         }
 
         public void NightResultRemoved(StatisticsEntityId entityId, Statistics.NightResultComponent component)
@@ -936,10 +936,10 @@ namespace TalmeRa.SurvivalCity.Unity
 
             if (villageOfMapEntity.hasVillageOfMap)
             {
-                client.SendMessage(new LeaveMapMessage(client));
+                client.SendMessage(new LeaveMapMessage(client, null, null));
             }
 
-            client.SendMessage(new ResetVillageMessage(client));
+            client.SendMessage(new ResetVillageMessage(client, null, null));
         }
 
         public void LoseNightCommandRemoved(CommandEntityId entityId)

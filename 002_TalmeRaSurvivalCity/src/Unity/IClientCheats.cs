@@ -7,13 +7,13 @@ namespace TalmeRa.SurvivalCity.Unity
 		/// <summary>
 		/// Most cheats take console-style string arguments.
 		/// </summary>
-		void ActivateBuildingsAreInvulnerable(string[] args);
+		void ActivateBuildingsAreInvulnerable(params string[] args);
 
-		void CheatGrantGold(string[] args);
+		void CheatGrantGold(params string[] args);
 
-		void CheatGrantResources(string[] args);
+		void CheatGrantResources(params string[] args);
 
-		void CheatSkipDay(string[] args);
+		void CheatSkipDay(params string[] args);
 
 		/// <summary>
 		/// This overload calls the success action once the player has been deleted.
@@ -24,13 +24,13 @@ namespace TalmeRa.SurvivalCity.Unity
 
 		void DeletePlayerAndRestartApp();
 
-		void LooseNight(string[] args);
+		void LooseNight(params string[] args);
 
-		void PlayTutorial(string[] args);
+		void PlayTutorial(params string[] args);
 
-		void SkipTutorial(string[] args);
+		void SkipTutorial(params string[] args);
 
-		void WinNight(string[] args);
+		void WinNight(params string[] args);
 
 		/// <summary>
 		/// Takes a savepoint number and restarts at it instead of taking string arguments.

@@ -21,7 +21,7 @@ namespace TalmeRa.SurvivalCity.Unity
         {
             if (countdownActive)
             {
-                long utcSeconds = UtcTimeService.NowInSeconds;
+                long utcSeconds = Singletons.UtcTimeService.NowInSeconds;
                 // Recomputed each frame from UTC time and clamped at 0, so a past end shows 0;
                 // e.g. end 1000 and now 940 gives 60.
                 RemainingTimeViews.Value = Mathf.Max(0, (int)(endUtcSeconds - utcSeconds));

@@ -41,7 +41,7 @@ namespace TalmeRa.SurvivalCity.Unity
             }
             // A missing target, or one without a transform, falls back to the origin; z becomes
             // the target's hit height, or 0 if it has none.
-            var targetPosition = targetCore != null && targetCore.hasTransform ? Shared2Unity.Convert(targetCore.transform.value.Position) : Vector3.zero;
+            Vector3 targetPosition = targetCore != null && targetCore.hasTransform ? Shared2Unity.Convert(targetCore.transform.value.Position) : Vector3.zero;
             targetPosition.z = targetCore != null && targetCore.hasProjectileHitHeight ? targetCore.projectileHitHeight.value : 0;
             positionViews.Value = targetPosition;
             LookAtTarget(sourcePosition, targetPosition);
