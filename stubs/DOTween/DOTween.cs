@@ -47,4 +47,14 @@ namespace DG.Tweening
             return new Tweener();
         }
     }
+
+    /// <summary>Tweens not bound to an object; a delayed call runs at once here, like every tween.</summary>
+    public static class DOVirtual
+    {
+        public static Tween DelayedCall(float delay, Action callback)
+        {
+            callback();
+            return new Tweener();
+        }
+    }
 }

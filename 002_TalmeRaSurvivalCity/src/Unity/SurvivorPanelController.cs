@@ -8,6 +8,8 @@ using UnityEngine.EventSystems;
 using UnityEngine.Serialization;
 using GameSparks.Core;
 using TalmeRa.SurvivalCity.SVShared.Core;
+using DG.Tweening;
+using static System.Numerics.NumericsExtensions;
 
 namespace TalmeRa.SurvivalCity.Unity
 {

@@ -62,7 +62,7 @@ namespace Assets.Scripts.Features
                     var survivors = UnityContexts.SharedInstance.Contexts.core.GetGroup(CoreMatcher.Survivor).GetEntities();
                     foreach (var survivor in survivors)
                     {
-                        if (survivor.survivorStatus.value == SurvivorStatus.Available)
+                        if (survivor.survivorStatus.value == SurvivorStatusType.Available)
                         {
                             // The first available survivor fills slot 1. The second fills slot 2
                             // and ends the search.
