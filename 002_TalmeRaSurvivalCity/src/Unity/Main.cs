@@ -19,8 +19,16 @@ namespace TalmeRa.SurvivalCity.Unity
     /// whose time systems step the simulation. A failing step of the start ends in a
     /// MainStartupException.
     /// </summary>
-    public class Main : MonoBehaviour, IOnUpdate, ISession
+    public class Main : MonoBehaviour, IOnUpdate, ISession, IGameSparksSettingsProvider
     {
+        /// <summary>
+        /// The server settings the platform on this object starts GameSparks with; in the engine
+        /// they are the scene's asset.
+        /// </summary>
+        public GameSparksSettings gameSparksSettings;
+
+        public GameSparksSettings GameSparksSettings { get { return gameSparksSettings; } }
+
         public TickTimeConfig tickTimeConfig = new TickTimeConfig();
         public TapSettings tapSettings;
         public GameBoardConfig gameBoardConfig = new GameBoardConfig { size = new Int2(64, 64) };
