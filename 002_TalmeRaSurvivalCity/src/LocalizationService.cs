@@ -9,20 +9,16 @@ namespace TalmeRa.SurvivalCity
     public class LocalizationService : ILocalizationService
     {
         /// <summary>
-        /// The data file's languages: a language the manager does not take is not one of them.
+        /// Whether the data file has a column for the language.
         /// </summary>
         public bool HasLanguage(string language)
         {
-            var current = LocalizationManager.CurrentLanguage;
-            LocalizationManager.CurrentLanguage = language;
-            var has = LocalizationManager.CurrentLanguage == language;
-            LocalizationManager.CurrentLanguage = current;
-            return has;
+            return LocalizationManager.GetAllLanguages().Contains(language);
         }
 
         public string[] AllLanguages
         {
-            get { return new[] { DefaultLanguage }; }
+            get { return LocalizationManager.GetAllLanguages().ToArray(); }
         }
 
         public string SystemLanguage

@@ -40,6 +40,15 @@ namespace I2.Loc
         }
 
         /// <summary>
+        /// Every language of the data file, in the file's order.
+        /// </summary>
+        public static List<string> GetAllLanguages()
+        {
+            Load();
+            return new List<string>(languages);
+        }
+
+        /// <summary>
         /// Every term of the data file, in the file's order.
         /// </summary>
         public static List<string> GetTermsList()
