@@ -80,7 +80,7 @@ namespace I2.Loc
             terms = new List<string>();
             translations = new Dictionary<string, string[]>();
 
-            var path = FindGameFile(SourceFile);
+            var path = Loxodon.Framework.Bundles.GameFiles.Find(SourceFile, false);
             if (path == null)
             {
                 UnityEngine.Debug.LogWarning("I2 Localization: " + SourceFile + " was not found; terms translate to themselves.");
@@ -105,32 +105,6 @@ namespace I2.Loc
                 terms.Add(row[0]);
                 translations[row[0]] = row.GetRange(1, row.Count - 1).ToArray();
             }
-        }
-
-        /// <summary>
-        /// Looks for the file below the working folder or one of its parents, also inside the
-        /// game's source folders (002_*/src), so the host and the tests find the same file.
-        /// </summary>
-        private static string FindGameFile(string relativePath)
-        {
-            var dir = new DirectoryInfo(Directory.GetCurrentDirectory());
-            while (dir != null)
-            {
-                var direct = Path.Combine(dir.FullName, relativePath);
-                if (File.Exists(direct))
-                    return direct;
-
-                foreach (var game in dir.GetDirectories("002_*"))
-                {
-                    var inGame = Path.Combine(game.FullName, "src", relativePath);
-                    if (File.Exists(inGame))
-                        return inGame;
-                }
-
-                dir = dir.Parent;
-            }
-
-            return null;
         }
 
         /// <summary>
