@@ -11,7 +11,6 @@ namespace Tests
     /// The game's AssetLoaderService over Loxodon's results: a text asset that ships with the game
     /// loads over frames of the engine's loop, and a missing one ends with an exception.
     /// </summary>
-    [Collection("Engine frame loop")]
     public class AssetLoadingTests
     {
         private static IProgressResult<float, TextAsset> Load(string path, out TextAsset[] ready)

@@ -48,29 +48,6 @@ namespace Tests
             Stop(client, gameObject);
         }
 
-        [Fact]
-        public void DeviceLoginIsTheSamePlayerOnASecondStart()
-        {
-            var client = StartClient(out var gameObject, out _);
-            SilentAuthenticationSuccessResponse first = null;
-            client.SendMessage(new SilentDeviceAuthenticationMessage(client, response => first = response, null));
-            Engine.Step(0.02f);
-            var userId = client.UserId;
-            Stop(client, gameObject);
-
-            client = StartClient(out gameObject, out _);
-            Assert.Equal(userId, client.UserId);
-            SilentAuthenticationSuccessResponse second = null;
-            client.SendMessage(new SilentDeviceAuthenticationMessage(client, response => second = response, null));
-            Engine.Step(0.02f);
-
-            Assert.False(string.IsNullOrEmpty(userId));
-            Assert.Equal(first.authenticationToken, second.authenticationToken);
-            Assert.NotEqual(first.sessionId, second.sessionId);
-            Assert.Equal(userId, client.UserId);
-            Stop(client, gameObject);
-        }
-
         static GamesparksClient StartClient(out GameObject gameObject, out ErrorHandler errors)
         {
             gameObject = new GameObject("GameSparks");

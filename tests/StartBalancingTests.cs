@@ -13,7 +13,6 @@ namespace Tests
     /// as the start loads it: the start village has its main building, one more building, a
     /// survivor with a weapon, a consumable and a mission, and names the night it faces.
     /// </summary>
-    [Collection("Engine frame loop")]
     public class StartBalancingTests
     {
         [Fact]

@@ -12,7 +12,6 @@ namespace Tests
     /// server, loads the balancing data and the player's village, and the contexts then hold the
     /// village, its main building and its survivor.
     /// </summary>
-    [Collection("Engine frame loop")]
     public class StartTests
     {
         [Fact]
@@ -27,9 +26,10 @@ namespace Tests
                 }
             };
             Application.logMessageReceived += log;
+            var main = new GameObject("Main");
             try
             {
-                new GameObject("Main").AddComponent<Main>();
+                main.AddComponent<Main>();
                 var core = UnityContexts.SharedInstance.Contexts.core;
                 var survivors = core.GetGroup(CoreMatcher.Survivor);
                 for (var frame = 0; frame < 300 && survivors.count == 0; frame++)
@@ -46,6 +46,7 @@ namespace Tests
             }
             finally
             {
+                Object.Destroy(main);
                 Application.logMessageReceived -= log;
             }
         }

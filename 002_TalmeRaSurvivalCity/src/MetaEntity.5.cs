@@ -8,7 +8,6 @@
 
 using System;
 using WaveNumberType = System.UInt16;
-using VillageId=TalmeRa.SurvivalCity.SVShared.VillageId;
 
 public sealed partial class MetaEntity : Entitas.Entity
 {
@@ -336,9 +335,8 @@ public sealed partial class MetaEntity : Entitas.Entity
     public bool hasVillageId { get { return HasComponent(MetaComponentsLookup.VillageId); } }
 
     /// <summary>
-    /// The parameter type comes from the SurvivalCity namespace. The component type lives in
-    /// SVShared.Meta; both are fully qualified, so the VillageId alias at the top does not affect
-    /// them.
+    /// The parameter type comes from the SVShared namespace. The component type lives in
+    /// SVShared.Meta; both are fully qualified.
     /// </summary>
     public void AddVillageId(TalmeRa.SurvivalCity.SVShared.VillageId newVillageId) {
         var index = MetaComponentsLookup.VillageId;

@@ -80,11 +80,6 @@ public sealed partial class UIEntity : Entitas.Entity {
     static readonly NightPreparationInfoComponent                           nightPreparationInfoComponent                           = new NightPreparationInfoComponent();
     static readonly NightPreparationUIComponent                             nightPreparationUIComponent                             = new NightPreparationUIComponent();
     static readonly PlayerSettingsDirtyComponent                            playerSettingsDirtyComponent                            = new PlayerSettingsDirtyComponent();
-    /// <summary>
-    /// The purchase flags are separate markers, one per stage. Moving an entity from one stage to
-    /// the next means removing one flag and adding another. Otherwise the entity may carry two
-    /// stages at once, since each type can sit on the entity on its own.
-    /// </summary>
     static readonly RushBuildingUIComponent                                 rushBuildingUIComponent                                 = new RushBuildingUIComponent();
     static readonly ShowFpsComponent                                        showFpsComponent                                        = new ShowFpsComponent();
     static readonly ShowLoadingBarComponent                                 showLoadingBarComponent                                 = new ShowLoadingBarComponent();

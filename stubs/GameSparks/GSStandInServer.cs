@@ -222,9 +222,7 @@ namespace GameSparks.Core
         static Dictionary<string, object> StartVillage(string userId)
         {
             var balanceValues = ShippedObject(StartVillageFile).GetValueOrDefault("balanceValues") as Dictionary<string, object>;
-            var village = balanceValues?.GetValueOrDefault("villageConfig") is Dictionary<string, object> config
-                ? new Dictionary<string, object>(config)
-                : new Dictionary<string, object>();
+            var village = balanceValues?.GetValueOrDefault("villageConfig") as Dictionary<string, object> ?? new Dictionary<string, object>();
             village.Remove("IsPerished");
             village["id"] = Guid.NewGuid().ToString("N");
             village["ownerPlayerId"] = userId;
@@ -243,8 +241,7 @@ namespace GameSparks.Core
         static Dictionary<string, object> ShippedObject(string path)
         {
             var file = GameFiles.Find(path, false);
-            var shipped = file == null ? null : GSJson.From(File.ReadAllText(file)) as IDictionary<string, object>;
-            return shipped == null ? new Dictionary<string, object>() : new Dictionary<string, object>(shipped);
+            return (file == null ? null : GSJson.From(File.ReadAllText(file))) as Dictionary<string, object> ?? new Dictionary<string, object>();
         }
 
         static GSData Error(GSRequestData response, string name, string value)
@@ -292,10 +289,9 @@ namespace GameSparks.Core
         {
             if (deviceFile != null && File.Exists(deviceFile))
             {
-                var stored = GSJson.From(File.ReadAllText(deviceFile)) as IDictionary<string, object>;
-                if (stored != null)
+                if (GSJson.From(File.ReadAllText(deviceFile)) is Dictionary<string, object> stored)
                 {
-                    return new Dictionary<string, object>(stored);
+                    return stored;
                 }
             }
             return new Dictionary<string, object>();

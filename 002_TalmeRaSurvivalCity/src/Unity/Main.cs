@@ -43,12 +43,8 @@ namespace TalmeRa.SurvivalCity.Unity
         private bool tutorialFinished;
 
         /// <summary>
-        /// Stays null until the balancing data is loaded.
-        /// </summary>
-        private Session session;
-
-        /// <summary>
-        /// Kept for the next start of the app, which signs in as the account it names.
+        /// Stored when an account switch asks for a reload; the reload that would start with it is not
+        /// part of this build, so nothing reads it after the start.
         /// </summary>
         public void SetStartConfig(StartConfig config)
         {
@@ -85,7 +81,6 @@ namespace TalmeRa.SurvivalCity.Unity
             Singletons.Cheats = new NoClientCheats();
             Singletons.Advertisement = new DeltaDNAAdvertisement();
             Singletons.Executor = new CoroutineTaskExecutor();
-            Singletons.AssetLoaderService = new AssetLoaderService(new BundleResources(null), Singletons.Executor);
             Singletons.PlayMakerService = new PlayMakerService();
             Singletons.FSMUpdateEventHandler = new FSMUpdateEventHandler();
             Singletons.Tracking = new DeltaDNATracking(DeltaDNATracking.Environment.Development);
@@ -313,7 +308,7 @@ namespace TalmeRa.SurvivalCity.Unity
                 services.AddBalanceValuesRelatedServices(balanceValues, gameBoardConfig);
                 factories.AddBalanceValuesRelatedFactories(balanceValues, unityContexts, services.walkSpeedStatService, services.totalCooldownStatService);
 
-                session = new Session(unityContexts, services, factories);
+                var session = new Session(unityContexts, services, factories);
                 session.CreateAndInitializeSimulation(unityContexts, services, factories, new BalanceValuesProvider(balanceValues), nativeIAPHandler);
                 session.CreateAndInitializeClient(unityContexts, services, factories, new TutorialStartup(tutorialFinished), nativeIAPHandler);
                 // The client's time systems run the simulation's ticks.

@@ -1,6 +1,5 @@
 namespace TalmeRa.SurvivalCity.Unity
 {
-    using static TalmeRa.SurvivalCity.Unity.Singletons;
     using TalmeRa.SurvivalCity.SVShared;
     using UI;
     using UnityEngine;

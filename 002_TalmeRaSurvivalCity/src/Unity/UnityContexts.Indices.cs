@@ -47,21 +47,6 @@ namespace TalmeRa.SurvivalCity.Unity
             CustomUnityEntityIndices.InitializeCustomEntityIndices(this);
         }
 
-        public IContext[] allContexts
-        {
-            get
-            {
-                var gameContexts = Contexts.allContexts;
-                var contexts = new IContext[gameContexts.Length + 4];
-                gameContexts.CopyTo(contexts, 0);
-                contexts[gameContexts.Length] = UI;
-                contexts[gameContexts.Length + 1] = Action;
-                contexts[gameContexts.Length + 2] = Input;
-                contexts[gameContexts.Length + 3] = Tutorial;
-                return contexts;
-            }
-        }
-
         /// <summary>
         /// Each index is fed from the group of its component and keyed by one field of it, under
         /// the name that the lookup of the same name in UnityContextsExtensions reads.

@@ -51,7 +51,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
 				return;
 			}
 
-			// AddOnMission would throw on a survivor that already has it; the Idle check above
+			// AddOnMission would throw on a survivor that already has it; the Available check above
 			// keeps that from happening.
 			survivor.AddOnMission(missionId);
 			survivor.ReplaceSurvivorStatus(SurvivorStatusType.Mission);

@@ -75,7 +75,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 		void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
 			// When the Id itself is the component being added or removed, it comes from the
 			// argument; otherwise the entity still holds it.
-			var idCommand = component as SVShared.Command.IdComponent;
+			var idCommand = component as Command.IdComponent;
 
 			if (idCommand == null) {
 				idCommand = entity.id;
@@ -87,7 +87,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 		}
 
 		void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
-			var idCommand = component as SVShared.Command.IdComponent;
+			var idCommand = component as Command.IdComponent;
 
 			if (idCommand == null) {
 				idCommand = entity.id;

@@ -72,12 +72,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 		/// component is taken from the argument rather than from the entity.
 		/// </summary>
 		void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
-			var command = component as SVShared.Command.ClaimDailyLoginRewardResponseCommandComponent;
-			SVShared.Command.IdComponent idCommand;
+			var command = component as Command.ClaimDailyLoginRewardResponseCommandComponent;
+			Command.IdComponent idCommand;
 
 			if (command == null) {
 				command = entity.claimDailyLoginRewardResponseCommand;
-				idCommand = component as SVShared.Command.IdComponent;
+				idCommand = component as Command.IdComponent;
 			} else {
 				idCommand = entity.id;
 			}
@@ -92,12 +92,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 		/// the other is read from the entity.
 		/// </summary>
 		void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
-			var command = component as SVShared.Command.ClaimDailyLoginRewardResponseCommandComponent;
-			SVShared.Command.IdComponent idCommand;
+			var command = component as Command.ClaimDailyLoginRewardResponseCommandComponent;
+			Command.IdComponent idCommand;
 
 			if (command == null) {
 				command = entity.claimDailyLoginRewardResponseCommand;
-				idCommand = component as SVShared.Command.IdComponent;
+				idCommand = component as Command.IdComponent;
 			} else {
 				idCommand = entity.id;
 			}

@@ -72,12 +72,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 		/// the entity.
 		/// </summary>
 		void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
-			var command = component as SVShared.Command.ClaimMapRewardCommandComponent;
-			SVShared.Command.IdComponent idCommand;
+			var command = component as Command.ClaimMapRewardCommandComponent;
+			Command.IdComponent idCommand;
 
 			if (command == null) {
 				command = entity.claimMapRewardCommand;
-				idCommand = component as SVShared.Command.IdComponent;
+				idCommand = component as Command.IdComponent;
 			} else {
 				idCommand = entity.id;
 			}
@@ -92,12 +92,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 		/// after Initialize; earlier ones come from the replay system.
 		/// </summary>
 		void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
-			var command = component as SVShared.Command.ClaimMapRewardCommandComponent;
-			SVShared.Command.IdComponent idCommand;
+			var command = component as Command.ClaimMapRewardCommandComponent;
+			Command.IdComponent idCommand;
 
 			if (command == null) {
 				command = entity.claimMapRewardCommand;
-				idCommand = component as SVShared.Command.IdComponent;
+				idCommand = component as Command.IdComponent;
 			} else {
 				idCommand = entity.id;
 			}

@@ -73,12 +73,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 		/// one is only reliably available as the argument.
 		/// </summary>
 		void Group_OnEntityRemoved(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
-			var command = component as SVShared.Command.ClaimPlayerDisplayNameCommandComponent;
-			SVShared.Command.IdComponent idCommand;
+			var command = component as Command.ClaimPlayerDisplayNameCommandComponent;
+			Command.IdComponent idCommand;
 
 			if (command == null) {
 				command = entity.claimPlayerDisplayNameCommand;
-				idCommand = component as SVShared.Command.IdComponent;
+				idCommand = component as Command.IdComponent;
 			} else {
 				idCommand = entity.id;
 			}
@@ -93,12 +93,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 		/// from the entity.
 		/// </summary>
 		void Group_OnEntityAdded(IGroup<CommandEntity> group, CommandEntity entity, int index, IComponent component) {
-			var command = component as SVShared.Command.ClaimPlayerDisplayNameCommandComponent;
-			SVShared.Command.IdComponent idCommand;
+			var command = component as Command.ClaimPlayerDisplayNameCommandComponent;
+			Command.IdComponent idCommand;
 
 			if (command == null) {
 				command = entity.claimPlayerDisplayNameCommand;
-				idCommand = component as SVShared.Command.IdComponent;
+				idCommand = component as Command.IdComponent;
 			} else {
 				idCommand = entity.id;
 			}

@@ -42,7 +42,6 @@ namespace TalmeRa.SurvivalCity.Unity.UI
                 {
                     _idComponent = entity.id;
                 }
-                _component = (MissComponent)entity.GetComponent(CoreComponentsLookup.Miss);
             }
             else
             {
