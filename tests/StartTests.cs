@@ -1,5 +1,5 @@
+using System;
 using System.Collections.Generic;
-using System.Linq;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
@@ -8,47 +8,74 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The game's start as the host plays it: the start behaviour signs in through the stand-in
-    /// server, loads the balancing data and the player's village, and the contexts then hold the
-    /// village, its main building and its survivor.
+    /// The game started as the host starts it: the start behaviour signs in through the stand-in
+    /// server, loads the balancing data and the player's village, and plays 300 frames.
     /// </summary>
-    public class StartTests
+    public class StartedGame : IDisposable
     {
+        public readonly List<string> Exceptions = new List<string>();
+        readonly GameObject main = new GameObject("Main");
+
+        public StartedGame()
+        {
+            Application.logMessageReceived += Log;
+            main.AddComponent<Main>();
+            for (var frame = 0; frame < 300; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+        }
+
+        void Log(string condition, string stackTrace, LogType type)
+        {
+            if (type == LogType.Exception)
+            {
+                Exceptions.Add(condition);
+            }
+        }
+
+        public void Dispose()
+        {
+            UnityEngine.Object.Destroy(main);
+            Application.logMessageReceived -= Log;
+        }
+    }
+
+    public class StartTests : IClassFixture<StartedGame>
+    {
+        readonly StartedGame game;
+
+        public StartTests(StartedGame game)
+        {
+            this.game = game;
+        }
+
         [Fact]
         public void TheStartLoadsThePlayersVillageWithItsMainBuildingAndSurvivor()
         {
-            var exceptions = new List<string>();
-            Application.LogCallback log = (condition, stackTrace, type) =>
-            {
-                if (type == LogType.Exception)
-                {
-                    exceptions.Add(condition);
-                }
-            };
-            Application.logMessageReceived += log;
-            var main = new GameObject("Main");
-            try
-            {
-                main.AddComponent<Main>();
-                var core = UnityContexts.SharedInstance.Contexts.core;
-                var survivors = core.GetGroup(CoreMatcher.Survivor);
-                for (var frame = 0; frame < 300 && survivors.count == 0; frame++)
-                {
-                    Engine.Step(1f / 30f);
-                }
+            var core = UnityContexts.SharedInstance.Contexts.core;
+            Assert.Empty(game.Exceptions);
+            Assert.True(core.hasVillage);
+            var buildings = core.GetGroup(CoreMatcher.Building).GetEntities();
+            Assert.Contains(buildings, building => building.building.buildingClass == BuildingClass.MainBuilding);
+            Assert.True(buildings.Length >= 2);
+            Assert.Single(core.GetGroup(CoreMatcher.Survivor).GetEntities());
+        }
 
-                Assert.Empty(exceptions);
-                Assert.True(core.hasVillage);
-                var buildings = core.GetGroup(CoreMatcher.Building).GetEntities();
-                Assert.Contains(buildings, building => building.building.buildingClass == BuildingClass.MainBuilding);
-                Assert.True(buildings.Length >= 2);
-                Assert.Single(survivors.GetEntities());
-            }
-            finally
+        [Fact]
+        public void QueuedActionsRunOneAfterTheOther()
+        {
+            var action = UnityContexts.SharedInstance.Action;
+            action.CreateEntity().isMuteSoundAction = true;
+            action.CreateEntity().isUnmuteSoundAction = true;
+            for (var frame = 0; frame < 30; frame++)
             {
-                Object.Destroy(main);
-                Application.logMessageReceived -= log;
+                Engine.Step(1f / 30f);
             }
+
+            Assert.Empty(game.Exceptions);
+            Assert.False(UnityContexts.SharedInstance.UI.isSoundMuted);
+            Assert.Equal(0, action.count);
         }
     }
 }

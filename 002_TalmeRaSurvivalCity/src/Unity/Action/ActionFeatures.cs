@@ -106,6 +106,9 @@ namespace TalmeRa.SurvivalCity.Unity.Action
             Add(new LocalNotificationsFeature(actionContext, localNotificationService));
             Add(new TrackingActionFeature(actionContext, uiContext));
             Add(new ToggleShowFpsActionSystem(actionContext, uiContext));
+
+            // Last, so every action system has seen the active action before it goes.
+            Add(new DestroyActionEntitiesMarkedForDestructionSystem(actionContext));
         }
     }
 }
