@@ -17,19 +17,6 @@ public sealed partial class UIEntity : Entitas.Entity {
         }
     }
 
-    public bool isShowLoadingBar {
-        get { return HasComponent(UIComponentsLookup.ShowLoadingBar); }
-        set {
-            if (value != isShowLoadingBar) {
-                if (value) {
-                    AddComponent(UIComponentsLookup.ShowLoadingBar, showLoadingBarComponent);
-                } else {
-                    RemoveComponent(UIComponentsLookup.ShowLoadingBar);
-                }
-            }
-        }
-    }
-
     public bool isShowLoadingScreen {
         get { return HasComponent(UIComponentsLookup.ShowLoadingScreen); }
         set {

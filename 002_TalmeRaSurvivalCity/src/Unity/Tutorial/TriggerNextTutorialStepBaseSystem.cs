@@ -10,13 +10,11 @@ namespace TalmeRa.SurvivalCity.Unity.Tutorial
     /// </summary>
     public abstract class TriggerNextTutorialStepBaseSystem : ReactiveSystem<CoreEntity>
     {
-        protected readonly CoreContext coreContext;
         protected readonly TutorialContext tutorialContext;
         private readonly TutorialStep step;
 
         protected TriggerNextTutorialStepBaseSystem(CoreContext coreContext, TutorialContext tutorialContext, TutorialStep step) : base(coreContext)
         {
-            this.coreContext = coreContext;
             this.tutorialContext = tutorialContext;
             this.step = step;
         }
