@@ -24,7 +24,6 @@ namespace DG.Tweening
     /// <summary>A tween of one value.</summary>
     public sealed class Tweener : Tween
     {
-        internal Ease ease;
     }
 
     /// <summary>Settings on a tween, chained.</summary>
@@ -32,7 +31,6 @@ namespace DG.Tweening
     {
         public static Tweener SetEase(this Tweener tween, Ease ease)
         {
-            tween.ease = ease;
             return tween;
         }
     }

@@ -17,19 +17,14 @@ namespace TMPro
         Normal = 0
     }
 
-    /// <summary>The colours at the four corners of a text's gradient.</summary>
+    /// <summary>A text's gradient of corner colours; the game's code names no corner, so none is held here.</summary>
     public struct VertexGradient
     {
-        public Color topLeft;
-        public Color topRight;
-        public Color bottomLeft;
-        public Color bottomRight;
     }
 
     /// <summary>Base of the TextMeshPro text components.</summary>
-    public abstract class TMP_Text : MaskableGraphic
+    public abstract class TMP_Text : Graphic
     {
-        public string text { get; set; } = "";
         public TMP_FontAsset font { get; set; }
         public FontStyles fontStyle { get; set; }
         public float fontSize { get; set; } = 36f;

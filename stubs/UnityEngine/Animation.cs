@@ -1,6 +1,6 @@
 // Stand-in for the engine's animation (UnityEngine Animator, AnimatorStateInfo,
-// RuntimeAnimatorController, StateMachineBehaviour): the Animator holds its parameters and plays
-// nothing, so no state machine calls its behaviours.
+// RuntimeAnimatorController, StateMachineBehaviour): the Animator holds its float parameters and
+// plays nothing, so no state machine calls its behaviours.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -16,14 +16,10 @@ namespace UnityEngine
         public int shortNameHash { get; internal set; }
     }
 
-    /// <summary>Plays animations by state machine; here it holds the parameters and the state played last.</summary>
+    /// <summary>Plays animations by state machine; here it holds the float parameters, by hash.</summary>
     public sealed class Animator : Behaviour
     {
-        readonly Dictionary<string, float> floats = new Dictionary<string, float>();
         readonly Dictionary<int, float> floatsByHash = new Dictionary<int, float>();
-        readonly Dictionary<string, int> integers = new Dictionary<string, int>();
-        readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
-        readonly HashSet<string> triggers = new HashSet<string>();
 
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
 
@@ -41,7 +37,6 @@ namespace UnityEngine
 
         public void SetFloat(string name, float value)
         {
-            floats[name] = value;
             floatsByHash[StringToHash(name)] = value;
         }
 
@@ -51,9 +46,9 @@ namespace UnityEngine
             return floatsByHash.TryGetValue(id, out value) ? value : 0f;
         }
 
-        public void SetInteger(string name, int value) { integers[name] = value; }
-        public void SetBool(string name, bool value) { bools[name] = value; }
-        public void SetTrigger(string name) { triggers.Add(name); }
+        public void SetInteger(string name, int value) { }
+        public void SetBool(string name, bool value) { }
+        public void SetTrigger(string name) { }
 
         /// <summary>Plays the state at the normalized time; nothing moves here.</summary>
         public void Play(int stateNameHash, int layer, float normalizedTime)

@@ -1,6 +1,6 @@
 // Working replacement for the engine's Time, Debug (to the console), Application, PlayerPrefs
-// (persisted to a file under Application.persistentDataPath) and Random (seedable), written from
-// the game's callers.
+// (persisted to a file under Application.persistentDataPath) and Random, written from the game's
+// callers.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -173,15 +173,10 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Random numbers from one seedable generator.</summary>
+    /// <summary>Random numbers from one generator.</summary>
     public static class Random
     {
-        static System.Random generator = new System.Random();
-
-        public static void InitState(int seed)
-        {
-            generator = new System.Random(seed);
-        }
+        static readonly System.Random generator = new System.Random();
 
         /// <summary>A point evenly spread inside the circle of radius 1.</summary>
         public static Vector2 insideUnitCircle

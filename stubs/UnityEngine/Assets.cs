@@ -7,10 +7,6 @@ namespace UnityEngine
     /// <summary>A text file asset.</summary>
     public class TextAsset : Object
     {
-        public TextAsset()
-        {
-        }
-
         public TextAsset(string text)
         {
             this.text = text;

@@ -23,10 +23,7 @@ namespace UnityEngine
     {
         public HeaderAttribute(string header)
         {
-            this.header = header;
         }
-
-        public readonly string header;
     }
 
     /// <summary>A hint on a field in the engine's editor.</summary>
@@ -35,10 +32,7 @@ namespace UnityEngine
     {
         public TooltipAttribute(string tooltip)
         {
-            this.tooltip = tooltip;
         }
-
-        public readonly string tooltip;
     }
 
     /// <summary>Lists a ScriptableObject class in the engine's editor menu for new assets.</summary>
@@ -63,9 +57,6 @@ namespace UnityEngine.Serialization
     {
         public FormerlySerializedAsAttribute(string oldName)
         {
-            this.oldName = oldName;
         }
-
-        public string oldName { get; }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for what the engine draws and plays (UnityEngine Camera, Canvas, Sprite, Font, Renderer,
-// SpriteRenderer, ParticleSystem, Animator, AudioSource, Collider2D, AssetBundle, Rect, Matrix4x4):
+// SpriteRenderer, ParticleSystem, AudioSource, Collider2D, AssetBundle, Rect, Matrix4x4):
 // plain objects that hold their values and draw nothing.
 using System;
 
@@ -96,7 +96,6 @@ namespace UnityEngine
     /// <summary>Draws something.</summary>
     public class Renderer : Component
     {
-        public bool enabled { get; set; } = true;
     }
 
     /// <summary>Draws a sprite.</summary>
@@ -124,11 +123,6 @@ namespace UnityEngine
     public class Collider2D : Behaviour
     {
         public bool isTrigger { get; set; }
-    }
-
-    /// <summary>A 2D physics body.</summary>
-    public sealed class Rigidbody2D : Component
-    {
     }
 
     /// <summary>A downloaded bundle of assets.</summary>

@@ -1,17 +1,13 @@
-// Stand-in for the engine's audio mixer (UnityEngine.Audio AudioMixer, AudioMixerSnapshot): holds
+// Stand-in for the engine's audio mixer (UnityEngine.Audio AudioMixer, AudioMixerSnapshot): takes
 // its exposed values and plays nothing; it has no snapshots here.
-using System.Collections.Generic;
 
 namespace UnityEngine.Audio
 {
     /// <summary>Mixes the game's sound groups.</summary>
     public class AudioMixer : Object
     {
-        readonly Dictionary<string, float> values = new Dictionary<string, float>();
-
         public bool SetFloat(string name, float value)
         {
-            values[name] = value;
             return true;
         }
 

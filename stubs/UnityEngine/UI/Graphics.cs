@@ -1,5 +1,5 @@
-// Stand-in for the engine's UI components (UnityEngine.UI Graphic, MaskableGraphic, Image, Text,
-// ScrollRect, InputField, GraphicRaycaster): they hold their values and draw nothing.
+// Stand-in for the engine's UI components (UnityEngine.UI Graphic, Image, Text, ScrollRect,
+// InputField, GraphicRaycaster): they hold their values and draw nothing.
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 
@@ -11,13 +11,8 @@ namespace UnityEngine.UI
         public Color color { get; set; } = Color.white;
     }
 
-    /// <summary>A graphic that a mask can clip.</summary>
-    public abstract class MaskableGraphic : Graphic
-    {
-    }
-
     /// <summary>Shows a sprite.</summary>
-    public class Image : MaskableGraphic
+    public class Image : Graphic
     {
         public Sprite sprite { get; set; }
 
@@ -30,7 +25,7 @@ namespace UnityEngine.UI
     }
 
     /// <summary>Shows a text.</summary>
-    public class Text : MaskableGraphic
+    public class Text : Graphic
     {
         public string text { get; set; } = "";
         public Font font { get; set; }
