@@ -4,7 +4,6 @@
 /// wraps one slot of ActionComponentsLookup.
 /// </summary>
 public sealed partial class ActionEntity : Entitas.Entity {
-
     static readonly TalmeRa.SurvivalCity.Unity.Action.ActiveComponent activeComponent = new TalmeRa.SurvivalCity.Unity.Action.ActiveComponent();
 
     public bool isActive {
@@ -47,19 +46,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceAssignNewSurvivorAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newBuildingEntityId, TalmeRa.SurvivalCity.SVShared.PausableActivityType newType, TalmeRa.SurvivalCity.GameTime newRemainingGameTime) {
-        var index = ActionComponentsLookup.AssignNewSurvivorAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.AssignNewSurvivorActionComponent>(index);
-        component.buildingEntityId = newBuildingEntityId;
-        component.type = newType;
-        component.remainingGameTime = newRemainingGameTime;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveAssignNewSurvivorAction() {
-        RemoveComponent(ActionComponentsLookup.AssignNewSurvivorAction);
-    }
-
     static readonly TalmeRa.SurvivalCity.Unity.Action.AssignSurvivorActionComponent assignSurvivorActionComponent = new TalmeRa.SurvivalCity.Unity.Action.AssignSurvivorActionComponent();
 
     public bool isAssignSurvivorAction {
@@ -100,39 +86,8 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceBeginDragAction(TalmeRa.SurvivalCity.SVShared.UIEntityId newUiEntityId) {
-        var index = ActionComponentsLookup.BeginDragAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.BeginDragActionComponent>(index);
-        component.uiEntityId = newUiEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveBeginDragAction() {
-        RemoveComponent(ActionComponentsLookup.BeginDragAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.BuyConsumableActionComponent buyConsumableAction { get { return (TalmeRa.SurvivalCity.Unity.Action.BuyConsumableActionComponent)GetComponent(ActionComponentsLookup.BuyConsumableAction); } }
     public bool hasBuyConsumableAction { get { return HasComponent(ActionComponentsLookup.BuyConsumableAction); } }
-
-    public void AddBuyConsumableAction(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass, int newAmount) {
-        var index = ActionComponentsLookup.BuyConsumableAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.BuyConsumableActionComponent>(index);
-        component.consumableClass = newConsumableClass;
-        component.amount = newAmount;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceBuyConsumableAction(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass, int newAmount) {
-        var index = ActionComponentsLookup.BuyConsumableAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.BuyConsumableActionComponent>(index);
-        component.consumableClass = newConsumableClass;
-        component.amount = newAmount;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveBuyConsumableAction() {
-        RemoveComponent(ActionComponentsLookup.BuyConsumableAction);
-    }
 
     public TalmeRa.SurvivalCity.Unity.Action.BuyCurrencyActionComponent buyCurrencyAction { get { return (TalmeRa.SurvivalCity.Unity.Action.BuyCurrencyActionComponent)GetComponent(ActionComponentsLookup.BuyCurrencyAction); } }
     public bool hasBuyCurrencyAction { get { return HasComponent(ActionComponentsLookup.BuyCurrencyAction); } }
@@ -144,36 +99,11 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceBuyCurrencyAction(TalmeRa.SurvivalCity.SVShared.CurrencyConfig newValue) {
-        var index = ActionComponentsLookup.BuyCurrencyAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.BuyCurrencyActionComponent>(index);
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveBuyCurrencyAction() {
-        RemoveComponent(ActionComponentsLookup.BuyCurrencyAction);
-    }
-
-    public TalmeRa.SurvivalCity.Unity.Action.BuyDailyOfferActionComponent buyDailyOfferAction { get { return (TalmeRa.SurvivalCity.Unity.Action.BuyDailyOfferActionComponent)GetComponent(ActionComponentsLookup.BuyDailyOfferAction); } }
-    public bool hasBuyDailyOfferAction { get { return HasComponent(ActionComponentsLookup.BuyDailyOfferAction); } }
-
     public void AddBuyDailyOfferAction(int newSlotIndex) {
         var index = ActionComponentsLookup.BuyDailyOfferAction;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.BuyDailyOfferActionComponent>(index);
         component.slotIndex = newSlotIndex;
         AddComponent(index, component);
-    }
-
-    public void ReplaceBuyDailyOfferAction(int newSlotIndex) {
-        var index = ActionComponentsLookup.BuyDailyOfferAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.BuyDailyOfferActionComponent>(index);
-        component.slotIndex = newSlotIndex;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveBuyDailyOfferAction() {
-        RemoveComponent(ActionComponentsLookup.BuyDailyOfferAction);
     }
 
     public TalmeRa.SurvivalCity.Unity.Action.BuyGoldPackageActionComponent buyGoldPackageAction { get { return (TalmeRa.SurvivalCity.Unity.Action.BuyGoldPackageActionComponent)GetComponent(ActionComponentsLookup.BuyGoldPackageAction); } }
@@ -184,17 +114,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.BuyGoldPackageActionComponent>(index);
         component.templateId = newTemplateId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceBuyGoldPackageAction(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
-        var index = ActionComponentsLookup.BuyGoldPackageAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.BuyGoldPackageActionComponent>(index);
-        component.templateId = newTemplateId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveBuyGoldPackageAction() {
-        RemoveComponent(ActionComponentsLookup.BuyGoldPackageAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.BuyResourcesActionComponent buyResourcesActionComponent = new TalmeRa.SurvivalCity.Unity.Action.BuyResourcesActionComponent();
@@ -220,17 +139,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.BuyShopLootCaseActionComponent>(index);
         component.templateId = newTemplateId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceBuyShopLootCaseAction(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
-        var index = ActionComponentsLookup.BuyShopLootCaseAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.BuyShopLootCaseActionComponent>(index);
-        component.templateId = newTemplateId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveBuyShopLootCaseAction() {
-        RemoveComponent(ActionComponentsLookup.BuyShopLootCaseAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.CancelAssignSurvivorActionComponent cancelAssignSurvivorActionComponent = new TalmeRa.SurvivalCity.Unity.Action.CancelAssignSurvivorActionComponent();
@@ -331,17 +239,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.CancelMissionActionComponent>(index);
         component.coreEntityId = newCoreEntityId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceCancelMissionAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newCoreEntityId) {
-        var index = ActionComponentsLookup.CancelMissionAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.CancelMissionActionComponent>(index);
-        component.coreEntityId = newCoreEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveCancelMissionAction() {
-        RemoveComponent(ActionComponentsLookup.CancelMissionAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.CancelMissionCancelActionComponent cancelMissionCancelActionComponent = new TalmeRa.SurvivalCity.Unity.Action.CancelMissionCancelActionComponent();
@@ -504,17 +401,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceChangeLocalizationLanguageAction(string newValue) {
-        var index = ActionComponentsLookup.ChangeLocalizationLanguageAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.ChangeLocalizationLanguageActionComponent>(index);
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveChangeLocalizationLanguageAction() {
-        RemoveComponent(ActionComponentsLookup.ChangeLocalizationLanguageAction);
-    }
-
     static readonly TalmeRa.SurvivalCity.Unity.Action.ChangePlayerSettingsActionComponent changePlayerSettingsActionComponent = new TalmeRa.SurvivalCity.Unity.Action.ChangePlayerSettingsActionComponent();
 
     public bool isChangePlayerSettingsAction {
@@ -592,24 +478,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
 
     public TalmeRa.SurvivalCity.Unity.Action.CloseBuyConsumableUIActionComponent closeBuyConsumableUIAction { get { return (TalmeRa.SurvivalCity.Unity.Action.CloseBuyConsumableUIActionComponent)GetComponent(ActionComponentsLookup.CloseBuyConsumableUIAction); } }
     public bool hasCloseBuyConsumableUIAction { get { return HasComponent(ActionComponentsLookup.CloseBuyConsumableUIAction); } }
-
-    public void AddCloseBuyConsumableUIAction(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass) {
-        var index = ActionComponentsLookup.CloseBuyConsumableUIAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.CloseBuyConsumableUIActionComponent>(index);
-        component.consumableClass = newConsumableClass;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceCloseBuyConsumableUIAction(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass) {
-        var index = ActionComponentsLookup.CloseBuyConsumableUIAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.CloseBuyConsumableUIActionComponent>(index);
-        component.consumableClass = newConsumableClass;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveCloseBuyConsumableUIAction() {
-        RemoveComponent(ActionComponentsLookup.CloseBuyConsumableUIAction);
-    }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.CloseDailyLoginWindowActionComponent closeDailyLoginWindowActionComponent = new TalmeRa.SurvivalCity.Unity.Action.CloseDailyLoginWindowActionComponent();
 
@@ -831,17 +699,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceConfirmDismantleWeaponAction(TalmeRa.SurvivalCity.SVShared.WeaponId newWeaponId) {
-        var index = ActionComponentsLookup.ConfirmDismantleWeaponAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.ConfirmDismantleWeaponActionComponent>(index);
-        component.weaponId = newWeaponId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveConfirmDismantleWeaponAction() {
-        RemoveComponent(ActionComponentsLookup.ConfirmDismantleWeaponAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.ConfirmMissionCancelActionComponent confirmMissionCancelAction { get { return (TalmeRa.SurvivalCity.Unity.Action.ConfirmMissionCancelActionComponent)GetComponent(ActionComponentsLookup.ConfirmMissionCancelAction); } }
     public bool hasConfirmMissionCancelAction { get { return HasComponent(ActionComponentsLookup.ConfirmMissionCancelAction); } }
 
@@ -853,18 +710,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceConfirmMissionCancelAction(TalmeRa.SurvivalCity.SVShared.MissionId newMissionId, TalmeRa.SurvivalCity.GameTime newCancelMissionGameTime) {
-        var index = ActionComponentsLookup.ConfirmMissionCancelAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.ConfirmMissionCancelActionComponent>(index);
-        component.missionId = newMissionId;
-        component.cancelMissionGameTime = newCancelMissionGameTime;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveConfirmMissionCancelAction() {
-        RemoveComponent(ActionComponentsLookup.ConfirmMissionCancelAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.ConfirmMissionCompletedActionComponent confirmMissionCompletedAction { get { return (TalmeRa.SurvivalCity.Unity.Action.ConfirmMissionCompletedActionComponent)GetComponent(ActionComponentsLookup.ConfirmMissionCompletedAction); } }
     public bool hasConfirmMissionCompletedAction { get { return HasComponent(ActionComponentsLookup.ConfirmMissionCompletedAction); } }
 
@@ -874,18 +719,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         component.missionId = newMissionId;
         component.survivorEntityIds = newSurvivorEntityIds;
         AddComponent(index, component);
-    }
-
-    public void ReplaceConfirmMissionCompletedAction(TalmeRa.SurvivalCity.SVShared.MissionId newMissionId, TalmeRa.SurvivalCity.SVShared.CoreEntityId[] newSurvivorEntityIds) {
-        var index = ActionComponentsLookup.ConfirmMissionCompletedAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.ConfirmMissionCompletedActionComponent>(index);
-        component.missionId = newMissionId;
-        component.survivorEntityIds = newSurvivorEntityIds;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveConfirmMissionCompletedAction() {
-        RemoveComponent(ActionComponentsLookup.ConfirmMissionCompletedAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.ConfirmNightPreparationActionComponent confirmNightPreparationActionComponent = new TalmeRa.SurvivalCity.Unity.Action.ConfirmNightPreparationActionComponent();
@@ -941,17 +774,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.ConfirmPurchaseMercenaryActionComponent>(index);
         component.mercenaryInfoUIEntityId = newMercenaryInfoUIEntityId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceConfirmPurchaseMercenaryAction(TalmeRa.SurvivalCity.SVShared.UIEntityId newMercenaryInfoUIEntityId) {
-        var index = ActionComponentsLookup.ConfirmPurchaseMercenaryAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.ConfirmPurchaseMercenaryActionComponent>(index);
-        component.mercenaryInfoUIEntityId = newMercenaryInfoUIEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveConfirmPurchaseMercenaryAction() {
-        RemoveComponent(ActionComponentsLookup.ConfirmPurchaseMercenaryAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.ConfirmRushBuildingActionComponent confirmRushBuildingActionComponent = new TalmeRa.SurvivalCity.Unity.Action.ConfirmRushBuildingActionComponent();
@@ -1032,47 +854,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
     public TalmeRa.SurvivalCity.Unity.Action.DecreaseBuyConsumableUIAmountComponent decreaseBuyConsumableUIAmount { get { return (TalmeRa.SurvivalCity.Unity.Action.DecreaseBuyConsumableUIAmountComponent)GetComponent(ActionComponentsLookup.DecreaseBuyConsumableUIAmount); } }
     public bool hasDecreaseBuyConsumableUIAmount { get { return HasComponent(ActionComponentsLookup.DecreaseBuyConsumableUIAmount); } }
 
-    public void AddDecreaseBuyConsumableUIAmount(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass, int newValue) {
-        var index = ActionComponentsLookup.DecreaseBuyConsumableUIAmount;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.DecreaseBuyConsumableUIAmountComponent>(index);
-        component.consumableClass = newConsumableClass;
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceDecreaseBuyConsumableUIAmount(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass, int newValue) {
-        var index = ActionComponentsLookup.DecreaseBuyConsumableUIAmount;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.DecreaseBuyConsumableUIAmountComponent>(index);
-        component.consumableClass = newConsumableClass;
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveDecreaseBuyConsumableUIAmount() {
-        RemoveComponent(ActionComponentsLookup.DecreaseBuyConsumableUIAmount);
-    }
-
-    public TalmeRa.SurvivalCity.Unity.Action.DependencyComponent dependency { get { return (TalmeRa.SurvivalCity.Unity.Action.DependencyComponent)GetComponent(ActionComponentsLookup.Dependency); } }
-    public bool hasDependency { get { return HasComponent(ActionComponentsLookup.Dependency); } }
-
-    public void AddDependency(TalmeRa.SurvivalCity.SVShared.ActionEntityId newParentEntityId) {
-        var index = ActionComponentsLookup.Dependency;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.DependencyComponent>(index);
-        component.parentEntityId = newParentEntityId;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceDependency(TalmeRa.SurvivalCity.SVShared.ActionEntityId newParentEntityId) {
-        var index = ActionComponentsLookup.Dependency;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.DependencyComponent>(index);
-        component.parentEntityId = newParentEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveDependency() {
-        RemoveComponent(ActionComponentsLookup.Dependency);
-    }
-
     static readonly TalmeRa.SurvivalCity.Unity.Action.DestroyComponent destroyComponent = new TalmeRa.SurvivalCity.Unity.Action.DestroyComponent();
 
     public bool isDestroy {
@@ -1088,25 +869,11 @@ public sealed partial class ActionEntity : Entitas.Entity {
         }
     }
 
-    public TalmeRa.SurvivalCity.Unity.Action.DestroyRuinActionComponent destroyRuinAction { get { return (TalmeRa.SurvivalCity.Unity.Action.DestroyRuinActionComponent)GetComponent(ActionComponentsLookup.DestroyRuinAction); } }
-    public bool hasDestroyRuinAction { get { return HasComponent(ActionComponentsLookup.DestroyRuinAction); } }
-
     public void AddDestroyRuinAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newBuildingEntityId) {
         var index = ActionComponentsLookup.DestroyRuinAction;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.DestroyRuinActionComponent>(index);
         component.buildingEntityId = newBuildingEntityId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceDestroyRuinAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newBuildingEntityId) {
-        var index = ActionComponentsLookup.DestroyRuinAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.DestroyRuinActionComponent>(index);
-        component.buildingEntityId = newBuildingEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveDestroyRuinAction() {
-        RemoveComponent(ActionComponentsLookup.DestroyRuinAction);
     }
 
     public TalmeRa.SurvivalCity.Unity.Action.DismantleWeaponActionComponent dismantleWeaponAction { get { return (TalmeRa.SurvivalCity.Unity.Action.DismantleWeaponActionComponent)GetComponent(ActionComponentsLookup.DismantleWeaponAction); } }
@@ -1119,17 +886,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceDismantleWeaponAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newEntityId) {
-        var index = ActionComponentsLookup.DismantleWeaponAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.DismantleWeaponActionComponent>(index);
-        component.entityId = newEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveDismantleWeaponAction() {
-        RemoveComponent(ActionComponentsLookup.DismantleWeaponAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.DropActionComponent dropAction { get { return (TalmeRa.SurvivalCity.Unity.Action.DropActionComponent)GetComponent(ActionComponentsLookup.DropAction); } }
     public bool hasDropAction { get { return HasComponent(ActionComponentsLookup.DropAction); } }
 
@@ -1138,17 +894,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.DropActionComponent>(index);
         component.draggedEntityId = newDraggedEntityId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceDropAction(TalmeRa.SurvivalCity.SVShared.UIEntityId newDraggedEntityId) {
-        var index = ActionComponentsLookup.DropAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.DropActionComponent>(index);
-        component.draggedEntityId = newDraggedEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveDropAction() {
-        RemoveComponent(ActionComponentsLookup.DropAction);
     }
 
     public TalmeRa.SurvivalCity.Unity.Action.DropByClickActionComponent dropByClickAction { get { return (TalmeRa.SurvivalCity.Unity.Action.DropByClickActionComponent)GetComponent(ActionComponentsLookup.DropByClickAction); } }
@@ -1162,18 +907,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceDropByClickAction(TalmeRa.SurvivalCity.SVShared.UIEntityId newSelectedEntityId, TalmeRa.SurvivalCity.SVShared.UIEntityId newDroppedByClickOnElementId) {
-        var index = ActionComponentsLookup.DropByClickAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.DropByClickActionComponent>(index);
-        component.selectedEntityId = newSelectedEntityId;
-        component.droppedByClickOnElementId = newDroppedByClickOnElementId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveDropByClickAction() {
-        RemoveComponent(ActionComponentsLookup.DropByClickAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.DropOnElementActionComponent dropOnElementAction { get { return (TalmeRa.SurvivalCity.Unity.Action.DropOnElementActionComponent)GetComponent(ActionComponentsLookup.DropOnElementAction); } }
     public bool hasDropOnElementAction { get { return HasComponent(ActionComponentsLookup.DropOnElementAction); } }
 
@@ -1185,18 +918,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceDropOnElementAction(TalmeRa.SurvivalCity.SVShared.UIEntityId newDraggedEntityId, TalmeRa.SurvivalCity.SVShared.UIEntityId newDroppedOnElementId) {
-        var index = ActionComponentsLookup.DropOnElementAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.DropOnElementActionComponent>(index);
-        component.draggedEntityId = newDraggedEntityId;
-        component.droppedOnElementId = newDroppedOnElementId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveDropOnElementAction() {
-        RemoveComponent(ActionComponentsLookup.DropOnElementAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.EquipWeaponToCurrentSelectedSurvivorActionComponent equipWeaponToCurrentSelectedSurvivorAction { get { return (TalmeRa.SurvivalCity.Unity.Action.EquipWeaponToCurrentSelectedSurvivorActionComponent)GetComponent(ActionComponentsLookup.EquipWeaponToCurrentSelectedSurvivorAction); } }
     public bool hasEquipWeaponToCurrentSelectedSurvivorAction { get { return HasComponent(ActionComponentsLookup.EquipWeaponToCurrentSelectedSurvivorAction); } }
 
@@ -1205,17 +926,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.EquipWeaponToCurrentSelectedSurvivorActionComponent>(index);
         component.weaponCoreEntityId = newWeaponCoreEntityId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceEquipWeaponToCurrentSelectedSurvivorAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newWeaponCoreEntityId) {
-        var index = ActionComponentsLookup.EquipWeaponToCurrentSelectedSurvivorAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.EquipWeaponToCurrentSelectedSurvivorActionComponent>(index);
-        component.weaponCoreEntityId = newWeaponCoreEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveEquipWeaponToCurrentSelectedSurvivorAction() {
-        RemoveComponent(ActionComponentsLookup.EquipWeaponToCurrentSelectedSurvivorAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.FacebookDisconnectAccountSuccessActionComponent facebookDisconnectAccountSuccessActionComponent = new TalmeRa.SurvivalCity.Unity.Action.FacebookDisconnectAccountSuccessActionComponent();
@@ -1236,40 +946,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
     public TalmeRa.SurvivalCity.Unity.Action.FacebookSwitchAccountsSuccessActionComponent facebookSwitchAccountsSuccessAction { get { return (TalmeRa.SurvivalCity.Unity.Action.FacebookSwitchAccountsSuccessActionComponent)GetComponent(ActionComponentsLookup.FacebookSwitchAccountsSuccessAction); } }
     public bool hasFacebookSwitchAccountsSuccessAction { get { return HasComponent(ActionComponentsLookup.FacebookSwitchAccountsSuccessAction); } }
 
-    public void AddFacebookSwitchAccountsSuccessAction(string newAuthenticationToken, string newSupportedVersion, TalmeRa.SurvivalCity.SVShared.PlayerConfig newPlayerConfig, TalmeRa.SurvivalCity.SVShared.VillageConfig newVillageConfig, TalmeRa.SurvivalCity.SVShared.LocationConfig newLocationConfig, TalmeRa.SurvivalCity.SVShared.DownloadablesConfig newDownloadablesConfig, TalmeRa.SurvivalCity.SVShared.ManifestConfig newManifestConfig, TalmeRa.SurvivalCity.PlayerViewSettings newPlayerSettings, string newSessionId) {
-        var index = ActionComponentsLookup.FacebookSwitchAccountsSuccessAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.FacebookSwitchAccountsSuccessActionComponent>(index);
-        component.authenticationToken = newAuthenticationToken;
-        component.supportedVersion = newSupportedVersion;
-        component.playerConfig = newPlayerConfig;
-        component.villageConfig = newVillageConfig;
-        component.locationConfig = newLocationConfig;
-        component.downloadablesConfig = newDownloadablesConfig;
-        component.manifestConfig = newManifestConfig;
-        component.playerSettings = newPlayerSettings;
-        component.sessionId = newSessionId;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceFacebookSwitchAccountsSuccessAction(string newAuthenticationToken, string newSupportedVersion, TalmeRa.SurvivalCity.SVShared.PlayerConfig newPlayerConfig, TalmeRa.SurvivalCity.SVShared.VillageConfig newVillageConfig, TalmeRa.SurvivalCity.SVShared.LocationConfig newLocationConfig, TalmeRa.SurvivalCity.SVShared.DownloadablesConfig newDownloadablesConfig, TalmeRa.SurvivalCity.SVShared.ManifestConfig newManifestConfig, TalmeRa.SurvivalCity.PlayerViewSettings newPlayerSettings, string newSessionId) {
-        var index = ActionComponentsLookup.FacebookSwitchAccountsSuccessAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.FacebookSwitchAccountsSuccessActionComponent>(index);
-        component.authenticationToken = newAuthenticationToken;
-        component.supportedVersion = newSupportedVersion;
-        component.playerConfig = newPlayerConfig;
-        component.villageConfig = newVillageConfig;
-        component.locationConfig = newLocationConfig;
-        component.downloadablesConfig = newDownloadablesConfig;
-        component.manifestConfig = newManifestConfig;
-        component.playerSettings = newPlayerSettings;
-        component.sessionId = newSessionId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveFacebookSwitchAccountsSuccessAction() {
-        RemoveComponent(ActionComponentsLookup.FacebookSwitchAccountsSuccessAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.FinishBuildingActionComponent finishBuildingAction { get { return (TalmeRa.SurvivalCity.Unity.Action.FinishBuildingActionComponent)GetComponent(ActionComponentsLookup.FinishBuildingAction); } }
     public bool hasFinishBuildingAction { get { return HasComponent(ActionComponentsLookup.FinishBuildingAction); } }
 
@@ -1280,19 +956,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         component.height = newHeight;
         component.worldPosition = newWorldPosition;
         AddComponent(index, component);
-    }
-
-    public void ReplaceFinishBuildingAction(int newAmount, float newHeight, System.Numerics.Vector2 newWorldPosition) {
-        var index = ActionComponentsLookup.FinishBuildingAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.FinishBuildingActionComponent>(index);
-        component.amount = newAmount;
-        component.height = newHeight;
-        component.worldPosition = newWorldPosition;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveFinishBuildingAction() {
-        RemoveComponent(ActionComponentsLookup.FinishBuildingAction);
     }
 
     public TalmeRa.SurvivalCity.Unity.Action.FinishBuildingUpgradeActionComponent finishBuildingUpgradeAction { get { return (TalmeRa.SurvivalCity.Unity.Action.FinishBuildingUpgradeActionComponent)GetComponent(ActionComponentsLookup.FinishBuildingUpgradeAction); } }
@@ -1306,18 +969,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceFinishBuildingUpgradeAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newEntityId, TalmeRa.SurvivalCity.GameTime newUpgradeFinishTime) {
-        var index = ActionComponentsLookup.FinishBuildingUpgradeAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.FinishBuildingUpgradeActionComponent>(index);
-        component.entityId = newEntityId;
-        component.upgradeFinishTime = newUpgradeFinishTime;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveFinishBuildingUpgradeAction() {
-        RemoveComponent(ActionComponentsLookup.FinishBuildingUpgradeAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.FinishConstructionActionComponent finishConstructionAction { get { return (TalmeRa.SurvivalCity.Unity.Action.FinishConstructionActionComponent)GetComponent(ActionComponentsLookup.FinishConstructionAction); } }
     public bool hasFinishConstructionAction { get { return HasComponent(ActionComponentsLookup.FinishConstructionAction); } }
 
@@ -1329,18 +980,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceFinishConstructionAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newEntityId, TalmeRa.SurvivalCity.GameTime newConstructionFinishTime) {
-        var index = ActionComponentsLookup.FinishConstructionAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.FinishConstructionActionComponent>(index);
-        component.entityId = newEntityId;
-        component.constructionFinishTime = newConstructionFinishTime;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveFinishConstructionAction() {
-        RemoveComponent(ActionComponentsLookup.FinishConstructionAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.FinishGatherResourceActionComponent finishGatherResourceAction { get { return (TalmeRa.SurvivalCity.Unity.Action.FinishGatherResourceActionComponent)GetComponent(ActionComponentsLookup.FinishGatherResourceAction); } }
     public bool hasFinishGatherResourceAction { get { return HasComponent(ActionComponentsLookup.FinishGatherResourceAction); } }
 
@@ -1349,17 +988,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.FinishGatherResourceActionComponent>(index);
         component.coreEntityId = newCoreEntityId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceFinishGatherResourceAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newCoreEntityId) {
-        var index = ActionComponentsLookup.FinishGatherResourceAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.FinishGatherResourceActionComponent>(index);
-        component.coreEntityId = newCoreEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveFinishGatherResourceAction() {
-        RemoveComponent(ActionComponentsLookup.FinishGatherResourceAction);
     }
 
     public TalmeRa.SurvivalCity.Unity.Action.FinishMissionActionComponent finishMissionAction { get { return (TalmeRa.SurvivalCity.Unity.Action.FinishMissionActionComponent)GetComponent(ActionComponentsLookup.FinishMissionAction); } }
@@ -1373,18 +1001,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceFinishMissionAction(TalmeRa.SurvivalCity.SVShared.MissionId newMissionId, TalmeRa.SurvivalCity.GameTime newGameTime) {
-        var index = ActionComponentsLookup.FinishMissionAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.FinishMissionActionComponent>(index);
-        component.missionId = newMissionId;
-        component.gameTime = newGameTime;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveFinishMissionAction() {
-        RemoveComponent(ActionComponentsLookup.FinishMissionAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.GatherResourceActionComponent gatherResourceAction { get { return (TalmeRa.SurvivalCity.Unity.Action.GatherResourceActionComponent)GetComponent(ActionComponentsLookup.GatherResourceAction); } }
     public bool hasGatherResourceAction { get { return HasComponent(ActionComponentsLookup.GatherResourceAction); } }
 
@@ -1393,17 +1009,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.GatherResourceActionComponent>(index);
         component.coreEntityId = newCoreEntityId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceGatherResourceAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newCoreEntityId) {
-        var index = ActionComponentsLookup.GatherResourceAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.GatherResourceActionComponent>(index);
-        component.coreEntityId = newCoreEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveGatherResourceAction() {
-        RemoveComponent(ActionComponentsLookup.GatherResourceAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.GoHomeActionComponent goHomeActionComponent = new TalmeRa.SurvivalCity.Unity.Action.GoHomeActionComponent();
@@ -1431,20 +1036,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceHarvestBuildingAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newBuildingEntityId) {
-        var index = ActionComponentsLookup.HarvestBuildingAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.HarvestBuildingActionComponent>(index);
-        component.buildingEntityId = newBuildingEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveHarvestBuildingAction() {
-        RemoveComponent(ActionComponentsLookup.HarvestBuildingAction);
-    }
-
-    public TalmeRa.SurvivalCity.Unity.Action.IdComponent id { get { return (TalmeRa.SurvivalCity.Unity.Action.IdComponent)GetComponent(ActionComponentsLookup.Id); } }
-    public bool hasId { get { return HasComponent(ActionComponentsLookup.Id); } }
-
     public void AddId(TalmeRa.SurvivalCity.SVShared.ActionEntityId newValue) {
         var index = ActionComponentsLookup.Id;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.IdComponent>(index);
@@ -1452,39 +1043,8 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceId(TalmeRa.SurvivalCity.SVShared.ActionEntityId newValue) {
-        var index = ActionComponentsLookup.Id;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.IdComponent>(index);
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveId() {
-        RemoveComponent(ActionComponentsLookup.Id);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.IncreaseBuyConsumableUIAmountComponent increaseBuyConsumableUIAmount { get { return (TalmeRa.SurvivalCity.Unity.Action.IncreaseBuyConsumableUIAmountComponent)GetComponent(ActionComponentsLookup.IncreaseBuyConsumableUIAmount); } }
     public bool hasIncreaseBuyConsumableUIAmount { get { return HasComponent(ActionComponentsLookup.IncreaseBuyConsumableUIAmount); } }
-
-    public void AddIncreaseBuyConsumableUIAmount(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass, int newValue) {
-        var index = ActionComponentsLookup.IncreaseBuyConsumableUIAmount;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.IncreaseBuyConsumableUIAmountComponent>(index);
-        component.consumableClass = newConsumableClass;
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceIncreaseBuyConsumableUIAmount(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass, int newValue) {
-        var index = ActionComponentsLookup.IncreaseBuyConsumableUIAmount;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.IncreaseBuyConsumableUIAmountComponent>(index);
-        component.consumableClass = newConsumableClass;
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveIncreaseBuyConsumableUIAmount() {
-        RemoveComponent(ActionComponentsLookup.IncreaseBuyConsumableUIAmount);
-    }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.IncrementKillGoalChestLevelActionComponent incrementKillGoalChestLevelActionComponent = new TalmeRa.SurvivalCity.Unity.Action.IncrementKillGoalChestLevelActionComponent();
 
@@ -1511,37 +1071,8 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceLevelUpSurvivorAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newSurvivorId) {
-        var index = ActionComponentsLookup.LevelUpSurvivorAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.LevelUpSurvivorActionComponent>(index);
-        component.survivorId = newSurvivorId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveLevelUpSurvivorAction() {
-        RemoveComponent(ActionComponentsLookup.LevelUpSurvivorAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.LoadPlayerSettingsActionComponent loadPlayerSettingsAction { get { return (TalmeRa.SurvivalCity.Unity.Action.LoadPlayerSettingsActionComponent)GetComponent(ActionComponentsLookup.LoadPlayerSettingsAction); } }
     public bool hasLoadPlayerSettingsAction { get { return HasComponent(ActionComponentsLookup.LoadPlayerSettingsAction); } }
-
-    public void AddLoadPlayerSettingsAction(TalmeRa.SurvivalCity.PlayerViewSettings newValue) {
-        var index = ActionComponentsLookup.LoadPlayerSettingsAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.LoadPlayerSettingsActionComponent>(index);
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceLoadPlayerSettingsAction(TalmeRa.SurvivalCity.PlayerViewSettings newValue) {
-        var index = ActionComponentsLookup.LoadPlayerSettingsAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.LoadPlayerSettingsActionComponent>(index);
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveLoadPlayerSettingsAction() {
-        RemoveComponent(ActionComponentsLookup.LoadPlayerSettingsAction);
-    }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.LocalNotificationRegisterActionComponent localNotificationRegisterActionComponent = new TalmeRa.SurvivalCity.Unity.Action.LocalNotificationRegisterActionComponent();
 
@@ -1588,9 +1119,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         }
     }
 
-    public TalmeRa.SurvivalCity.Unity.Action.MoveConsumableInSlotActionComponent moveConsumableInSlotAction { get { return (TalmeRa.SurvivalCity.Unity.Action.MoveConsumableInSlotActionComponent)GetComponent(ActionComponentsLookup.MoveConsumableInSlotAction); } }
-    public bool hasMoveConsumableInSlotAction { get { return HasComponent(ActionComponentsLookup.MoveConsumableInSlotAction); } }
-
     public void AddMoveConsumableInSlotAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newConsumableEntityId, TalmeRa.SurvivalCity.SVShared.CoreEntityId newSlotEntityId) {
         var index = ActionComponentsLookup.MoveConsumableInSlotAction;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.MoveConsumableInSlotActionComponent>(index);
@@ -1599,37 +1127,11 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceMoveConsumableInSlotAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newConsumableEntityId, TalmeRa.SurvivalCity.SVShared.CoreEntityId newSlotEntityId) {
-        var index = ActionComponentsLookup.MoveConsumableInSlotAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.MoveConsumableInSlotActionComponent>(index);
-        component.consumableEntityId = newConsumableEntityId;
-        component.slotEntityId = newSlotEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveMoveConsumableInSlotAction() {
-        RemoveComponent(ActionComponentsLookup.MoveConsumableInSlotAction);
-    }
-
-    public TalmeRa.SurvivalCity.Unity.Action.MoveSelectedConsumableInSlotActionComponent moveSelectedConsumableInSlotAction { get { return (TalmeRa.SurvivalCity.Unity.Action.MoveSelectedConsumableInSlotActionComponent)GetComponent(ActionComponentsLookup.MoveSelectedConsumableInSlotAction); } }
-    public bool hasMoveSelectedConsumableInSlotAction { get { return HasComponent(ActionComponentsLookup.MoveSelectedConsumableInSlotAction); } }
-
     public void AddMoveSelectedConsumableInSlotAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newSlotEntityId) {
         var index = ActionComponentsLookup.MoveSelectedConsumableInSlotAction;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.MoveSelectedConsumableInSlotActionComponent>(index);
         component.slotEntityId = newSlotEntityId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceMoveSelectedConsumableInSlotAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newSlotEntityId) {
-        var index = ActionComponentsLookup.MoveSelectedConsumableInSlotAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.MoveSelectedConsumableInSlotActionComponent>(index);
-        component.slotEntityId = newSlotEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveMoveSelectedConsumableInSlotAction() {
-        RemoveComponent(ActionComponentsLookup.MoveSelectedConsumableInSlotAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.MuteMusicActionComponent muteMusicActionComponent = new TalmeRa.SurvivalCity.Unity.Action.MuteMusicActionComponent();
@@ -1695,24 +1197,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
     public TalmeRa.SurvivalCity.Unity.Action.OpenBuyConsumableUIActionComponent openBuyConsumableUIAction { get { return (TalmeRa.SurvivalCity.Unity.Action.OpenBuyConsumableUIActionComponent)GetComponent(ActionComponentsLookup.OpenBuyConsumableUIAction); } }
     public bool hasOpenBuyConsumableUIAction { get { return HasComponent(ActionComponentsLookup.OpenBuyConsumableUIAction); } }
 
-    public void AddOpenBuyConsumableUIAction(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass) {
-        var index = ActionComponentsLookup.OpenBuyConsumableUIAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.OpenBuyConsumableUIActionComponent>(index);
-        component.consumableClass = newConsumableClass;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceOpenBuyConsumableUIAction(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass) {
-        var index = ActionComponentsLookup.OpenBuyConsumableUIAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.OpenBuyConsumableUIActionComponent>(index);
-        component.consumableClass = newConsumableClass;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveOpenBuyConsumableUIAction() {
-        RemoveComponent(ActionComponentsLookup.OpenBuyConsumableUIAction);
-    }
-
     static readonly TalmeRa.SurvivalCity.Unity.Action.OpenDailyLoginWindowActionComponent openDailyLoginWindowActionComponent = new TalmeRa.SurvivalCity.Unity.Action.OpenDailyLoginWindowActionComponent();
 
     public bool isOpenDailyLoginWindowAction {
@@ -1768,17 +1252,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceOpenShopMenuAction(TalmeRa.SurvivalCity.ShopMenuCategoryItemType newType) {
-        var index = ActionComponentsLookup.OpenShopMenuAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.OpenShopMenuActionComponent>(index);
-        component.type = newType;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveOpenShopMenuAction() {
-        RemoveComponent(ActionComponentsLookup.OpenShopMenuAction);
-    }
-
     static readonly TalmeRa.SurvivalCity.Unity.Action.OpenSurvivorDetailsWeaponBarActionComponent openSurvivorDetailsWeaponBarActionComponent = new TalmeRa.SurvivalCity.Unity.Action.OpenSurvivorDetailsWeaponBarActionComponent();
 
     public bool isOpenSurvivorDetailsWeaponBarAction {
@@ -1804,17 +1277,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceOpenWeaponDetailsForSpecificWeaponAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newCoreEntityId) {
-        var index = ActionComponentsLookup.OpenWeaponDetailsForSpecificWeaponAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.OpenWeaponDetailsForSpecificWeaponActionComponent>(index);
-        component.coreEntityId = newCoreEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveOpenWeaponDetailsForSpecificWeaponAction() {
-        RemoveComponent(ActionComponentsLookup.OpenWeaponDetailsForSpecificWeaponAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.OpenWeaponDetailsForWeaponTypeActionComponent openWeaponDetailsForWeaponTypeAction { get { return (TalmeRa.SurvivalCity.Unity.Action.OpenWeaponDetailsForWeaponTypeActionComponent)GetComponent(ActionComponentsLookup.OpenWeaponDetailsForWeaponTypeAction); } }
     public bool hasOpenWeaponDetailsForWeaponTypeAction { get { return HasComponent(ActionComponentsLookup.OpenWeaponDetailsForWeaponTypeAction); } }
 
@@ -1825,17 +1287,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceOpenWeaponDetailsForWeaponTypeAction(TalmeRa.SurvivalCity.SVShared.WeaponType newWeaponType) {
-        var index = ActionComponentsLookup.OpenWeaponDetailsForWeaponTypeAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.OpenWeaponDetailsForWeaponTypeActionComponent>(index);
-        component.weaponType = newWeaponType;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveOpenWeaponDetailsForWeaponTypeAction() {
-        RemoveComponent(ActionComponentsLookup.OpenWeaponDetailsForWeaponTypeAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.OpenWorldmapActionComponent openWorldmapAction { get { return (TalmeRa.SurvivalCity.Unity.Action.OpenWorldmapActionComponent)GetComponent(ActionComponentsLookup.OpenWorldmapAction); } }
     public bool hasOpenWorldmapAction { get { return HasComponent(ActionComponentsLookup.OpenWorldmapAction); } }
 
@@ -1844,17 +1295,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.OpenWorldmapActionComponent>(index);
         component.mapId = newMapId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceOpenWorldmapAction(TalmeRa.SurvivalCity.SVShared.MapId newMapId) {
-        var index = ActionComponentsLookup.OpenWorldmapAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.OpenWorldmapActionComponent>(index);
-        component.mapId = newMapId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveOpenWorldmapAction() {
-        RemoveComponent(ActionComponentsLookup.OpenWorldmapAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.PauseActionComponent pauseActionComponent = new TalmeRa.SurvivalCity.Unity.Action.PauseActionComponent();
@@ -1883,18 +1323,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplacePlaceConsumableAction(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableType, System.Numerics.Vector2 newPosition) {
-        var index = ActionComponentsLookup.PlaceConsumableAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.PlaceConsumableActionComponent>(index);
-        component.consumableType = newConsumableType;
-        component.position = newPosition;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemovePlaceConsumableAction() {
-        RemoveComponent(ActionComponentsLookup.PlaceConsumableAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.PurchaseBuildingActionComponent purchaseBuildingAction { get { return (TalmeRa.SurvivalCity.Unity.Action.PurchaseBuildingActionComponent)GetComponent(ActionComponentsLookup.PurchaseBuildingAction); } }
     public bool hasPurchaseBuildingAction { get { return HasComponent(ActionComponentsLookup.PurchaseBuildingAction); } }
 
@@ -1903,17 +1331,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.PurchaseBuildingActionComponent>(index);
         component.templateId = newTemplateId;
         AddComponent(index, component);
-    }
-
-    public void ReplacePurchaseBuildingAction(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
-        var index = ActionComponentsLookup.PurchaseBuildingAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.PurchaseBuildingActionComponent>(index);
-        component.templateId = newTemplateId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemovePurchaseBuildingAction() {
-        RemoveComponent(ActionComponentsLookup.PurchaseBuildingAction);
     }
 
     public TalmeRa.SurvivalCity.Unity.Action.PurchaseItemActionComponent purchaseItemAction { get { return (TalmeRa.SurvivalCity.Unity.Action.PurchaseItemActionComponent)GetComponent(ActionComponentsLookup.PurchaseItemAction); } }
@@ -1927,18 +1344,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplacePurchaseItemAction(TalmeRa.SurvivalCity.SVShared.UIEntityId newItemUIEntityId, TalmeRa.SurvivalCity.ConfirmPurchaseItemType newItemType) {
-        var index = ActionComponentsLookup.PurchaseItemAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.PurchaseItemActionComponent>(index);
-        component.itemUIEntityId = newItemUIEntityId;
-        component.itemType = newItemType;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemovePurchaseItemAction() {
-        RemoveComponent(ActionComponentsLookup.PurchaseItemAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.RepairBuildingActionComponent repairBuildingAction { get { return (TalmeRa.SurvivalCity.Unity.Action.RepairBuildingActionComponent)GetComponent(ActionComponentsLookup.RepairBuildingAction); } }
     public bool hasRepairBuildingAction { get { return HasComponent(ActionComponentsLookup.RepairBuildingAction); } }
 
@@ -1947,17 +1352,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.RepairBuildingActionComponent>(index);
         component.buildingEntityId = newBuildingEntityId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceRepairBuildingAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newBuildingEntityId) {
-        var index = ActionComponentsLookup.RepairBuildingAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.RepairBuildingActionComponent>(index);
-        component.buildingEntityId = newBuildingEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveRepairBuildingAction() {
-        RemoveComponent(ActionComponentsLookup.RepairBuildingAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.RepairVillageActionComponent repairVillageActionComponent = new TalmeRa.SurvivalCity.Unity.Action.RepairVillageActionComponent();
@@ -2015,17 +1409,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceRushBuildingAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newCoreEntityId) {
-        var index = ActionComponentsLookup.RushBuildingAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.RushBuildingActionComponent>(index);
-        component.coreEntityId = newCoreEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveRushBuildingAction() {
-        RemoveComponent(ActionComponentsLookup.RushBuildingAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.SelectBuildMenuCategoryItemActionComponent selectBuildMenuCategoryItemAction { get { return (TalmeRa.SurvivalCity.Unity.Action.SelectBuildMenuCategoryItemActionComponent)GetComponent(ActionComponentsLookup.SelectBuildMenuCategoryItemAction); } }
     public bool hasSelectBuildMenuCategoryItemAction { get { return HasComponent(ActionComponentsLookup.SelectBuildMenuCategoryItemAction); } }
 
@@ -2034,17 +1417,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.SelectBuildMenuCategoryItemActionComponent>(index);
         component.type = newType;
         AddComponent(index, component);
-    }
-
-    public void ReplaceSelectBuildMenuCategoryItemAction(TalmeRa.SurvivalCity.BuildMenuCategoryType newType) {
-        var index = ActionComponentsLookup.SelectBuildMenuCategoryItemAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.SelectBuildMenuCategoryItemActionComponent>(index);
-        component.type = newType;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveSelectBuildMenuCategoryItemAction() {
-        RemoveComponent(ActionComponentsLookup.SelectBuildMenuCategoryItemAction);
     }
 
     public TalmeRa.SurvivalCity.Unity.Action.SelectDragDroppableInfoActionComponent selectDragDroppableInfoAction { get { return (TalmeRa.SurvivalCity.Unity.Action.SelectDragDroppableInfoActionComponent)GetComponent(ActionComponentsLookup.SelectDragDroppableInfoAction); } }
@@ -2057,17 +1429,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceSelectDragDroppableInfoAction(TalmeRa.SurvivalCity.SVShared.UIEntityId newDragDroppableInfoEntityId) {
-        var index = ActionComponentsLookup.SelectDragDroppableInfoAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.SelectDragDroppableInfoActionComponent>(index);
-        component.dragDroppableInfoEntityId = newDragDroppableInfoEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveSelectDragDroppableInfoAction() {
-        RemoveComponent(ActionComponentsLookup.SelectDragDroppableInfoAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.SelectGearDetailsConsumableActionComponent selectGearDetailsConsumableAction { get { return (TalmeRa.SurvivalCity.Unity.Action.SelectGearDetailsConsumableActionComponent)GetComponent(ActionComponentsLookup.SelectGearDetailsConsumableAction); } }
     public bool hasSelectGearDetailsConsumableAction { get { return HasComponent(ActionComponentsLookup.SelectGearDetailsConsumableAction); } }
 
@@ -2076,17 +1437,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.SelectGearDetailsConsumableActionComponent>(index);
         component.uiEntityId = newUiEntityId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceSelectGearDetailsConsumableAction(TalmeRa.SurvivalCity.SVShared.UIEntityId newUiEntityId) {
-        var index = ActionComponentsLookup.SelectGearDetailsConsumableAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.SelectGearDetailsConsumableActionComponent>(index);
-        component.uiEntityId = newUiEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveSelectGearDetailsConsumableAction() {
-        RemoveComponent(ActionComponentsLookup.SelectGearDetailsConsumableAction);
     }
 
     public TalmeRa.SurvivalCity.Unity.Action.SelectGearDetailsConsumableUpgradeComponent selectGearDetailsConsumableUpgrade { get { return (TalmeRa.SurvivalCity.Unity.Action.SelectGearDetailsConsumableUpgradeComponent)GetComponent(ActionComponentsLookup.SelectGearDetailsConsumableUpgrade); } }
@@ -2099,17 +1449,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceSelectGearDetailsConsumableUpgrade(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
-        var index = ActionComponentsLookup.SelectGearDetailsConsumableUpgrade;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.SelectGearDetailsConsumableUpgradeComponent>(index);
-        component.templateId = newTemplateId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveSelectGearDetailsConsumableUpgrade() {
-        RemoveComponent(ActionComponentsLookup.SelectGearDetailsConsumableUpgrade);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.SelectShopMenuCategoryItemActionComponent selectShopMenuCategoryItemAction { get { return (TalmeRa.SurvivalCity.Unity.Action.SelectShopMenuCategoryItemActionComponent)GetComponent(ActionComponentsLookup.SelectShopMenuCategoryItemAction); } }
     public bool hasSelectShopMenuCategoryItemAction { get { return HasComponent(ActionComponentsLookup.SelectShopMenuCategoryItemAction); } }
 
@@ -2120,17 +1459,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceSelectShopMenuCategoryItemAction(TalmeRa.SurvivalCity.ShopMenuCategoryItemType newType) {
-        var index = ActionComponentsLookup.SelectShopMenuCategoryItemAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.SelectShopMenuCategoryItemActionComponent>(index);
-        component.type = newType;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveSelectShopMenuCategoryItemAction() {
-        RemoveComponent(ActionComponentsLookup.SelectShopMenuCategoryItemAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.SelectWeaponDetailsCategoryItemActionComponent selectWeaponDetailsCategoryItemAction { get { return (TalmeRa.SurvivalCity.Unity.Action.SelectWeaponDetailsCategoryItemActionComponent)GetComponent(ActionComponentsLookup.SelectWeaponDetailsCategoryItemAction); } }
     public bool hasSelectWeaponDetailsCategoryItemAction { get { return HasComponent(ActionComponentsLookup.SelectWeaponDetailsCategoryItemAction); } }
 
@@ -2139,17 +1467,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.SelectWeaponDetailsCategoryItemActionComponent>(index);
         component.identifier = newIdentifier;
         AddComponent(index, component);
-    }
-
-    public void ReplaceSelectWeaponDetailsCategoryItemAction(TalmeRa.SurvivalCity.SVShared.UIEntityId newIdentifier) {
-        var index = ActionComponentsLookup.SelectWeaponDetailsCategoryItemAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.SelectWeaponDetailsCategoryItemActionComponent>(index);
-        component.identifier = newIdentifier;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveSelectWeaponDetailsCategoryItemAction() {
-        RemoveComponent(ActionComponentsLookup.SelectWeaponDetailsCategoryItemAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.ShopMenuGoldActionComponent shopMenuGoldActionComponent = new TalmeRa.SurvivalCity.Unity.Action.ShopMenuGoldActionComponent();
@@ -2195,46 +1512,8 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceShowDisconnectFacebookAccountAction(string newDisplayName, int newLevel, TalmeRa.SurvivalCity.Unity.SocialSystemIds newSocialSystemId, TalmeRa.SurvivalCity.Unity.SocialSwitchAction newSocialSwitchAction) {
-        var index = ActionComponentsLookup.ShowDisconnectFacebookAccountAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.ShowDisconnectFacebookAccountAction>(index);
-        component.displayName = newDisplayName;
-        component.level = newLevel;
-        component.socialSystemId = newSocialSystemId;
-        component.socialSwitchAction = newSocialSwitchAction;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveShowDisconnectFacebookAccountAction() {
-        RemoveComponent(ActionComponentsLookup.ShowDisconnectFacebookAccountAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.ShowSwitchFacebookAccountActionComponent showSwitchFacebookAccountAction { get { return (TalmeRa.SurvivalCity.Unity.Action.ShowSwitchFacebookAccountActionComponent)GetComponent(ActionComponentsLookup.ShowSwitchFacebookAccountAction); } }
     public bool hasShowSwitchFacebookAccountAction { get { return HasComponent(ActionComponentsLookup.ShowSwitchFacebookAccountAction); } }
-
-    public void AddShowSwitchFacebookAccountAction(string newDisplayName, int newLevel, TalmeRa.SurvivalCity.Unity.SocialSystemIds newSocialSystemId, TalmeRa.SurvivalCity.Unity.SocialSwitchAction newSocialSwitchAction) {
-        var index = ActionComponentsLookup.ShowSwitchFacebookAccountAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.ShowSwitchFacebookAccountActionComponent>(index);
-        component.displayName = newDisplayName;
-        component.level = newLevel;
-        component.socialSystemId = newSocialSystemId;
-        component.socialSwitchAction = newSocialSwitchAction;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceShowSwitchFacebookAccountAction(string newDisplayName, int newLevel, TalmeRa.SurvivalCity.Unity.SocialSystemIds newSocialSystemId, TalmeRa.SurvivalCity.Unity.SocialSwitchAction newSocialSwitchAction) {
-        var index = ActionComponentsLookup.ShowSwitchFacebookAccountAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.ShowSwitchFacebookAccountActionComponent>(index);
-        component.displayName = newDisplayName;
-        component.level = newLevel;
-        component.socialSystemId = newSocialSystemId;
-        component.socialSwitchAction = newSocialSwitchAction;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveShowSwitchFacebookAccountAction() {
-        RemoveComponent(ActionComponentsLookup.ShowSwitchFacebookAccountAction);
-    }
 
     public TalmeRa.SurvivalCity.Unity.Action.ShowSwitchSocialConnectAccountActionComponent showSwitchSocialConnectAccountAction { get { return (TalmeRa.SurvivalCity.Unity.Action.ShowSwitchSocialConnectAccountActionComponent)GetComponent(ActionComponentsLookup.ShowSwitchSocialConnectAccountAction); } }
     public bool hasShowSwitchSocialConnectAccountAction { get { return HasComponent(ActionComponentsLookup.ShowSwitchSocialConnectAccountAction); } }
@@ -2247,20 +1526,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         component.socialSystemId = newSocialSystemId;
         component.socialSwitchAction = newSocialSwitchAction;
         AddComponent(index, component);
-    }
-
-    public void ReplaceShowSwitchSocialConnectAccountAction(string newDisplayName, int newLevel, TalmeRa.SurvivalCity.Unity.SocialSystemIds newSocialSystemId, TalmeRa.SurvivalCity.Unity.SocialSwitchAction newSocialSwitchAction) {
-        var index = ActionComponentsLookup.ShowSwitchSocialConnectAccountAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.ShowSwitchSocialConnectAccountActionComponent>(index);
-        component.displayName = newDisplayName;
-        component.level = newLevel;
-        component.socialSystemId = newSocialSystemId;
-        component.socialSwitchAction = newSocialSwitchAction;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveShowSwitchSocialConnectAccountAction() {
-        RemoveComponent(ActionComponentsLookup.ShowSwitchSocialConnectAccountAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.SkipTimeByCurrencyAction skipTimeByCurrencyActionComponent = new TalmeRa.SurvivalCity.Unity.Action.SkipTimeByCurrencyAction();
@@ -2281,26 +1546,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
     public TalmeRa.SurvivalCity.Unity.Action.SocialConnectManageAccountCancelActionComponent socialConnectManageAccountCancelAction { get { return (TalmeRa.SurvivalCity.Unity.Action.SocialConnectManageAccountCancelActionComponent)GetComponent(ActionComponentsLookup.SocialConnectManageAccountCancelAction); } }
     public bool hasSocialConnectManageAccountCancelAction { get { return HasComponent(ActionComponentsLookup.SocialConnectManageAccountCancelAction); } }
 
-    public void AddSocialConnectManageAccountCancelAction(TalmeRa.SurvivalCity.Unity.SocialSystemIds newSocialSystemId, TalmeRa.SurvivalCity.Unity.SocialSwitchAction newSwitchAction) {
-        var index = ActionComponentsLookup.SocialConnectManageAccountCancelAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.SocialConnectManageAccountCancelActionComponent>(index);
-        component.socialSystemId = newSocialSystemId;
-        component.switchAction = newSwitchAction;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceSocialConnectManageAccountCancelAction(TalmeRa.SurvivalCity.Unity.SocialSystemIds newSocialSystemId, TalmeRa.SurvivalCity.Unity.SocialSwitchAction newSwitchAction) {
-        var index = ActionComponentsLookup.SocialConnectManageAccountCancelAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.SocialConnectManageAccountCancelActionComponent>(index);
-        component.socialSystemId = newSocialSystemId;
-        component.switchAction = newSwitchAction;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveSocialConnectManageAccountCancelAction() {
-        RemoveComponent(ActionComponentsLookup.SocialConnectManageAccountCancelAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.SocialConnectSwitchAccountsSuccessActionComponent socialConnectSwitchAccountsSuccessAction { get { return (TalmeRa.SurvivalCity.Unity.Action.SocialConnectSwitchAccountsSuccessActionComponent)GetComponent(ActionComponentsLookup.SocialConnectSwitchAccountsSuccessAction); } }
     public bool hasSocialConnectSwitchAccountsSuccessAction { get { return HasComponent(ActionComponentsLookup.SocialConnectSwitchAccountsSuccessAction); } }
 
@@ -2319,25 +1564,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceSocialConnectSwitchAccountsSuccessAction(string newAuthenticationToken, string newSupportedVersion, TalmeRa.SurvivalCity.SVShared.PlayerConfig newPlayerConfig, TalmeRa.SurvivalCity.SVShared.VillageConfig newVillageConfig, TalmeRa.SurvivalCity.SVShared.LocationConfig newLocationConfig, TalmeRa.SurvivalCity.SVShared.DownloadablesConfig newDownloadablesConfig, TalmeRa.SurvivalCity.SVShared.ManifestConfig newManifestConfig, TalmeRa.SurvivalCity.PlayerViewSettings newPlayerSettings, string newSessionId) {
-        var index = ActionComponentsLookup.SocialConnectSwitchAccountsSuccessAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.SocialConnectSwitchAccountsSuccessActionComponent>(index);
-        component.authenticationToken = newAuthenticationToken;
-        component.supportedVersion = newSupportedVersion;
-        component.playerConfig = newPlayerConfig;
-        component.villageConfig = newVillageConfig;
-        component.locationConfig = newLocationConfig;
-        component.downloadablesConfig = newDownloadablesConfig;
-        component.manifestConfig = newManifestConfig;
-        component.playerSettings = newPlayerSettings;
-        component.sessionId = newSessionId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveSocialConnectSwitchAccountsSuccessAction() {
-        RemoveComponent(ActionComponentsLookup.SocialConnectSwitchAccountsSuccessAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.StartInAppPurchaseActionComponent startInAppPurchaseAction { get { return (TalmeRa.SurvivalCity.Unity.Action.StartInAppPurchaseActionComponent)GetComponent(ActionComponentsLookup.StartInAppPurchaseAction); } }
     public bool hasStartInAppPurchaseAction { get { return HasComponent(ActionComponentsLookup.StartInAppPurchaseAction); } }
 
@@ -2347,18 +1573,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         component.purchaseEntityId = newPurchaseEntityId;
         component.productId = newProductId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceStartInAppPurchaseAction(TalmeRa.SurvivalCity.SVShared.UIEntityId newPurchaseEntityId, string newProductId) {
-        var index = ActionComponentsLookup.StartInAppPurchaseAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.StartInAppPurchaseActionComponent>(index);
-        component.purchaseEntityId = newPurchaseEntityId;
-        component.productId = newProductId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveStartInAppPurchaseAction() {
-        RemoveComponent(ActionComponentsLookup.StartInAppPurchaseAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.StartNightActionComponent startNightActionComponent = new TalmeRa.SurvivalCity.Unity.Action.StartNightActionComponent();
@@ -2379,30 +1593,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
     public TalmeRa.SurvivalCity.Unity.Action.StartTrackingActionComponent startTrackingAction { get { return (TalmeRa.SurvivalCity.Unity.Action.StartTrackingActionComponent)GetComponent(ActionComponentsLookup.StartTrackingAction); } }
     public bool hasStartTrackingAction { get { return HasComponent(ActionComponentsLookup.StartTrackingAction); } }
 
-    public void AddStartTrackingAction(string newVersion, string newUserId, string newUserName, string newDeviceUniqueIdentifier) {
-        var index = ActionComponentsLookup.StartTrackingAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.StartTrackingActionComponent>(index);
-        component.version = newVersion;
-        component.userId = newUserId;
-        component.userName = newUserName;
-        component.deviceUniqueIdentifier = newDeviceUniqueIdentifier;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceStartTrackingAction(string newVersion, string newUserId, string newUserName, string newDeviceUniqueIdentifier) {
-        var index = ActionComponentsLookup.StartTrackingAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.StartTrackingActionComponent>(index);
-        component.version = newVersion;
-        component.userId = newUserId;
-        component.userName = newUserName;
-        component.deviceUniqueIdentifier = newDeviceUniqueIdentifier;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveStartTrackingAction() {
-        RemoveComponent(ActionComponentsLookup.StartTrackingAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.SurvivorDetailsEquipWeaponToSurvivorActionComponent survivorDetailsEquipWeaponToSurvivorAction { get { return (TalmeRa.SurvivalCity.Unity.Action.SurvivorDetailsEquipWeaponToSurvivorActionComponent)GetComponent(ActionComponentsLookup.SurvivorDetailsEquipWeaponToSurvivorAction); } }
     public bool hasSurvivorDetailsEquipWeaponToSurvivorAction { get { return HasComponent(ActionComponentsLookup.SurvivorDetailsEquipWeaponToSurvivorAction); } }
 
@@ -2412,18 +1602,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         component.weaponEntityId = newWeaponEntityId;
         component.targetSurvivorEntityId = newTargetSurvivorEntityId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceSurvivorDetailsEquipWeaponToSurvivorAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newWeaponEntityId, TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetSurvivorEntityId) {
-        var index = ActionComponentsLookup.SurvivorDetailsEquipWeaponToSurvivorAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.SurvivorDetailsEquipWeaponToSurvivorActionComponent>(index);
-        component.weaponEntityId = newWeaponEntityId;
-        component.targetSurvivorEntityId = newTargetSurvivorEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveSurvivorDetailsEquipWeaponToSurvivorAction() {
-        RemoveComponent(ActionComponentsLookup.SurvivorDetailsEquipWeaponToSurvivorAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.SurvivorDetailsWeaponBarBeginDragActionComponent survivorDetailsWeaponBarBeginDragActionComponent = new TalmeRa.SurvivalCity.Unity.Action.SurvivorDetailsWeaponBarBeginDragActionComponent();
@@ -2466,17 +1644,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceSurvivorSkillAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newEntityId) {
-        var index = ActionComponentsLookup.SurvivorSkillAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.SurvivorSkillActionComponent>(index);
-        component.entityId = newEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveSurvivorSkillAction() {
-        RemoveComponent(ActionComponentsLookup.SurvivorSkillAction);
-    }
-
     static readonly TalmeRa.SurvivalCity.Unity.Action.SwitchFacebookAccountAction switchFacebookAccountActionComponent = new TalmeRa.SurvivalCity.Unity.Action.SwitchFacebookAccountAction();
 
     public bool isSwitchFacebookAccountAction {
@@ -2517,17 +1684,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceSwitchWorldmapAction(TalmeRa.SurvivalCity.SVShared.MapId newMapId) {
-        var index = ActionComponentsLookup.SwitchWorldmapAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.SwitchWorldmapActionComponent>(index);
-        component.mapId = newMapId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveSwitchWorldmapAction() {
-        RemoveComponent(ActionComponentsLookup.SwitchWorldmapAction);
-    }
-
     static readonly TalmeRa.SurvivalCity.Unity.Action.ToggleShowFramesActionComponent toggleShowFramesActionComponent = new TalmeRa.SurvivalCity.Unity.Action.ToggleShowFramesActionComponent();
 
     public bool isToggleShowFramesAction {
@@ -2551,17 +1707,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.UnlockSurvivorActionComponent>(index);
         component.lockedEntityId = newLockedEntityId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceUnlockSurvivorAction(TalmeRa.SurvivalCity.SVShared.UIEntityId newLockedEntityId) {
-        var index = ActionComponentsLookup.UnlockSurvivorAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.UnlockSurvivorActionComponent>(index);
-        component.lockedEntityId = newLockedEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveUnlockSurvivorAction() {
-        RemoveComponent(ActionComponentsLookup.UnlockSurvivorAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.UnmuteMusicActionComponent unmuteMusicActionComponent = new TalmeRa.SurvivalCity.Unity.Action.UnmuteMusicActionComponent();
@@ -2634,17 +1779,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceUpgradeBuildingAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newCoreEntityId) {
-        var index = ActionComponentsLookup.UpgradeBuildingAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.UpgradeBuildingActionComponent>(index);
-        component.coreEntityId = newCoreEntityId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveUpgradeBuildingAction() {
-        RemoveComponent(ActionComponentsLookup.UpgradeBuildingAction);
-    }
-
     public TalmeRa.SurvivalCity.Unity.Action.UpgradeConsumableActionComponent upgradeConsumableAction { get { return (TalmeRa.SurvivalCity.Unity.Action.UpgradeConsumableActionComponent)GetComponent(ActionComponentsLookup.UpgradeConsumableAction); } }
     public bool hasUpgradeConsumableAction { get { return HasComponent(ActionComponentsLookup.UpgradeConsumableAction); } }
 
@@ -2653,17 +1787,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.UpgradeConsumableActionComponent>(index);
         component.templateId = newTemplateId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceUpgradeConsumableAction(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
-        var index = ActionComponentsLookup.UpgradeConsumableAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.UpgradeConsumableActionComponent>(index);
-        component.templateId = newTemplateId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveUpgradeConsumableAction() {
-        RemoveComponent(ActionComponentsLookup.UpgradeConsumableAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.UpgradeToSelectedGearDetailsUpgradeConsumableComponent upgradeToSelectedGearDetailsUpgradeConsumableComponent = new TalmeRa.SurvivalCity.Unity.Action.UpgradeToSelectedGearDetailsUpgradeConsumableComponent();
@@ -2689,17 +1812,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.UpgradeWeaponActionComponent>(index);
         component.weaponId = newWeaponId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceUpgradeWeaponAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newWeaponId) {
-        var index = ActionComponentsLookup.UpgradeWeaponAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.UpgradeWeaponActionComponent>(index);
-        component.weaponId = newWeaponId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveUpgradeWeaponAction() {
-        RemoveComponent(ActionComponentsLookup.UpgradeWeaponAction);
     }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.VisitHomeVillageActionComponent visitHomeVillageActionComponent = new TalmeRa.SurvivalCity.Unity.Action.VisitHomeVillageActionComponent();
@@ -2729,19 +1841,6 @@ public sealed partial class ActionEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceVisitVillageAction(TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId, TalmeRa.SurvivalCity.SVShared.VillageId newVillageId, TalmeRa.SurvivalCity.SVShared.VillageType newRequestVillageType) {
-        var index = ActionComponentsLookup.VisitVillageAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.VisitVillageActionComponent>(index);
-        component.playerId = newPlayerId;
-        component.villageId = newVillageId;
-        component.requestVillageType = newRequestVillageType;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveVisitVillageAction() {
-        RemoveComponent(ActionComponentsLookup.VisitVillageAction);
-    }
-
     static readonly TalmeRa.SurvivalCity.Unity.Action.WeaponDetailsBackToSurvivorDetailsActionComponent weaponDetailsBackToSurvivorDetailsActionComponent = new TalmeRa.SurvivalCity.Unity.Action.WeaponDetailsBackToSurvivorDetailsActionComponent();
 
     public bool isWeaponDetailsBackToSurvivorDetailsAction {
@@ -2765,16 +1864,5 @@ public sealed partial class ActionEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.WeaponDetailsChangeShowingWeaponTypeAction>(index);
         component.weaponType = newWeaponType;
         AddComponent(index, component);
-    }
-
-    public void ReplaceWeaponDetailsChangeShowingWeaponTypeAction(TalmeRa.SurvivalCity.SVShared.WeaponType newWeaponType) {
-        var index = ActionComponentsLookup.WeaponDetailsChangeShowingWeaponTypeAction;
-        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.WeaponDetailsChangeShowingWeaponTypeAction>(index);
-        component.weaponType = newWeaponType;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveWeaponDetailsChangeShowingWeaponTypeAction() {
-        RemoveComponent(ActionComponentsLookup.WeaponDetailsChangeShowingWeaponTypeAction);
     }
 }

@@ -4,10 +4,6 @@
 /// slot of StatisticsComponentsLookup.
 /// </summary>
 public sealed partial class StatisticsEntity : Entitas.Entity {
-
-    public TalmeRa.SurvivalCity.SVShared.Statistics.BoughtConsumableDuringNightComponent boughtConsumableDuringNight { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.BoughtConsumableDuringNightComponent)GetComponent(StatisticsComponentsLookup.BoughtConsumableDuringNight); } }
-    public bool hasBoughtConsumableDuringNight { get { return HasComponent(StatisticsComponentsLookup.BoughtConsumableDuringNight); } }
-
     public void AddBoughtConsumableDuringNight(TalmeRa.SurvivalCity.SVShared.ConsumableClass newType, TalmeRa.SurvivalCity.SVShared.Costs newCosts) {
         var index = StatisticsComponentsLookup.BoughtConsumableDuringNight;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.BoughtConsumableDuringNightComponent>(index);
@@ -16,20 +12,7 @@ public sealed partial class StatisticsEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceBoughtConsumableDuringNight(TalmeRa.SurvivalCity.SVShared.ConsumableClass newType, TalmeRa.SurvivalCity.SVShared.Costs newCosts) {
-        var index = StatisticsComponentsLookup.BoughtConsumableDuringNight;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.BoughtConsumableDuringNightComponent>(index);
-        component.type = newType;
-        component.costs = newCosts;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveBoughtConsumableDuringNight() {
-        RemoveComponent(StatisticsComponentsLookup.BoughtConsumableDuringNight);
-    }
-
     public TalmeRa.SurvivalCity.SVShared.Statistics.BuildingDestroyedComponent buildingDestroyed { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.BuildingDestroyedComponent)GetComponent(StatisticsComponentsLookup.BuildingDestroyed); } }
-    public bool hasBuildingDestroyed { get { return HasComponent(StatisticsComponentsLookup.BuildingDestroyed); } }
 
     public void AddBuildingDestroyed(TalmeRa.SurvivalCity.SVShared.BuildingId newValue, TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
         var index = StatisticsComponentsLookup.BuildingDestroyed;
@@ -37,18 +20,6 @@ public sealed partial class StatisticsEntity : Entitas.Entity {
         component.value = newValue;
         component.templateId = newTemplateId;
         AddComponent(index, component);
-    }
-
-    public void ReplaceBuildingDestroyed(TalmeRa.SurvivalCity.SVShared.BuildingId newValue, TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
-        var index = StatisticsComponentsLookup.BuildingDestroyed;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.BuildingDestroyedComponent>(index);
-        component.value = newValue;
-        component.templateId = newTemplateId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveBuildingDestroyed() {
-        RemoveComponent(StatisticsComponentsLookup.BuildingDestroyed);
     }
 
     static readonly TalmeRa.SurvivalCity.SVShared.Statistics.DestroyComponent destroyComponent = new TalmeRa.SurvivalCity.SVShared.Statistics.DestroyComponent();
@@ -97,24 +68,12 @@ public sealed partial class StatisticsEntity : Entitas.Entity {
     }
 
     public TalmeRa.SurvivalCity.SVShared.Statistics.DiscoveredUnitComponent discoveredUnit { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.DiscoveredUnitComponent)GetComponent(StatisticsComponentsLookup.DiscoveredUnit); } }
-    public bool hasDiscoveredUnit { get { return HasComponent(StatisticsComponentsLookup.DiscoveredUnit); } }
 
     public void AddDiscoveredUnit(TalmeRa.SurvivalCity.SVShared.TemplateId newValue) {
         var index = StatisticsComponentsLookup.DiscoveredUnit;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.DiscoveredUnitComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
-    }
-
-    public void ReplaceDiscoveredUnit(TalmeRa.SurvivalCity.SVShared.TemplateId newValue) {
-        var index = StatisticsComponentsLookup.DiscoveredUnit;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.DiscoveredUnitComponent>(index);
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveDiscoveredUnit() {
-        RemoveComponent(StatisticsComponentsLookup.DiscoveredUnit);
     }
 
     public TalmeRa.SurvivalCity.SVShared.Statistics.GameOverStatisticsComponent gameOverStatistics { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.GameOverStatisticsComponent)GetComponent(StatisticsComponentsLookup.GameOverStatistics); } }
@@ -146,10 +105,6 @@ public sealed partial class StatisticsEntity : Entitas.Entity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveGameOverStatistics() {
-        RemoveComponent(StatisticsComponentsLookup.GameOverStatistics);
-    }
-
     public TalmeRa.SurvivalCity.SVShared.Statistics.IdComponent id { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.IdComponent)GetComponent(StatisticsComponentsLookup.Id); } }
     public bool hasId { get { return HasComponent(StatisticsComponentsLookup.Id); } }
 
@@ -158,17 +113,6 @@ public sealed partial class StatisticsEntity : Entitas.Entity {
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.IdComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
-    }
-
-    public void ReplaceId(TalmeRa.SurvivalCity.SVShared.StatisticsEntityId newValue) {
-        var index = StatisticsComponentsLookup.Id;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.IdComponent>(index);
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveId() {
-        RemoveComponent(StatisticsComponentsLookup.Id);
     }
 
     public TalmeRa.SurvivalCity.SVShared.Statistics.KilledUnitCountComponent killedUnitCount { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.KilledUnitCountComponent)GetComponent(StatisticsComponentsLookup.KilledUnitCount); } }
@@ -188,12 +132,7 @@ public sealed partial class StatisticsEntity : Entitas.Entity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveKilledUnitCount() {
-        RemoveComponent(StatisticsComponentsLookup.KilledUnitCount);
-    }
-
     public TalmeRa.SurvivalCity.SVShared.Statistics.MainBuildingDestroyedComponent mainBuildingDestroyed { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.MainBuildingDestroyedComponent)GetComponent(StatisticsComponentsLookup.MainBuildingDestroyed); } }
-    public bool hasMainBuildingDestroyed { get { return HasComponent(StatisticsComponentsLookup.MainBuildingDestroyed); } }
 
     public void AddMainBuildingDestroyed(TalmeRa.SurvivalCity.SVShared.BuildingId newBuildingId, TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
         var index = StatisticsComponentsLookup.MainBuildingDestroyed;
@@ -203,82 +142,12 @@ public sealed partial class StatisticsEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceMainBuildingDestroyed(TalmeRa.SurvivalCity.SVShared.BuildingId newBuildingId, TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
-        var index = StatisticsComponentsLookup.MainBuildingDestroyed;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.MainBuildingDestroyedComponent>(index);
-        component.buildingId = newBuildingId;
-        component.templateId = newTemplateId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveMainBuildingDestroyed() {
-        RemoveComponent(StatisticsComponentsLookup.MainBuildingDestroyed);
-    }
-
     public TalmeRa.SurvivalCity.SVShared.Statistics.MaxEnemiesInNightComponent maxEnemiesInNight { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.MaxEnemiesInNightComponent)GetComponent(StatisticsComponentsLookup.MaxEnemiesInNight); } }
-    public bool hasMaxEnemiesInNight { get { return HasComponent(StatisticsComponentsLookup.MaxEnemiesInNight); } }
-
-    public void AddMaxEnemiesInNight(int newValue) {
-        var index = StatisticsComponentsLookup.MaxEnemiesInNight;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.MaxEnemiesInNightComponent>(index);
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceMaxEnemiesInNight(int newValue) {
-        var index = StatisticsComponentsLookup.MaxEnemiesInNight;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.MaxEnemiesInNightComponent>(index);
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveMaxEnemiesInNight() {
-        RemoveComponent(StatisticsComponentsLookup.MaxEnemiesInNight);
-    }
 
     public TalmeRa.SurvivalCity.SVShared.Core.NightExperienceComponent nightExperience { get { return (TalmeRa.SurvivalCity.SVShared.Core.NightExperienceComponent)GetComponent(StatisticsComponentsLookup.NightExperience); } }
     public bool hasNightExperience { get { return HasComponent(StatisticsComponentsLookup.NightExperience); } }
 
-    public void AddNightExperience(float newValue, TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetId) {
-        var index = StatisticsComponentsLookup.NightExperience;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.NightExperienceComponent>(index);
-        component.value = newValue;
-        component.targetId = newTargetId;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceNightExperience(float newValue, TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetId) {
-        var index = StatisticsComponentsLookup.NightExperience;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.NightExperienceComponent>(index);
-        component.value = newValue;
-        component.targetId = newTargetId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveNightExperience() {
-        RemoveComponent(StatisticsComponentsLookup.NightExperience);
-    }
-
     public TalmeRa.SurvivalCity.SVShared.Statistics.NightIdComponent nightId { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.NightIdComponent)GetComponent(StatisticsComponentsLookup.NightId); } }
-    public bool hasNightId { get { return HasComponent(StatisticsComponentsLookup.NightId); } }
-
-    public void AddNightId(TalmeRa.SurvivalCity.SVShared.NightId newValue) {
-        var index = StatisticsComponentsLookup.NightId;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.NightIdComponent>(index);
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceNightId(TalmeRa.SurvivalCity.SVShared.NightId newValue) {
-        var index = StatisticsComponentsLookup.NightId;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.NightIdComponent>(index);
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveNightId() {
-        RemoveComponent(StatisticsComponentsLookup.NightId);
-    }
 
     public TalmeRa.SurvivalCity.SVShared.Statistics.NightResultComponent nightResult { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.NightResultComponent)GetComponent(StatisticsComponentsLookup.NightResult); } }
     public bool hasNightResult { get { return HasComponent(StatisticsComponentsLookup.NightResult); } }
@@ -303,95 +172,13 @@ public sealed partial class StatisticsEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceNightResult(bool newWon, TalmeRa.SurvivalCity.SVShared.SurvivorId[] newLostSurvivorIds, TalmeRa.SurvivalCity.SVShared.TemplateId[] newLostSurvivors, TalmeRa.SurvivalCity.SVShared.BuildingId[] newLostBuildingIds, TalmeRa.SurvivalCity.SVShared.TemplateId[] newLostBuildings, TalmeRa.SurvivalCity.SVShared.TemplateId[] newDiscoveredUnits, TalmeRa.SurvivalCity.SVShared.TemplateId[] newSpawnedUnitTypes, System.Collections.Generic.Dictionary<TalmeRa.SurvivalCity.SVShared.SurvivorId, float> newSurvivorExperience, System.Collections.Generic.Dictionary<TalmeRa.SurvivalCity.SVShared.SurvivorId, TalmeRa.SurvivalCity.SVShared.SurvivorSpotId> newSurvivorPositions, System.Collections.Generic.Dictionary<TalmeRa.SurvivalCity.SVShared.ConsumableClass, int> newUsedConsumables, float newPlayerExperience, int newKilledUnits, float newKilledUnitsRatio, TalmeRa.SurvivalCity.SVShared.NightId newNightId) {
-        var index = StatisticsComponentsLookup.NightResult;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.NightResultComponent>(index);
-        component.won = newWon;
-        component.lostSurvivorIds = newLostSurvivorIds;
-        component.lostSurvivors = newLostSurvivors;
-        component.lostBuildingIds = newLostBuildingIds;
-        component.lostBuildings = newLostBuildings;
-        component.discoveredUnits = newDiscoveredUnits;
-        component.spawnedUnitTypes = newSpawnedUnitTypes;
-        component.survivorExperience = newSurvivorExperience;
-        component.survivorPositions = newSurvivorPositions;
-        component.usedConsumables = newUsedConsumables;
-        component.playerExperience = newPlayerExperience;
-        component.killedUnits = newKilledUnits;
-        component.killedUnitsRatio = newKilledUnitsRatio;
-        component.nightId = newNightId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveNightResult() {
-        RemoveComponent(StatisticsComponentsLookup.NightResult);
-    }
-
     public TalmeRa.SurvivalCity.SVShared.Statistics.PlayerExperienceAtNightStartComponent playerExperienceAtNightStart { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.PlayerExperienceAtNightStartComponent)GetComponent(StatisticsComponentsLookup.PlayerExperienceAtNightStart); } }
-    public bool hasPlayerExperienceAtNightStart { get { return HasComponent(StatisticsComponentsLookup.PlayerExperienceAtNightStart); } }
-
-    public void AddPlayerExperienceAtNightStart(float newValue) {
-        var index = StatisticsComponentsLookup.PlayerExperienceAtNightStart;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.PlayerExperienceAtNightStartComponent>(index);
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplacePlayerExperienceAtNightStart(float newValue) {
-        var index = StatisticsComponentsLookup.PlayerExperienceAtNightStart;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.PlayerExperienceAtNightStartComponent>(index);
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemovePlayerExperienceAtNightStart() {
-        RemoveComponent(StatisticsComponentsLookup.PlayerExperienceAtNightStart);
-    }
 
     public TalmeRa.SurvivalCity.SVShared.Statistics.PlayerLevelAtNightStartComponent playerLevelAtNightStart { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.PlayerLevelAtNightStartComponent)GetComponent(StatisticsComponentsLookup.PlayerLevelAtNightStart); } }
-    public bool hasPlayerLevelAtNightStart { get { return HasComponent(StatisticsComponentsLookup.PlayerLevelAtNightStart); } }
-
-    public void AddPlayerLevelAtNightStart(int newValue) {
-        var index = StatisticsComponentsLookup.PlayerLevelAtNightStart;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.PlayerLevelAtNightStartComponent>(index);
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplacePlayerLevelAtNightStart(int newValue) {
-        var index = StatisticsComponentsLookup.PlayerLevelAtNightStart;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.PlayerLevelAtNightStartComponent>(index);
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemovePlayerLevelAtNightStart() {
-        RemoveComponent(StatisticsComponentsLookup.PlayerLevelAtNightStart);
-    }
 
     public TalmeRa.SurvivalCity.SVShared.Statistics.SpawnedUnitTemplateComponent spawnedUnitTemplate { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.SpawnedUnitTemplateComponent)GetComponent(StatisticsComponentsLookup.SpawnedUnitTemplate); } }
-    public bool hasSpawnedUnitTemplate { get { return HasComponent(StatisticsComponentsLookup.SpawnedUnitTemplate); } }
-
-    public void AddSpawnedUnitTemplate(TalmeRa.SurvivalCity.SVShared.TemplateId newValue) {
-        var index = StatisticsComponentsLookup.SpawnedUnitTemplate;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.SpawnedUnitTemplateComponent>(index);
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceSpawnedUnitTemplate(TalmeRa.SurvivalCity.SVShared.TemplateId newValue) {
-        var index = StatisticsComponentsLookup.SpawnedUnitTemplate;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.SpawnedUnitTemplateComponent>(index);
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveSpawnedUnitTemplate() {
-        RemoveComponent(StatisticsComponentsLookup.SpawnedUnitTemplate);
-    }
 
     public TalmeRa.SurvivalCity.SVShared.Statistics.SurvivorDiedComponent survivorDied { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.SurvivorDiedComponent)GetComponent(StatisticsComponentsLookup.SurvivorDied); } }
-    public bool hasSurvivorDied { get { return HasComponent(StatisticsComponentsLookup.SurvivorDied); } }
 
     public void AddSurvivorDied(TalmeRa.SurvivalCity.SVShared.SurvivorId newSurvivorId, TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
         var index = StatisticsComponentsLookup.SurvivorDied;
@@ -401,36 +188,12 @@ public sealed partial class StatisticsEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceSurvivorDied(TalmeRa.SurvivalCity.SVShared.SurvivorId newSurvivorId, TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
-        var index = StatisticsComponentsLookup.SurvivorDied;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.SurvivorDiedComponent>(index);
-        component.survivorId = newSurvivorId;
-        component.templateId = newTemplateId;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveSurvivorDied() {
-        RemoveComponent(StatisticsComponentsLookup.SurvivorDied);
-    }
-
     public TalmeRa.SurvivalCity.SVShared.Statistics.UsedConsumableDuringNightComponent usedConsumableDuringNight { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.UsedConsumableDuringNightComponent)GetComponent(StatisticsComponentsLookup.UsedConsumableDuringNight); } }
-    public bool hasUsedConsumableDuringNight { get { return HasComponent(StatisticsComponentsLookup.UsedConsumableDuringNight); } }
 
     public void AddUsedConsumableDuringNight(TalmeRa.SurvivalCity.SVShared.ConsumableClass newType) {
         var index = StatisticsComponentsLookup.UsedConsumableDuringNight;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.UsedConsumableDuringNightComponent>(index);
         component.type = newType;
         AddComponent(index, component);
-    }
-
-    public void ReplaceUsedConsumableDuringNight(TalmeRa.SurvivalCity.SVShared.ConsumableClass newType) {
-        var index = StatisticsComponentsLookup.UsedConsumableDuringNight;
-        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.UsedConsumableDuringNightComponent>(index);
-        component.type = newType;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveUsedConsumableDuringNight() {
-        RemoveComponent(StatisticsComponentsLookup.UsedConsumableDuringNight);
     }
 }
