@@ -1,6 +1,4 @@
-// Working replacement for Entitas (entity-component-system core): the reference counters of entities (IAERC, SafeAERC, UnsafeAERC), written from the game's callers.
-using System.Collections.Generic;
-
+// Working replacement for Entitas (entity-component-system core): the reference counter of entities (IAERC and UnsafeAERC, the one every generated context uses), written from the game's callers.
 namespace Entitas
 {
     /// <summary>
@@ -31,38 +29,6 @@ namespace Entitas
         public void Release(object owner)
         {
             count -= 1;
-        }
-    }
-
-    /// <summary>
-    /// Remembers each owner and throws when one retains twice or releases what it never retained.
-    /// </summary>
-    public sealed class SafeAERC : IAERC
-    {
-        readonly IEntity entity;
-        readonly HashSet<object> owners = new HashSet<object>();
-
-        public SafeAERC(IEntity entity)
-        {
-            this.entity = entity;
-        }
-
-        public int retainCount { get { return owners.Count; } }
-
-        public void Retain(object owner)
-        {
-            if (!owners.Add(owner))
-            {
-                throw new EntitasException("Entity is already retained by " + owner + "!", "The owner must release " + entity + " before it retains it again.");
-            }
-        }
-
-        public void Release(object owner)
-        {
-            if (!owners.Remove(owner))
-            {
-                throw new EntitasException("Entity is not retained by " + owner + "!", "An owner can only release " + entity + " after retaining it.");
-            }
         }
     }
 }

@@ -26,11 +26,6 @@ namespace Entitas
         readonly GroupEvent[] _groupEvents;
         readonly GroupChanged<TEntity> _addEntity;
 
-        public Collector(IGroup<TEntity> group, GroupEvent groupEvent)
-            : this(new[] { group }, new[] { groupEvent })
-        {
-        }
-
         public Collector(IGroup<TEntity>[] groups, GroupEvent[] groupEvents)
         {
             if (groups.Length != groupEvents.Length)

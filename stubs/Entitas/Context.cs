@@ -19,7 +19,6 @@ namespace Entitas
         readonly Stack<IComponent>[] _componentPools;
         readonly HashSet<TEntity> _entities = new HashSet<TEntity>();
         readonly Stack<TEntity> _reusableEntities = new Stack<TEntity>();
-        readonly HashSet<TEntity> _retainedEntities = new HashSet<TEntity>();
         readonly Dictionary<IMatcher<TEntity>, IGroup<TEntity>> _groups = new Dictionary<IMatcher<TEntity>, IGroup<TEntity>>();
         readonly List<IGroup<TEntity>>[] _groupsForIndex;
         readonly Dictionary<string, IEntityIndex> _entityIndices = new Dictionary<string, IEntityIndex>();
@@ -39,10 +38,6 @@ namespace Entitas
         /// </summary>
         public Context(int totalComponents, int startCreationIndex, ContextInfo contextInfo, Func<IEntity, IAERC> aercFactory)
         {
-            if (contextInfo == null)
-            {
-                contextInfo = new ContextInfo("Unnamed Context", DefaultNames(totalComponents), null);
-            }
             if (contextInfo.componentNames.Length != totalComponents)
             {
                 throw new ContextInfoException("Invalid ContextInfo for '" + contextInfo.name + "'!\nExpected " + totalComponents + " componentName(s) but got " + contextInfo.componentNames.Length + ".",
@@ -52,7 +47,7 @@ namespace Entitas
             _startCreationIndex = startCreationIndex;
             _creationIndex = startCreationIndex;
             _contextInfo = contextInfo;
-            _aercFactory = aercFactory ?? (entity => new SafeAERC(entity));
+            _aercFactory = aercFactory;
             _componentPools = new Stack<IComponent>[totalComponents];
             _groupsForIndex = new List<IGroup<TEntity>>[totalComponents];
 
@@ -60,16 +55,6 @@ namespace Entitas
             _cachedComponentReplaced = UpdateGroupsComponentReplaced;
             _cachedEntityReleased = OnEntityReleased;
             _cachedDestroyEntity = OnDestroyEntity;
-        }
-
-        static string[] DefaultNames(int totalComponents)
-        {
-            var names = new string[totalComponents];
-            for (int i = 0; i < totalComponents; i++)
-            {
-                names[i] = "Index " + i;
-            }
-            return names;
         }
 
         public ContextInfo contextInfo { get { return _contextInfo; } }
@@ -118,16 +103,9 @@ namespace Entitas
             }
             _entitiesCache = null;
             ((Entity)entity).InternalDestroy();
-            if (entity.retainCount == 1)
-            {
-                // Only the context holds it: release straight into the reuse pool.
-                entity.Release(this);
-            }
-            else
-            {
-                _retainedEntities.Add(tEntity);
-                entity.Release(this);
-            }
+            // Once no collector or reactive system holds it any more, OnEntityReleased puts it
+            // into the reuse pool.
+            entity.Release(this);
         }
 
         void OnEntityReleased(IEntity entity)
@@ -138,7 +116,6 @@ namespace Entitas
             }
             var tEntity = (TEntity)entity;
             ((Entity)entity).RemoveAllOnEntityReleasedHandlers();
-            _retainedEntities.Remove(tEntity);
             _reusableEntities.Push(tEntity);
         }
 

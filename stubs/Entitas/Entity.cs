@@ -212,25 +212,16 @@ namespace Entitas
         }
 
         /// <summary>
-        /// A spare instance from the pool of this index, or a new one. A pooled instance still
-        /// holds its earlier values, so the caller sets every field.
+        /// The typed form of CreateComponent(index, typeof(T)).
         /// </summary>
         public T CreateComponent<T>(int index) where T : new()
         {
-            var pool = GetComponentPool(index);
-            while (pool.Count > 0)
-            {
-                var pooled = pool.Pop();
-                if (pooled is T)
-                {
-                    return (T)pooled;
-                }
-            }
-            return new T();
+            return (T)(object)CreateComponent(index, typeof(T));
         }
 
         /// <summary>
-        /// The untyped form of CreateComponent, for callers that name the component type at run time.
+        /// A spare instance of this type from the pool of this index, or a new one. A pooled
+        /// instance still holds its earlier values, so the caller sets every field.
         /// </summary>
         public IComponent CreateComponent(int index, Type type)
         {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 namespace Entitas
 {
     public delegate void GroupChanged<TEntity>(IGroup<TEntity> group, TEntity entity, int index, IComponent component) where TEntity : class, IEntity;
-    public delegate void GroupUpdated<TEntity>(IGroup<TEntity> group, TEntity entity, int index, IComponent previousComponent, IComponent newComponent) where TEntity : class, IEntity;
 
     /// <summary>
     /// Which group changes a collector reacts to.
@@ -24,7 +23,6 @@ namespace Entitas
     {
         event GroupChanged<TEntity> OnEntityAdded;
         event GroupChanged<TEntity> OnEntityRemoved;
-        event GroupUpdated<TEntity> OnEntityUpdated;
 
         int count { get; }
         IMatcher<TEntity> matcher { get; }
@@ -35,20 +33,18 @@ namespace Entitas
 
         bool ContainsEntity(TEntity entity);
         TEntity[] GetEntities();
-        List<TEntity> GetEntities(List<TEntity> buffer);
         TEntity GetSingleEntity();
     }
 
     /// <summary>
     /// The context keeps each group up to date as components change. An entity that starts to
     /// match raises OnEntityAdded, one that stops matching raises OnEntityRemoved, and a replaced
-    /// component on a member raises Removed, Added and Updated in that order.
+    /// component on a member raises Removed, then Added.
     /// </summary>
     public class Group<TEntity> : IGroup<TEntity> where TEntity : class, IEntity
     {
         public event GroupChanged<TEntity> OnEntityAdded;
         public event GroupChanged<TEntity> OnEntityRemoved;
-        public event GroupUpdated<TEntity> OnEntityUpdated;
 
         readonly IMatcher<TEntity> _matcher;
         readonly HashSet<TEntity> _entities = new HashSet<TEntity>();
@@ -104,10 +100,6 @@ namespace Entitas
                 {
                     OnEntityAdded(this, entity, index, newComponent);
                 }
-                if (OnEntityUpdated != null)
-                {
-                    OnEntityUpdated(this, entity, index, previousComponent, newComponent);
-                }
             }
         }
 
@@ -153,16 +145,6 @@ namespace Entitas
                 _entities.CopyTo(_entitiesCache);
             }
             return _entitiesCache;
-        }
-
-        /// <summary>
-        /// Clears the buffer, fills it with the group's entities and returns it.
-        /// </summary>
-        public List<TEntity> GetEntities(List<TEntity> buffer)
-        {
-            buffer.Clear();
-            buffer.AddRange(_entities);
-            return buffer;
         }
 
         /// <summary>

@@ -17,13 +17,10 @@ namespace Entitas
     }
 
     /// <summary>
-    /// A matcher that can still be narrowed with NoneOf.
+    /// A finished matcher, as NoneOf returns it.
     /// </summary>
     public interface INoneOfMatcher<TEntity> : IMatcher<TEntity> where TEntity : class, IEntity
     {
-        int[] allOfIndices { get; }
-        int[] anyOfIndices { get; }
-        int[] noneOfIndices { get; }
     }
 
     /// <summary>
@@ -63,10 +60,6 @@ namespace Entitas
         /// Names by component index, used only for ToString.
         /// </summary>
         public string[] componentNames { get; set; }
-
-        public int[] allOfIndices { get { return _allOfIndices; } }
-        public int[] anyOfIndices { get { return _anyOfIndices; } }
-        public int[] noneOfIndices { get { return _noneOfIndices; } }
 
         public int[] indices
         {

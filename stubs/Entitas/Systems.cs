@@ -68,11 +68,6 @@ namespace Entitas
             _collector = GetTrigger(context);
         }
 
-        protected ReactiveSystem(ICollector<TEntity> collector)
-        {
-            _collector = collector;
-        }
-
         protected abstract ICollector<TEntity> GetTrigger(IContext<TEntity> context);
         protected abstract bool Filter(TEntity entity);
         protected abstract void Execute(List<TEntity> entities);
@@ -226,20 +221,7 @@ namespace Entitas
         /// </summary>
         public void ActivateReactiveSystems()
         {
-            for (int i = 0; i < _executeSystems.Count; i++)
-            {
-                var system = _executeSystems[i];
-                var reactiveSystem = system as IReactiveSystem;
-                if (reactiveSystem != null)
-                {
-                    reactiveSystem.Activate();
-                }
-                var nested = system as Systems;
-                if (nested != null)
-                {
-                    nested.ActivateReactiveSystems();
-                }
-            }
+            ForEachReactive(system => system.Activate());
         }
 
         /// <summary>
@@ -247,20 +229,7 @@ namespace Entitas
         /// </summary>
         public void DeactivateReactiveSystems()
         {
-            for (int i = 0; i < _executeSystems.Count; i++)
-            {
-                var system = _executeSystems[i];
-                var reactiveSystem = system as IReactiveSystem;
-                if (reactiveSystem != null)
-                {
-                    reactiveSystem.Deactivate();
-                }
-                var nested = system as Systems;
-                if (nested != null)
-                {
-                    nested.DeactivateReactiveSystems();
-                }
-            }
+            ForEachReactive(system => system.Deactivate());
         }
 
         /// <summary>
@@ -268,18 +237,27 @@ namespace Entitas
         /// </summary>
         public void ClearReactiveSystems()
         {
+            ForEachReactive(system => system.Clear());
+        }
+
+        /// <summary>
+        /// Calls act on the execute systems in order, depth first: a system that is reactive
+        /// gets the call, and a nested Systems is walked the same way.
+        /// </summary>
+        void ForEachReactive(System.Action<IReactiveSystem> act)
+        {
             for (int i = 0; i < _executeSystems.Count; i++)
             {
                 var system = _executeSystems[i];
                 var reactiveSystem = system as IReactiveSystem;
                 if (reactiveSystem != null)
                 {
-                    reactiveSystem.Clear();
+                    act(reactiveSystem);
                 }
                 var nested = system as Systems;
                 if (nested != null)
                 {
-                    nested.ClearReactiveSystems();
+                    nested.ForEachReactive(act);
                 }
             }
         }

@@ -42,11 +42,6 @@ namespace Loxodon.Framework.Asynchronous
             return new ProgressCallbacks(this);
         }
 
-        ICallbackable IAsyncResult.Callbackable()
-        {
-            return base.Callbackable();
-        }
-
         protected void AddProgressHandler(Action<TProgress> handler)
         {
             if (handler != null)
@@ -110,11 +105,6 @@ namespace Loxodon.Framework.Asynchronous
         ICallbackable<TResult> IAsyncResult<TResult>.Callbackable()
         {
             return new TypedCallbacks(this);
-        }
-
-        IProgressCallbackable<TProgress> IProgressResult<TProgress>.Callbackable()
-        {
-            return base.Callbackable();
         }
 
         private class TypedCallbacks : IProgressCallbackable<TProgress, TResult>, ICallbackable<TResult>

@@ -1,55 +1,38 @@
-// Working replacement for Loxodon Framework's bundle info and manifest: what is known of each
-// bundle before it is loaded, looked up by name.
-using System.Collections.Generic;
+// Working replacement for Loxodon Framework's bundle info and manifest, as the game compiles
+// against them. The game starts its bundle manager with an empty manifest and nothing makes a
+// bundle info, so every look-up in the manifest finds nothing.
 using UnityEngine;
 
 namespace Loxodon.Framework.Bundles
 {
     /// <summary>
-    /// The name, file, version hash and checksum of a bundle.
+    /// The name, file, version hash and checksum of a bundle, which the game's loader and
+    /// GetDownloadableMessage read. No bundle info is ever made here.
     /// </summary>
     public class BundleInfo
     {
-        public BundleInfo(string name, string filename, Hash128 hash, uint crc, bool isEncrypted)
-        {
-            Name = name;
-            Filename = filename;
-            Hash = hash;
-            CRC = crc;
-            IsEncrypted = isEncrypted;
-        }
+        public string Name { get; }
 
-        public string Name { get; private set; }
+        public string Filename { get; }
 
-        public string Filename { get; private set; }
+        public Hash128 Hash { get; }
 
-        public Hash128 Hash { get; private set; }
+        public uint CRC { get; }
 
-        public uint CRC { get; private set; }
-
-        public bool IsEncrypted { get; private set; }
+        public bool IsEncrypted { get; }
     }
 
     /// <summary>
-    /// The bundles there are, by name.
+    /// The bundles there are, by name: none, as the game makes it empty.
     /// </summary>
     public class BundleManifest
     {
-        private readonly Dictionary<string, BundleInfo> bundles = new Dictionary<string, BundleInfo>();
-
-        public BundleManifest(params BundleInfo[] bundleInfos)
-        {
-            foreach (var info in bundleInfos)
-                bundles[info.Name] = info;
-        }
-
         /// <summary>
-        /// Null for a name the manifest does not list.
+        /// Null, as the manifest lists no bundle.
         /// </summary>
         public BundleInfo GetBundleInfo(string bundleName)
         {
-            BundleInfo info;
-            return bundleName != null && bundles.TryGetValue(bundleName, out info) ? info : null;
+            return null;
         }
     }
 }
