@@ -85,5 +85,20 @@ namespace Tests
             Assert.Equal(GameTime.MaxSeconds, evening.seconds);
             Assert.Equal(new GameTime(3, 0), evening);
         }
+
+        [Fact]
+        public void ANewNightStartsWithoutTheLastNightsDestroyedBuildings()
+        {
+            var contexts = new Contexts();
+            var statisticsService = new StatisticsService(contexts.statistics);
+            var statistics = new TalmeRa.SurvivalCity.SVShared.Statistics.StatisticsFeatures(contexts.statistics, contexts.core, contexts.command, contexts.meta, statisticsService);
+            statistics.Initialize();
+            statisticsService.RecordBuildingDestroyed(new BuildingId(1), new TemplateId("json/buildings/Building_Shed_01"));
+
+            contexts.core.SetNight(new NightId("json/nights/Night_01"));
+            statistics.Execute();
+
+            Assert.Equal(0, contexts.statistics.GetGroup(StatisticsMatcher.BuildingDestroyed).count);
+        }
     }
 }

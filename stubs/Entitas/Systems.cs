@@ -68,6 +68,11 @@ namespace Entitas
             _collector = GetTrigger(context);
         }
 
+        protected ReactiveSystem(ICollector<TEntity> collector)
+        {
+            _collector = collector;
+        }
+
         protected abstract ICollector<TEntity> GetTrigger(IContext<TEntity> context);
         protected abstract bool Filter(TEntity entity);
         protected abstract void Execute(List<TEntity> entities);

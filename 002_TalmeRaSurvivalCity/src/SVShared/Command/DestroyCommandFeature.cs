@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using Entitas;
-
 namespace TalmeRa.SurvivalCity.SVShared.Command
 {
     /// <summary>
@@ -11,35 +8,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
     {
         public DestroyCommandFeature(CommandContext commandContext)
         {
-            Add(new DestroyCommandEntitiesMarkedForDestructionSystem(commandContext));
-        }
-    }
-
-    /// <summary>
-    /// Destroys each command entity as soon as it is flagged with Destroy.
-    /// </summary>
-    public class DestroyCommandEntitiesMarkedForDestructionSystem : ReactiveSystem<CommandEntity>
-    {
-        public DestroyCommandEntitiesMarkedForDestructionSystem(CommandContext commandContext) : base(commandContext)
-        {
-        }
-
-        protected override ICollector<CommandEntity> GetTrigger(IContext<CommandEntity> context)
-        {
-            return context.CreateCollector(CommandMatcher.Destroy);
-        }
-
-        protected override bool Filter(CommandEntity entity)
-        {
-            return entity.isDestroy;
-        }
-
-        protected override void Execute(List<CommandEntity> entities)
-        {
-            foreach (var entity in entities)
-            {
-                entity.Destroy();
-            }
+            Add(new DestroyEntitiesMarkedForDestructionSystem<CommandEntity>(commandContext, CommandMatcher.Destroy));
         }
     }
 }

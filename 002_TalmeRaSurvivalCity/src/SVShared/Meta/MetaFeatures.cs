@@ -25,6 +25,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
             Add(new RequirementFeature(metaContext, coreContext));
             Add(new VillageConfigFeature(metaContext, coreContext));
             Add(new DestroyFlagMetaConfigOnDestroyVillageSystem(metaContext, coreContext));
+            Add(new DestroyEntitiesMarkedForDestructionSystem<MetaEntity>(metaContext, MetaMatcher.Destroy));
         }
     }
 }

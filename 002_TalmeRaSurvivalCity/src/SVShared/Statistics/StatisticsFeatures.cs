@@ -3,7 +3,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Statistics
     /// <summary>
     /// Root feature of the statistics context: gives statistics entities their ids, records
     /// destroyed buildings and main buildings of a night, and flags the statistics of a past day
-    /// or night for destruction when the next one starts.
+    /// or night for destruction when the next one starts, then destroys the flagged ones.
     /// </summary>
     public class StatisticsFeatures : Feature
     {
@@ -15,6 +15,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Statistics
             Add(new AddMainBuildingDestroyedOnDeadDuringNightSystem(coreContext, statisticsService));
             Add(new DestroyFlagOnStartDayCommandSystem(commandContext, statisticsContext));
             Add(new DestroyFlagOnStartNightSystem(coreContext, statisticsContext));
+            Add(new DestroyEntitiesMarkedForDestructionSystem<StatisticsEntity>(statisticsContext, StatisticsMatcher.Destroy));
         }
     }
 }

@@ -108,7 +108,7 @@ namespace TalmeRa.SurvivalCity.Unity.Action
             Add(new ToggleShowFpsActionSystem(actionContext, uiContext));
 
             // Last, so every action system has seen the active action before it goes.
-            Add(new DestroyActionEntitiesMarkedForDestructionSystem(actionContext));
+            Add(new DestroyEntitiesMarkedForDestructionSystem<ActionEntity>(actionContext, ActionMatcher.Destroy));
         }
     }
 }

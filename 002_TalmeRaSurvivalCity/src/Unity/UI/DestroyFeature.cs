@@ -1,5 +1,4 @@
-using System.Collections.Generic;
-using Entitas;
+using TalmeRa.SurvivalCity.SVShared;
 
 namespace TalmeRa.SurvivalCity.Unity.UI
 {
@@ -11,36 +10,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
     {
         public DestroyFeature(UIContext uiContext)
         {
-            Add(new DestroyUIEntitiesMarkedForDestructionSystem(uiContext));
-        }
-    }
-
-    /// <summary>
-    /// Destroys each UI entity flagged with Destroy that is still alive.
-    /// </summary>
-    public class DestroyUIEntitiesMarkedForDestructionSystem : ReactiveSystem<UIEntity>
-    {
-        public DestroyUIEntitiesMarkedForDestructionSystem(UIContext uiContext) : base(uiContext)
-        {
-        }
-
-        protected override ICollector<UIEntity> GetTrigger(IContext<UIEntity> context)
-        {
-            return context.CreateCollector(UIMatcher.Destroy);
-        }
-
-        protected override bool Filter(UIEntity entity)
-        {
-            // Views may already have destroyed the entity themselves.
-            return entity.isEnabled && entity.isDestroy;
-        }
-
-        protected override void Execute(List<UIEntity> entities)
-        {
-            foreach (var entity in entities)
-            {
-                entity.Destroy();
-            }
+            Add(new DestroyEntitiesMarkedForDestructionSystem<UIEntity>(uiContext, UIMatcher.Destroy));
         }
     }
 }
