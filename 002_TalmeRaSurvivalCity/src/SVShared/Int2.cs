@@ -35,8 +35,6 @@ public struct Int2 : IEquatable<Int2>
 
     public static Int2 operator -(Int2 a, Int2 b) => new Int2(a.x - b.x, a.y - b.y);
 
-    public static Int2 operator -(Int2 a) => new Int2(-a.x, -a.y);
-
     public static Int2 operator *(Int2 a, int factor) => new Int2(a.x * factor, a.y * factor);
 
     public System.Numerics.Vector2 ToVector2() => new System.Numerics.Vector2(x, y);

@@ -22,7 +22,7 @@ namespace System
             /// </summary>
             public static float Clamp01(float value)
             {
-                return value < 0f ? 0f : (value > 1f ? 1f : value);
+                return MathF.Clamp(value, 0f, 1f);
             }
         }
     }

@@ -16,12 +16,6 @@ namespace System.Numerics
             return length > 0f ? value / length : Vector2.Zero;
         }
 
-        public static Vector3 Normalize(this Vector3 value)
-        {
-            float length = value.Length();
-            return length > 0f ? value / length : Vector3.Zero;
-        }
-
         /// <summary>
         /// The inverse; a matrix that cannot be inverted gives a matrix of NaN.
         /// </summary>

@@ -65,10 +65,6 @@ namespace System.Numerics
             };
         }
 
-        public static bool operator ==(Transform2D a, Transform2D b) => a.Equals(b);
-
-        public static bool operator !=(Transform2D a, Transform2D b) => !a.Equals(b);
-
         public bool Equals(Transform2D other) => Position == other.Position && Rotation == other.Rotation && IsIsoMirrored == other.IsIsoMirrored;
 
         public override bool Equals(object obj) => obj is Transform2D other && Equals(other);

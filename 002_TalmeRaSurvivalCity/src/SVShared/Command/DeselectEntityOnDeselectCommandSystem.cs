@@ -34,7 +34,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
 			foreach (var entity in entities)
 			{
 				var targetEntity = coreContext.GetEntityWithId(entity.deselectCommand.entityId);
-				if (targetEntity != null && targetEntity.isSelected)
+				if (targetEntity != null)
 				{
 					targetEntity.isSelected = false;
 				}

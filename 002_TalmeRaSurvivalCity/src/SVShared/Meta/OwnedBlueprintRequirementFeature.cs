@@ -16,21 +16,13 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
             Add(new UpdateOwnedBlueprintRequirementsOnBlueprintChangedSystem(metaContext, coreContext));
         }
 
-        internal static void Update(MetaEntity requirement, IGroup<CoreEntity> blueprints)
+        /// <summary>
+        /// Looks the type up in the Blueprint primary index (Contexts), which follows the same
+        /// Blueprint group the systems react to.
+        /// </summary>
+        internal static void Update(MetaEntity requirement, CoreContext coreContext)
         {
-            bool fulfilled = false;
-            foreach (var blueprint in blueprints.GetEntities())
-            {
-                if (blueprint.blueprint.blueprintType == requirement.ownedBlueprintRequirement.blueprintType)
-                {
-                    fulfilled = true;
-                    break;
-                }
-            }
-            if (requirement.isRequirementFulfilled != fulfilled)
-            {
-                requirement.isRequirementFulfilled = fulfilled;
-            }
+            requirement.isRequirementFulfilled = coreContext.GetEntityWithBlueprint(requirement.ownedBlueprintRequirement.blueprintType) != null;
         }
     }
 
@@ -39,11 +31,11 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
     /// </summary>
     public class SetOwnedBlueprintRequirementFulfilledOnAddedSystem : ReactiveSystem<MetaEntity>
     {
-        readonly IGroup<CoreEntity> blueprints;
+        readonly CoreContext coreContext;
 
         public SetOwnedBlueprintRequirementFulfilledOnAddedSystem(MetaContext metaContext, CoreContext coreContext) : base(metaContext)
         {
-            blueprints = coreContext.GetGroup(CoreMatcher.Blueprint);
+            this.coreContext = coreContext;
         }
 
         protected override ICollector<MetaEntity> GetTrigger(IContext<MetaEntity> context)
@@ -60,7 +52,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
         {
             foreach (var entity in entities)
             {
-                OwnedBlueprintRequirementFeature.Update(entity, blueprints);
+                OwnedBlueprintRequirementFeature.Update(entity, coreContext);
             }
         }
     }
@@ -70,12 +62,12 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
     /// </summary>
     public class UpdateOwnedBlueprintRequirementsOnBlueprintChangedSystem : ReactiveSystem<CoreEntity>
     {
-        readonly IGroup<CoreEntity> blueprints;
+        readonly CoreContext coreContext;
         readonly IGroup<MetaEntity> requirements;
 
         public UpdateOwnedBlueprintRequirementsOnBlueprintChangedSystem(MetaContext metaContext, CoreContext coreContext) : base(coreContext)
         {
-            blueprints = coreContext.GetGroup(CoreMatcher.Blueprint);
+            this.coreContext = coreContext;
             requirements = metaContext.GetGroup(MetaMatcher.OwnedBlueprintRequirement);
         }
 
@@ -93,7 +85,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
         {
             foreach (var requirement in requirements.GetEntities())
             {
-                OwnedBlueprintRequirementFeature.Update(requirement, blueprints);
+                OwnedBlueprintRequirementFeature.Update(requirement, coreContext);
             }
         }
     }

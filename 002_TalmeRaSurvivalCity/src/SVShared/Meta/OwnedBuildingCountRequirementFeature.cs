@@ -16,21 +16,14 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
             Add(new UpdateOwnedBuildingCountRequirementsOnBuildingChangedSystem(metaContext, coreContext));
         }
 
-        internal static void Update(MetaEntity requirement, IGroup<CoreEntity> buildings)
+        /// <summary>
+        /// Counts through the building class index (CustomEntityIndices), which follows the same
+        /// Building group the systems react to.
+        /// </summary>
+        internal static void Update(MetaEntity requirement, CoreContext coreContext)
         {
-            int owned = 0;
-            foreach (var building in buildings.GetEntities())
-            {
-                if (building.building.buildingClass == requirement.ownedBuildingCountRequirement.buildingClass)
-                {
-                    owned++;
-                }
-            }
-            bool fulfilled = owned >= requirement.ownedBuildingCountRequirement.count;
-            if (requirement.isRequirementFulfilled != fulfilled)
-            {
-                requirement.isRequirementFulfilled = fulfilled;
-            }
+            var countRequirement = requirement.ownedBuildingCountRequirement;
+            requirement.isRequirementFulfilled = coreContext.GetEntitiesWithBuilding(countRequirement.buildingClass).Count >= countRequirement.count;
         }
     }
 
@@ -39,11 +32,11 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
     /// </summary>
     public class SetOwnedBuildingCountRequirementFulfilledOnAddedSystem : ReactiveSystem<MetaEntity>
     {
-        readonly IGroup<CoreEntity> buildings;
+        readonly CoreContext coreContext;
 
         public SetOwnedBuildingCountRequirementFulfilledOnAddedSystem(MetaContext metaContext, CoreContext coreContext) : base(metaContext)
         {
-            buildings = coreContext.GetGroup(CoreMatcher.Building);
+            this.coreContext = coreContext;
         }
 
         protected override ICollector<MetaEntity> GetTrigger(IContext<MetaEntity> context)
@@ -60,7 +53,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
         {
             foreach (var entity in entities)
             {
-                OwnedBuildingCountRequirementFeature.Update(entity, buildings);
+                OwnedBuildingCountRequirementFeature.Update(entity, coreContext);
             }
         }
     }
@@ -70,12 +63,12 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
     /// </summary>
     public class UpdateOwnedBuildingCountRequirementsOnBuildingChangedSystem : ReactiveSystem<CoreEntity>
     {
-        readonly IGroup<CoreEntity> buildings;
+        readonly CoreContext coreContext;
         readonly IGroup<MetaEntity> requirements;
 
         public UpdateOwnedBuildingCountRequirementsOnBuildingChangedSystem(MetaContext metaContext, CoreContext coreContext) : base(coreContext)
         {
-            buildings = coreContext.GetGroup(CoreMatcher.Building);
+            this.coreContext = coreContext;
             requirements = metaContext.GetGroup(MetaMatcher.OwnedBuildingCountRequirement);
         }
 
@@ -93,7 +86,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
         {
             foreach (var requirement in requirements.GetEntities())
             {
-                OwnedBuildingCountRequirementFeature.Update(requirement, buildings);
+                OwnedBuildingCountRequirementFeature.Update(requirement, coreContext);
             }
         }
     }

@@ -64,10 +64,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
                         break;
                     }
                 }
-                if (target.isRequirementFulfilled != fulfilled)
-                {
-                    target.isRequirementFulfilled = fulfilled;
-                }
+                target.isRequirementFulfilled = fulfilled;
             }
         }
     }

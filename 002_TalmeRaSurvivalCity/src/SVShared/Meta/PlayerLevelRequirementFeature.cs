@@ -18,13 +18,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Meta
 
         internal static void Update(MetaEntity requirement, CoreContext coreContext)
         {
-            bool fulfilled = coreContext.hasPlayerLevel
+            requirement.isRequirementFulfilled = coreContext.hasPlayerLevel
                 && coreContext.playerLevel.value >= requirement.playerLevelRequirement.minLevel
                 && coreContext.playerLevel.value <= requirement.playerLevelRequirement.maxLevel;
-            if (requirement.isRequirementFulfilled != fulfilled)
-            {
-                requirement.isRequirementFulfilled = fulfilled;
-            }
         }
     }
 
