@@ -16,8 +16,19 @@ namespace Tests
         public readonly List<string> Exceptions = new List<string>();
         readonly GameObject main = new GameObject("Main");
 
-        public StartedGame()
+        public StartedGame() : this(null)
         {
+        }
+
+        /// <summary>
+        /// <paramref name="prepare"/> runs before the start, e.g. to change the device's stored player.
+        /// </summary>
+        protected StartedGame(Action prepare)
+        {
+            if (prepare != null)
+            {
+                prepare();
+            }
             Application.logMessageReceived += Log;
             main.AddComponent<Main>();
             for (var frame = 0; frame < 300; frame++)
@@ -30,7 +41,7 @@ namespace Tests
         {
             if (type == LogType.Exception)
             {
-                Exceptions.Add(condition);
+                Exceptions.Add(condition + "\n" + stackTrace);
             }
         }
 
@@ -38,6 +49,16 @@ namespace Tests
         {
             UnityEngine.Object.Destroy(main);
             Application.logMessageReceived -= Log;
+            // The next game starts on empty contexts, as after a reload.
+            var contexts = UnityContexts.SharedInstance;
+            contexts.Contexts.command.Reset();
+            contexts.Contexts.core.Reset();
+            contexts.Contexts.meta.Reset();
+            contexts.Contexts.statistics.Reset();
+            contexts.UI.Reset();
+            contexts.Action.Reset();
+            contexts.Input.Reset();
+            contexts.Tutorial.Reset();
         }
     }
 

@@ -41,6 +41,7 @@ namespace TalmeRa.SurvivalCity.Unity
         private Session.Factories factories;
         private StartConfig startConfig;
         private bool tutorialFinished;
+        private Session session;
 
         /// <summary>
         /// Stored when an account switch asks for a reload; the reload that would start with it is not
@@ -70,6 +71,19 @@ namespace TalmeRa.SurvivalCity.Unity
             if (OnUpdateEvent != null)
             {
                 OnUpdateEvent();
+            }
+        }
+
+        /// <summary>
+        /// The session stops with the object that runs it: its systems let go of the contexts.
+        /// </summary>
+        void OnDestroy()
+        {
+            if (session != null)
+            {
+                session.DeactivateReactiveSystems();
+                session.TearDown();
+                session = null;
             }
         }
 
@@ -308,7 +322,7 @@ namespace TalmeRa.SurvivalCity.Unity
                 services.AddBalanceValuesRelatedServices(balanceValues, gameBoardConfig);
                 factories.AddBalanceValuesRelatedFactories(balanceValues, unityContexts, services.walkSpeedStatService, services.totalCooldownStatService);
 
-                var session = new Session(unityContexts, services, factories);
+                session = new Session(unityContexts, services, factories);
                 session.CreateAndInitializeSimulation(unityContexts, services, factories, new BalanceValuesProvider(balanceValues), nativeIAPHandler);
                 session.CreateAndInitializeClient(unityContexts, services, factories, new TutorialStartup(tutorialFinished), nativeIAPHandler);
                 // The client's time systems run the simulation's ticks.
