@@ -98,5 +98,22 @@ namespace Tests
             Assert.False(UnityContexts.SharedInstance.UI.isSoundMuted);
             Assert.Equal(0, action.count);
         }
+
+        [Fact]
+        public void APlayersCommandIsSentToTheServer()
+        {
+            var sent = new List<string>();
+            Application.LogCallback log = (condition, stackTrace, type) => sent.Add(condition);
+            Application.logMessageReceived += log;
+            UnityContexts.SharedInstance.Contexts.command.CreateEntity().isStartDayCommand = true;
+            for (var frame = 0; frame < 30; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+            Application.logMessageReceived -= log;
+
+            Assert.Empty(game.Exceptions);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: StartDayMessage"));
+        }
     }
 }

@@ -328,6 +328,8 @@ namespace TalmeRa.SurvivalCity.Unity
                 // The client's time systems run the simulation's ticks.
                 session.client.CreateAndInitializeInputFeature(unityContexts, services, session.simulation);
                 session.RegisterUpdate(this);
+                // Sends the player's commands to the game server.
+                new ClientMessenger(services.client, unityContexts.UI);
 
                 var command = unityContexts.Contexts.command;
                 command.CreateEntity().AddLoadPlayerResponseCommand(new LoadPlayerResponse { player = startConfig.playerConfig, location = startConfig.locationConfig });
