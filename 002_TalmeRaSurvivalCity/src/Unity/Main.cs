@@ -325,6 +325,10 @@ namespace TalmeRa.SurvivalCity.Unity
                 session = new Session(unityContexts, services, factories);
                 session.CreateAndInitializeSimulation(unityContexts, services, factories, new BalanceValuesProvider(balanceValues), nativeIAPHandler);
                 session.CreateAndInitializeClient(unityContexts, services, factories, new TutorialStartup(tutorialFinished), nativeIAPHandler);
+                if (tutorialFinished)
+                {
+                    session.client.DeactivateTutorialSystem();
+                }
                 // The client's time systems run the simulation's ticks.
                 session.client.CreateAndInitializeInputFeature(unityContexts, services, session.simulation);
                 session.RegisterUpdate(this);
