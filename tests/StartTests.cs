@@ -81,6 +81,10 @@ namespace Tests
             Assert.Contains(buildings, building => building.building.buildingClass == BuildingClass.MainBuilding);
             Assert.True(buildings.Length >= 2);
             Assert.Single(core.GetGroup(CoreMatcher.Survivor).GetEntities());
+            // The player's settings are loaded and the tracking started after signing in.
+            var ui = UnityContexts.SharedInstance.UI;
+            Assert.True(ui.hasCurrentLanguage);
+            Assert.True(ui.hasTracking);
         }
 
         [Fact]

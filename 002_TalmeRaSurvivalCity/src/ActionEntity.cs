@@ -1074,6 +1074,13 @@ public sealed partial class ActionEntity : Entitas.Entity {
     public TalmeRa.SurvivalCity.Unity.Action.LoadPlayerSettingsActionComponent loadPlayerSettingsAction { get { return (TalmeRa.SurvivalCity.Unity.Action.LoadPlayerSettingsActionComponent)GetComponent(ActionComponentsLookup.LoadPlayerSettingsAction); } }
     public bool hasLoadPlayerSettingsAction { get { return HasComponent(ActionComponentsLookup.LoadPlayerSettingsAction); } }
 
+    public void AddLoadPlayerSettingsAction(TalmeRa.SurvivalCity.PlayerViewSettings newValue) {
+        var index = ActionComponentsLookup.LoadPlayerSettingsAction;
+        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.LoadPlayerSettingsActionComponent>(index);
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
     static readonly TalmeRa.SurvivalCity.Unity.Action.LocalNotificationRegisterActionComponent localNotificationRegisterActionComponent = new TalmeRa.SurvivalCity.Unity.Action.LocalNotificationRegisterActionComponent();
 
     public bool isLocalNotificationRegisterAction {
@@ -1592,6 +1599,16 @@ public sealed partial class ActionEntity : Entitas.Entity {
 
     public TalmeRa.SurvivalCity.Unity.Action.StartTrackingActionComponent startTrackingAction { get { return (TalmeRa.SurvivalCity.Unity.Action.StartTrackingActionComponent)GetComponent(ActionComponentsLookup.StartTrackingAction); } }
     public bool hasStartTrackingAction { get { return HasComponent(ActionComponentsLookup.StartTrackingAction); } }
+
+    public void AddStartTrackingAction(string newVersion, string newUserId, string newUserName, string newDeviceUniqueIdentifier) {
+        var index = ActionComponentsLookup.StartTrackingAction;
+        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.StartTrackingActionComponent>(index);
+        component.version = newVersion;
+        component.userId = newUserId;
+        component.userName = newUserName;
+        component.deviceUniqueIdentifier = newDeviceUniqueIdentifier;
+        AddComponent(index, component);
+    }
 
     public TalmeRa.SurvivalCity.Unity.Action.SurvivorDetailsEquipWeaponToSurvivorActionComponent survivorDetailsEquipWeaponToSurvivorAction { get { return (TalmeRa.SurvivalCity.Unity.Action.SurvivorDetailsEquipWeaponToSurvivorActionComponent)GetComponent(ActionComponentsLookup.SurvivorDetailsEquipWeaponToSurvivorAction); } }
     public bool hasSurvivorDetailsEquipWeaponToSurvivorAction { get { return HasComponent(ActionComponentsLookup.SurvivorDetailsEquipWeaponToSurvivorAction); } }

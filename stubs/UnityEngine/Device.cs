@@ -1,5 +1,6 @@
 // Stand-in for the engine's device input and screen (UnityEngine Input, Touch, TouchPhase, KeyCode,
-// Screen): no device here, so no key, button or touch is ever down.
+// Screen, SystemInfo): no device here, so no key, button or touch is ever down and the device has no
+// identifier.
 namespace UnityEngine
 {
     /// <summary>The phase of a finger on the screen.</summary>
@@ -50,5 +51,12 @@ namespace UnityEngine
     {
         public static int width { get { return 1920; } }
         public static int height { get { return 1080; } }
+    }
+
+    /// <summary>The device's details: this stand-in has none.</summary>
+    public static class SystemInfo
+    {
+        /// <summary>The engine's answer on a platform without an identifier.</summary>
+        public static string deviceUniqueIdentifier { get { return "n/a"; } }
     }
 }

@@ -299,6 +299,8 @@ namespace TalmeRa.SurvivalCity.Unity
                 startConfig = new StartConfig(response.authenticationToken, response.supportedVersion, response.playerConfig, response.village,
                     response.location, response.downloadables, response.manifest, response.playerSettings, response.sessionId);
                 tutorialFinished = response.tutorialFinished;
+                services.tracking.StartTracking(Application.version, response.playerId);
+                services.analytics.StartTracking();
                 Singletons.BundleManager = new BundleManager(new BundleManifest(), new GameSparksUnityWebRequestBundleLoaderBuilder(startConfig.downloadablesConfig));
                 Singletons.AssetLoaderService = new AssetLoaderService(new BundleResources(Singletons.BundleManager), Singletons.Executor);
                 new BalanceValuesFactory().Create().Callbackable().OnCallback(OnBalanceValuesLoaded);
@@ -334,6 +336,11 @@ namespace TalmeRa.SurvivalCity.Unity
                 session.RegisterUpdate(this);
                 // Sends the player's commands to the game server.
                 new ClientMessenger(services.client, unityContexts.UI);
+                services.playerSettingsService.Load(unityContexts.UI, startConfig.playerSettings);
+                var action = unityContexts.Action;
+                action.CreateEntity().AddLoadPlayerSettingsAction(startConfig.playerSettings);
+                action.CreateEntity().AddStartTrackingAction(Application.version, startConfig.playerConfig.id, startConfig.playerConfig.userName,
+                    SystemInfo.deviceUniqueIdentifier);
 
                 var command = unityContexts.Contexts.command;
                 command.CreateEntity().AddLoadPlayerResponseCommand(new LoadPlayerResponse { player = startConfig.playerConfig, location = startConfig.locationConfig });
