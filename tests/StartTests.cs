@@ -119,5 +119,23 @@ namespace Tests
             Assert.Empty(game.Exceptions);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: StartDayMessage"));
         }
+
+        [Fact]
+        public void AFacebookConnectWithNobodyLoggedInLeavesThePlayerUnconnected()
+        {
+            var log = new List<string>();
+            Application.LogCallback record = (condition, stackTrace, type) => log.Add(condition);
+            Application.logMessageReceived += record;
+            UnityContexts.SharedInstance.Contexts.command.CreateEntity().isFacebookConnectCommand = true;
+            for (var frame = 0; frame < 30; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+            Application.logMessageReceived -= record;
+
+            Assert.Empty(game.Exceptions);
+            Assert.Contains(log, line => line.StartsWith("[Facebook]: Login failed"));
+            Assert.False(UnityContexts.SharedInstance.UI.isFacebookConnected);
+        }
     }
 }

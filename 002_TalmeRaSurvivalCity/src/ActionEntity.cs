@@ -946,6 +946,21 @@ public sealed partial class ActionEntity : Entitas.Entity {
     public TalmeRa.SurvivalCity.Unity.Action.FacebookSwitchAccountsSuccessActionComponent facebookSwitchAccountsSuccessAction { get { return (TalmeRa.SurvivalCity.Unity.Action.FacebookSwitchAccountsSuccessActionComponent)GetComponent(ActionComponentsLookup.FacebookSwitchAccountsSuccessAction); } }
     public bool hasFacebookSwitchAccountsSuccessAction { get { return HasComponent(ActionComponentsLookup.FacebookSwitchAccountsSuccessAction); } }
 
+    public void AddFacebookSwitchAccountsSuccessAction(string newAuthenticationToken, string newSupportedVersion, TalmeRa.SurvivalCity.SVShared.PlayerConfig newPlayerConfig, TalmeRa.SurvivalCity.SVShared.VillageConfig newVillageConfig, TalmeRa.SurvivalCity.SVShared.LocationConfig newLocationConfig, TalmeRa.SurvivalCity.SVShared.DownloadablesConfig newDownloadablesConfig, TalmeRa.SurvivalCity.SVShared.ManifestConfig newManifestConfig, TalmeRa.SurvivalCity.PlayerViewSettings newPlayerSettings, string newSessionId) {
+        var index = ActionComponentsLookup.FacebookSwitchAccountsSuccessAction;
+        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.FacebookSwitchAccountsSuccessActionComponent>(index);
+        component.authenticationToken = newAuthenticationToken;
+        component.supportedVersion = newSupportedVersion;
+        component.playerConfig = newPlayerConfig;
+        component.villageConfig = newVillageConfig;
+        component.locationConfig = newLocationConfig;
+        component.downloadablesConfig = newDownloadablesConfig;
+        component.manifestConfig = newManifestConfig;
+        component.playerSettings = newPlayerSettings;
+        component.sessionId = newSessionId;
+        AddComponent(index, component);
+    }
+
     public TalmeRa.SurvivalCity.Unity.Action.FinishBuildingActionComponent finishBuildingAction { get { return (TalmeRa.SurvivalCity.Unity.Action.FinishBuildingActionComponent)GetComponent(ActionComponentsLookup.FinishBuildingAction); } }
     public bool hasFinishBuildingAction { get { return HasComponent(ActionComponentsLookup.FinishBuildingAction); } }
 

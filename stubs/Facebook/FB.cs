@@ -1,9 +1,30 @@
-// Stand-in for the Facebook SDK (Facebook.Unity FB): written from the game's callers; it
-// initialises at once and logs nobody in; app activation is not reported anywhere.
+// Stand-in for the Facebook SDK (Facebook.Unity FB, ILoginResult, AccessToken): written from the
+// game's callers; it initialises at once and logs nobody in (a login answers with no access
+// token and an error); app activation is not reported anywhere.
 using System;
+using System.Collections.Generic;
 
 namespace Facebook.Unity
 {
+    public delegate void FacebookDelegate<T>(T result);
+
+    /// <summary>
+    /// The token of a Facebook user who logged in.
+    /// </summary>
+    public class AccessToken
+    {
+        public string TokenString { get; set; }
+    }
+
+    /// <summary>
+    /// The answer to a login: the user's token, or none and an error.
+    /// </summary>
+    public interface ILoginResult
+    {
+        AccessToken AccessToken { get; }
+        string Error { get; }
+    }
+
     /// <summary>
     /// The Facebook SDK's entry point.
     /// </summary>
@@ -19,6 +40,17 @@ namespace Facebook.Unity
 
         public static void ActivateApp()
         {
+        }
+
+        public static void LogInWithReadPermissions(IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback)
+        {
+            callback(new LoginResult());
+        }
+
+        class LoginResult : ILoginResult
+        {
+            public AccessToken AccessToken { get { return null; } }
+            public string Error { get { return "Nobody is logged in to Facebook."; } }
         }
     }
 }

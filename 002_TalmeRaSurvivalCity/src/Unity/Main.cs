@@ -143,6 +143,7 @@ namespace TalmeRa.SurvivalCity.Unity
             Singletons.CurrenciesAndResourcesService = currenciesAndResourcesService;
             Singletons.MissionSuccessChanceService = missionService;
             Singletons.SocialConnectService = socialConnectService;
+            Singletons.FacebookService = new FacebookService(unityContexts);
 
             services = new Session.Services(
                 new NightLoader(balanceValueDataService),
