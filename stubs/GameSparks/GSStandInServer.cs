@@ -1,7 +1,8 @@
 // Stand-in for the game server behind the GameSparks SDK: answers requests in process, never
 // over a network. The game server's own logic is not rebuilt: it serves logins for this device
-// (a new player starts from the game's shipped start player and village), acknowledges log
-// events, reads the leaderboards and answers it holds, and answers every other request with an
+// (a new player starts from the game's shipped start player and village), answers log events
+// with the response events that the game reads (GSStandInEvents), reads the leaderboards and
+// answers it holds, refuses every purchase's receipt, and answers every other request with an
 // error for the client's error path.
 using System;
 using System.Collections.Generic;
@@ -119,8 +120,7 @@ namespace GameSparks.Core
                     device = LoadDevice();
                     device["userName"] = request.GetString("userName");
                     device["password"] = Hash(request.GetString("newPassword"));
-                    SaveDevice(device);
-                    return response;
+                    return Login(response, device);
                 case "LogEventRequest":
                     var attributes = new Dictionary<string, object>(request.BaseData);
                     foreach (var name in new[] { "@class", "eventKey", "requestId", "scriptData", "durable" })
@@ -128,6 +128,21 @@ namespace GameSparks.Core
                         attributes.Remove(name);
                     }
                     response.BaseData["scriptData"] = attributes;
+                    device = LoadDevice();
+                    bool deviceChanged;
+                    var events = GSStandInEvents.Answer(request, device, out deviceChanged);
+                    if (deviceChanged)
+                    {
+                        SaveDevice(device);
+                    }
+                    if (events != null)
+                    {
+                        attributes["events"] = events;
+                    }
+                    if (request.GetString("eventKey") == "RequestCheats")
+                    {
+                        attributes["cheats"] = new Dictionary<string, object>();
+                    }
                     return WithHeld(response, requestClass, request.GetString("eventKey"));
                 case "LeaderboardDataRequest":
                 case "AroundMeLeaderboardRequest":
@@ -136,11 +151,15 @@ namespace GameSparks.Core
                     {
                         return Error(response, "leaderboardShortCode", "INVALID");
                     }
-                    response.BaseData["scriptData"] = new Dictionary<string, object>();
+                    response.BaseData["scriptData"] = new Dictionary<string, object> { { "playerDatas", PlayerDatas() } };
                     WithHeld(response, requestClass, shortCode);
                     var entries = response.GetGSDataList("data") ?? new List<GSData>();
                     response.BaseData["data"] = entries.Take((int)(request.GetLong("entryCount") ?? entries.Count)).ToList();
                     return response;
+                case "BuyVirtualGoodsRequest":
+                case "GooglePlayBuyGoodsRequest":
+                case "IOSBuyGoodsRequest":
+                    return Error(response, "verificationError", "2");
                 case "DismissMessageRequest":
                     return response;
                 case "ListMessageDetailRequest":
@@ -174,6 +193,7 @@ namespace GameSparks.Core
                 device["village"] = StartVillage(userId);
             }
             SaveDevice(device);
+            GSStandInEvents.NewSession();
             response.AddString("userId", userId);
             response.AddString("authToken", (string)device["authToken"]);
             response.AddString("displayName", device.GetValueOrDefault("displayName") as string);
@@ -187,7 +207,7 @@ namespace GameSparks.Core
                 { "location", new Dictionary<string, object>() },
                 { "downloadable", new Dictionary<string, object> { { "downloadables", new Dictionary<string, object>() } } },
                 { "manifest", new Dictionary<string, object>() },
-                { "playerSettings", new Dictionary<string, object>
+                { "playerSettings", device.GetValueOrDefault("playerSettings") ?? new Dictionary<string, object>
                     {
                         { "bools", new Dictionary<string, object>() },
                         { "floats", new Dictionary<string, object>() },
@@ -219,7 +239,7 @@ namespace GameSparks.Core
         /// owned by the player (an empty owner would make it a perished village) and its day
         /// starting now. IsPerished is worked out from the owner, so the shipped value is dropped.
         /// </summary>
-        static Dictionary<string, object> StartVillage(string userId)
+        internal static Dictionary<string, object> StartVillage(string userId)
         {
             var balanceValues = ShippedObject(StartVillageFile).GetValueOrDefault("balanceValues") as Dictionary<string, object>;
             var village = balanceValues?.GetValueOrDefault("villageConfig") as Dictionary<string, object> ?? new Dictionary<string, object>();
@@ -242,6 +262,24 @@ namespace GameSparks.Core
         {
             var file = GameFiles.Find(path, false);
             return (file == null ? null : GSJson.From(File.ReadAllText(file))) as Dictionary<string, object> ?? new Dictionary<string, object>();
+        }
+
+        /// <summary>
+        /// The level and name of the device's player, by user id, as a leaderboard's players.
+        /// </summary>
+        static Dictionary<string, object> PlayerDatas()
+        {
+            var device = LoadDevice();
+            var player = device.GetValueOrDefault("player") as Dictionary<string, object>;
+            if (!(device.GetValueOrDefault("userId") is string userId) || player == null)
+            {
+                return new Dictionary<string, object>();
+            }
+            var level = player.GetValueOrDefault("level") as Dictionary<string, object>;
+            return new Dictionary<string, object>
+            {
+                { userId, new Dictionary<string, object> { { "level", level?.GetValueOrDefault("level") ?? 0 }, { "displayName", device.GetValueOrDefault("displayName") } } }
+            };
         }
 
         static GSData Error(GSRequestData response, string name, string value)
