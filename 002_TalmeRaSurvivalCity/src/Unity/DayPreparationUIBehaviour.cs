@@ -13,5 +13,12 @@ namespace TalmeRa.SurvivalCity.Unity
             // start.
             UnityContexts.SharedInstance.Action.CreateEntity().isConfirmDayPreparationAction = true;
         }
+
+        public void OnProceedClick()
+        {
+            // Goes on with the day of the start-day answer that this screen shows.
+            var startDayInfo = UnityContexts.SharedInstance.UI.startDayInfo.value;
+            UnityContexts.SharedInstance.Contexts.command.CreateEntity().AddProceedWithDayCommand(startDayInfo);
+        }
     }
 }

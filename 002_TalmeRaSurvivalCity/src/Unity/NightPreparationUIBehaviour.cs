@@ -77,6 +77,11 @@ namespace TalmeRa.SurvivalCity.Unity
 			UnityContexts.SharedInstance.Action.CreateEntity().isCancelNightPreparationAction = true;
 		}
 
+		public void OnStartNightClick()
+		{
+			UnityContexts.SharedInstance.Action.CreateEntity().isStartNightAction = true;
+		}
+
 		/// <summary>
 		/// A load-night command means preparation was accepted, so the menu confirms through an
 		/// action rather than closing itself.

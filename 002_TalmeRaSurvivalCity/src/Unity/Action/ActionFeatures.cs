@@ -73,6 +73,7 @@ namespace TalmeRa.SurvivalCity.Unity.Action
             Add(new PlaceConsumablesFeature(actionContext, commandContext, coreContext, currenciesAndResourcesService));
 
             // Day, night and missions
+            Add(new ConfirmDayPreparationActionSystem(actionContext, commandContext));
             Add(new SkipTimeFeature(actionContext, uiContext, commandContext, coreContext, metaContext, utcTimeService, gameTimeService, currenciesAndResourcesService));
             Add(new NightPreparationFeature(actionContext, uiContext, coreContext));
             Add(new StartNightFeature(actionContext, coreContext, commandContext));
