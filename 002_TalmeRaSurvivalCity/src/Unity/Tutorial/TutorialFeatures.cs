@@ -6,8 +6,9 @@ namespace TalmeRa.SurvivalCity.Unity.Tutorial
 {
     /// <summary>
     /// Groups the tutorial systems of the client: step changes first, then the values swapped in
-    /// when the tutorial starts, the locks that hold while it runs, the triggers that move it to
-    /// the next step, and last the systems that undo the tutorial's changes when it finishes.
+    /// when the tutorial starts, the locks that hold while it runs, the server answers it fakes,
+    /// the triggers that move it to the next step, what its steps do, and last the systems that
+    /// undo the tutorial's changes when it finishes.
     /// </summary>
     public class TutorialFeatures : Feature
     {
@@ -49,11 +50,32 @@ namespace TalmeRa.SurvivalCity.Unity.Tutorial
             Add(new RemoveFocusCoreEntityOnRushBuildingInfoSystem(uiContext, inputContext));
             Add(new BlockDeselectInFirstNightWhenMainBuildingIsSelectedSystem(tutorialContext, inputContext, coreContext));
             Add(new RemoveFreezeTimeOnStartNightResponseSystem(commandContext, coreContext));
+            Add(new LockSurvivorSpotsForFirstDayFirstAndSecondWaveSystem(coreContext, tutorialContext));
+            Add(new DelaySecondWaveKillSystem(coreContext, tutorialContext));
+            Add(new DelayThirdWaveKillSystem(coreContext, tutorialContext));
+
+            // Answers of the server that the tutorial gives itself
+            Add(new StartDayFakeResponseSystem(commandContext, tutorialContext, coreContext));
+            Add(new StartNightFakeResponseSystem(commandContext, tutorialContext, coreContext));
+            Add(new FinishMissionFakeResponseSystem(tutorialContext, commandContext));
 
             // Triggers for the next step
             Add(new TriggerNextStepOnMainBuildingSelectedSystem(coreContext, tutorialContext));
             Add(new TriggerNextStepOnFirstWaveKilledSystem(coreContext, tutorialContext));
             Add(new TriggerNextStepOnConsumableUsedSystem(coreContext, tutorialContext));
+
+            // What the tutorial's steps do
+            Add(new SpawnSecondWaveSystem(tutorialContext, coreContext));
+            Add(new SpawnThirdWaveSystem(tutorialContext, coreContext));
+            Add(new FinishFirstNightWavesSystem(tutorialContext, coreContext, commandContext));
+            Add(new FinishFirstNightSystem(tutorialContext, statisticsContext, commandContext));
+            Add(new FinishSecondNightSystem(tutorialContext, statisticsContext, commandContext));
+            Add(new FinishThirdNightSystem(tutorialContext, statisticsContext, commandContext));
+            Add(new AddRoxySystem(tutorialContext, coreContext, metaContext, commandContext, uiContext,
+                moveSpeedStatService, buildResourceEfficiencyStatService, buildSpeedStatService,
+                survivorFactory, weaponFactory, survivorStatEffectsServicesProvider));
+            Add(new ReplaceTutorialFinalVillageDataSystem(coreContext, tutorialContext));
+            Add(new FinishTutorialSystem(tutorialContext, this));
 
             // Undo the tutorial's changes when it finishes
             Add(new RemoveFreezeTimeOnTutorialFinishedSystem(tutorialContext, coreContext));
