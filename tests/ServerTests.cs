@@ -1,3 +1,4 @@
+using System.IO;
 using GameSparks.Core;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
@@ -46,6 +47,53 @@ namespace Tests
             Assert.True(errors.Restarted);
             Assert.False(client.IsHandlingMessage);
             Stop(client, gameObject);
+        }
+
+        [Fact]
+        public void AClaimedDisplayNameIsTheNameAtTheNextStart()
+        {
+            using (var first = new NewPlayerGame())
+            {
+                var view = new GameObject("ClaimName");
+                view.SetActive(false);
+                var claim = view.AddComponent<ClaimPlayerDisplayNameUI>();
+                claim.InitializedViews = new TriggerViews();
+                claim.displayNameResponseViews = new TriggerViews();
+                claim.claimNameButtonClickedViews = new TriggerViews();
+                claim.validDisplayNameViews = new BoolViews();
+                claim.badWordViews = new BoolViews();
+                claim.claimedDisplayNameViews = new BoolViews();
+                view.SetActive(true);
+
+                claim.ClaimPlayerDisplayName("Ada");
+                for (var frame = 0; frame < 10; frame++)
+                {
+                    Engine.Step(1f / 30f);
+                }
+
+                Assert.Empty(first.Exceptions);
+                Assert.Equal("Ada", UnityContexts.SharedInstance.Contexts.core.playerName.displayName);
+                Object.Destroy(view);
+            }
+
+            using (var second = new StartedGame())
+            {
+                Assert.Empty(second.Exceptions);
+                var name = UnityContexts.SharedInstance.Contexts.core.playerName;
+                Assert.Equal("Ada", name.displayName);
+                Assert.True(name.claimedDisplayName);
+            }
+        }
+
+        /// <summary>
+        /// A game started on a device that has no player yet.
+        /// </summary>
+        class NewPlayerGame : StartedGame
+        {
+            public NewPlayerGame()
+                : base(() => File.Delete(Path.Combine(Application.persistentDataPath, "GameSparksDevice.json")))
+            {
+            }
         }
 
         static GamesparksClient StartClient(out GameObject gameObject, out ErrorHandler errors)

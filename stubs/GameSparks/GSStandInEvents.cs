@@ -87,12 +87,12 @@ namespace GameSparks.Core
                     return Events("StartMissionResponse", new Dictionary<string, object>
                     {
                         { "missionId", Get(values, "missionId") },
-                        { "templateId", MissionTemplate(Get(values, "missionId")) }
+                        { "templateId", MissionTemplate(village, Get(values, "missionId")) }
                     });
                 case "CancelMission":
                     return Events("CancelMissionResponse", new Dictionary<string, object> { { "missionId", Get(values, "missionId") } });
                 case "FinishMission":
-                    var mission = Record(MissionTemplate(Get(values, "missionId")));
+                    var mission = Record(MissionTemplate(village, Get(values, "missionId")));
                     return Events("FinishMissionResponse", new Dictionary<string, object>
                     {
                         { "missionId", Get(values, "missionId") },
@@ -387,12 +387,14 @@ namespace GameSparks.Core
         }
 
         /// <summary>
-        /// The template of a mission that this start offered, else of the first mission record.
+        /// The template of a mission that this start offered or that the stored village holds,
+        /// else of the first mission record.
         /// </summary>
-        static string MissionTemplate(object missionId)
+        static string MissionTemplate(Dictionary<string, object> village, object missionId)
         {
             string templateId;
-            return offeredMissions.TryGetValue(Id(missionId), out templateId) ? templateId : RecordIds("json/missions").FirstOrDefault();
+            return offeredMissions.TryGetValue(Id(missionId), out templateId) ? templateId
+                : Id(Get(village, "mission", "missions", Id(missionId), "missionTemplateId")) ?? RecordIds("json/missions").FirstOrDefault();
         }
 
         static long MissionIndex(Dictionary<string, object> village)
