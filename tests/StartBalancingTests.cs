@@ -10,8 +10,8 @@ namespace Tests
 {
     /// <summary>
     /// The balancing data that ships with the game loads through the game's BalanceValuesFactory,
-    /// as the start loads it: the start village has its main building, one more building, a
-    /// survivor with a weapon, a consumable and a mission, and names the night it faces.
+    /// as the start loads it: the start village has its main building, a shed, a tree and a plant,
+    /// a survivor with a weapon, a consumable and a mission, and names the night it faces.
     /// </summary>
     public class StartBalancingTests
     {
@@ -31,7 +31,7 @@ namespace Tests
             var balanceValues = result.Result;
             var village = balanceValues.villages.villages.Values.Single().villageConfig;
             var buildings = village.building.buildings.Values.Select(building => balanceValues.buildings.buildings[building.templateId]).ToList();
-            Assert.Equal(2, buildings.Count);
+            Assert.Equal(4, buildings.Count);
             Assert.Single(buildings, building => building.meta.buildingClass == BuildingClass.MainBuilding);
             var survivor = village.survivor.survivors.Values.Single();
             Assert.True(balanceValues.survivors.survivors.ContainsKey(survivor.templateId));
