@@ -11,7 +11,8 @@ namespace Tests
     /// <summary>
     /// The balancing data that ships with the game loads through the game's BalanceValuesFactory,
     /// as the start loads it: the start village has its main building, a shed, a tree and a plant,
-    /// a survivor with a weapon, a consumable and a mission, and names the night it faces.
+    /// a survivor with a weapon, a spare weapon, two consumables and a mission, and names the night
+    /// it faces.
     /// </summary>
     public class StartBalancingTests
     {
@@ -36,7 +37,7 @@ namespace Tests
             var survivor = village.survivor.survivors.Values.Single();
             Assert.True(balanceValues.survivors.survivors.ContainsKey(survivor.templateId));
             Assert.True(balanceValues.weapons.weapons.ContainsKey(village.weapon.weapons[survivor.equippedWeaponId].templateId));
-            Assert.True(balanceValues.consumables.consumables.ContainsKey(village.consumable.consumables.Values.Single().templateId));
+            Assert.All(village.consumable.consumables.Values, consumable => Assert.True(balanceValues.consumables.consumables.ContainsKey(consumable.templateId)));
             Assert.Contains(balanceValues.missions.missions, mission => new TemplateId(mission.id) == village.mission.missions.Values.Single().missionTemplateId);
             Assert.False(string.IsNullOrEmpty(village.day.nightInfo.id));
         }
