@@ -869,6 +869,9 @@ public sealed partial class ActionEntity : Entitas.Entity {
         }
     }
 
+    public TalmeRa.SurvivalCity.Unity.Action.DestroyRuinActionComponent destroyRuinAction { get { return (TalmeRa.SurvivalCity.Unity.Action.DestroyRuinActionComponent)GetComponent(ActionComponentsLookup.DestroyRuinAction); } }
+    public bool hasDestroyRuinAction { get { return HasComponent(ActionComponentsLookup.DestroyRuinAction); } }
+
     public void AddDestroyRuinAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newBuildingEntityId) {
         var index = ActionComponentsLookup.DestroyRuinAction;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.DestroyRuinActionComponent>(index);

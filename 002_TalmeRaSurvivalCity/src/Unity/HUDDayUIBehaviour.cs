@@ -72,6 +72,20 @@ namespace TalmeRa.SurvivalCity.Unity
             e.isOpenGearDetailsAction = true;
         }
 
+        /// <summary>
+        /// Confirms the removal: each survivor flagged to be removed is removed from the village,
+        /// and the removal request ends, so later drops swap survivors as usual.
+        /// </summary>
+        public void OnRemoveSurvivorFromVillageClick()
+        {
+            var contexts = UnityContexts.SharedInstance.Contexts;
+            foreach (var survivor in contexts.core.GetGroup(CoreMatcher.FlaggedToBeRemoved).GetEntities())
+            {
+                contexts.command.CreateEntity().AddRemoveSurvivorCommand(survivor.id.value);
+            }
+            UnityContexts.SharedInstance.UI.isRemoveSurvivorFromVillageAction = false;
+        }
+
         public void IsRemoveSurvivorFromVillageUIChanged(bool newValue)
         {
             removeSurvivorFromVillageViews.Value = newValue;

@@ -53,13 +53,19 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
                             .gatherDurationSeconds);
                     buildingEntity.AddExperienceForFinishBuilding(expForGather);
 
-                    buildingEntity.AddAssignedSurvivor(command.survivorId);
+                    // SurvivorId.Empty means no survivor is assigned, so the gathering starts paused.
+                    if (command.survivorId != SurvivorId.Empty)
+                    {
+                        buildingEntity.AddAssignedSurvivor(command.survivorId);
+                    }
                     // The end time is the current game time plus the gather duration; for example
                     // a 30-second gather started at 100 s ends at 130 s.
                     buildingEntity.AddBeingGathered(
                         coreContext.gameTime.value,
                         coreContext.gameTime.value + new GameTime(0, buildingBalanceValue.meta.gatherDurationSeconds),
                         buildingBalanceValue.meta.gatherIncome);
+                    // The whole duration remains, as for a gathering loaded by the building factory.
+                    buildingEntity.ReplaceRemainingGatherResourceTime(new GameTime(0, buildingBalanceValue.meta.gatherDurationSeconds));
                 }
             }
         }

@@ -50,6 +50,7 @@ namespace TalmeRa.SurvivalCity.Unity.Action
             Add(new RushBuildingFeature(actionContext, uiContext, coreContext, metaContext, commandContext, currenciesAndResourcesService));
             Add(new RepairBuildingFeature(actionContext, uiContext, coreContext, commandContext, metaContext, currenciesAndResourcesService));
             Add(new RepairVillageActionFeature(actionContext, commandContext, coreContext, uiContext));
+            Add(new DestroyRuinFeature(actionContext, uiContext, coreContext, metaContext, commandContext));
             Add(new HarvestingFeature(actionContext, uiContext, coreContext, commandContext, metaContext, collectableResourceFactory));
             Add(new GatherResourceFeature(actionContext, uiContext, coreContext, commandContext, metaContext, collectableResourceFactory));
 
