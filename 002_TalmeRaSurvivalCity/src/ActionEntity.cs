@@ -89,6 +89,14 @@ public sealed partial class ActionEntity : Entitas.Entity {
     public TalmeRa.SurvivalCity.Unity.Action.BuyConsumableActionComponent buyConsumableAction { get { return (TalmeRa.SurvivalCity.Unity.Action.BuyConsumableActionComponent)GetComponent(ActionComponentsLookup.BuyConsumableAction); } }
     public bool hasBuyConsumableAction { get { return HasComponent(ActionComponentsLookup.BuyConsumableAction); } }
 
+    public void AddBuyConsumableAction(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass, int newAmount) {
+        var index = ActionComponentsLookup.BuyConsumableAction;
+        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.BuyConsumableActionComponent>(index);
+        component.consumableClass = newConsumableClass;
+        component.amount = newAmount;
+        AddComponent(index, component);
+    }
+
     public TalmeRa.SurvivalCity.Unity.Action.BuyCurrencyActionComponent buyCurrencyAction { get { return (TalmeRa.SurvivalCity.Unity.Action.BuyCurrencyActionComponent)GetComponent(ActionComponentsLookup.BuyCurrencyAction); } }
     public bool hasBuyCurrencyAction { get { return HasComponent(ActionComponentsLookup.BuyCurrencyAction); } }
 
@@ -98,6 +106,9 @@ public sealed partial class ActionEntity : Entitas.Entity {
         component.value = newValue;
         AddComponent(index, component);
     }
+
+    public TalmeRa.SurvivalCity.Unity.Action.BuyDailyOfferActionComponent buyDailyOfferAction { get { return (TalmeRa.SurvivalCity.Unity.Action.BuyDailyOfferActionComponent)GetComponent(ActionComponentsLookup.BuyDailyOfferAction); } }
+    public bool hasBuyDailyOfferAction { get { return HasComponent(ActionComponentsLookup.BuyDailyOfferAction); } }
 
     public void AddBuyDailyOfferAction(int newSlotIndex) {
         var index = ActionComponentsLookup.BuyDailyOfferAction;
@@ -1119,6 +1130,9 @@ public sealed partial class ActionEntity : Entitas.Entity {
         }
     }
 
+    public TalmeRa.SurvivalCity.Unity.Action.MoveConsumableInSlotActionComponent moveConsumableInSlotAction { get { return (TalmeRa.SurvivalCity.Unity.Action.MoveConsumableInSlotActionComponent)GetComponent(ActionComponentsLookup.MoveConsumableInSlotAction); } }
+    public bool hasMoveConsumableInSlotAction { get { return HasComponent(ActionComponentsLookup.MoveConsumableInSlotAction); } }
+
     public void AddMoveConsumableInSlotAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newConsumableEntityId, TalmeRa.SurvivalCity.SVShared.CoreEntityId newSlotEntityId) {
         var index = ActionComponentsLookup.MoveConsumableInSlotAction;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.MoveConsumableInSlotActionComponent>(index);
@@ -1126,6 +1140,9 @@ public sealed partial class ActionEntity : Entitas.Entity {
         component.slotEntityId = newSlotEntityId;
         AddComponent(index, component);
     }
+
+    public TalmeRa.SurvivalCity.Unity.Action.MoveSelectedConsumableInSlotActionComponent moveSelectedConsumableInSlotAction { get { return (TalmeRa.SurvivalCity.Unity.Action.MoveSelectedConsumableInSlotActionComponent)GetComponent(ActionComponentsLookup.MoveSelectedConsumableInSlotAction); } }
+    public bool hasMoveSelectedConsumableInSlotAction { get { return HasComponent(ActionComponentsLookup.MoveSelectedConsumableInSlotAction); } }
 
     public void AddMoveSelectedConsumableInSlotAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newSlotEntityId) {
         var index = ActionComponentsLookup.MoveSelectedConsumableInSlotAction;

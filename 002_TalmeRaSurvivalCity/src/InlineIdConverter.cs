@@ -121,7 +121,8 @@ namespace TalmeRa.SurvivalCity
             else if (value is VillageId)
             {
                 var id = (VillageId)value;
-                writer.WriteValue(id.value.ToString());
+                // The empty id (a null value) is written as "", which reads back as the empty id.
+                writer.WriteValue(id.value ?? string.Empty);
             }
             else if (value is MissionId)
             {

@@ -1,4 +1,5 @@
 using TalmeRa.SurvivalCity.Unity;
+using TalmeRa.SurvivalCity.SVShared;
 using System;
 using UnityEngine;
 
@@ -14,6 +15,12 @@ namespace TalmeRa.SurvivalCity.Unity
             if (mapEntity != null && mapEntity.hasMapId)
             {
                 UnityContexts.SharedInstance.Action.CreateEntity().AddOpenWorldmapAction(mapEntity.mapId.mapId);
+            }
+            // Without a map, the player joins one once the join day is reached; the answer
+            // creates the map.
+            else if (new MapService().NeedsToJoinMap(UnityContexts.SharedInstance.Contexts.core, UnityContexts.SharedInstance.Contexts.meta))
+            {
+                UnityContexts.SharedInstance.Contexts.command.CreateEntity().isJoinMapCommand = true;
             }
         }
     }

@@ -107,6 +107,22 @@ namespace TalmeRa.SurvivalCity.Unity
             }
         }
 
+        /// <summary>
+        /// Moves an equipped weapon back to the inventory.
+        /// </summary>
+        public void OnClickUnequip()
+        {
+            if (CoreTargetId != CoreEntityId.Empty)
+            {
+                var weaponEntity = UnityContexts.SharedInstance.Contexts.core.GetEntityWithId(CoreTargetId);
+                var weaponInventoryService = new WeaponInventoryService();
+                if (weaponInventoryService.IsEquipped(weaponEntity))
+                {
+                    weaponInventoryService.MoveWeaponToInventory(UnityContexts.SharedInstance.Contexts.command, weaponEntity);
+                }
+            }
+        }
+
         public void OpenClickWeaponInfo()
         {
             if (CoreTargetId != CoreEntityId.Empty)

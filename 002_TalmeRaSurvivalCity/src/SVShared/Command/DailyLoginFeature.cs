@@ -1,8 +1,7 @@
 namespace TalmeRa.SurvivalCity.SVShared.Command
 {
     /// <summary>
-    /// Command side of the daily login reward. Registers no systems: the first commit holds no
-    /// system that handles ClaimDailyLoginRewardCommand in the command context; the reply is
+    /// Command side of the daily login reward: a claim is recorded on the player; the reply is
     /// handled by ClaimDailyLoginRewardResponseFeature and the outstanding check by the core
     /// DailyLoginFeature.
     /// </summary>
@@ -10,6 +9,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
     {
         public DailyLoginFeature(CommandContext commandContext, CoreContext coreContext, IUtcTimeService utcTimeService)
         {
+            Add(new RecordDailyLoginClaimOnClaimDailyLoginRewardSystem(commandContext, coreContext, utcTimeService));
         }
     }
 }

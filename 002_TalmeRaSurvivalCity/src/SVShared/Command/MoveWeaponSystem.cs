@@ -36,6 +36,14 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
                 var weaponId = cmd.moveWeaponCommand.weaponEntityId;
                 var targetSurvivorId = cmd.moveWeaponCommand.targetSurvivorEntityId;
 
+                // An empty target moves the weapon back to the inventory: the backend unequip
+                // sends UnequipWeapon and creates the client unequip.
+                if (targetSurvivorId == CoreEntityId.Empty)
+                {
+                    context.CreateEntity().AddUnequipWeaponBackendCommand(weaponId);
+                    continue;
+                }
+
                 // Unequip must come first. Otherwise the weapon would briefly reference two
                 // owners, or the old owner's unequip would undo the new equip.
                 weaponEquipService.UnequipWeaponIfEquippedByAnyEntity(context, coreContext, weaponId);

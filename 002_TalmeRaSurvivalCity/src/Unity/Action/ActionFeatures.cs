@@ -65,7 +65,7 @@ namespace TalmeRa.SurvivalCity.Unity.Action
 
             // Weapons, gear and consumables
             Add(new WeaponDetailsFeature(actionContext, uiContext, coreContext, commandContext));
-            Add(new GearDetailsActionFeature(actionContext, uiContext, commandContext));
+            Add(new GearDetailsActionFeature(actionContext, uiContext, commandContext, coreContext));
             Add(new UpgradeWeaponFeature(actionContext, commandContext, coreContext, currenciesAndResourcesService));
             Add(new DismantleWeaponFeature(actionContext, uiContext, coreContext, commandContext, weaponEquipService));
             Add(new BuyConsumableFeature(actionContext, uiContext, coreContext, metaContext, commandContext, currenciesAndResourcesService));
@@ -83,6 +83,7 @@ namespace TalmeRa.SurvivalCity.Unity.Action
             Add(new MissionCancelFeature(actionContext, coreContext, uiContext, commandContext));
             Add(new KillGoalFeature(actionContext, commandContext, metaContext, uiContext, balanceValueDataService, rewardBagBalanceValuesService, killGoalService));
             Add(new ClaimPlayerLevelRewardFeature(actionContext, commandContext, coreContext));
+            Add(new ClaimDailyLoginRewardActionSystem(actionContext, commandContext, coreContext));
             Add(new ClaimNextPlayerMilestoneRewardFeature(actionContext, commandContext, coreContext, uiContext));
 
             // Shop and purchases

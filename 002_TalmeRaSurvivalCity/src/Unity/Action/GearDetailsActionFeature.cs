@@ -7,11 +7,13 @@ namespace TalmeRa.SurvivalCity.Unity.Action
     /// </summary>
     public class GearDetailsActionFeature : Feature
     {
-        public GearDetailsActionFeature(ActionContext actionContext, UIContext uiContext, CommandContext commandContext)
+        public GearDetailsActionFeature(ActionContext actionContext, UIContext uiContext, CommandContext commandContext, CoreContext coreContext)
         {
             Add(new OpenGearDetailsActionSystem(actionContext, uiContext));
             Add(new SelectGearDetailsConsumableSystem(actionContext, uiContext));
             Add(new CloseGearDetailsActionSystem(actionContext, uiContext));
+            Add(new MoveSelectedConsumableInSlotActionSystem(actionContext, uiContext));
+            Add(new MoveConsumableInSlotActionSystem(actionContext, commandContext, coreContext));
             Add(new SelectGearDetailsConsumableUpgradeFeature(actionContext, uiContext, commandContext));
         }
     }

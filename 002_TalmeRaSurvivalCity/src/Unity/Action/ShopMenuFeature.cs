@@ -19,6 +19,7 @@ namespace TalmeRa.SurvivalCity.Unity.Action
             Add(new CreateUpgradeBuildingUIForExistingUpgradeBuildingInfoOnShopMenuCloseActionSystem(actionContext, uiContext));
             Add(new CreateAssignSurvivorUIForExistingRepairBuildingInfoOnShopMenuCloseActionSystem(actionContext, uiContext));
             Add(new CreateSelectCommandForExistingBuildingPrototypeOnshopMenuCloseActionSystem(actionContext, commandContext, coreContext));
+            Add(new BuyDailyOfferActionSystem(actionContext, uiContext, commandContext));
         }
     }
 }
