@@ -92,3 +92,63 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    public class RewardTests : IClassFixture<StartedGame>
+    {
+        readonly StartedGame game;
+
+        public RewardTests(StartedGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void TheDailyLoginRewardIsClaimedOnceNotTwice()
+        {
+            var player = Gear.Contexts.Contexts.core.playerEntity;
+            var claimsSent = Gear.Count(CommandMatcher.ClaimDailyLoginRewardCommand);
+            Assert.True(player.isOutstandingDailyLoginReward);
+
+            var rewardRow = Gear.View<DailyLoginRewardUI>();
+            rewardRow.ClaimReward();
+            rewardRow.ClaimReward();
+            Gear.Play(10);
+
+            Assert.Empty(game.Exceptions);
+            Assert.Equal(1, claimsSent());
+            Assert.False(player.isOutstandingDailyLoginReward);
+            Assert.Equal(1, player.dailyLoginNumberOfTimesRewarded.value);
+        }
+    }
+
+    public class ShopTests : IClassFixture<StartedGame>
+    {
+        readonly StartedGame game;
+
+        public ShopTests(StartedGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void ADailyOfferIsBoughtAndItsSlotRedeemed()
+        {
+            var ui = Gear.Contexts.UI;
+            var offer = ui.GetEntityWithDailyOfferSlot(0);
+            Assert.NotNull(offer);
+            var buysSent = Gear.Count(CommandMatcher.BuyDailyOfferCommand);
+
+            // The offer's buy opens the confirm dialog, whose purchase button confirms.
+            Gear.Contexts.Action.CreateEntity().AddPurchaseItemAction(offer.id.value, ConfirmPurchaseItemType.DailyOffer);
+            Gear.Play(3);
+            Gear.Contexts.Action.CreateEntity().isConfirmPurchaseItemAction = true;
+            Gear.Play(10);
+
+            Assert.Empty(game.Exceptions);
+            Assert.Equal(1, buysSent());
+            Assert.True(offer.isDailyOfferRedeemed);
+        }
+    }
+}
