@@ -5,7 +5,7 @@ using TalmeRa.SurvivalCity.SVShared.Core;
 namespace TalmeRa.SurvivalCity.Unity.Tutorial
 {
     /// <summary>
-    /// Groups the tutorial systems of the client: step changes first, then the values swapped in
+    /// Groups the tutorial systems of the client: its start and step changes first, then the values swapped in
     /// when the tutorial starts, the locks that hold while it runs, the server answers it fakes,
     /// the triggers that move it to the next step, what its steps do, and last the systems that
     /// undo the tutorial's changes when it finishes.
@@ -31,8 +31,10 @@ namespace TalmeRa.SurvivalCity.Unity.Tutorial
             ITutorialStartup tutorialStartup,
             ITickTimeConverter tickTimeConverter)
         {
-            // Step changes
+            // Start, step changes and saving them
+            Add(new StartTutorialSystem(tutorialContext, tutorialStartup));
             Add(new ChangeTutorialStepSystem(tutorialContext));
+            Add(new SaveTutorialProgressSystem(tutorialContext, tutorialStartup));
 
             // Values swapped in when the tutorial initialises
             Add(new SetTutorialTimeBalanceValuesSystem(tutorialContext, metaContext));
