@@ -32,6 +32,7 @@ namespace Tests
             var parent = new GameObject("Parent");
             var gameObject = new GameObject(typeof(T).Name);
             gameObject.transform.SetParent(parent.transform, false);
+            gameObject.SetActive(false);
             var view = gameObject.AddComponent<T>();
             foreach (var field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
             {
@@ -40,6 +41,7 @@ namespace Tests
                     field.SetValue(view, Activator.CreateInstance(field.FieldType));
                 }
             }
+            gameObject.SetActive(true);
             return view;
         }
 
@@ -78,7 +80,7 @@ namespace Tests
             barItem.OnClickUnequip();
             Gear.Play(5);
 
-            Assert.Empty(game.Exceptions);
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.False(weapon.hasEquippedBy);
             Assert.Equal(1, unequipsSent());
 
@@ -86,7 +88,7 @@ namespace Tests
             Gear.Contexts.Action.CreateEntity().AddSurvivorDetailsEquipWeaponToSurvivorAction(weapon.id.value, survivorId);
             Gear.Play(5);
 
-            Assert.Empty(game.Exceptions);
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.True(weapon.hasEquippedBy);
             Assert.Equal(survivorId, weapon.equippedBy.entityId);
         }
@@ -116,7 +118,7 @@ namespace Tests
             rewardRow.ClaimReward();
             Gear.Play(10);
 
-            Assert.Empty(game.Exceptions);
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, claimsSent());
             Assert.False(player.isOutstandingDailyLoginReward);
             Assert.Equal(1, player.dailyLoginNumberOfTimesRewarded.value);
@@ -146,9 +148,71 @@ namespace Tests
             Gear.Contexts.Action.CreateEntity().isConfirmPurchaseItemAction = true;
             Gear.Play(10);
 
-            Assert.Empty(game.Exceptions);
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, buysSent());
             Assert.True(offer.isDailyOfferRedeemed);
+        }
+    }
+}
+
+namespace Tests
+{
+    public class MapTests : IClassFixture<StartedGame>
+    {
+        readonly StartedGame game;
+
+        public MapTests(StartedGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void TheMapIsJoinedItsInfoShownAndItsRewardClaimed()
+        {
+            var meta = Gear.Contexts.Contexts.meta;
+            var mapButton = Gear.View<GoToWorldmapUIBehaviour>();
+            mapButton.OnClick();
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            var map = meta.GetGroup(MetaMatcher.MapId).GetEntities().Single();
+
+            mapButton.Setup(map.id.value);
+            mapButton.OnClick();
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.True(Gear.Contexts.UI.hasWorldmapUI);
+
+            var rewards = Gear.Count(CommandMatcher.RewardResponseCommand);
+            mapButton.ClaimMapRewards();
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(1, rewards());
+        }
+
+        [Fact]
+        public void AVillageIsVisitedByItsPlayerAndTheWorldMapGoesHome()
+        {
+            var core = Gear.Contexts.Contexts.core;
+            var homeVillage = core.villageEntity;
+            var loads = Gear.Count(CommandMatcher.LoadVillageCommand);
+
+            Gear.View<VisitVillageUIBehaviour>().VisitVillage(core.player.playerId.value);
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(1, loads());
+            Assert.NotSame(homeVillage, core.villageEntity);
+            Assert.Single(core.GetGroup(CoreMatcher.Survivor).GetEntities());
+
+            Gear.View<WorldmapMenu>().OnGoHomeClicked();
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(2, loads());
+            Assert.Equal(core.player.playerId, core.village.ownerPlayerId);
         }
     }
 }

@@ -102,6 +102,8 @@ namespace TalmeRa.SurvivalCity.SVShared.Command {
 			Add(new StartDayFeature(commandContext, coreContext, metaContext, missionFactory, survivorSpotService, survivorLimitService, seasonService, dayFactory));
 			// Player loading is added before village loading, so player data exists when village
 			// systems run in the same frame.
+			// The current village is unloaded before a village is loaded in the same frame.
+			Add(new UnloadVillageFeature(commandContext, coreContext));
 			Add(new LoadPlayerFeature(commandContext, metaContext, coreContext, playerCurrencyFactory, survivorFactory,
 				pendingPlayerMilestoneRewardFactory, lastClaimedDailyOfferFactory, utcTimeService, mapFactory, survivorAvailableConfigFactory));
 			Add(new LoadVillageFeature(commandContext, coreContext, metaContext, consumableFactory, buildingFactory, survivorFactory,
@@ -114,7 +116,6 @@ namespace TalmeRa.SurvivalCity.SVShared.Command {
 			Add(new StartMorningFeature(commandContext, coreContext));
 			Add(new RestartFeature(commandContext));
 			Add(new DailyOfferFeature(commandContext, coreContext, lastClaimedDailyOfferFactory));
-			Add(new UnloadVillageFeature(commandContext, coreContext));
 
 			Add(new TimeFeature(commandContext, coreContext, metaContext, gameTimeService, currenciesAndResourcesService));
 			Add(new LevelUpSurvivorFeature(commandContext, coreContext, metaContext, currenciesAndResourcesService, survivorAvailableConfigFactory));

@@ -8,6 +8,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
         public UnloadVillageFeature(CommandContext commandContext, CoreContext coreContext)
         {
             Add(new UnloadVillageSystem(commandContext, coreContext));
+            Add(new DestroyUnloadedVillageSystem(commandContext, coreContext));
         }
     }
 
@@ -41,6 +42,46 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
             foreach (var entity in entities)
             {
                 coreContext.villageEntity.isDestroy = true;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Destroys the unloaded village and what depends on it at once, as the core's destroy system
+    /// does, so that a village loaded in the same frame finds none of them.
+    /// </summary>
+    public class DestroyUnloadedVillageSystem : ReactiveSystem<CommandEntity>
+    {
+        private readonly IGroup<CoreEntity> flaggedEntities;
+
+        public DestroyUnloadedVillageSystem(CommandContext commandContext, CoreContext coreContext) : base(commandContext)
+        {
+            flaggedEntities = coreContext.GetGroup(CoreMatcher.Destroy);
+        }
+
+        protected override ICollector<CommandEntity> GetTrigger(IContext<CommandEntity> context)
+        {
+            return context.CreateCollector(CommandMatcher.UnloadVillageCommand);
+        }
+
+        protected override bool Filter(CommandEntity entity)
+        {
+            return entity.isUnloadVillageCommand;
+        }
+
+        protected override void Execute(List<CommandEntity> entities)
+        {
+            foreach (var entity in flaggedEntities.GetEntities())
+            {
+                // The id is kept so that removal listeners can still look the entity up by id.
+                foreach (var component in entity.GetComponents())
+                {
+                    if (!(component is Core.IdComponent))
+                    {
+                        entity.RemoveComponent(CoreComponentsLookup.componentTypeIndices[component.GetType()]);
+                    }
+                }
+                entity.Destroy();
             }
         }
     }
