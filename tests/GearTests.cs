@@ -216,3 +216,68 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    public class ConsumableTests : IClassFixture<StartedGame>
+    {
+        readonly StartedGame game;
+
+        public ConsumableTests(StartedGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void ConsumablesArePutIntoSlotsMovedBoughtUpToTheirMaximumAndUpgraded()
+        {
+            var core = Gear.Contexts.Contexts.core;
+            var action = Gear.Contexts.Action;
+            var grenade = core.GetEntityWithConsumable(ConsumableClass.Grenade);
+            var molotov = core.GetEntityWithConsumable(ConsumableClass.Molotov);
+            var slots = core.GetGroup(CoreMatcher.ConsumableSlot).GetEntities().OrderBy(slot => slot.consumableSlot.value.value).ToArray();
+            var movesSent = Gear.Count(CommandMatcher.MoveConsumableInSlotCommand);
+
+            // The gear details' slots take a dragged consumable.
+            action.CreateEntity().AddMoveConsumableInSlotAction(grenade.id.value, slots[0].id.value);
+            Gear.Play(10);
+            action.CreateEntity().AddMoveConsumableInSlotAction(molotov.id.value, slots[1].id.value);
+            Gear.Play(10);
+            // Into the taken slot: the two swap.
+            action.CreateEntity().AddMoveConsumableInSlotAction(grenade.id.value, slots[1].id.value);
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(3, movesSent());
+            Assert.Equal(slots[1].id.value, grenade.consumableEquippedInSlot.value);
+            Assert.Equal(slots[0].id.value, molotov.consumableEquippedInSlot.value);
+
+            var buysSent = Gear.Count(CommandMatcher.BuyConsumableCommand);
+            // The buy dialog as its open and increase actions leave it: nothing in the game raises
+            // those actions.
+            var dialog = Gear.Contexts.UI.CreateEntity();
+            dialog.AddBuyConsumableUI(ConsumableClass.Grenade);
+            dialog.ReplaceBuyConsumableAmount(grenade.consumableMaxAmount.value - grenade.consumableAmount.value);
+            var buyDialog = Gear.View<BuyConsumableUIBehaviour>();
+            buyDialog.consumableClass = ConsumableClass.Grenade;
+            buyDialog.OnBuyClick();
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(1, buysSent());
+            Assert.Equal(grenade.consumableMaxAmount.value, grenade.consumableAmount.value);
+
+            // Full: the same buy is refused.
+            buyDialog.OnBuyClick();
+            Gear.Play(10);
+            Assert.Equal(1, buysSent());
+
+            var next = Gear.Contexts.Contexts.meta.GetEntityWithConsumableBalanceValues(grenade.consumableTemplate.templateId).consumableBalanceValues.values.upgrade.next;
+            action.CreateEntity().AddUpgradeConsumableAction(next);
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(next, grenade.consumableTemplate.templateId);
+        }
+    }
+}
