@@ -45,6 +45,10 @@ namespace Tests
             return view;
         }
 
+        public static int Gold { get { return Contexts.Contexts.core.GetGroup(CoreMatcher.Gold).GetEntities().Single().gold.amount; } }
+        public static int Gems { get { return Contexts.Contexts.core.GetGroup(CoreMatcher.Gem).GetEntities().Single().gem.amount; } }
+        public static int Wood { get { return Contexts.Contexts.core.GetGroup(CoreMatcher.Wood).GetEntities().Single().wood.amount; } }
+
         /// <summary>
         /// Counts the command entities that get a component of the matcher.
         /// </summary>
@@ -132,6 +136,84 @@ namespace Tests
         public ShopTests(StartedGame game)
         {
             this.game = game;
+        }
+
+        static void ConfirmPurchase(UIEntity item, ConfirmPurchaseItemType type)
+        {
+            // The shop item's buy opens the confirm dialog, whose purchase button confirms.
+            Gear.Contexts.Action.CreateEntity().AddPurchaseItemAction(item.id.value, type);
+            Gear.Play(5);
+            Gear.Contexts.Action.CreateEntity().isConfirmPurchaseItemAction = true;
+            Gear.Play(15);
+        }
+
+        [Fact]
+        public void AMercenaryAndALootCaseAreBoughtAndALootCaseIsRefusedWithoutGold()
+        {
+            var ui = Gear.Contexts.UI;
+            var core = Gear.Contexts.Contexts.core;
+            var shop = Gear.View<ShopMenuUIBehaviour>();
+            shop.OnShowLootCasesClick();
+            Gear.Play(10);
+            shop.OnShopMenuMercenariesClick();
+            Gear.Play(10);
+
+            var gold = Gear.Gold;
+            ConfirmPurchase(ui.GetGroup(UIMatcher.MercenaryInfo).GetEntities().Single(), ConfirmPurchaseItemType.Mercenary);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(2, core.GetGroup(CoreMatcher.Survivor).count);
+            Assert.True(Gear.Gold < gold);
+
+            var lootCase = ui.GetGroup(UIMatcher.ShopLootCase).GetEntities().Single();
+            var lootCasesSent = Gear.Count(CommandMatcher.BuyShopLootCaseCommand);
+            gold = Gear.Gold;
+            var wood = Gear.Wood;
+            ConfirmPurchase(lootCase, ConfirmPurchaseItemType.LootCase);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(1, lootCasesSent());
+            Assert.Equal(gold - lootCase.shopLootCaseCosts.value.currency.gold, Gear.Gold);
+            Assert.True(Gear.Wood > wood);
+
+            Singletons.CurrenciesAndResourcesService.Subtract(CurrencyConfig.Gold(Gear.Gold));
+            ConfirmPurchase(lootCase, ConfirmPurchaseItemType.LootCase);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(1, lootCasesSent());
+            Assert.Equal(0, Gear.Gold);
+        }
+
+        [Fact]
+        public void AGoldPackageIsExchangedForGemsAndAGemPurchaseEndsUnpaid()
+        {
+            var meta = Gear.Contexts.Contexts.meta;
+            var package = meta.GetGroup(MetaMatcher.GoldPackageBalanceValues).GetEntities().First().goldPackageBalanceValues.value.meta;
+            var gold = Gear.Gold;
+            var gems = Gear.Gems;
+            var packageItem = Gear.View<CurrencyShopItemUI>();
+            packageItem.Setup(meta.GetGroup(MetaMatcher.GoldPackageBalanceValues).GetEntities().First().id.value);
+            Gear.Play(2);
+            packageItem.OnBuyGold();
+            Gear.Play(5);
+            Gear.Contexts.Action.CreateEntity().isConfirmPurchaseItemAction = true;
+            Gear.Play(15);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(gold + package.amount, Gear.Gold);
+            Assert.Equal(gems - package.costs.currency.gem, Gear.Gems);
+
+            // A gem product goes to the store, which answers unpaid: the purchase fails.
+            gems = Gear.Gems;
+            var gemItem = Gear.View<CurrencyShopItemUI>();
+            gemItem.Setup(meta.GetGroup(MetaMatcher.InAppPurchaseProduct).GetEntities().First().id.value);
+            Gear.Play(2);
+            gemItem.OnBuyGold();
+            Gear.Play(15);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.True(Gear.Contexts.UI.GetGroup(UIMatcher.Purchase).GetEntities().Single().hasPurchaseFailed);
+            Assert.Equal(gems, Gear.Gems);
         }
 
         [Fact]
