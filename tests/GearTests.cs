@@ -73,7 +73,7 @@ namespace Tests
         public void AWeaponIsUnequippedToTheInventoryAndEquippedAgain()
         {
             var core = Gear.Contexts.Contexts.core;
-            var weapon = core.GetGroup(CoreMatcher.AllOf(CoreMatcher.Weapon, CoreMatcher.EquippedBy)).GetEntities().First();
+            var weapon = core.GetGroup(CoreMatcher.AllOf(CoreMatcher.Weapon, CoreMatcher.EquippedBy, CoreMatcher.PlayerWeapon)).GetEntities().First();
             var survivorId = weapon.equippedBy.entityId;
             var unequipsSent = Gear.Count(CommandMatcher.UnequipWeaponBackendCommand);
 
@@ -95,6 +95,48 @@ namespace Tests
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.True(weapon.hasEquippedBy);
             Assert.Equal(survivorId, weapon.equippedBy.entityId);
+        }
+
+        [Fact]
+        public void AWeaponMovesToABoughtMercenaryIsUpgradedAndTheSpareOneDismantled()
+        {
+            var core = Gear.Contexts.Contexts.core;
+            var action = Gear.Contexts.Action;
+            var shop = Gear.View<ShopMenuUIBehaviour>();
+            shop.OnShowLootCasesClick();
+            Gear.Play(10);
+            shop.OnShopMenuMercenariesClick();
+            Gear.Play(10);
+            action.CreateEntity().AddPurchaseItemAction(Gear.Contexts.UI.GetGroup(UIMatcher.MercenaryInfo).GetEntities().Single().id.value, ConfirmPurchaseItemType.Mercenary);
+            Gear.Play(5);
+            action.CreateEntity().isConfirmPurchaseItemAction = true;
+            Gear.Play(15);
+
+            var weapon = core.GetGroup(CoreMatcher.AllOf(CoreMatcher.Weapon, CoreMatcher.EquippedBy, CoreMatcher.PlayerWeapon)).GetEntities().First();
+            var mercenary = core.GetGroup(CoreMatcher.Survivor).GetEntities().Single(survivor => survivor.id.value != weapon.equippedBy.entityId);
+            action.CreateEntity().AddSurvivorDetailsEquipWeaponToSurvivorAction(weapon.id.value, mercenary.id.value);
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(mercenary.id.value, weapon.equippedBy.entityId);
+
+            var level = weapon.currentWeaponUpgradeLevel.value;
+            action.CreateEntity().AddUpgradeWeaponAction(weapon.id.value);
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(level + 1, weapon.currentWeaponUpgradeLevel.value);
+
+            var spare = core.GetGroup(CoreMatcher.AllOf(CoreMatcher.Weapon, CoreMatcher.PlayerWeapon).NoneOf(CoreMatcher.EquippedBy)).GetEntities().First();
+            var parts = core.GetGroup(CoreMatcher.WeaponParts).GetEntities().Single().weaponParts.amount;
+            action.CreateEntity().AddDismantleWeaponAction(spare.id.value);
+            Gear.Play(5);
+            Gear.View<WeaponDismantleUI>().OnConfirmClick();
+            Gear.Play(15);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.False(spare.hasWeapon);
+            Assert.True(core.GetGroup(CoreMatcher.WeaponParts).GetEntities().Single().weaponParts.amount > parts);
         }
     }
 }
