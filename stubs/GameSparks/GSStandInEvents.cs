@@ -24,7 +24,6 @@ namespace GameSparks.Core
         const string PlayerLevelRecord = "json/playerLevel/Setup_PlayerLevel";
 
         static readonly Dictionary<string, string> offeredMissions = new Dictionary<string, string>();
-        static long lastMissionId;
         static long nightsWon;
         static long killedUnits;
         static IDictionary<string, object> lastLostNight;
@@ -35,7 +34,6 @@ namespace GameSparks.Core
         internal static void NewSession()
         {
             offeredMissions.Clear();
-            lastMissionId = 0;
             nightsWon = 0;
             killedUnits = 0;
             lastLostNight = null;
@@ -201,7 +199,7 @@ namespace GameSparks.Core
             foreach (var templateId in RecordIds("json/missions"))
             {
                 var meta = Get(Record(templateId), "balanceValues", "meta");
-                var missionId = (++lastMissionId + MissionIndex(village)).ToString();
+                var missionId = (Convert.ToInt64(Get(village, "mission", "index") ?? 0) + offeredMissions.Count).ToString();
                 offeredMissions[missionId] = templateId;
                 missions.Add(new Dictionary<string, object>
                 {
@@ -395,11 +393,6 @@ namespace GameSparks.Core
             string templateId;
             return offeredMissions.TryGetValue(Id(missionId), out templateId) ? templateId
                 : Id(Get(village, "mission", "missions", Id(missionId), "missionTemplateId")) ?? RecordIds("json/missions").FirstOrDefault();
-        }
-
-        static long MissionIndex(Dictionary<string, object> village)
-        {
-            return Convert.ToInt64(Get(village, "mission", "index") ?? 0);
         }
 
         /// <summary>
