@@ -225,8 +225,9 @@ namespace GameSparks.Core
         }
 
         /// <summary>
-        /// A night's result. A won night pays the loot of the stored village's night record and
-        /// counts its kills to the kill goal, whose loot level is read from the kill-goal records;
+        /// A night's result. A won night pays the loot of the stored village's night record (its
+        /// first-time loot on the first night won since the login) and counts its kills to the
+        /// kill goal, whose loot level is read from the kill-goal records;
         /// a lost one is a defeat, kept until the night is restarted or lost.
         /// </summary>
         static List<object> FinishNight(IDictionary<string, object> replay, Dictionary<string, object> village, Dictionary<string, object> player)
@@ -236,11 +237,14 @@ namespace GameSparks.Core
                 lastLostNight = replay;
                 return Events("DefeatResponse", new Dictionary<string, object>());
             }
-            nightsWon++;
             var night = Record(Id(Get(village, "day", "nightInfo", "id")));
             var lootIds = new List<object>();
             lootIds.AddRange(Get(night, "everyTimeRewardLootIds") as IList<object> ?? new List<object>());
-            lootIds.AddRange(Get(night, "firstTimeRewardLootIds") as IList<object> ?? new List<object>());
+            if (nightsWon == 0)
+            {
+                lootIds.AddRange(Get(night, "firstTimeRewardLootIds") as IList<object> ?? new List<object>());
+            }
+            nightsWon++;
             var previous = Convert.ToInt64(Get(player, "gameOver", "totalKilledUnits") ?? 0) + killedUnits;
             killedUnits += Convert.ToInt64(Get(replay, "killedUnits") ?? 0);
             var total = Convert.ToInt64(Get(player, "gameOver", "totalKilledUnits") ?? 0) + killedUnits;
