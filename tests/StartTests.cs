@@ -121,6 +121,24 @@ namespace Tests
         }
 
         [Fact]
+        public void AReloadStartsTheGameAgainWithTheStoredStartConfig()
+        {
+            var contexts = UnityContexts.SharedInstance;
+            // As the account-switch systems ask for it.
+            contexts.UI.SetReloadApp(false, false);
+            for (var frame = 0; frame < 60; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+
+            Assert.Empty(game.Exceptions);
+            Assert.False(contexts.UI.hasReloadApp);
+            var buildings = contexts.Contexts.core.GetGroup(CoreMatcher.Building).GetEntities();
+            Assert.Single(buildings, building => building.building.buildingClass == BuildingClass.MainBuilding);
+            Assert.Single(contexts.Contexts.core.GetGroup(CoreMatcher.Survivor).GetEntities());
+        }
+
+        [Fact]
         public void AFacebookConnectWithNobodyLoggedInLeavesThePlayerUnconnected()
         {
             var log = new List<string>();

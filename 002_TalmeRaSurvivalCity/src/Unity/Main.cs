@@ -16,10 +16,12 @@ namespace TalmeRa.SurvivalCity.Unity
     /// contexts, the client, the services and the factories, then signs in; once signed in the
     /// balancing data loads, and once it is loaded the session is created and the player's
     /// village handed to it. From then on each frame raises OnUpdateEvent, which runs the client,
-    /// whose time systems step the simulation. A failing step of the start ends in a
-    /// MainStartupException.
+    /// whose time systems step the simulation. A reload (after an account switch) tears the
+    /// session down at the next frame, empties the contexts and starts again, with the stored
+    /// start config or, when it asks to re-authenticate, by signing in again. A failing step of
+    /// the start ends in a MainStartupException.
     /// </summary>
-    public class Main : MonoBehaviour, IOnUpdate, ISession, IGameSparksSettingsProvider
+    public class Main : MonoBehaviour, IOnUpdate, ISession, IGameSparksSettingsProvider, IReloadAppUniqueStateListener
     {
         /// <summary>
         /// The server settings the platform on this object starts GameSparks with; in the engine
@@ -42,14 +44,28 @@ namespace TalmeRa.SurvivalCity.Unity
         private StartConfig startConfig;
         private bool tutorialFinished;
         private Session session;
+        private bool reloadApp;
+        private bool reAuthenticate;
 
         /// <summary>
-        /// Stored when an account switch asks for a reload; the reload that would start with it is not
-        /// part of this build, so nothing reads it after the start.
+        /// Stored when an account switch asks for a reload, which then starts with it.
         /// </summary>
         public void SetStartConfig(StartConfig config)
         {
             startConfig = config;
+        }
+
+        /// <summary>
+        /// Called by the session's own systems, so the reload waits for the next frame.
+        /// </summary>
+        public void ReloadAppChanged(bool newStartTutorial, bool newReAuthenticate)
+        {
+            reloadApp = true;
+            reAuthenticate = newReAuthenticate;
+        }
+
+        public void ReloadAppRemoved()
+        {
         }
 
         void Awake()
@@ -68,6 +84,11 @@ namespace TalmeRa.SurvivalCity.Unity
 
         void Update()
         {
+            if (reloadApp)
+            {
+                reloadApp = false;
+                Reload();
+            }
             if (OnUpdateEvent != null)
             {
                 OnUpdateEvent();
@@ -84,6 +105,36 @@ namespace TalmeRa.SurvivalCity.Unity
                 session.DeactivateReactiveSystems();
                 session.TearDown();
                 session = null;
+            }
+        }
+
+        void Reload()
+        {
+            try
+            {
+                OnDestroy();
+                var contexts = unityContexts.Contexts;
+                contexts.command.Reset();
+                contexts.core.Reset();
+                contexts.meta.Reset();
+                contexts.statistics.Reset();
+                unityContexts.UI.Reset();
+                unityContexts.Action.Reset();
+                unityContexts.Input.Reset();
+                unityContexts.Tutorial.Reset();
+                if (reAuthenticate)
+                {
+                    SignIn();
+                }
+                else
+                {
+                    tutorialFinished = startConfig.playerConfig.tutorialFinished;
+                    LoadBalanceValuesAndStart();
+                }
+            }
+            catch (Exception e)
+            {
+                throw new MainStartupException("The reload failed.", e);
             }
         }
 
@@ -300,16 +351,25 @@ namespace TalmeRa.SurvivalCity.Unity
                 startConfig = new StartConfig(response.authenticationToken, response.supportedVersion, response.playerConfig, response.village,
                     response.location, response.downloadables, response.manifest, response.playerSettings, response.sessionId);
                 tutorialFinished = response.tutorialFinished;
-                services.tracking.StartTracking(Application.version, response.playerId);
-                services.analytics.StartTracking();
-                Singletons.BundleManager = new BundleManager(new BundleManifest(), new GameSparksUnityWebRequestBundleLoaderBuilder(startConfig.downloadablesConfig));
-                Singletons.AssetLoaderService = new AssetLoaderService(new BundleResources(Singletons.BundleManager), Singletons.Executor);
-                new BalanceValuesFactory().Create().Callbackable().OnCallback(OnBalanceValuesLoaded);
+                LoadBalanceValuesAndStart();
             }
             catch (Exception e)
             {
                 throw new MainStartupException("The start failed after signing in.", e);
             }
+        }
+
+        /// <summary>
+        /// Starts the tracking for the start config's player and loads the balancing data, whose
+        /// loading starts the session.
+        /// </summary>
+        void LoadBalanceValuesAndStart()
+        {
+            services.tracking.StartTracking(Application.version, startConfig.playerConfig.id);
+            services.analytics.StartTracking();
+            Singletons.BundleManager = new BundleManager(new BundleManifest(), new GameSparksUnityWebRequestBundleLoaderBuilder(startConfig.downloadablesConfig));
+            Singletons.AssetLoaderService = new AssetLoaderService(new BundleResources(Singletons.BundleManager), Singletons.Executor);
+            new BalanceValuesFactory().Create().Callbackable().OnCallback(OnBalanceValuesLoaded);
         }
 
         void OnBalanceValuesLoaded(IProgressResult<float, BalanceValues> result)
@@ -337,6 +397,7 @@ namespace TalmeRa.SurvivalCity.Unity
                 session.RegisterUpdate(this);
                 // Sends the player's commands to the game server.
                 new ClientMessenger(services.client, unityContexts.UI);
+                unityContexts.UI.CreateEntity().AddReloadAppUniqueStateListener(this);
                 services.playerSettingsService.Load(unityContexts.UI, startConfig.playerSettings);
                 var action = unityContexts.Action;
                 action.CreateEntity().AddLoadPlayerSettingsAction(startConfig.playerSettings);
