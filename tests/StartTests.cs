@@ -139,6 +139,21 @@ namespace Tests
         }
 
         [Fact]
+        public void TheDebugConsoleDrawsOnEachGUIPassWhileShown()
+        {
+            Assert.IsType<TalmeRa.SurvivalCity.Unity.Console>(Singletons.Console);
+            Singletons.Console.Show(true);
+            for (var frame = 0; frame < 3; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+            Singletons.Console.Show(false);
+
+            Assert.Empty(game.Exceptions);
+            Assert.Equal(Matrix4x4.Scale(new Vector3(2.4f, 1.8f, 1f)), GUI.matrix);
+        }
+
+        [Fact]
         public void AFacebookConnectWithNobodyLoggedInLeavesThePlayerUnconnected()
         {
             var log = new List<string>();

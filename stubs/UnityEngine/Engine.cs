@@ -1,6 +1,6 @@
 // Working replacement for the engine's frame loop: calls the engine messages of the game's
-// behaviours (Awake, OnEnable, Start, Update, LateUpdate, OnDisable, OnDestroy) by reflection and
-// advances Time. A host program calls Engine.Step once per frame.
+// behaviours (Awake, OnEnable, Start, Update, LateUpdate, OnGUI, OnDisable, OnDestroy) by
+// reflection and advances Time. A host program calls Engine.Step once per frame.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +10,7 @@ namespace UnityEngine
 {
     /// <summary>
     /// The engine's loop for a host: GameObject.AddComponent sends Awake and OnEnable, and each
-    /// <see cref="Step"/> is one frame (Start once, Update, LateUpdate).
+    /// <see cref="Step"/> is one frame (Start once, Update, LateUpdate, one GUI pass of OnGUI).
     /// </summary>
     public static class Engine
     {
@@ -37,6 +37,11 @@ namespace UnityEngine
             {
                 if (behaviour.started && behaviour.isActiveAndEnabled)
                     Call(behaviour, "LateUpdate");
+            }
+            foreach (var behaviour in Live())
+            {
+                if (behaviour.started && behaviour.isActiveAndEnabled)
+                    Call(behaviour, "OnGUI");
             }
         }
 

@@ -16,12 +16,13 @@ namespace TalmeRa.SurvivalCity.Unity
     /// contexts, the client, the services and the factories, then signs in; once signed in the
     /// balancing data loads, and once it is loaded the session is created and the player's
     /// village handed to it. From then on each frame raises OnUpdateEvent, which runs the client,
-    /// whose time systems step the simulation. A reload (after an account switch) tears the
+    /// whose time systems step the simulation, and each GUI pass raises OnGUIEvent, on which the
+    /// debug console draws while it is shown. A reload (after an account switch) tears the
     /// session down at the next frame, empties the contexts and starts again, with the stored
     /// start config or, when it asks to re-authenticate, by signing in again. A failing step of
     /// the start ends in a MainStartupException.
     /// </summary>
-    public class Main : MonoBehaviour, IOnUpdate, ISession, IGameSparksSettingsProvider, IReloadAppUniqueStateListener
+    public class Main : MonoBehaviour, IOnUpdate, ISession, IGameSparksSettingsProvider, IReloadAppUniqueStateListener, IOnGUI
     {
         /// <summary>
         /// The server settings the platform on this object starts GameSparks with; in the engine
@@ -36,6 +37,7 @@ namespace TalmeRa.SurvivalCity.Unity
         public GameBoardConfig gameBoardConfig = new GameBoardConfig { size = new Int2(64, 64) };
 
         public event System.Action OnUpdateEvent;
+        public event System.Action OnGUIEvent;
 
         private UnityContexts unityContexts;
         private INativeIAPHandler nativeIAPHandler;
@@ -89,9 +91,18 @@ namespace TalmeRa.SurvivalCity.Unity
                 reloadApp = false;
                 Reload();
             }
+            Singletons.Console.Update();
             if (OnUpdateEvent != null)
             {
                 OnUpdateEvent();
+            }
+        }
+
+        void OnGUI()
+        {
+            if (OnGUIEvent != null)
+            {
+                OnGUIEvent();
             }
         }
 
@@ -149,7 +160,7 @@ namespace TalmeRa.SurvivalCity.Unity
             Singletons.PlayMakerService = new PlayMakerService();
             Singletons.FSMUpdateEventHandler = new FSMUpdateEventHandler();
             Singletons.Tracking = new DeltaDNATracking(DeltaDNATracking.Environment.Development);
-            Singletons.Console = new EmptyConsole();
+            Singletons.Console = new Console(Logger.Default, this, Console.Config.Default);
             Singletons.PlayerSettingsService = new PlayerSettingsService();
             Singletons.Analytics = new TenjinAnalytics();
             Singletons.LocalizationService = new LocalizationService();
