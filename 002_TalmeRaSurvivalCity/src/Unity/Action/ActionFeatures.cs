@@ -50,6 +50,7 @@ namespace TalmeRa.SurvivalCity.Unity.Action
             Add(new RushBuildingFeature(actionContext, uiContext, coreContext, metaContext, commandContext, currenciesAndResourcesService));
             Add(new RepairBuildingFeature(actionContext, uiContext, coreContext, commandContext, metaContext, currenciesAndResourcesService));
             Add(new RepairVillageActionFeature(actionContext, commandContext, coreContext, uiContext));
+            Add(new DestroyRuinFeature(actionContext, uiContext, coreContext, metaContext, commandContext));
             Add(new HarvestingFeature(actionContext, uiContext, coreContext, commandContext, metaContext, collectableResourceFactory));
             Add(new GatherResourceFeature(actionContext, uiContext, coreContext, commandContext, metaContext, collectableResourceFactory));
 
@@ -65,7 +66,7 @@ namespace TalmeRa.SurvivalCity.Unity.Action
 
             // Weapons, gear and consumables
             Add(new WeaponDetailsFeature(actionContext, uiContext, coreContext, commandContext));
-            Add(new GearDetailsActionFeature(actionContext, uiContext, commandContext));
+            Add(new GearDetailsActionFeature(actionContext, uiContext, commandContext, coreContext));
             Add(new UpgradeWeaponFeature(actionContext, commandContext, coreContext, currenciesAndResourcesService));
             Add(new DismantleWeaponFeature(actionContext, uiContext, coreContext, commandContext, weaponEquipService));
             Add(new BuyConsumableFeature(actionContext, uiContext, coreContext, metaContext, commandContext, currenciesAndResourcesService));
@@ -73,6 +74,7 @@ namespace TalmeRa.SurvivalCity.Unity.Action
             Add(new PlaceConsumablesFeature(actionContext, commandContext, coreContext, currenciesAndResourcesService));
 
             // Day, night and missions
+            Add(new ConfirmDayPreparationActionSystem(actionContext, commandContext));
             Add(new SkipTimeFeature(actionContext, uiContext, commandContext, coreContext, metaContext, utcTimeService, gameTimeService, currenciesAndResourcesService));
             Add(new NightPreparationFeature(actionContext, uiContext, coreContext));
             Add(new StartNightFeature(actionContext, coreContext, commandContext));
@@ -83,6 +85,7 @@ namespace TalmeRa.SurvivalCity.Unity.Action
             Add(new MissionCancelFeature(actionContext, coreContext, uiContext, commandContext));
             Add(new KillGoalFeature(actionContext, commandContext, metaContext, uiContext, balanceValueDataService, rewardBagBalanceValuesService, killGoalService));
             Add(new ClaimPlayerLevelRewardFeature(actionContext, commandContext, coreContext));
+            Add(new ClaimDailyLoginRewardActionSystem(actionContext, commandContext, coreContext));
             Add(new ClaimNextPlayerMilestoneRewardFeature(actionContext, commandContext, coreContext, uiContext));
 
             // Shop and purchases
