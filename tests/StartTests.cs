@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using Newtonsoft.Json.Linq;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
@@ -169,6 +171,54 @@ namespace Tests
             Assert.Empty(game.Exceptions);
             Assert.Contains(log, line => line.StartsWith("[Facebook]: Login failed"));
             Assert.False(UnityContexts.SharedInstance.UI.isFacebookConnected);
+        }
+    }
+
+    /// <summary>
+    /// A returning player of this device whose tutorial is finished (the stand-in server keeps
+    /// the device's player in its file; a new one is the game's start player).
+    /// </summary>
+    public class TutorialFinishedGame : StartedGame
+    {
+        public TutorialFinishedGame() : base(() =>
+        {
+            var file = Path.Combine(Application.persistentDataPath, "GameSparksDevice.json");
+            var device = File.Exists(file) ? JObject.Parse(File.ReadAllText(file)) : new JObject();
+            if (!(device["player"] is JObject))
+            {
+                var dir = new DirectoryInfo(Directory.GetCurrentDirectory());
+                while (dir.GetDirectories("002_*").Length == 0)
+                {
+                    dir = dir.Parent;
+                }
+                device["player"] = JObject.Parse(File.ReadAllText(Path.Combine(dir.GetDirectories("002_*")[0].FullName,
+                    "src/Assets/Scripts/Balancing/json/player/Player_Start.json")));
+            }
+            device["player"]["tutorialFinished"] = true;
+            Directory.CreateDirectory(Application.persistentDataPath);
+            File.WriteAllText(file, device.ToString());
+        })
+        {
+        }
+    }
+
+    public class TutorialFinishedStartTests : IClassFixture<TutorialFinishedGame>
+    {
+        readonly TutorialFinishedGame game;
+
+        public TutorialFinishedStartTests(TutorialFinishedGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void ThePlayersBuildingsKeepTheirUpgradesWhenTheTutorialIsFinished()
+        {
+            var core = UnityContexts.SharedInstance.Contexts.core;
+            Assert.Empty(game.Exceptions);
+            var mainBuilding = Assert.Single(core.GetGroup(CoreMatcher.Building).GetEntities(),
+                building => building.building.buildingClass == BuildingClass.MainBuilding);
+            Assert.True(mainBuilding.hasNextUpgrade);
         }
     }
 }
