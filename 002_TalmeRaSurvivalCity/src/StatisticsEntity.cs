@@ -144,6 +144,20 @@ public sealed partial class StatisticsEntity : Entitas.Entity {
 
     public TalmeRa.SurvivalCity.SVShared.Statistics.MaxEnemiesInNightComponent maxEnemiesInNight { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.MaxEnemiesInNightComponent)GetComponent(StatisticsComponentsLookup.MaxEnemiesInNight); } }
 
+    public void AddMaxEnemiesInNight(int newValue) {
+        var index = StatisticsComponentsLookup.MaxEnemiesInNight;
+        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.MaxEnemiesInNightComponent>(index);
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceMaxEnemiesInNight(int newValue) {
+        var index = StatisticsComponentsLookup.MaxEnemiesInNight;
+        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.MaxEnemiesInNightComponent>(index);
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
     public TalmeRa.SurvivalCity.SVShared.Core.NightExperienceComponent nightExperience { get { return (TalmeRa.SurvivalCity.SVShared.Core.NightExperienceComponent)GetComponent(StatisticsComponentsLookup.NightExperience); } }
     public bool hasNightExperience { get { return HasComponent(StatisticsComponentsLookup.NightExperience); } }
 
@@ -174,7 +188,21 @@ public sealed partial class StatisticsEntity : Entitas.Entity {
 
     public TalmeRa.SurvivalCity.SVShared.Statistics.PlayerExperienceAtNightStartComponent playerExperienceAtNightStart { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.PlayerExperienceAtNightStartComponent)GetComponent(StatisticsComponentsLookup.PlayerExperienceAtNightStart); } }
 
+    public void AddPlayerExperienceAtNightStart(float newValue) {
+        var index = StatisticsComponentsLookup.PlayerExperienceAtNightStart;
+        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.PlayerExperienceAtNightStartComponent>(index);
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
     public TalmeRa.SurvivalCity.SVShared.Statistics.PlayerLevelAtNightStartComponent playerLevelAtNightStart { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.PlayerLevelAtNightStartComponent)GetComponent(StatisticsComponentsLookup.PlayerLevelAtNightStart); } }
+
+    public void AddPlayerLevelAtNightStart(int newValue) {
+        var index = StatisticsComponentsLookup.PlayerLevelAtNightStart;
+        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.PlayerLevelAtNightStartComponent>(index);
+        component.value = newValue;
+        AddComponent(index, component);
+    }
 
     public TalmeRa.SurvivalCity.SVShared.Statistics.SpawnedUnitTemplateComponent spawnedUnitTemplate { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.SpawnedUnitTemplateComponent)GetComponent(StatisticsComponentsLookup.SpawnedUnitTemplate); } }
 

@@ -22,6 +22,16 @@ namespace TalmeRa.SurvivalCity.Unity
             UnityContexts.SharedInstance.Action.CreateEntity().isShopMenuGoldAction = true;
         }
 
+		public void OnStartNightSpawnClick()
+		{
+			UnityContexts.SharedInstance.Contexts.command.CreateEntity().isStartNightSpawnCommand = true;
+		}
+
+		public void OnSurrenderClick()
+		{
+			UnityContexts.SharedInstance.Contexts.command.CreateEntity().isDefeatCommand = true;
+		}
+
 		protected override void BeforeInitialize()
 		{
 			hasNightViews.Clear();

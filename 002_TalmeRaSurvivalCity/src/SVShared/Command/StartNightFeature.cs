@@ -19,6 +19,38 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
             Add(new OnStartNightResponseLoadNightWaveBalanceValuesSystem(commandContext,metaContext, nightWaveBalanceValuesLoaderService, randomNumberService, nightLoader));
             Add(new OnStartNightResponseConsumeAmmoSystem(commandContext, coreContext));
             Add(new OnStartNightResponseRemoveNotAvailableSurvivorFromSpotsSystem(commandContext, coreContext));
+            Add(new CreateLoadNightCommandOnStartNightResponseSystem(commandContext));
+        }
+    }
+
+    /// <summary>
+    /// Loads the night that the start-night response names.
+    /// </summary>
+    public class CreateLoadNightCommandOnStartNightResponseSystem : ReactiveSystem<CommandEntity>
+    {
+        private readonly CommandContext commandContext;
+
+        public CreateLoadNightCommandOnStartNightResponseSystem(CommandContext commandContext) : base(commandContext)
+        {
+            this.commandContext = commandContext;
+        }
+
+        protected override ICollector<CommandEntity> GetTrigger(IContext<CommandEntity> context)
+        {
+            return context.CreateCollector(CommandMatcher.StartNightResponseCommand);
+        }
+
+        protected override bool Filter(CommandEntity entity)
+        {
+            return entity.hasStartNightResponseCommand;
+        }
+
+        protected override void Execute(System.Collections.Generic.List<CommandEntity> entities)
+        {
+            foreach (var entity in entities)
+            {
+                commandContext.CreateEntity().AddLoadNightCommand(new NightId(entity.startNightResponseCommand.value.nightInfo.id));
+            }
         }
     }
     

@@ -8,11 +8,12 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
     /// </summary>
     public class DefeatFeature : Feature
     {
-        public DefeatFeature(CoreContext coreContext, ICurrenciesAndResourcesService currenciesAndResourcesService)
+        public DefeatFeature(CoreContext coreContext, CommandContext commandContext, ICurrenciesAndResourcesService currenciesAndResourcesService)
         {
             Add(new SetCanAffordNightRestartOnDefeatSystem(coreContext, currenciesAndResourcesService));
             Add(new SetCanAffordNightRestartOnGoldChangedSystem(coreContext, currenciesAndResourcesService));
             Add(new SetMainBuildingDestroyedOnFlaggedDeadSystem(coreContext));
+            Add(new CreateDefeatCommandOnMainBuildingDestroyedSystem(coreContext, commandContext));
             Add(new DestroyAllDeadSurvivorsOnDefeatSystem(coreContext));
             Add(new DestroyAllKilledSurvivorsAfterDefeatSystem(coreContext));
             Add(new KillAllSurvivorsOnDefeatSystem(coreContext));

@@ -150,13 +150,13 @@ namespace TalmeRa.SurvivalCity.SVShared.Core {
         }
 
         /// <summary>
-        /// The box spans radius + offset on each axis, but only half of it on each side of the
-        /// centre. Cells are then sorted by squared cell distance from the centre cell against the
-        /// squared radius, with no rescaling by ScaleX or ScaleY.
+        /// The box spans radius + offset on each side of the centre. Cells are then sorted by
+        /// squared cell distance from the centre cell against the squared radius, with no
+        /// rescaling by ScaleX or ScaleY.
         /// </summary>
         public void IncreaseLightArea(Vector2 position, float radius, CoreEntityId id, int light) {
             var offsetRadius = radius + SpawnDistanceOffset;
-            var size = Vector2.One * offsetRadius * 0.5f;
+            var size = Vector2.One * offsetRadius;
 
             Int2 centerIndex = GetIndexForPosition(position);
 

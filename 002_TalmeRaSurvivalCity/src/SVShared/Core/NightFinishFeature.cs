@@ -11,7 +11,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
                                   ICurrenciesAndResourcesService currenciesAndResourcesService)
         {
             Add(new RestartNightFeature(coreContext, statisticsContext, metaContext));
-            Add(new DefeatFeature(coreContext, currenciesAndResourcesService));
+            Add(new DefeatFeature(coreContext, commandContext, currenciesAndResourcesService));
             Add(new GameOverFeature(coreContext, commandContext));
             Add(new WinFeature(coreContext, statisticsContext));
         }
