@@ -81,6 +81,10 @@ namespace Tests
             Assert.Contains(buildings, building => building.building.buildingClass == BuildingClass.MainBuilding);
             Assert.True(buildings.Length >= 2);
             Assert.Single(core.GetGroup(CoreMatcher.Survivor).GetEntities());
+            // The player's settings are loaded and the tracking started after signing in.
+            var ui = UnityContexts.SharedInstance.UI;
+            Assert.True(ui.hasCurrentLanguage);
+            Assert.True(ui.hasTracking);
         }
 
         [Fact]
@@ -97,6 +101,41 @@ namespace Tests
             Assert.Empty(game.Exceptions);
             Assert.False(UnityContexts.SharedInstance.UI.isSoundMuted);
             Assert.Equal(0, action.count);
+        }
+
+        [Fact]
+        public void APlayersCommandIsSentToTheServer()
+        {
+            var sent = new List<string>();
+            Application.LogCallback log = (condition, stackTrace, type) => sent.Add(condition);
+            Application.logMessageReceived += log;
+            UnityContexts.SharedInstance.Contexts.command.CreateEntity().isStartDayCommand = true;
+            for (var frame = 0; frame < 30; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+            Application.logMessageReceived -= log;
+
+            Assert.Empty(game.Exceptions);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: StartDayMessage"));
+        }
+
+        [Fact]
+        public void AFacebookConnectWithNobodyLoggedInLeavesThePlayerUnconnected()
+        {
+            var log = new List<string>();
+            Application.LogCallback record = (condition, stackTrace, type) => log.Add(condition);
+            Application.logMessageReceived += record;
+            UnityContexts.SharedInstance.Contexts.command.CreateEntity().isFacebookConnectCommand = true;
+            for (var frame = 0; frame < 30; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+            Application.logMessageReceived -= record;
+
+            Assert.Empty(game.Exceptions);
+            Assert.Contains(log, line => line.StartsWith("[Facebook]: Login failed"));
+            Assert.False(UnityContexts.SharedInstance.UI.isFacebookConnected);
         }
     }
 }

@@ -143,6 +143,7 @@ namespace TalmeRa.SurvivalCity.Unity
             Singletons.CurrenciesAndResourcesService = currenciesAndResourcesService;
             Singletons.MissionSuccessChanceService = missionService;
             Singletons.SocialConnectService = socialConnectService;
+            Singletons.FacebookService = new FacebookService(unityContexts);
 
             services = new Session.Services(
                 new NightLoader(balanceValueDataService),
@@ -299,6 +300,8 @@ namespace TalmeRa.SurvivalCity.Unity
                 startConfig = new StartConfig(response.authenticationToken, response.supportedVersion, response.playerConfig, response.village,
                     response.location, response.downloadables, response.manifest, response.playerSettings, response.sessionId);
                 tutorialFinished = response.tutorialFinished;
+                services.tracking.StartTracking(Application.version, response.playerId);
+                services.analytics.StartTracking();
                 Singletons.BundleManager = new BundleManager(new BundleManifest(), new GameSparksUnityWebRequestBundleLoaderBuilder(startConfig.downloadablesConfig));
                 Singletons.AssetLoaderService = new AssetLoaderService(new BundleResources(Singletons.BundleManager), Singletons.Executor);
                 new BalanceValuesFactory().Create().Callbackable().OnCallback(OnBalanceValuesLoaded);
@@ -325,9 +328,20 @@ namespace TalmeRa.SurvivalCity.Unity
                 session = new Session(unityContexts, services, factories);
                 session.CreateAndInitializeSimulation(unityContexts, services, factories, new BalanceValuesProvider(balanceValues), nativeIAPHandler);
                 session.CreateAndInitializeClient(unityContexts, services, factories, new TutorialStartup(tutorialFinished), nativeIAPHandler);
+                if (tutorialFinished)
+                {
+                    session.client.DeactivateTutorialSystem();
+                }
                 // The client's time systems run the simulation's ticks.
                 session.client.CreateAndInitializeInputFeature(unityContexts, services, session.simulation);
                 session.RegisterUpdate(this);
+                // Sends the player's commands to the game server.
+                new ClientMessenger(services.client, unityContexts.UI);
+                services.playerSettingsService.Load(unityContexts.UI, startConfig.playerSettings);
+                var action = unityContexts.Action;
+                action.CreateEntity().AddLoadPlayerSettingsAction(startConfig.playerSettings);
+                action.CreateEntity().AddStartTrackingAction(Application.version, startConfig.playerConfig.id, startConfig.playerConfig.userName,
+                    SystemInfo.deviceUniqueIdentifier);
 
                 var command = unityContexts.Contexts.command;
                 command.CreateEntity().AddLoadPlayerResponseCommand(new LoadPlayerResponse { player = startConfig.playerConfig, location = startConfig.locationConfig });
