@@ -11,40 +11,47 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The village acts of a started game, each done as its view or input system does it: building,
-    /// upgrading, repairing, destroying a ruin, moving buildings, gathering and harvesting, and the
-    /// survivors' acts.
+    /// The village acts of a started game, each done as its view or input system does it. What they
+    /// share: the contexts, frames that record the messages sent (the log), the day, and the acts' targets.
     /// </summary>
-    public class VillageTests : IClassFixture<StartedGame>
+    public abstract class VillageActs : IDisposable
     {
-        readonly StartedGame game;
-        readonly List<string> sent = new List<string>();
+        protected readonly StartedGame game;
+        protected readonly List<string> sent = new List<string>();
 
-        public VillageTests(StartedGame game)
+        protected VillageActs(StartedGame game)
         {
             this.game = game;
+            Application.logMessageReceived += Log;
         }
 
-        static CoreContext Core => UnityContexts.SharedInstance.Contexts.core;
-        static CommandContext Command => UnityContexts.SharedInstance.Contexts.command;
-
-        /// <summary>Plays frames and keeps the messages the client sent meanwhile.</summary>
-        void Play(int frames)
+        void Log(string condition, string stackTrace, LogType type)
         {
-            Application.LogCallback log = (condition, stackTrace, type) => sent.Add(condition);
-            Application.logMessageReceived += log;
+            sent.Add(condition);
+        }
+
+        public void Dispose()
+        {
+            Application.logMessageReceived -= Log;
+        }
+
+        protected static CoreContext Core => UnityContexts.SharedInstance.Contexts.core;
+        protected static UIContext UI => UnityContexts.SharedInstance.UI;
+        protected static CommandContext Command => UnityContexts.SharedInstance.Contexts.command;
+
+        protected static void Play(int frames)
+        {
             for (var frame = 0; frame < frames; frame++)
             {
                 Engine.Step(1f / 30f);
             }
-            Application.logMessageReceived -= log;
         }
 
         /// <summary>
         /// The day, whose game time runs the timed work: the day preparation screen's proceed button
         /// goes on with the start-day answer it shows, here the start village's.
         /// </summary>
-        void StartDay()
+        protected void StartDay()
         {
             if (Core.isDay)
             {
@@ -62,17 +69,27 @@ namespace Tests
             Play(5);
         }
 
-        static CoreEntity Building(BuildingClass buildingClass)
+        protected static CoreEntity Building(BuildingClass buildingClass)
         {
             return Core.GetGroup(CoreMatcher.Building).GetEntities().First(building => building.building.buildingClass == buildingClass);
         }
 
         /// <summary>Where the drag of a lifted building puts it: the centre of its footprint at a cell.</summary>
-        static void DragTo(CoreEntity building, Int2 cell)
+        protected static void DragTo(CoreEntity building, Int2 cell)
         {
             var transform = building.transform.value;
             transform.Position = new Vector2(cell.x + building.gridSize.value.x * 0.5f, cell.y + building.gridSize.value.y * 0.5f);
             building.ReplaceTransform(transform);
+        }
+    }
+
+    /// <summary>
+    /// Placing buildings: lifting, moving and rotating.
+    /// </summary>
+    public class VillageTests : VillageActs, IClassFixture<StartedGame>
+    {
+        public VillageTests(StartedGame game) : base(game)
+        {
         }
 
         [Fact]
@@ -117,6 +134,39 @@ namespace Tests
             Assert.NotEqual(rotated, shed.isRotated);
             Assert.False(shed.isLifted);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RotateBuildingMessage"));
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
+    /// <summary>
+    /// The survivors' acts.
+    /// </summary>
+    public class VillageSurvivorTests : VillageActs, IClassFixture<StartedGame>
+    {
+        public VillageSurvivorTests(StartedGame game) : base(game)
+        {
+        }
+
+        [Fact]
+        public void ASurvivorOverTheLimitIsRemovedFromTheVillage()
+        {
+            StartDay();
+            var survivor = Core.GetGroup(CoreMatcher.Survivor).GetEntities().First();
+            // What the limit check raises when a survivor joins a full village.
+            Command.CreateEntity().AddSurvivorLimitExceededCommand(survivor.survivor.survivorId);
+            Play(5);
+            Assert.True(survivor.isFlaggedToBeRemoved);
+            Assert.True(UI.isRemoveSurvivorFromVillageAction);
+
+            // The day HUD's remove button.
+            var hud = new GameObject("HUD");
+            hud.SetActive(false);
+            hud.AddComponent<HUDDayUIBehaviour>().OnRemoveSurvivorFromVillageClick();
+            Play(10);
+
+            Assert.False(survivor.isEnabled);
+            Assert.False(UI.isRemoveSurvivorFromVillageAction);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RemoveSurvivorMessage"));
             Assert.Empty(game.Exceptions);
         }
     }
