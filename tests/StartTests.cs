@@ -81,6 +81,10 @@ namespace Tests
             Assert.Contains(buildings, building => building.building.buildingClass == BuildingClass.MainBuilding);
             Assert.True(buildings.Length >= 2);
             Assert.Single(core.GetGroup(CoreMatcher.Survivor).GetEntities());
+            // The player's settings are loaded and the tracking started after signing in.
+            var ui = UnityContexts.SharedInstance.UI;
+            Assert.True(ui.hasCurrentLanguage);
+            Assert.True(ui.hasTracking);
         }
 
         [Fact]
@@ -114,6 +118,24 @@ namespace Tests
 
             Assert.Empty(game.Exceptions);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: StartDayMessage"));
+        }
+
+        [Fact]
+        public void AFacebookConnectWithNobodyLoggedInLeavesThePlayerUnconnected()
+        {
+            var log = new List<string>();
+            Application.LogCallback record = (condition, stackTrace, type) => log.Add(condition);
+            Application.logMessageReceived += record;
+            UnityContexts.SharedInstance.Contexts.command.CreateEntity().isFacebookConnectCommand = true;
+            for (var frame = 0; frame < 30; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+            Application.logMessageReceived -= record;
+
+            Assert.Empty(game.Exceptions);
+            Assert.Contains(log, line => line.StartsWith("[Facebook]: Login failed"));
+            Assert.False(UnityContexts.SharedInstance.UI.isFacebookConnected);
         }
     }
 }
