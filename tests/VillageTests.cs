@@ -48,26 +48,47 @@ namespace Tests
         }
 
         /// <summary>
-        /// The day, whose game time runs the timed work: the day preparation screen's proceed button
-        /// goes on with the start-day answer it shows, here the start village's.
+        /// The day, whose game time runs the timed work: the day preparation screen's start button,
+        /// then its proceed button with the server's start-day answer that it shows.
         /// </summary>
-        protected void StartDay()
+        protected static void StartDay()
         {
             if (Core.isDay)
             {
                 return;
             }
-            Command.CreateEntity().AddProceedWithDayCommand(new StartDayResponse
-            {
-                dayStartUtcSeconds = DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
-                missions = new MissionConfig[0],
-                dayWeatherTemplateId = new TemplateId("json/weathers/Weather_Clear"),
-                forecastWeatherTemplateId = new TemplateId("json/weathers/Weather_Clear"),
-                nightWeatherTemplateId = new TemplateId("json/weathers/Weather_Clear"),
-                seasonTemplateId = new TemplateId("json/seasons/Season_Summer"),
-            });
+            var dayPreparation = new GameObject("DayPreparation").AddComponent<DayPreparationUIBehaviour>();
+            dayPreparation.OnStartDayClick();
+            Play(10);
+            dayPreparation.OnProceedClick();
             Play(5);
+            Assert.True(Core.isDay);
         }
+
+        protected static UnityContexts Unity => UnityContexts.SharedInstance;
+        protected static ActionContext Action => UnityContexts.SharedInstance.Action;
+        protected static int Wood => Core.villageResourcesEntity.wood.amount;
+
+        /// <summary>
+        /// The time skip popup's watch-ad button: with no ad to show it skips as if one was watched.
+        /// </summary>
+        protected static void SkipTime()
+        {
+            Command.CreateEntity().AddSkipTimeByAdCommand(Core.gameTime.value);
+            Play(10);
+        }
+
+        /// <summary>
+        /// The assign dialog: the survivor dropped onto its first slot, then its assign button.
+        /// </summary>
+        protected static void AssignSurvivor(SurvivorId survivorId)
+        {
+            UI.GetGroup(UIMatcher.AssignedSurvivorInfo).GetEntities().First().ReplaceAssignedSurvivorInfo(survivorId);
+            Action.CreateEntity().isConfirmAssignSurvivorAction = true;
+            Play(10);
+        }
+
+        protected static SurvivorId FirstSurvivor => Core.GetGroup(CoreMatcher.Survivor).GetEntities().First().survivor.survivorId;
 
         protected static CoreEntity Building(BuildingClass buildingClass)
         {
@@ -167,6 +188,113 @@ namespace Tests
             Assert.False(survivor.isEnabled);
             Assert.False(UI.isRemoveSurvivorFromVillageAction);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RemoveSurvivorMessage"));
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
+    /// <summary>
+    /// Building, upgrading and rushing.
+    /// </summary>
+    public class VillageBuildingTests : VillageActs, IClassFixture<StartedGame>
+    {
+        public VillageBuildingTests(StartedGame game) : base(game)
+        {
+        }
+
+        /// <summary>
+        /// The build menu item's click, the new building dragged to a free cell, then its confirm
+        /// button.
+        /// </summary>
+        static void Buy(string templateId, Int2 cell)
+        {
+            Action.CreateEntity().AddPurchaseBuildingAction(new TemplateId(templateId));
+            Play(10);
+            DragTo(Core.GetGroup(CoreMatcher.BuildingPrototype).GetEntities().Single(), cell);
+            Play(5);
+            Action.CreateEntity().isConfirmPurchaseBuildingAction = true;
+            Play(10);
+        }
+
+        [Fact]
+        public void AShedIsBuiltOverTimeAFenceBoughtInstantlyAndABuildWithoutWoodNotCharged()
+        {
+            StartDay();
+            var wood = Wood;
+
+            Buy("json/buildings/Building_Shed_01", new Int2(4, 4));
+            AssignSurvivor(FirstSurvivor);
+            var construction = Core.GetGroup(CoreMatcher.Construction).GetEntities().Single();
+            Assert.Equal(wood - 20, Wood);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: BuildBuildingMessage"));
+            SkipTime();
+            Assert.True(construction.isConstructionFinished);
+            // The construction's finish button.
+            Action.CreateEntity().AddFinishConstructionAction(construction.id.value, Core.gameTime.value);
+            Play(10);
+            Assert.Equal(2, Core.GetGroup(CoreMatcher.Building).GetEntities().Count(building => building.building.buildingClass == BuildingClass.Shed));
+
+            Buy("json/buildings/Building_Fence_01", new Int2(4, 8));
+            Assert.Equal(wood - 25, Wood);
+            Assert.Single(Core.GetGroup(CoreMatcher.Building).GetEntities(), building => building.building.buildingClass == BuildingClass.Fence);
+
+            // Spent elsewhere down to 10 wood, and given back after.
+            var left = Wood;
+            Core.villageResourcesEntity.ReplaceWood(10);
+            Buy("json/buildings/Building_Shed_01", new Int2(8, 4));
+            AssignSurvivor(FirstSurvivor);
+            Assert.Equal(10, Wood);
+            Assert.True(UI.hasPurchaseBuildingInfo);
+            Assert.Empty(Core.GetGroup(CoreMatcher.Construction).GetEntities());
+            // The player leaves the buy-resources dialog and the new building.
+            Action.CreateEntity().isCancelBuyResourcesAction = true;
+            Action.CreateEntity().isCancelPurchaseBuildingAction = true;
+            Play(10);
+            Assert.Empty(Core.GetGroup(CoreMatcher.BuildingPrototype).GetEntities());
+            Core.villageResourcesEntity.ReplaceWood(left);
+            Assert.Empty(game.Exceptions);
+        }
+
+        [Fact]
+        public void TheMainBuildingIsUpgradedInstantlyTheShedOverTimeAndANewShedRushed()
+        {
+            StartDay();
+            var wood = Wood;
+            var mainBuilding = Building(BuildingClass.MainBuilding);
+            var shed = Core.GetEntityWithBuilding(new BuildingId(2));
+
+            // The building view's upgrade button, then the upgrade popup's confirm button.
+            Action.CreateEntity().AddUpgradeBuildingAction(mainBuilding.id.value);
+            Play(10);
+            Action.CreateEntity().isConfirmUpgradeBuildingAction = true;
+            Play(10);
+            Assert.Equal(2, mainBuilding.level.value);
+            Assert.Equal(wood - 10, Wood);
+
+            Action.CreateEntity().AddUpgradeBuildingAction(shed.id.value);
+            Play(10);
+            Action.CreateEntity().isConfirmUpgradeBuildingAction = true;
+            Play(10);
+            AssignSurvivor(FirstSurvivor);
+            Assert.True(shed.hasUpgrade);
+            Assert.Equal(wood - 20, Wood);
+            SkipTime();
+            Assert.True(shed.isUpgradeFinished);
+            // The upgrade's finish button.
+            Action.CreateEntity().AddFinishBuildingUpgradeAction(shed.id.value, Core.gameTime.value);
+            Play(10);
+            Assert.Equal(2, shed.level.value);
+
+            var gems = Core.playerCurrenciesEntity.gem.amount;
+            Buy("json/buildings/Building_Shed_01", new Int2(4, 12));
+            AssignSurvivor(FirstSurvivor);
+            var construction = Core.GetGroup(CoreMatcher.Construction).GetEntities().Single();
+            // The construction's rush button, then the rush dialog's confirm button.
+            Action.CreateEntity().AddRushBuildingAction(construction.id.value);
+            Play(10);
+            Action.CreateEntity().isConfirmRushBuildingAction = true;
+            Play(10);
+            Assert.Equal(gems - 1, Core.playerCurrenciesEntity.gem.amount);
+            Assert.Empty(Core.GetGroup(CoreMatcher.Construction).GetEntities());
             Assert.Empty(game.Exceptions);
         }
     }
