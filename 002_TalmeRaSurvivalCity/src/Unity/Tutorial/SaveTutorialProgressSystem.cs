@@ -5,7 +5,7 @@ namespace TalmeRa.SurvivalCity.Unity.Tutorial
 {
     /// <summary>
     /// Saves each change of the tutorial step and guide step to the tutorial's startup, so that a
-    /// new start resumes them, and its finish; a finished tutorial no longer fakes server answers.
+    /// new start resumes them, and its finish.
     /// </summary>
     public class SaveTutorialProgressSystem : ReactiveSystem<TutorialEntity>
     {
@@ -44,7 +44,6 @@ namespace TalmeRa.SurvivalCity.Unity.Tutorial
             if (tutorialContext.isTutorialFinish)
             {
                 tutorialStartup.TutorialFinished = true;
-                tutorialContext.isTutorialUseFakeResponses = false;
             }
         }
     }

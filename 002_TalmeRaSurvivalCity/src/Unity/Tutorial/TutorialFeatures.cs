@@ -5,10 +5,11 @@ using TalmeRa.SurvivalCity.SVShared.Core;
 namespace TalmeRa.SurvivalCity.Unity.Tutorial
 {
     /// <summary>
-    /// Groups the tutorial systems of the client: its start and step changes first, then the values swapped in
-    /// when the tutorial starts, the locks that hold while it runs, the server answers it fakes,
-    /// the triggers that move it to the next step, what its steps do, and last the systems that
-    /// undo the tutorial's changes when it finishes.
+    /// Groups the tutorial systems of the client: its start and step changes first, then the
+    /// values swapped in when the tutorial starts, the locks that hold while it runs, the server
+    /// answers it fakes, the triggers that move it to the next step, what its steps do, the
+    /// systems that undo the tutorial's changes when it finishes, and last the saving of its steps
+    /// and its stop.
     /// </summary>
     public class TutorialFeatures : Feature
     {
@@ -31,10 +32,9 @@ namespace TalmeRa.SurvivalCity.Unity.Tutorial
             ITutorialStartup tutorialStartup,
             ITickTimeConverter tickTimeConverter)
         {
-            // Start, step changes and saving them
+            // Start and step changes
             Add(new StartTutorialSystem(tutorialContext, tutorialStartup));
             Add(new ChangeTutorialStepSystem(tutorialContext));
-            Add(new SaveTutorialProgressSystem(tutorialContext, tutorialStartup));
 
             // Values swapped in when the tutorial initialises
             Add(new SetTutorialTimeBalanceValuesSystem(tutorialContext, metaContext));
@@ -87,6 +87,10 @@ namespace TalmeRa.SurvivalCity.Unity.Tutorial
             Add(new RevertRotateableOnTutorialFinishSystem(tutorialContext, coreContext));
             Add(new RevertUpgradeableOnTutorialFinishSystem(tutorialContext, coreContext));
             Add(new RevertConsumablesAreNotPurchasableOnTutorialFinishSystem(tutorialContext, coreContext));
+
+            // Save the steps of this frame, then stop the tutorial once it has finished
+            Add(new SaveTutorialProgressSystem(tutorialContext, tutorialStartup));
+            Add(new DeactivateTutorialOnTutorialFinishedSystem(tutorialContext, this));
         }
     }
 }

@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using HutongGames.PlayMaker;
+using Loxodon.Framework.Bundles;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.Unity;
+using TalmeRa.SurvivalCity.Unity.Tutorial;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The game started by a player who has not finished the tutorial: the device's stored player
+    /// is the shipped start player with tutorialFinished false, on day 0 of the shipped start
+    /// village, and no tutorial steps are saved. The device's player is put back when the game
+    /// ends.
+    /// </summary>
+    public class TutorialGame : StartedGame, IDisposable
+    {
+        static readonly string DeviceFile = Path.Combine(Application.persistentDataPath, "GameSparksDevice.json");
+        static string storedDevice;
+
+        public TutorialGame() : base(Prepare)
+        {
+        }
+
+        static void Prepare()
+        {
+            storedDevice = File.Exists(DeviceFile) ? File.ReadAllText(DeviceFile) : null;
+            PlayerPrefs.DeleteKey("TutorialStartup.TutorialStep");
+            PlayerPrefs.DeleteKey("TutorialStartup.GuideStep");
+            var startPlayer = new BundleResources(null).LoadAsset<TextAsset>("Scripts/Balancing/json/player/Player_Start.json");
+            var player = (Dictionary<string, object>)GameSparks.Core.GSJson.From(startPlayer.text);
+            player["id"] = "tutorial-player";
+            player["tutorialFinished"] = false;
+            // The tutorial's first night falls on day 0; the player starts in its day.
+            var startVillage = new BundleResources(null).LoadAsset<TextAsset>("Scripts/Balancing/json/villages/Village_Start.json");
+            var village = (Dictionary<string, object>)((Dictionary<string, object>)((Dictionary<string, object>)GameSparks.Core.GSJson.From(startVillage.text))["balanceValues"])["villageConfig"];
+            village.Remove("IsPerished");
+            village["id"] = "tutorial-village";
+            village["ownerPlayerId"] = "tutorial-player";
+            var day = (Dictionary<string, object>)village["day"];
+            day["number"] = 0;
+            day["phase"] = (int)DayPhaseType.Day;
+            day["dayStartUtcSeconds"] = day["currentTimeUtcSeconds"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            File.WriteAllText(DeviceFile, GameSparks.Core.GSJson.To(new Dictionary<string, object>
+            {
+                { "userId", "tutorial-player" },
+                { "authToken", "tutorial-token" },
+                { "player", player },
+                { "village", village }
+            }));
+        }
+
+        void IDisposable.Dispose()
+        {
+            Dispose();
+            PlayerPrefs.DeleteKey("TutorialStartup.TutorialStep");
+            PlayerPrefs.DeleteKey("TutorialStartup.GuideStep");
+            if (storedDevice != null)
+            {
+                File.WriteAllText(DeviceFile, storedDevice);
+            }
+            else
+            {
+                File.Delete(DeviceFile);
+            }
+        }
+    }
+
+    public class TutorialTests : IClassFixture<TutorialGame>
+    {
+        readonly TutorialGame game;
+
+        public TutorialTests(TutorialGame game)
+        {
+            this.game = game;
+        }
+
+        static void Play(int frames)
+        {
+            for (var frame = 0; frame < frames; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+        }
+
+        [Fact]
+        public void TheTutorialStartsAdvancesOnSelectingTheMainBuildingAndFinishesWithItsLocksUndone()
+        {
+            var contexts = UnityContexts.SharedInstance;
+            var tutorial = contexts.Tutorial;
+            var core = contexts.Contexts.core;
+            var meta = contexts.Contexts.meta;
+            Assert.Empty(game.Exceptions);
+            Assert.True(tutorial.isTutorial);
+            Assert.True(tutorial.isTutorialUseFakeResponses);
+            Assert.Equal(0, tutorial.tutorialStep.value);
+            var grenade = core.GetGroup(CoreMatcher.Consumable).GetEntities().Single();
+            Assert.False(grenade.isPurchasable);
+            var timeBalanceValues = tutorial.tutorialLockTimeBalanceValues.value;
+            Assert.NotSame(timeBalanceValues, meta.timeBalanceValues.value);
+
+            // The tutorial's graph, as the scene holds it: it is told the startup step and moves
+            // the tutorial to its steps.
+            var graphObject = new GameObject("Tutorial");
+            graphObject.SetActive(false);
+            var graph = graphObject.AddComponent<TutorialStepBehaviour>();
+            graph.fsm = graphObject.AddComponent<PlayMakerFSM>();
+            graph.tutorialStepStartupViews = new IntViews();
+            graph.guideStepStartupViews = new IntViews();
+            graph.InitializedViews = new TriggerViews();
+            graphObject.SetActive(true);
+            Assert.Equal(0, graph.tutorialStepStartupViews.Value);
+
+            graph.ChangeTutorialStep((int)TutorialStep.ClickMainBuilding);
+            Play(5);
+            var mainBuilding = core.GetEntitiesWithBuilding(BuildingClass.MainBuilding).Single();
+            var tap = contexts.Input.CreateEntity();
+            tap.AddTargetCoreEntity(mainBuilding.id.value);
+            tap.isTap = true;
+            Play(5);
+            Assert.True(mainBuilding.isSelected);
+            Assert.Equal((int)TutorialStep.SwipeSurvivor, tutorial.tutorialStep.value);
+            Assert.Equal((int)TutorialStep.SwipeSurvivor, FsmVariables.GlobalVariables.GetFsmInt("TutorialInt").Value);
+
+            // The first night is answered by the tutorial itself.
+            contexts.Action.CreateEntity().isStartNightAction = true;
+            Play(5);
+            Assert.NotNull(meta.GetEntityWithNightBalanceValues(TutorialIds.NightId.FirstNight));
+
+            graph.ChangeTutorialStep((int)TutorialStep.AddRoxy);
+            Play(5);
+            var roxy = core.GetEntityWithSurvivorTemplate(TutorialIds.TemplateId.Roxy);
+            Assert.NotNull(roxy);
+            Assert.True(roxy.isSurvivorUnlocked);
+            Assert.Equal(2, core.GetGroup(CoreMatcher.Survivor).count);
+
+            graph.ChangeTutorialStep(TutorialSteps.RewardPanel);
+            Play(5);
+            Assert.Empty(game.Exceptions);
+            Assert.False(tutorial.isTutorial);
+            Assert.True(tutorial.isTutorialFinish);
+            Assert.True(grenade.isPurchasable);
+            Assert.Same(timeBalanceValues, meta.timeBalanceValues.value);
+            Assert.Equal((int)TutorialStep.TutorialFinish, PlayerPrefs.GetInt("TutorialStartup.TutorialStep"));
+            Play(5);
+            Assert.True(grenade.isPurchasable);
+            UnityEngine.Object.Destroy(graphObject);
+        }
+    }
+}
