@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using Newtonsoft.Json.Linq;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
@@ -81,6 +83,10 @@ namespace Tests
             Assert.Contains(buildings, building => building.building.buildingClass == BuildingClass.MainBuilding);
             Assert.True(buildings.Length >= 2);
             Assert.Single(core.GetGroup(CoreMatcher.Survivor).GetEntities());
+            // The player's settings are loaded and the tracking started after signing in.
+            var ui = UnityContexts.SharedInstance.UI;
+            Assert.True(ui.hasCurrentLanguage);
+            Assert.True(ui.hasTracking);
         }
 
         [Fact]
@@ -97,6 +103,122 @@ namespace Tests
             Assert.Empty(game.Exceptions);
             Assert.False(UnityContexts.SharedInstance.UI.isSoundMuted);
             Assert.Equal(0, action.count);
+        }
+
+        [Fact]
+        public void APlayersCommandIsSentToTheServer()
+        {
+            var sent = new List<string>();
+            Application.LogCallback log = (condition, stackTrace, type) => sent.Add(condition);
+            Application.logMessageReceived += log;
+            UnityContexts.SharedInstance.Contexts.command.CreateEntity().isStartDayCommand = true;
+            for (var frame = 0; frame < 30; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+            Application.logMessageReceived -= log;
+
+            Assert.Empty(game.Exceptions);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: StartDayMessage"));
+        }
+
+        [Fact]
+        public void AReloadStartsTheGameAgainWithTheStoredStartConfig()
+        {
+            var contexts = UnityContexts.SharedInstance;
+            // As the account-switch systems ask for it.
+            contexts.UI.SetReloadApp(false, false);
+            for (var frame = 0; frame < 60; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+
+            Assert.Empty(game.Exceptions);
+            Assert.False(contexts.UI.hasReloadApp);
+            var buildings = contexts.Contexts.core.GetGroup(CoreMatcher.Building).GetEntities();
+            Assert.Single(buildings, building => building.building.buildingClass == BuildingClass.MainBuilding);
+            Assert.Single(contexts.Contexts.core.GetGroup(CoreMatcher.Survivor).GetEntities());
+        }
+
+        [Fact]
+        public void TheDebugConsoleDrawsOnEachGUIPassWhileShown()
+        {
+            Assert.IsType<TalmeRa.SurvivalCity.Unity.Console>(Singletons.Console);
+            Singletons.Console.Show(true);
+            for (var frame = 0; frame < 3; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+            Singletons.Console.Show(false);
+
+            Assert.Empty(game.Exceptions);
+            Assert.Equal(Matrix4x4.Scale(new Vector3(2.4f, 1.8f, 1f)), GUI.matrix);
+        }
+
+        [Fact]
+        public void AFacebookConnectWithNobodyLoggedInLeavesThePlayerUnconnected()
+        {
+            var log = new List<string>();
+            Application.LogCallback record = (condition, stackTrace, type) => log.Add(condition);
+            Application.logMessageReceived += record;
+            UnityContexts.SharedInstance.Contexts.command.CreateEntity().isFacebookConnectCommand = true;
+            for (var frame = 0; frame < 30; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+            Application.logMessageReceived -= record;
+
+            Assert.Empty(game.Exceptions);
+            Assert.Contains(log, line => line.StartsWith("[Facebook]: Login failed"));
+            Assert.False(UnityContexts.SharedInstance.UI.isFacebookConnected);
+        }
+    }
+
+    /// <summary>
+    /// A returning player of this device whose tutorial is finished (the stand-in server keeps
+    /// the device's player in its file; a new one is the game's start player).
+    /// </summary>
+    public class TutorialFinishedGame : StartedGame
+    {
+        public TutorialFinishedGame() : base(() =>
+        {
+            var file = Path.Combine(Application.persistentDataPath, "GameSparksDevice.json");
+            var device = File.Exists(file) ? JObject.Parse(File.ReadAllText(file)) : new JObject();
+            if (!(device["player"] is JObject))
+            {
+                var dir = new DirectoryInfo(Directory.GetCurrentDirectory());
+                while (dir.GetDirectories("002_*").Length == 0)
+                {
+                    dir = dir.Parent;
+                }
+                device["player"] = JObject.Parse(File.ReadAllText(Path.Combine(dir.GetDirectories("002_*")[0].FullName,
+                    "src/Assets/Scripts/Balancing/json/player/Player_Start.json")));
+            }
+            device["player"]["tutorialFinished"] = true;
+            Directory.CreateDirectory(Application.persistentDataPath);
+            File.WriteAllText(file, device.ToString());
+        })
+        {
+        }
+    }
+
+    public class TutorialFinishedStartTests : IClassFixture<TutorialFinishedGame>
+    {
+        readonly TutorialFinishedGame game;
+
+        public TutorialFinishedStartTests(TutorialFinishedGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void ThePlayersBuildingsKeepTheirUpgradesWhenTheTutorialIsFinished()
+        {
+            var core = UnityContexts.SharedInstance.Contexts.core;
+            Assert.Empty(game.Exceptions);
+            var mainBuilding = Assert.Single(core.GetGroup(CoreMatcher.Building).GetEntities(),
+                building => building.building.buildingClass == BuildingClass.MainBuilding);
+            Assert.True(mainBuilding.hasNextUpgrade);
         }
     }
 }

@@ -1,0 +1,301 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Vector2 = System.Numerics.Vector2;
+using TalmeRa.SurvivalCity;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.Unity;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The village acts of a started game, each done as its view or input system does it. What they
+    /// share: the contexts, frames that record the messages sent (the log), the day, and the acts' targets.
+    /// </summary>
+    public abstract class VillageActs : IDisposable
+    {
+        protected readonly StartedGame game;
+        protected readonly List<string> sent = new List<string>();
+
+        protected VillageActs(StartedGame game)
+        {
+            this.game = game;
+            Application.logMessageReceived += Log;
+        }
+
+        void Log(string condition, string stackTrace, LogType type)
+        {
+            sent.Add(condition);
+        }
+
+        public void Dispose()
+        {
+            Application.logMessageReceived -= Log;
+        }
+
+        protected static CoreContext Core => UnityContexts.SharedInstance.Contexts.core;
+        protected static UIContext UI => UnityContexts.SharedInstance.UI;
+        protected static CommandContext Command => UnityContexts.SharedInstance.Contexts.command;
+
+        protected static void Play(int frames)
+        {
+            for (var frame = 0; frame < frames; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+        }
+
+        /// <summary>
+        /// The day, whose game time runs the timed work: the day preparation screen's start button,
+        /// then its proceed button with the server's start-day answer that it shows.
+        /// </summary>
+        protected static void StartDay()
+        {
+            if (Core.isDay)
+            {
+                return;
+            }
+            var dayPreparation = new GameObject("DayPreparation").AddComponent<DayPreparationUIBehaviour>();
+            dayPreparation.OnStartDayClick();
+            Play(10);
+            dayPreparation.OnProceedClick();
+            Play(5);
+            Assert.True(Core.isDay);
+        }
+
+        protected static UnityContexts Unity => UnityContexts.SharedInstance;
+        protected static ActionContext Action => UnityContexts.SharedInstance.Action;
+        protected static int Wood => Core.villageResourcesEntity.wood.amount;
+
+        /// <summary>
+        /// The time skip popup's watch-ad button: with no ad to show it skips as if one was watched.
+        /// </summary>
+        protected static void SkipTime()
+        {
+            Command.CreateEntity().AddSkipTimeByAdCommand(Core.gameTime.value);
+            Play(10);
+        }
+
+        /// <summary>
+        /// The assign dialog: the survivor dropped onto its first slot, then its assign button.
+        /// </summary>
+        protected static void AssignSurvivor(SurvivorId survivorId)
+        {
+            UI.GetGroup(UIMatcher.AssignedSurvivorInfo).GetEntities().First().ReplaceAssignedSurvivorInfo(survivorId);
+            Action.CreateEntity().isConfirmAssignSurvivorAction = true;
+            Play(10);
+        }
+
+        protected static SurvivorId FirstSurvivor => Core.GetGroup(CoreMatcher.Survivor).GetEntities().First().survivor.survivorId;
+
+        protected static CoreEntity Building(BuildingClass buildingClass)
+        {
+            return Core.GetGroup(CoreMatcher.Building).GetEntities().First(building => building.building.buildingClass == buildingClass);
+        }
+
+        /// <summary>Where the drag of a lifted building puts it: the centre of its footprint at a cell.</summary>
+        protected static void DragTo(CoreEntity building, Int2 cell)
+        {
+            var transform = building.transform.value;
+            transform.Position = new Vector2(cell.x + building.gridSize.value.x * 0.5f, cell.y + building.gridSize.value.y * 0.5f);
+            building.ReplaceTransform(transform);
+        }
+    }
+
+    /// <summary>
+    /// Placing buildings: lifting, moving and rotating.
+    /// </summary>
+    public class VillageTests : VillageActs, IClassFixture<StartedGame>
+    {
+        public VillageTests(StartedGame game) : base(game)
+        {
+        }
+
+        [Fact]
+        public void ABuildingIsLiftedMovedAndRotatedAndNotDroppedOntoAnother()
+        {
+            StartDay();
+            var shed = Building(BuildingClass.Shed);
+            var mainBuilding = Building(BuildingClass.MainBuilding);
+
+            // Dragging a selected building lifts it, the drag moves it, the touch's end drops it.
+            Command.CreateEntity().AddLiftEntityCommand(shed.id.value);
+            Play(5);
+            Assert.True(shed.isLifted);
+            DragTo(shed, new Int2(5, 5));
+            Command.CreateEntity().AddTryDropEntityCommand(shed.id.value);
+            Play(10);
+            Assert.False(shed.isLifted);
+            Assert.Equal(new Int2(5, 5), shed.gridPosition.value);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: MoveBuildingMessage"));
+
+            // Dropped onto the main building it stays lifted, and a forced drop (on deselection)
+            // puts it back where it stood.
+            Command.CreateEntity().AddLiftEntityCommand(shed.id.value);
+            Play(5);
+            DragTo(shed, mainBuilding.gridPosition.value);
+            Command.CreateEntity().AddTryDropEntityCommand(shed.id.value);
+            Play(5);
+            Assert.True(shed.isLifted);
+            Assert.True(shed.isAtInvalidDropPosition);
+            Command.CreateEntity().AddDropEntityCommand(shed.id.value);
+            Play(5);
+            Assert.False(shed.isLifted);
+            Assert.False(shed.isAtInvalidDropPosition);
+            Assert.Equal(new Int2(5, 5), shed.gridPosition.value);
+            Assert.Equal(new Vector2(6, 6), shed.transform.value.Position);
+
+            // The building view's rotate button.
+            var rotated = shed.isRotated;
+            sent.Clear();
+            Command.CreateEntity().AddRotateBuildingCommand(shed.id.value);
+            Play(10);
+            Assert.NotEqual(rotated, shed.isRotated);
+            Assert.False(shed.isLifted);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RotateBuildingMessage"));
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
+    /// <summary>
+    /// The survivors' acts.
+    /// </summary>
+    public class VillageSurvivorTests : VillageActs, IClassFixture<StartedGame>
+    {
+        public VillageSurvivorTests(StartedGame game) : base(game)
+        {
+        }
+
+        [Fact]
+        public void ASurvivorOverTheLimitIsRemovedFromTheVillage()
+        {
+            StartDay();
+            var survivor = Core.GetGroup(CoreMatcher.Survivor).GetEntities().First();
+            // What the limit check raises when a survivor joins a full village.
+            Command.CreateEntity().AddSurvivorLimitExceededCommand(survivor.survivor.survivorId);
+            Play(5);
+            Assert.True(survivor.isFlaggedToBeRemoved);
+            Assert.True(UI.isRemoveSurvivorFromVillageAction);
+
+            // The day HUD's remove button.
+            var hud = new GameObject("HUD");
+            hud.SetActive(false);
+            hud.AddComponent<HUDDayUIBehaviour>().OnRemoveSurvivorFromVillageClick();
+            Play(10);
+
+            Assert.False(survivor.isEnabled);
+            Assert.False(UI.isRemoveSurvivorFromVillageAction);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RemoveSurvivorMessage"));
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
+    /// <summary>
+    /// Building, upgrading and rushing.
+    /// </summary>
+    public class VillageBuildingTests : VillageActs, IClassFixture<StartedGame>
+    {
+        public VillageBuildingTests(StartedGame game) : base(game)
+        {
+        }
+
+        /// <summary>
+        /// The build menu item's click, the new building dragged to a free cell, then its confirm
+        /// button.
+        /// </summary>
+        static void Buy(string templateId, Int2 cell)
+        {
+            Action.CreateEntity().AddPurchaseBuildingAction(new TemplateId(templateId));
+            Play(10);
+            DragTo(Core.GetGroup(CoreMatcher.BuildingPrototype).GetEntities().Single(), cell);
+            Play(5);
+            Action.CreateEntity().isConfirmPurchaseBuildingAction = true;
+            Play(10);
+        }
+
+        [Fact]
+        public void AShedIsBuiltOverTimeAFenceBoughtInstantlyAndABuildWithoutWoodNotCharged()
+        {
+            StartDay();
+            var wood = Wood;
+
+            Buy("json/buildings/Building_Shed_01", new Int2(4, 4));
+            AssignSurvivor(FirstSurvivor);
+            var construction = Core.GetGroup(CoreMatcher.Construction).GetEntities().Single();
+            Assert.Equal(wood - 20, Wood);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: BuildBuildingMessage"));
+            SkipTime();
+            Assert.True(construction.isConstructionFinished);
+            // The construction's finish button.
+            Action.CreateEntity().AddFinishConstructionAction(construction.id.value, Core.gameTime.value);
+            Play(10);
+            Assert.Equal(2, Core.GetGroup(CoreMatcher.Building).GetEntities().Count(building => building.building.buildingClass == BuildingClass.Shed));
+
+            Buy("json/buildings/Building_Fence_01", new Int2(4, 8));
+            Assert.Equal(wood - 25, Wood);
+            Assert.Single(Core.GetGroup(CoreMatcher.Building).GetEntities(), building => building.building.buildingClass == BuildingClass.Fence);
+
+            // Spent elsewhere down to 10 wood, and given back after.
+            var left = Wood;
+            Core.villageResourcesEntity.ReplaceWood(10);
+            Buy("json/buildings/Building_Shed_01", new Int2(8, 4));
+            AssignSurvivor(FirstSurvivor);
+            Assert.Equal(10, Wood);
+            Assert.True(UI.hasPurchaseBuildingInfo);
+            Assert.Empty(Core.GetGroup(CoreMatcher.Construction).GetEntities());
+            // The player leaves the buy-resources dialog and the new building.
+            Action.CreateEntity().isCancelBuyResourcesAction = true;
+            Action.CreateEntity().isCancelPurchaseBuildingAction = true;
+            Play(10);
+            Assert.Empty(Core.GetGroup(CoreMatcher.BuildingPrototype).GetEntities());
+            Core.villageResourcesEntity.ReplaceWood(left);
+            Assert.Empty(game.Exceptions);
+        }
+
+        [Fact]
+        public void TheMainBuildingIsUpgradedInstantlyTheShedOverTimeAndANewShedRushed()
+        {
+            StartDay();
+            var wood = Wood;
+            var mainBuilding = Building(BuildingClass.MainBuilding);
+            var shed = Core.GetEntityWithBuilding(new BuildingId(2));
+
+            // The building view's upgrade button, then the upgrade popup's confirm button.
+            Action.CreateEntity().AddUpgradeBuildingAction(mainBuilding.id.value);
+            Play(10);
+            Action.CreateEntity().isConfirmUpgradeBuildingAction = true;
+            Play(10);
+            Assert.Equal(2, mainBuilding.level.value);
+            Assert.Equal(wood - 10, Wood);
+
+            Action.CreateEntity().AddUpgradeBuildingAction(shed.id.value);
+            Play(10);
+            Action.CreateEntity().isConfirmUpgradeBuildingAction = true;
+            Play(10);
+            AssignSurvivor(FirstSurvivor);
+            Assert.True(shed.hasUpgrade);
+            Assert.Equal(wood - 20, Wood);
+            SkipTime();
+            Assert.True(shed.isUpgradeFinished);
+            // The upgrade's finish button.
+            Action.CreateEntity().AddFinishBuildingUpgradeAction(shed.id.value, Core.gameTime.value);
+            Play(10);
+            Assert.Equal(2, shed.level.value);
+
+            var gems = Core.playerCurrenciesEntity.gem.amount;
+            Buy("json/buildings/Building_Shed_01", new Int2(4, 12));
+            AssignSurvivor(FirstSurvivor);
+            var construction = Core.GetGroup(CoreMatcher.Construction).GetEntities().Single();
+            // The construction's rush button, then the rush dialog's confirm button.
+            Action.CreateEntity().AddRushBuildingAction(construction.id.value);
+            Play(10);
+            Action.CreateEntity().isConfirmRushBuildingAction = true;
+            Play(10);
+            Assert.Equal(gems - 1, Core.playerCurrenciesEntity.gem.amount);
+            Assert.Empty(Core.GetGroup(CoreMatcher.Construction).GetEntities());
+            Assert.Empty(game.Exceptions);
+        }
+    }
+}
