@@ -89,6 +89,14 @@ public sealed partial class ActionEntity : Entitas.Entity {
     public TalmeRa.SurvivalCity.Unity.Action.BuyConsumableActionComponent buyConsumableAction { get { return (TalmeRa.SurvivalCity.Unity.Action.BuyConsumableActionComponent)GetComponent(ActionComponentsLookup.BuyConsumableAction); } }
     public bool hasBuyConsumableAction { get { return HasComponent(ActionComponentsLookup.BuyConsumableAction); } }
 
+    public void AddBuyConsumableAction(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass, int newAmount) {
+        var index = ActionComponentsLookup.BuyConsumableAction;
+        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.BuyConsumableActionComponent>(index);
+        component.consumableClass = newConsumableClass;
+        component.amount = newAmount;
+        AddComponent(index, component);
+    }
+
     public TalmeRa.SurvivalCity.Unity.Action.BuyCurrencyActionComponent buyCurrencyAction { get { return (TalmeRa.SurvivalCity.Unity.Action.BuyCurrencyActionComponent)GetComponent(ActionComponentsLookup.BuyCurrencyAction); } }
     public bool hasBuyCurrencyAction { get { return HasComponent(ActionComponentsLookup.BuyCurrencyAction); } }
 
@@ -98,6 +106,9 @@ public sealed partial class ActionEntity : Entitas.Entity {
         component.value = newValue;
         AddComponent(index, component);
     }
+
+    public TalmeRa.SurvivalCity.Unity.Action.BuyDailyOfferActionComponent buyDailyOfferAction { get { return (TalmeRa.SurvivalCity.Unity.Action.BuyDailyOfferActionComponent)GetComponent(ActionComponentsLookup.BuyDailyOfferAction); } }
+    public bool hasBuyDailyOfferAction { get { return HasComponent(ActionComponentsLookup.BuyDailyOfferAction); } }
 
     public void AddBuyDailyOfferAction(int newSlotIndex) {
         var index = ActionComponentsLookup.BuyDailyOfferAction;
@@ -869,6 +880,9 @@ public sealed partial class ActionEntity : Entitas.Entity {
         }
     }
 
+    public TalmeRa.SurvivalCity.Unity.Action.DestroyRuinActionComponent destroyRuinAction { get { return (TalmeRa.SurvivalCity.Unity.Action.DestroyRuinActionComponent)GetComponent(ActionComponentsLookup.DestroyRuinAction); } }
+    public bool hasDestroyRuinAction { get { return HasComponent(ActionComponentsLookup.DestroyRuinAction); } }
+
     public void AddDestroyRuinAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newBuildingEntityId) {
         var index = ActionComponentsLookup.DestroyRuinAction;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.DestroyRuinActionComponent>(index);
@@ -945,6 +959,21 @@ public sealed partial class ActionEntity : Entitas.Entity {
 
     public TalmeRa.SurvivalCity.Unity.Action.FacebookSwitchAccountsSuccessActionComponent facebookSwitchAccountsSuccessAction { get { return (TalmeRa.SurvivalCity.Unity.Action.FacebookSwitchAccountsSuccessActionComponent)GetComponent(ActionComponentsLookup.FacebookSwitchAccountsSuccessAction); } }
     public bool hasFacebookSwitchAccountsSuccessAction { get { return HasComponent(ActionComponentsLookup.FacebookSwitchAccountsSuccessAction); } }
+
+    public void AddFacebookSwitchAccountsSuccessAction(string newAuthenticationToken, string newSupportedVersion, TalmeRa.SurvivalCity.SVShared.PlayerConfig newPlayerConfig, TalmeRa.SurvivalCity.SVShared.VillageConfig newVillageConfig, TalmeRa.SurvivalCity.SVShared.LocationConfig newLocationConfig, TalmeRa.SurvivalCity.SVShared.DownloadablesConfig newDownloadablesConfig, TalmeRa.SurvivalCity.SVShared.ManifestConfig newManifestConfig, TalmeRa.SurvivalCity.PlayerViewSettings newPlayerSettings, string newSessionId) {
+        var index = ActionComponentsLookup.FacebookSwitchAccountsSuccessAction;
+        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.FacebookSwitchAccountsSuccessActionComponent>(index);
+        component.authenticationToken = newAuthenticationToken;
+        component.supportedVersion = newSupportedVersion;
+        component.playerConfig = newPlayerConfig;
+        component.villageConfig = newVillageConfig;
+        component.locationConfig = newLocationConfig;
+        component.downloadablesConfig = newDownloadablesConfig;
+        component.manifestConfig = newManifestConfig;
+        component.playerSettings = newPlayerSettings;
+        component.sessionId = newSessionId;
+        AddComponent(index, component);
+    }
 
     public TalmeRa.SurvivalCity.Unity.Action.FinishBuildingActionComponent finishBuildingAction { get { return (TalmeRa.SurvivalCity.Unity.Action.FinishBuildingActionComponent)GetComponent(ActionComponentsLookup.FinishBuildingAction); } }
     public bool hasFinishBuildingAction { get { return HasComponent(ActionComponentsLookup.FinishBuildingAction); } }
@@ -1074,6 +1103,13 @@ public sealed partial class ActionEntity : Entitas.Entity {
     public TalmeRa.SurvivalCity.Unity.Action.LoadPlayerSettingsActionComponent loadPlayerSettingsAction { get { return (TalmeRa.SurvivalCity.Unity.Action.LoadPlayerSettingsActionComponent)GetComponent(ActionComponentsLookup.LoadPlayerSettingsAction); } }
     public bool hasLoadPlayerSettingsAction { get { return HasComponent(ActionComponentsLookup.LoadPlayerSettingsAction); } }
 
+    public void AddLoadPlayerSettingsAction(TalmeRa.SurvivalCity.PlayerViewSettings newValue) {
+        var index = ActionComponentsLookup.LoadPlayerSettingsAction;
+        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.LoadPlayerSettingsActionComponent>(index);
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
     static readonly TalmeRa.SurvivalCity.Unity.Action.LocalNotificationRegisterActionComponent localNotificationRegisterActionComponent = new TalmeRa.SurvivalCity.Unity.Action.LocalNotificationRegisterActionComponent();
 
     public bool isLocalNotificationRegisterAction {
@@ -1119,6 +1155,9 @@ public sealed partial class ActionEntity : Entitas.Entity {
         }
     }
 
+    public TalmeRa.SurvivalCity.Unity.Action.MoveConsumableInSlotActionComponent moveConsumableInSlotAction { get { return (TalmeRa.SurvivalCity.Unity.Action.MoveConsumableInSlotActionComponent)GetComponent(ActionComponentsLookup.MoveConsumableInSlotAction); } }
+    public bool hasMoveConsumableInSlotAction { get { return HasComponent(ActionComponentsLookup.MoveConsumableInSlotAction); } }
+
     public void AddMoveConsumableInSlotAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newConsumableEntityId, TalmeRa.SurvivalCity.SVShared.CoreEntityId newSlotEntityId) {
         var index = ActionComponentsLookup.MoveConsumableInSlotAction;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.MoveConsumableInSlotActionComponent>(index);
@@ -1126,6 +1165,9 @@ public sealed partial class ActionEntity : Entitas.Entity {
         component.slotEntityId = newSlotEntityId;
         AddComponent(index, component);
     }
+
+    public TalmeRa.SurvivalCity.Unity.Action.MoveSelectedConsumableInSlotActionComponent moveSelectedConsumableInSlotAction { get { return (TalmeRa.SurvivalCity.Unity.Action.MoveSelectedConsumableInSlotActionComponent)GetComponent(ActionComponentsLookup.MoveSelectedConsumableInSlotAction); } }
+    public bool hasMoveSelectedConsumableInSlotAction { get { return HasComponent(ActionComponentsLookup.MoveSelectedConsumableInSlotAction); } }
 
     public void AddMoveSelectedConsumableInSlotAction(TalmeRa.SurvivalCity.SVShared.CoreEntityId newSlotEntityId) {
         var index = ActionComponentsLookup.MoveSelectedConsumableInSlotAction;
@@ -1592,6 +1634,16 @@ public sealed partial class ActionEntity : Entitas.Entity {
 
     public TalmeRa.SurvivalCity.Unity.Action.StartTrackingActionComponent startTrackingAction { get { return (TalmeRa.SurvivalCity.Unity.Action.StartTrackingActionComponent)GetComponent(ActionComponentsLookup.StartTrackingAction); } }
     public bool hasStartTrackingAction { get { return HasComponent(ActionComponentsLookup.StartTrackingAction); } }
+
+    public void AddStartTrackingAction(string newVersion, string newUserId, string newUserName, string newDeviceUniqueIdentifier) {
+        var index = ActionComponentsLookup.StartTrackingAction;
+        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.StartTrackingActionComponent>(index);
+        component.version = newVersion;
+        component.userId = newUserId;
+        component.userName = newUserName;
+        component.deviceUniqueIdentifier = newDeviceUniqueIdentifier;
+        AddComponent(index, component);
+    }
 
     public TalmeRa.SurvivalCity.Unity.Action.SurvivorDetailsEquipWeaponToSurvivorActionComponent survivorDetailsEquipWeaponToSurvivorAction { get { return (TalmeRa.SurvivalCity.Unity.Action.SurvivorDetailsEquipWeaponToSurvivorActionComponent)GetComponent(ActionComponentsLookup.SurvivorDetailsEquipWeaponToSurvivorAction); } }
     public bool hasSurvivorDetailsEquipWeaponToSurvivorAction { get { return HasComponent(ActionComponentsLookup.SurvivorDetailsEquipWeaponToSurvivorAction); } }
