@@ -239,7 +239,7 @@ namespace GameSparks.Core
         /// owned by the player (an empty owner would make it a perished village) and its day
         /// starting now. IsPerished is worked out from the owner, so the shipped value is dropped.
         /// </summary>
-        internal static Dictionary<string, object> StartVillage(string userId)
+        static Dictionary<string, object> StartVillage(string userId)
         {
             var balanceValues = ShippedObject(StartVillageFile).GetValueOrDefault("balanceValues") as Dictionary<string, object>;
             var village = balanceValues?.GetValueOrDefault("villageConfig") as Dictionary<string, object> ?? new Dictionary<string, object>();
