@@ -174,6 +174,50 @@ namespace Tests
         }
     }
 
+    public class PlayerSettingsTests
+    {
+        [Fact]
+        public void ALanguageChosenByThePlayerIsReadBackAtTheNextStart()
+        {
+            using (var first = new NewPlayerGame())
+            {
+                var view = new GameObject("Language");
+                view.SetActive(false);
+                var localization = view.AddComponent<LocalizationBehaviour>();
+                localization.InitializedViews = new TriggerViews();
+                localization.currentLanguageViews = new StringViews();
+                view.SetActive(true);
+
+                localization.ChangeLanguage("English");
+                for (var frame = 0; frame < 10; frame++)
+                {
+                    Engine.Step(1f / 30f);
+                }
+
+                Assert.Empty(first.Exceptions);
+                UnityEngine.Object.Destroy(view);
+            }
+
+            using (var second = new StartedGame())
+            {
+                Assert.Empty(second.Exceptions);
+                Assert.Equal("English", Singletons.PlayerSettingsService.Get(Singletons.LocalizationService.LanguageKey, (string)null));
+                Assert.Equal("English", UnityContexts.SharedInstance.UI.currentLanguage.value);
+            }
+        }
+
+        /// <summary>
+        /// A game started on a device that has no player yet.
+        /// </summary>
+        class NewPlayerGame : StartedGame
+        {
+            public NewPlayerGame()
+                : base(() => File.Delete(Path.Combine(Application.persistentDataPath, "GameSparksDevice.json")))
+            {
+            }
+        }
+    }
+
     /// <summary>
     /// A returning player of this device whose tutorial is finished (the stand-in server keeps
     /// the device's player in its file; a new one is the game's start player).
