@@ -27,11 +27,6 @@ namespace TalmeRa.SurvivalCity.Unity
 			UnityContexts.SharedInstance.Contexts.command.CreateEntity().isStartNightSpawnCommand = true;
 		}
 
-		public void OnSurrenderClick()
-		{
-			UnityContexts.SharedInstance.Contexts.command.CreateEntity().isDefeatCommand = true;
-		}
-
 		protected override void BeforeInitialize()
 		{
 			hasNightViews.Clear();

@@ -2,7 +2,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Statistics
 {
     /// <summary>
     /// Root feature of the statistics context: gives statistics entities their ids, records
-    /// destroyed buildings and main buildings of a night and the night's result, flags the
+    /// destroyed buildings, main buildings and dead survivors of a night and the night's result, flags the
     /// statistics of a past day or night for destruction when the next one starts, counts a
     /// night's enemies and kills, then destroys the flagged ones.
     /// </summary>
@@ -14,6 +14,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Statistics
             Add(new AddIdWhenStatisticsEntityIsCreatedSystem(statisticsContext));
             Add(new AddBuildingDestroyedAtDeadBuildingAtNightSystem(coreContext, statisticsService));
             Add(new AddMainBuildingDestroyedOnDeadDuringNightSystem(coreContext, statisticsService));
+            Add(new AddSurvivorDiedAtDeadSurvivorAtNightSystem(coreContext, statisticsService));
             Add(new CreateNightResultOnWinSystem(coreContext, statisticsService));
             Add(new CreateNightResultOnDefeatCommandSystem(commandContext, coreContext, statisticsService));
             Add(new DestroyFlagOnStartDayCommandSystem(commandContext, statisticsContext));

@@ -1,0 +1,285 @@
+using System;
+using System.IO;
+using System.Linq;
+using TalmeRa.SurvivalCity;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.Unity;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// A new player's game: the device's stored player is removed before the start.
+    /// </summary>
+    public class NewPlayerGame : StartedGame
+    {
+        public NewPlayerGame() : base(() =>
+        {
+            if (Directory.Exists(Application.persistentDataPath))
+            {
+                Directory.Delete(Application.persistentDataPath, true);
+            }
+        })
+        {
+        }
+    }
+
+    /// <summary>
+    /// What the day's and the night's views do, played through frames.
+    /// </summary>
+    static class DayNight
+    {
+        public static CoreContext Core { get { return UnityContexts.SharedInstance.Contexts.core; } }
+
+        public static void Play(int frames)
+        {
+            for (var frame = 0; frame < frames; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+        }
+
+        /// <summary>
+        /// The view on a GameObject, its fields set before it is enabled.
+        /// </summary>
+        public static T View<T>(Action<T> set = null) where T : MonoBehaviour
+        {
+            var gameObject = new GameObject(typeof(T).Name);
+            gameObject.SetActive(false);
+            var view = gameObject.AddComponent<T>();
+            if (set != null)
+            {
+                set(view);
+            }
+            gameObject.SetActive(true);
+            return view;
+        }
+
+        /// <summary>
+        /// The morning screen's start-day button, then its proceed with the start-day answer.
+        /// </summary>
+        public static void StartDay()
+        {
+            var screen = View<DayPreparationUIBehaviour>();
+            screen.OnStartDayClick();
+            Play(30);
+            Assert.True(UnityContexts.SharedInstance.UI.hasStartDayInfo);
+            screen.OnProceedClick();
+            Play(30);
+        }
+
+        /// <summary>
+        /// The night preparation screen's start button, then the night HUD's start of the spawn.
+        /// </summary>
+        public static void StartNight()
+        {
+            View<HUDDayUIBehaviour>(hud =>
+            {
+                hud.removeSurvivorFromVillageViews = new BoolViews();
+                hud.InitializedViews = new TriggerViews();
+            }).OnStartNightClick();
+            Play(10);
+            View<NightPreparationUIBehaviour>(screen =>
+            {
+                screen.assignableSurvivors = new NightPreparationAssignableSurvivorSetup[0];
+                screen.enoughAmmoViews = new BoolViews();
+                screen.playerAmmoViews = new IntViews();
+                screen.totalAmmoCostsViews = new IntViews();
+                screen.hasAssignedSurvivorViews = new BoolViews();
+            }).OnStartNightClick();
+            Play(30);
+            Assert.True(Core.hasNight);
+            View<HUDNightUIBehaviour>(hud =>
+            {
+                hud.hasNightViews = new BoolViews();
+                hud.InitializedViews = new TriggerViews();
+            }).OnStartNightSpawnClick();
+        }
+
+        public static int Gold { get { return Core.playerCurrenciesEntity.gold.amount; } }
+    }
+
+    public class DayTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public DayTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void TheStartDayButtonLeadsToTheDay()
+        {
+            var core = DayNight.Core;
+            Assert.True(core.isMorning);
+            Assert.False(core.hasGameTime);
+
+            DayNight.StartDay();
+
+            Assert.Empty(game.Exceptions);
+            Assert.True(core.isDay);
+            Assert.False(core.isMorning);
+            // The day's clock runs from the day's start.
+            Assert.True(core.hasGameTime);
+            Assert.Equal(core.date.day, core.gameTime.value.Day);
+        }
+    }
+
+    public class TimeSkipTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public TimeSkipTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void ATimeSkipMovesTheClockForGoldAndIsRefusedWithoutIt()
+        {
+            var core = DayNight.Core;
+            var ui = UnityContexts.SharedInstance.UI;
+            DayNight.StartDay();
+            var popup = DayNight.View<SkipTimePopupBehaviour>(view =>
+            {
+                view.adsAreReadyViews = new BoolViews();
+                view.SkipTimeAmountViews = new GameTimeViews();
+                view.SkipTimeCostsViews = new CostsViews();
+                view.CanAffordCostsViews = new BoolViews();
+                view.cancelViews = new TriggerViews();
+                view.InitializedViews = new TriggerViews();
+            });
+
+            var gold = DayNight.Gold;
+            var start = core.date.startUtcSeconds;
+            ui.ReplaceSkipTimeAction(core.gameTime.value + new GameTime(600));
+            DayNight.Play(5);
+            popup.Skip();
+            DayNight.Play(5);
+
+            Assert.Empty(game.Exceptions);
+            Assert.Equal(gold - 1, DayNight.Gold);
+            Assert.InRange(start - core.date.startUtcSeconds, 595, 600);
+
+            // Without the gold the skip is refused: the clock stays and nothing is paid.
+            Singletons.CurrenciesAndResourcesService.Subtract(new CurrencyConfig { gold = DayNight.Gold });
+            start = core.date.startUtcSeconds;
+            ui.ReplaceSkipTimeAction(core.gameTime.value + new GameTime(600));
+            DayNight.Play(5);
+            popup.Skip();
+            DayNight.Play(5);
+
+            Assert.Empty(game.Exceptions);
+            Assert.Equal(start, core.date.startUtcSeconds);
+            Assert.Equal(0, DayNight.Gold);
+            Assert.False(ui.hasSkipTimeAction);
+        }
+    }
+
+    public class NightWonTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public NightWonTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void ANightsWavesWalkToTheVillageAndAreShotUntilTheNightIsWon()
+        {
+            var core = DayNight.Core;
+            var statistics = UnityContexts.SharedInstance.Contexts.statistics;
+            DayNight.StartDay();
+            var mainBuilding = core.GetEntitiesWithBuilding(BuildingClass.MainBuilding).Single();
+            var village = mainBuilding.transform.value.Position;
+            var health = mainBuilding.health.value;
+
+            DayNight.StartNight();
+            DayNight.Play(10);
+            var unit = core.GetGroup(CoreMatcher.Unit).GetEntities().First();
+            var spawnDistance = (unit.transform.value.Position - village).Length();
+            var killed = 0;
+            core.GetGroup(CoreMatcher.AllOf(CoreMatcher.Unit, CoreMatcher.Dead)).OnEntityAdded += (group, entity, index, component) => killed++;
+            var closest = spawnDistance;
+            for (var frame = 0; frame < 600 && !core.isWin; frame++)
+            {
+                DayNight.Play(1);
+                if (unit.hasTransform)
+                {
+                    closest = Math.Min(closest, (unit.transform.value.Position - village).Length());
+                }
+            }
+
+            Assert.Empty(game.Exceptions);
+            // The units spawn outside the village's light and walk up to it.
+            Assert.True(spawnDistance > 6f, "spawned at " + spawnDistance);
+            Assert.True(closest < 4f, "came no closer than " + closest);
+            Assert.True(mainBuilding.health.value < health);
+            Assert.True(core.isWin);
+            Assert.Equal(2, killed);
+            var result = statistics.GetGroup(StatisticsMatcher.NightResult).GetSingleEntity().nightResult;
+            Assert.True(result.won);
+            Assert.Equal(2, result.killedUnits);
+
+            // The result goes to the server, whose reward answer ends the night.
+            DayNight.Play(30);
+            Assert.Empty(game.Exceptions);
+            Assert.False(core.hasNight);
+        }
+    }
+
+    public class NightLostTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public NightLostTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void ANightWhoseMainBuildingFallsEndsInTheDefeatAndTheGameOver()
+        {
+            var core = DayNight.Core;
+            DayNight.StartDay();
+            // The survivor is kept out of the night, as its slot in the night preparation does,
+            // and a main building with little health left falls to the first blows.
+            var survivor = core.GetGroup(CoreMatcher.Survivor).GetSingleEntity();
+            UnityContexts.SharedInstance.Contexts.command.CreateEntity().AddSetAvailabilityOfSurvivorForNightCommand(survivor.survivor.survivorId, false);
+            var mainBuilding = core.GetEntitiesWithBuilding(BuildingClass.MainBuilding).Single();
+            mainBuilding.ReplaceHealth(10f);
+
+            DayNight.StartNight();
+            for (var frame = 0; frame < 600 && !core.hasDefeat; frame++)
+            {
+                DayNight.Play(1);
+            }
+
+            Assert.Empty(game.Exceptions);
+            Assert.True(core.isMainBuildingDestroyed);
+            Assert.True(core.hasDefeat);
+            Assert.False(UnityContexts.SharedInstance.Contexts.statistics.GetGroup(StatisticsMatcher.NightResult).GetSingleEntity().nightResult.won);
+            // The defeat offers the night's restart for the cost of its first tier.
+            Assert.Equal(UnityContexts.SharedInstance.Contexts.meta.nightRestartBalanceValues.values.nightRestartCosts[0].costs.currency.gem, core.defeat.nightRestartCosts.currency.gem);
+
+            DayNight.View<DefeatUIBehaviour>(screen =>
+            {
+                screen.defeatViews = new TriggerViews();
+                screen.isDefeatedViews = new BoolViews();
+                screen.nightRestartCostsViews = new CostsViews();
+                screen.canAffordRestartViews = new BoolViews();
+                screen.isMainBuildingDestroyedViews = new BoolViews();
+                screen.receivedRestartNightResponseViews = new BoolViews();
+                screen.receivedGameOverResponseViews = new BoolViews();
+                screen.InitializedViews = new TriggerViews();
+            }).LoseNight();
+            DayNight.Play(60);
+
+            Assert.Empty(game.Exceptions);
+            Assert.True(core.isGameOver);
+        }
+    }
+}
