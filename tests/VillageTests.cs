@@ -11,6 +11,23 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
+    /// A new player's game: the device's stored player and village go before the start, so the
+    /// game starts from the shipped start data.
+    /// </summary>
+    public class NewPlayerGame : StartedGame
+    {
+        public NewPlayerGame() : base(() =>
+        {
+            if (System.IO.Directory.Exists(Application.persistentDataPath))
+            {
+                System.IO.Directory.Delete(Application.persistentDataPath, true);
+            }
+        })
+        {
+        }
+    }
+
+    /// <summary>
     /// The village acts of a started game, each done as its view or input system does it. What they
     /// share: the contexts, frames that record the messages sent (the log), the day, and the acts' targets.
     /// </summary>
@@ -107,9 +124,9 @@ namespace Tests
     /// <summary>
     /// Placing buildings: lifting, moving and rotating.
     /// </summary>
-    public class VillageTests : VillageActs, IClassFixture<StartedGame>
+    public class VillageTests : VillageActs, IClassFixture<NewPlayerGame>
     {
-        public VillageTests(StartedGame game) : base(game)
+        public VillageTests(NewPlayerGame game) : base(game)
         {
         }
 
@@ -162,9 +179,9 @@ namespace Tests
     /// <summary>
     /// The survivors' acts.
     /// </summary>
-    public class VillageSurvivorTests : VillageActs, IClassFixture<StartedGame>
+    public class VillageSurvivorTests : VillageActs, IClassFixture<NewPlayerGame>
     {
-        public VillageSurvivorTests(StartedGame game) : base(game)
+        public VillageSurvivorTests(NewPlayerGame game) : base(game)
         {
         }
 
@@ -195,9 +212,9 @@ namespace Tests
     /// <summary>
     /// Building, upgrading and rushing.
     /// </summary>
-    public class VillageBuildingTests : VillageActs, IClassFixture<StartedGame>
+    public class VillageBuildingTests : VillageActs, IClassFixture<NewPlayerGame>
     {
-        public VillageBuildingTests(StartedGame game) : base(game)
+        public VillageBuildingTests(NewPlayerGame game) : base(game)
         {
         }
 
@@ -295,6 +312,106 @@ namespace Tests
             Play(10);
             Assert.Equal(gems - 1, Core.playerCurrenciesEntity.gem.amount);
             Assert.Empty(Core.GetGroup(CoreMatcher.Construction).GetEntities());
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
+    /// <summary>
+    /// Ruins: a destroyed repairable building is repaired, the village's ruins repaired at once, or
+    /// a ruin destroyed for its income.
+    /// </summary>
+    public class VillageRuinTests : VillageActs, IClassFixture<NewPlayerGame>
+    {
+        public VillageRuinTests(NewPlayerGame game) : base(game)
+        {
+        }
+
+        internal static readonly BuildingId ShedId = new BuildingId(2);
+
+        /// <summary>
+        /// What a night's damage does to the shed: its health falls to zero, it becomes a ruin, and
+        /// the dead building despawns after its despawn ticks.
+        /// </summary>
+        internal static CoreEntity DestroyShed()
+        {
+            Core.GetEntityWithBuilding(ShedId).ReplaceHealth(0);
+            for (var frame = 0; frame < 300 && Core.GetEntityWithBuilding(ShedId) != null; frame += 10)
+            {
+                Play(10);
+            }
+            Assert.Null(Core.GetEntityWithBuilding(ShedId));
+            var ruin = Core.GetEntityWithRuin(ShedId);
+            Assert.NotNull(ruin);
+            return ruin;
+        }
+
+        [Fact]
+        public void ADestroyedShedIsRepairedAndDestroyedAgainForItsIncome()
+        {
+            StartDay();
+            var wood = Wood;
+            var ruin = DestroyShed();
+
+            // The ruin view's repair button, then the assign dialog.
+            Action.CreateEntity().AddRepairBuildingAction(ruin.id.value);
+            Play(10);
+            AssignSurvivor(FirstSurvivor);
+            Assert.Equal(wood - 5, Wood);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RepairBuildingMessage"));
+            var repair = Core.GetEntityWithConstruction(ShedId);
+            SkipTime();
+            Assert.True(repair.isConstructionFinished);
+            // The repair's finish button.
+            Action.CreateEntity().AddFinishConstructionAction(repair.id.value, Core.gameTime.value);
+            Play(10);
+            Assert.False(Core.GetEntityWithBuilding(ShedId).isDead);
+            Assert.Null(Core.GetEntityWithRuin(ShedId));
+
+            ruin = DestroyShed();
+            // The ruin view's destroy button, then the destroy dialog's confirm button.
+            Action.CreateEntity().AddDestroyRuinAction(ruin.id.value);
+            Play(10);
+            Assert.True(UI.isDestroyRuinUI);
+            Assert.Equal(2, UI.incomeForBuildingInfo.value.resource.wood);
+            var dialog = new GameObject("DestroyRuin");
+            dialog.SetActive(false);
+            dialog.AddComponent<DestroyRuinUI>().OnConfirmDestroyRuinClick();
+            Play(10);
+            Assert.Null(Core.GetEntityWithRuin(ShedId));
+            Assert.Equal(wood - 5 + 2, Wood);
+            Assert.False(UI.isDestroyRuinUI);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: DestroyRuinMessage"));
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
+    /// <summary>
+    /// The village repaired at once after a lost night, on a game of its own as it rebuilds every
+    /// ruin.
+    /// </summary>
+    public class VillageRepairTests : VillageActs, IClassFixture<NewPlayerGame>
+    {
+        public VillageRepairTests(NewPlayerGame game) : base(game)
+        {
+        }
+
+        [Fact]
+        public void TheVillageIsRepairedWithItsRuins()
+        {
+            StartDay();
+            VillageRuinTests.DestroyShed();
+            // A lost night leaves the village needing repair.
+            Core.villageEntity.isNeedRepair = true;
+            Play(5);
+            Assert.True(UI.isRepairVillageUI);
+
+            // The repair village screen's button.
+            new GameObject("RepairVillage").AddComponent<RepairVillageUIBehaviour>().RepairVillage();
+            Play(10);
+            Assert.False(Core.GetEntityWithBuilding(VillageRuinTests.ShedId).isDead);
+            Assert.Null(Core.GetEntityWithRuin(VillageRuinTests.ShedId));
+            Assert.False(Core.villageEntity.isNeedRepair);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RepairVillageMessage"));
             Assert.Empty(game.Exceptions);
         }
     }
