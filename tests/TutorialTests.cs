@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using GameSparks.Core;
 using HutongGames.PlayMaker;
 using Loxodon.Framework.Bundles;
 using TalmeRa.SurvivalCity.SVShared;
@@ -33,12 +34,12 @@ namespace Tests
             PlayerPrefs.DeleteKey("TutorialStartup.TutorialStep");
             PlayerPrefs.DeleteKey("TutorialStartup.GuideStep");
             var startPlayer = new BundleResources(null).LoadAsset<TextAsset>("Scripts/Balancing/json/player/Player_Start.json");
-            var player = (Dictionary<string, object>)GameSparks.Core.GSJson.From(startPlayer.text);
+            var player = (Dictionary<string, object>)GSJson.From(startPlayer.text);
             player["id"] = "tutorial-player";
             player["tutorialFinished"] = false;
             // The tutorial's first night falls on day 0; the player starts in its day.
             var startVillage = new BundleResources(null).LoadAsset<TextAsset>("Scripts/Balancing/json/villages/Village_Start.json");
-            var village = (Dictionary<string, object>)((Dictionary<string, object>)((Dictionary<string, object>)GameSparks.Core.GSJson.From(startVillage.text))["balanceValues"])["villageConfig"];
+            var village = (Dictionary<string, object>)((Dictionary<string, object>)((Dictionary<string, object>)GSJson.From(startVillage.text))["balanceValues"])["villageConfig"];
             village.Remove("IsPerished");
             village["id"] = "tutorial-village";
             village["ownerPlayerId"] = "tutorial-player";
@@ -46,7 +47,9 @@ namespace Tests
             day["number"] = 0;
             day["phase"] = (int)DayPhaseType.Day;
             day["dayStartUtcSeconds"] = day["currentTimeUtcSeconds"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-            File.WriteAllText(DeviceFile, GameSparks.Core.GSJson.To(new Dictionary<string, object>
+            // The tutorial answers the start of its nights itself; the server leaves them to it.
+            GSStandInServer.Hold("LogEventRequest", "StartNight", new GSRequestData("{\"scriptData\":{\"events\":[]}}"));
+            File.WriteAllText(DeviceFile, GSJson.To(new Dictionary<string, object>
             {
                 { "userId", "tutorial-player" },
                 { "authToken", "tutorial-token" },
@@ -58,6 +61,7 @@ namespace Tests
         void IDisposable.Dispose()
         {
             Dispose();
+            GSStandInServer.Hold("LogEventRequest", "StartNight", null);
             PlayerPrefs.DeleteKey("TutorialStartup.TutorialStep");
             PlayerPrefs.DeleteKey("TutorialStartup.GuideStep");
             if (storedDevice != null)
@@ -99,8 +103,10 @@ namespace Tests
             Assert.True(tutorial.isTutorial);
             Assert.True(tutorial.isTutorialUseFakeResponses);
             Assert.Equal(0, tutorial.tutorialStep.value);
-            var grenade = core.GetGroup(CoreMatcher.Consumable).GetEntities().Single();
-            Assert.False(grenade.isPurchasable);
+            var lockedConsumables = tutorial.GetGroup(TutorialMatcher.TutorialLockConsumablePurchasable).GetEntities()
+                .Select(consumableLock => core.GetEntityWithId(consumableLock.tutorialLockConsumablePurchasable.target)).ToArray();
+            Assert.NotEmpty(lockedConsumables);
+            Assert.All(lockedConsumables, consumable => Assert.False(consumable.isPurchasable));
             var timeBalanceValues = tutorial.tutorialLockTimeBalanceValues.value;
             Assert.NotSame(timeBalanceValues, meta.timeBalanceValues.value);
 
@@ -127,10 +133,10 @@ namespace Tests
             Assert.Equal((int)TutorialStep.SwipeSurvivor, tutorial.tutorialStep.value);
             Assert.Equal((int)TutorialStep.SwipeSurvivor, FsmVariables.GlobalVariables.GetFsmInt("TutorialInt").Value);
 
-            // The first night is answered by the tutorial itself.
+            // The first night is answered by the tutorial itself, and loaded.
             contexts.Action.CreateEntity().isStartNightAction = true;
-            Play(5);
-            Assert.NotNull(meta.GetEntityWithNightBalanceValues(TutorialIds.NightId.FirstNight));
+            Play(30);
+            Assert.Equal(TutorialIds.NightId.FirstNight, core.night.id);
 
             graph.ChangeTutorialStep((int)TutorialStep.AddRoxy);
             Play(5);
@@ -144,11 +150,11 @@ namespace Tests
             Assert.Empty(game.Exceptions);
             Assert.False(tutorial.isTutorial);
             Assert.True(tutorial.isTutorialFinish);
-            Assert.True(grenade.isPurchasable);
+            Assert.All(lockedConsumables, consumable => Assert.True(consumable.isPurchasable));
             Assert.Same(timeBalanceValues, meta.timeBalanceValues.value);
             Assert.Equal((int)TutorialStep.TutorialFinish, PlayerPrefs.GetInt("TutorialStartup.TutorialStep"));
             Play(5);
-            Assert.True(grenade.isPurchasable);
+            Assert.All(lockedConsumables, consumable => Assert.True(consumable.isPurchasable));
             UnityEngine.Object.Destroy(graphObject);
         }
     }
