@@ -85,16 +85,6 @@ namespace Tests
             }
         }
 
-        /// <summary>
-        /// A game started on a device that has no player yet.
-        /// </summary>
-        class NewPlayerGame : StartedGame
-        {
-            public NewPlayerGame()
-                : base(() => File.Delete(Path.Combine(Application.persistentDataPath, "GameSparksDevice.json")))
-            {
-            }
-        }
 
         static GamesparksClient StartClient(out GameObject gameObject, out ErrorHandler errors)
         {

@@ -64,6 +64,22 @@ namespace Tests
         }
     }
 
+    /// <summary>
+    /// A new player: the device's stored data is deleted before the start.
+    /// </summary>
+    public class NewPlayerGame : StartedGame
+    {
+        public NewPlayerGame() : base(() =>
+        {
+            if (System.IO.Directory.Exists(Application.persistentDataPath))
+            {
+                System.IO.Directory.Delete(Application.persistentDataPath, true);
+            }
+        })
+        {
+        }
+    }
+
     public class StartTests : IClassFixture<StartedGame>
     {
         readonly StartedGame game;
@@ -206,16 +222,6 @@ namespace Tests
             }
         }
 
-        /// <summary>
-        /// A game started on a device that has no player yet.
-        /// </summary>
-        class NewPlayerGame : StartedGame
-        {
-            public NewPlayerGame()
-                : base(() => File.Delete(Path.Combine(Application.persistentDataPath, "GameSparksDevice.json")))
-            {
-            }
-        }
     }
 
     /// <summary>
