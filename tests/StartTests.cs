@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using Newtonsoft.Json.Linq;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
@@ -62,6 +64,22 @@ namespace Tests
         }
     }
 
+    /// <summary>
+    /// A new player: the device's stored data is deleted before the start.
+    /// </summary>
+    public class NewPlayerGame : StartedGame
+    {
+        public NewPlayerGame() : base(() =>
+        {
+            if (System.IO.Directory.Exists(Application.persistentDataPath))
+            {
+                System.IO.Directory.Delete(Application.persistentDataPath, true);
+            }
+        })
+        {
+        }
+    }
+
     public class StartTests : IClassFixture<StartedGame>
     {
         readonly StartedGame game;
@@ -121,6 +139,39 @@ namespace Tests
         }
 
         [Fact]
+        public void AReloadStartsTheGameAgainWithTheStoredStartConfig()
+        {
+            var contexts = UnityContexts.SharedInstance;
+            // As the account-switch systems ask for it.
+            contexts.UI.SetReloadApp(false, false);
+            for (var frame = 0; frame < 60; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+
+            Assert.Empty(game.Exceptions);
+            Assert.False(contexts.UI.hasReloadApp);
+            var buildings = contexts.Contexts.core.GetGroup(CoreMatcher.Building).GetEntities();
+            Assert.Single(buildings, building => building.building.buildingClass == BuildingClass.MainBuilding);
+            Assert.Single(contexts.Contexts.core.GetGroup(CoreMatcher.Survivor).GetEntities());
+        }
+
+        [Fact]
+        public void TheDebugConsoleDrawsOnEachGUIPassWhileShown()
+        {
+            Assert.IsType<TalmeRa.SurvivalCity.Unity.Console>(Singletons.Console);
+            Singletons.Console.Show(true);
+            for (var frame = 0; frame < 3; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+            Singletons.Console.Show(false);
+
+            Assert.Empty(game.Exceptions);
+            Assert.Equal(Matrix4x4.Scale(new Vector3(2.4f, 1.8f, 1f)), GUI.matrix);
+        }
+
+        [Fact]
         public void AFacebookConnectWithNobodyLoggedInLeavesThePlayerUnconnected()
         {
             var log = new List<string>();
@@ -136,6 +187,88 @@ namespace Tests
             Assert.Empty(game.Exceptions);
             Assert.Contains(log, line => line.StartsWith("[Facebook]: Login failed"));
             Assert.False(UnityContexts.SharedInstance.UI.isFacebookConnected);
+        }
+    }
+
+    public class PlayerSettingsTests
+    {
+        [Fact]
+        public void ALanguageChosenByThePlayerIsReadBackAtTheNextStart()
+        {
+            using (var first = new NewPlayerGame())
+            {
+                var view = new GameObject("Language");
+                view.SetActive(false);
+                var localization = view.AddComponent<LocalizationBehaviour>();
+                localization.InitializedViews = new TriggerViews();
+                localization.currentLanguageViews = new StringViews();
+                view.SetActive(true);
+
+                localization.ChangeLanguage("English");
+                for (var frame = 0; frame < 10; frame++)
+                {
+                    Engine.Step(1f / 30f);
+                }
+
+                Assert.Empty(first.Exceptions);
+                UnityEngine.Object.Destroy(view);
+            }
+
+            using (var second = new StartedGame())
+            {
+                Assert.Empty(second.Exceptions);
+                Assert.Equal("English", Singletons.PlayerSettingsService.Get(Singletons.LocalizationService.LanguageKey, (string)null));
+                Assert.Equal("English", UnityContexts.SharedInstance.UI.currentLanguage.value);
+            }
+        }
+
+    }
+
+    /// <summary>
+    /// A returning player of this device whose tutorial is finished (the stand-in server keeps
+    /// the device's player in its file; a new one is the game's start player).
+    /// </summary>
+    public class TutorialFinishedGame : StartedGame
+    {
+        public TutorialFinishedGame() : base(() =>
+        {
+            var file = Path.Combine(Application.persistentDataPath, "GameSparksDevice.json");
+            var device = File.Exists(file) ? JObject.Parse(File.ReadAllText(file)) : new JObject();
+            if (!(device["player"] is JObject))
+            {
+                var dir = new DirectoryInfo(Directory.GetCurrentDirectory());
+                while (dir.GetDirectories("002_*").Length == 0)
+                {
+                    dir = dir.Parent;
+                }
+                device["player"] = JObject.Parse(File.ReadAllText(Path.Combine(dir.GetDirectories("002_*")[0].FullName,
+                    "src/Assets/Scripts/Balancing/json/player/Player_Start.json")));
+            }
+            device["player"]["tutorialFinished"] = true;
+            Directory.CreateDirectory(Application.persistentDataPath);
+            File.WriteAllText(file, device.ToString());
+        })
+        {
+        }
+    }
+
+    public class TutorialFinishedStartTests : IClassFixture<TutorialFinishedGame>
+    {
+        readonly TutorialFinishedGame game;
+
+        public TutorialFinishedStartTests(TutorialFinishedGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void ThePlayersBuildingsKeepTheirUpgradesWhenTheTutorialIsFinished()
+        {
+            var core = UnityContexts.SharedInstance.Contexts.core;
+            Assert.Empty(game.Exceptions);
+            var mainBuilding = Assert.Single(core.GetGroup(CoreMatcher.Building).GetEntities(),
+                building => building.building.buildingClass == BuildingClass.MainBuilding);
+            Assert.True(mainBuilding.hasNextUpgrade);
         }
     }
 }

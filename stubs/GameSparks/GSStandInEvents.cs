@@ -24,7 +24,6 @@ namespace GameSparks.Core
         const string PlayerLevelRecord = "json/playerLevel/Setup_PlayerLevel";
 
         static readonly Dictionary<string, string> offeredMissions = new Dictionary<string, string>();
-        static long lastMissionId;
         static long nightsWon;
         static long killedUnits;
         static IDictionary<string, object> lastLostNight;
@@ -35,7 +34,6 @@ namespace GameSparks.Core
         internal static void NewSession()
         {
             offeredMissions.Clear();
-            lastMissionId = 0;
             nightsWon = 0;
             killedUnits = 0;
             lastLostNight = null;
@@ -201,7 +199,7 @@ namespace GameSparks.Core
             foreach (var templateId in RecordIds("json/missions"))
             {
                 var meta = Get(Record(templateId), "balanceValues", "meta");
-                var missionId = (++lastMissionId + MissionIndex(village)).ToString();
+                var missionId = (Convert.ToInt64(Get(village, "mission", "index") ?? 0) + offeredMissions.Count).ToString();
                 offeredMissions[missionId] = templateId;
                 missions.Add(new Dictionary<string, object>
                 {
@@ -227,8 +225,9 @@ namespace GameSparks.Core
         }
 
         /// <summary>
-        /// A night's result. A won night pays the loot of the stored village's night record and
-        /// counts its kills to the kill goal, whose loot level is read from the kill-goal records;
+        /// A night's result. A won night pays the loot of the stored village's night record (its
+        /// first-time loot on the first night won since the login) and counts its kills to the
+        /// kill goal, whose loot level is read from the kill-goal records;
         /// a lost one is a defeat, kept until the night is restarted or lost.
         /// </summary>
         static List<object> FinishNight(IDictionary<string, object> replay, Dictionary<string, object> village, Dictionary<string, object> player)
@@ -238,11 +237,14 @@ namespace GameSparks.Core
                 lastLostNight = replay;
                 return Events("DefeatResponse", new Dictionary<string, object>());
             }
-            nightsWon++;
             var night = Record(Id(Get(village, "day", "nightInfo", "id")));
             var lootIds = new List<object>();
             lootIds.AddRange(Get(night, "everyTimeRewardLootIds") as IList<object> ?? new List<object>());
-            lootIds.AddRange(Get(night, "firstTimeRewardLootIds") as IList<object> ?? new List<object>());
+            if (nightsWon == 0)
+            {
+                lootIds.AddRange(Get(night, "firstTimeRewardLootIds") as IList<object> ?? new List<object>());
+            }
+            nightsWon++;
             var previous = Convert.ToInt64(Get(player, "gameOver", "totalKilledUnits") ?? 0) + killedUnits;
             killedUnits += Convert.ToInt64(Get(replay, "killedUnits") ?? 0);
             var total = Convert.ToInt64(Get(player, "gameOver", "totalKilledUnits") ?? 0) + killedUnits;
@@ -395,11 +397,6 @@ namespace GameSparks.Core
             string templateId;
             return offeredMissions.TryGetValue(Id(missionId), out templateId) ? templateId
                 : Id(Get(village, "mission", "missions", Id(missionId), "missionTemplateId")) ?? RecordIds("json/missions").FirstOrDefault();
-        }
-
-        static long MissionIndex(Dictionary<string, object> village)
-        {
-            return Convert.ToInt64(Get(village, "mission", "index") ?? 0);
         }
 
         /// <summary>

@@ -22,6 +22,11 @@ namespace TalmeRa.SurvivalCity.Unity
             UnityContexts.SharedInstance.Action.CreateEntity().isShopMenuGoldAction = true;
         }
 
+		public void OnStartNightSpawnClick()
+		{
+			UnityContexts.SharedInstance.Contexts.command.CreateEntity().isStartNightSpawnCommand = true;
+		}
+
 		protected override void BeforeInitialize()
 		{
 			hasNightViews.Clear();
