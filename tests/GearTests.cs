@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
+using System.IO;
 using System.Reflection;
+using Newtonsoft.Json.Linq;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
@@ -143,13 +145,79 @@ namespace Tests
 
 namespace Tests
 {
-    public class RewardTests : IClassFixture<StartedGame>
+    /// <summary>
+    /// A returning player of this device with a player-level reward and a milestone reward to
+    /// claim.
+    /// </summary>
+    public class RewardsToClaimGame : StartedGame, IDisposable
+    {
+        static readonly string DeviceFile = Path.Combine(Application.persistentDataPath, "GameSparksDevice.json");
+        static string storedDevice;
+
+        public RewardsToClaimGame() : base(() =>
+        {
+            var file = DeviceFile;
+            storedDevice = File.Exists(file) ? File.ReadAllText(file) : null;
+            var device = storedDevice != null ? JObject.Parse(storedDevice) : new JObject();
+            if (!(device["player"] is JObject))
+            {
+                var dir = new DirectoryInfo(Directory.GetCurrentDirectory());
+                while (dir.GetDirectories("002_*").Length == 0)
+                {
+                    dir = dir.Parent;
+                }
+                device["player"] = JObject.Parse(File.ReadAllText(Path.Combine(dir.GetDirectories("002_*")[0].FullName,
+                    "src/Assets/Scripts/Balancing/json/player/Player_Start.json")));
+            }
+            device["player"]["level"]["levelsToClaimReward"] = new JArray(1);
+            device["player"]["longestStreak"]["milestonesToClaimReward"] = new JArray(2);
+            device["player"]["dailyLogin"]["lastClaimedUtcSeconds"] = 0;
+            Directory.CreateDirectory(Application.persistentDataPath);
+            File.WriteAllText(file, device.ToString());
+        })
+        {
+        }
+
+        void IDisposable.Dispose()
+        {
+            Dispose();
+            if (storedDevice != null)
+            {
+                File.WriteAllText(DeviceFile, storedDevice);
+            }
+            else
+            {
+                File.Delete(DeviceFile);
+            }
+        }
+    }
+
+    public class RewardTests : IClassFixture<RewardsToClaimGame>
     {
         readonly StartedGame game;
 
-        public RewardTests(StartedGame game)
+        public RewardTests(RewardsToClaimGame game)
         {
             this.game = game;
+        }
+
+        [Fact]
+        public void TheLevelAndMilestoneRewardsAreClaimed()
+        {
+            var core = Gear.Contexts.Contexts.core;
+            Assert.Single(core.GetGroup(CoreMatcher.PendingPlayerLevelReward).GetEntities());
+            Assert.Single(core.GetGroup(CoreMatcher.PendingPlayerMilestoneReward).GetEntities());
+            var wood = Gear.Wood;
+
+            Gear.View<PlayerLevelRewardUI>().ClaimOldestPlayerLeveReward();
+            Gear.Play(10);
+            Gear.View<PlayerMilestonesUI>().ClaimNextMilestoneReward();
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Empty(core.GetGroup(CoreMatcher.PendingPlayerLevelReward).GetEntities());
+            Assert.Empty(core.GetGroup(CoreMatcher.PendingPlayerMilestoneReward).GetEntities());
+            Assert.True(Gear.Wood > wood);
         }
 
         [Fact]
@@ -159,6 +227,7 @@ namespace Tests
             var claimsSent = Gear.Count(CommandMatcher.ClaimDailyLoginRewardCommand);
             Assert.True(player.isOutstandingDailyLoginReward);
 
+            var wood = Gear.Wood;
             var rewardRow = Gear.View<DailyLoginRewardUI>();
             rewardRow.ClaimReward();
             rewardRow.ClaimReward();
@@ -168,6 +237,7 @@ namespace Tests
             Assert.Equal(1, claimsSent());
             Assert.False(player.isOutstandingDailyLoginReward);
             Assert.Equal(1, player.dailyLoginNumberOfTimesRewarded.value);
+            Assert.True(Gear.Wood > wood);
         }
     }
 
