@@ -475,3 +475,70 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    public class MissionTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public MissionTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void AMissionIsStartedCancelledAndFinishedWithItsLoot()
+        {
+            var core = Gear.Contexts.Contexts.core;
+            var action = Gear.Contexts.Action;
+            DayNight.StartDay();
+            var mission = core.GetGroup(CoreMatcher.Mission).GetEntities().First();
+            var missionId = mission.mission.missionId;
+            var survivor = core.GetGroup(CoreMatcher.Survivor).GetEntities().First();
+            var starts = Gear.Count(CommandMatcher.StartMissionCommand);
+            var cancels = Gear.Count(CommandMatcher.CancelMissionCommand);
+            var finishes = Gear.Count(CommandMatcher.FinishMissionCommand);
+
+            // The mission pop-up's start with the survivor assigned to it.
+            Gear.Contexts.Contexts.command.CreateEntity().AddStartMissionCommand(missionId, survivor.survivor.survivorId, SurvivorId.Empty, core.gameTime.value);
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(1, starts());
+            Assert.True(survivor.hasOnMission);
+
+            // The survivor's cancel, then the cancel dialog's confirm.
+            action.CreateEntity().AddCancelMissionAction(survivor.id.value);
+            Gear.Play(5);
+            action.CreateEntity().AddConfirmMissionCancelAction(missionId, core.gameTime.value);
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(1, cancels());
+            Assert.False(survivor.hasOnMission);
+
+            mission = core.GetGroup(CoreMatcher.Mission).GetEntities().First();
+            missionId = mission.mission.missionId;
+            Gear.Contexts.Contexts.command.CreateEntity().AddStartMissionCommand(missionId, survivor.survivor.survivorId, SurvivorId.Empty, core.gameTime.value);
+            mission = core.GetEntityWithMission(missionId);
+            Gear.Play(10);
+            // The game's time skip to the mission's end.
+            Gear.Contexts.UI.ReplaceSkipTimeAction(core.gameTime.value + new GameTime(60));
+            Gear.Play(5);
+            Gear.View<SkipTimePopupBehaviour>().Skip();
+            Gear.Play(10);
+            Assert.True(mission.isMissionFinished);
+            var wood = Gear.Wood;
+            // The mission item's finish, with the survivors' values before the mission.
+            Gear.Contexts.UI.ReplaceFinishMissionInfo(missionId, new TalmeRa.SurvivalCity.Unity.UI.SurvivorMissionInfo[0]);
+            action.CreateEntity().AddFinishMissionAction(missionId, core.gameTime.value);
+            Gear.Play(15);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(1, finishes());
+            Assert.False(survivor.hasOnMission);
+            Assert.True(Gear.Wood > wood);
+        }
+    }
+}
