@@ -335,6 +335,7 @@ namespace Tests
             var offer = ui.GetEntityWithDailyOfferSlot(0);
             Assert.NotNull(offer);
             var buysSent = Gear.Count(CommandMatcher.BuyDailyOfferCommand);
+            var rewards = Gear.Count(CommandMatcher.RewardResponseCommand);
 
             // The offer's buy opens the confirm dialog, whose purchase button confirms.
             Gear.Contexts.Action.CreateEntity().AddPurchaseItemAction(offer.id.value, ConfirmPurchaseItemType.DailyOffer);
@@ -345,6 +346,7 @@ namespace Tests
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, buysSent());
             Assert.True(offer.isDailyOfferRedeemed);
+            Assert.Equal(1, rewards());
         }
     }
 }
@@ -539,6 +541,56 @@ namespace Tests
             Assert.Equal(1, finishes());
             Assert.False(survivor.hasOnMission);
             Assert.True(Gear.Wood > wood);
+        }
+    }
+}
+
+namespace Tests
+{
+    public class BuyResourcesTests : VillageActs, IClassFixture<NewPlayerGame>
+    {
+        public BuyResourcesTests(NewPlayerGame game) : base(game)
+        {
+        }
+
+        [Fact]
+        public void ResourcesMissingForABuildingAreBoughtWithGoldAndMissingGoldLeadsToTheGoldShop()
+        {
+            StartDay();
+            Core.villageResourcesEntity.ReplaceWood(10);
+            Action.CreateEntity().AddPurchaseBuildingAction(new TemplateId("json/buildings/Building_Shed_01"));
+            Play(10);
+            DragTo(Core.GetGroup(CoreMatcher.BuildingPrototype).GetEntities().Single(), new Int2(4, 4));
+            Play(5);
+            Action.CreateEntity().isConfirmPurchaseBuildingAction = true;
+            Play(10);
+            AssignSurvivor(FirstSurvivor);
+            Assert.True(UI.hasBuyResourcesInfo);
+            var required = UI.buyResourcesInfo.requiredCurrency.gold;
+            var requests = Gear.Count(CommandMatcher.RequestResourcesForBuildingCommand);
+            var buyResources = Gear.View<BuyResourcesUI>();
+
+            // Too little gold: the confirm opens the shop's gold menu.
+            Core.playerCurrenciesEntity.ReplaceGold(required - 1);
+            buyResources.OnConfirmBuyResourceClick();
+            Play(15);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(0, requests());
+            Assert.True(UI.isShopMenuWindow);
+            Assert.True(UI.hasBuyResourcesInfo);
+
+            // Back from the shop with the gold.
+            Core.playerCurrenciesEntity.ReplaceGold(required);
+            Gear.View<ShopMenuUIBehaviour>().OnCloseClick();
+            Play(10);
+            buyResources.OnConfirmBuyResourceClick();
+            Play(15);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(1, requests());
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RequestResourcesForBuildingMessage"));
+            Assert.Single(Core.GetGroup(CoreMatcher.Construction).GetEntities());
         }
     }
 }
