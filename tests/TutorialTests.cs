@@ -24,7 +24,14 @@ namespace Tests
         static readonly string DeviceFile = Path.Combine(Application.persistentDataPath, "GameSparksDevice.json");
         static string storedDevice;
 
-        public TutorialGame() : base(Prepare)
+        public TutorialGame() : this(null)
+        {
+        }
+
+        /// <summary>
+        /// <paramref name="prepare"/> runs after the player is stored, before the start.
+        /// </summary>
+        protected TutorialGame(Action prepare) : base(() => { Prepare(); prepare?.Invoke(); })
         {
         }
 
@@ -156,6 +163,42 @@ namespace Tests
             Play(5);
             Assert.All(lockedConsumables, consumable => Assert.True(consumable.isPurchasable));
             UnityEngine.Object.Destroy(graphObject);
+        }
+    }
+
+    /// <summary>
+    /// The same player with the tutorial's steps saved on the device by an earlier start.
+    /// </summary>
+    public class ResumedTutorialGame : TutorialGame
+    {
+        public ResumedTutorialGame() : base(() =>
+        {
+            PlayerPrefs.SetInt("TutorialStartup.TutorialStep", (int)TutorialStep.SwipeSurvivor);
+            PlayerPrefs.SetInt("TutorialStartup.GuideStep", 2);
+        })
+        {
+        }
+    }
+
+    public class ResumedTutorialTests : IClassFixture<ResumedTutorialGame>
+    {
+        readonly ResumedTutorialGame game;
+
+        public ResumedTutorialTests(ResumedTutorialGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void TheTutorialResumesAtTheSavedSteps()
+        {
+            var tutorial = UnityContexts.SharedInstance.Tutorial;
+            Assert.Empty(game.Exceptions);
+            Assert.True(tutorial.isTutorial);
+            Assert.Equal((int)TutorialStep.SwipeSurvivor, tutorial.tutorialStep.value);
+            Assert.Equal((int)TutorialStep.SwipeSurvivor, tutorial.tutorialStepStartup.value);
+            Assert.Equal(2, tutorial.guideStep.value);
+            Assert.Equal(2, tutorial.guideStepStartup.value);
         }
     }
 }
