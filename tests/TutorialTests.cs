@@ -22,6 +22,7 @@ namespace Tests
     public class TutorialGame : StartedGame, IDisposable
     {
         static readonly string DeviceFile = Path.Combine(Application.persistentDataPath, "GameSparksDevice.json");
+        static readonly string[] TutorialAnswers = { "StartNight", "FinishNight" };
         static string storedDevice;
 
         public TutorialGame() : this(null)
@@ -54,8 +55,12 @@ namespace Tests
             day["number"] = 0;
             day["phase"] = (int)DayPhaseType.Day;
             day["dayStartUtcSeconds"] = day["currentTimeUtcSeconds"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-            // The tutorial answers the start of its nights itself; the server leaves them to it.
-            GSStandInServer.Hold("LogEventRequest", "StartNight", new GSRequestData("{\"scriptData\":{\"events\":[]}}"));
+            // The tutorial answers the start and the reward of its nights itself; the server
+            // leaves them to it.
+            foreach (var eventKey in TutorialAnswers)
+            {
+                GSStandInServer.Hold("LogEventRequest", eventKey, new GSRequestData("{\"scriptData\":{\"events\":[]}}"));
+            }
             File.WriteAllText(DeviceFile, GSJson.To(new Dictionary<string, object>
             {
                 { "userId", "tutorial-player" },
@@ -68,7 +73,10 @@ namespace Tests
         void IDisposable.Dispose()
         {
             Dispose();
-            GSStandInServer.Hold("LogEventRequest", "StartNight", null);
+            foreach (var eventKey in TutorialAnswers)
+            {
+                GSStandInServer.Hold("LogEventRequest", eventKey, null);
+            }
             PlayerPrefs.DeleteKey("TutorialStartup.TutorialStep");
             PlayerPrefs.DeleteKey("TutorialStartup.GuideStep");
             if (storedDevice != null)
@@ -140,10 +148,29 @@ namespace Tests
             Assert.Equal((int)TutorialStep.SwipeSurvivor, tutorial.tutorialStep.value);
             Assert.Equal((int)TutorialStep.SwipeSurvivor, FsmVariables.GlobalVariables.GetFsmInt("TutorialInt").Value);
 
-            // The first night is answered by the tutorial itself, and loaded.
+            // The first night is answered by the tutorial itself, and loaded; its waves end on the
+            // tutorial's step, and the tutorial gives the night's reward.
             contexts.Action.CreateEntity().isStartNightAction = true;
             Play(30);
             Assert.Equal(TutorialIds.NightId.FirstNight, core.night.id);
+            var hudObject = new GameObject("HUDNight");
+            hudObject.SetActive(false);
+            var hud = hudObject.AddComponent<HUDNightUIBehaviour>();
+            hud.hasNightViews = new BoolViews();
+            hud.InitializedViews = new TriggerViews();
+            hudObject.SetActive(true);
+            hud.OnStartNightSpawnClick();
+            Play(20);
+            var gold = core.playerCurrenciesEntity.gold.amount;
+            graph.ChangeTutorialStep(TutorialSteps.SecondNight);
+            for (var frame = 0; frame < 300 && !core.isWin; frame++)
+            {
+                Play(1);
+            }
+            Play(30);
+            Assert.True(core.isWin);
+            Assert.False(core.hasNight);
+            Assert.Equal(gold + 4, core.playerCurrenciesEntity.gold.amount);
 
             graph.ChangeTutorialStep((int)TutorialStep.AddRoxy);
             Play(5);
@@ -163,6 +190,7 @@ namespace Tests
             Play(5);
             Assert.All(lockedConsumables, consumable => Assert.True(consumable.isPurchasable));
             UnityEngine.Object.Destroy(graphObject);
+            UnityEngine.Object.Destroy(hudObject);
         }
     }
 
