@@ -22,7 +22,6 @@ namespace Tests
     public class TutorialGame : StartedGame, IDisposable
     {
         static readonly string DeviceFile = Path.Combine(Application.persistentDataPath, "GameSparksDevice.json");
-        static readonly string[] TutorialAnswers = { "StartNight", "FinishNight" };
         static string storedDevice;
 
         public TutorialGame() : this(null)
@@ -55,12 +54,6 @@ namespace Tests
             day["number"] = 0;
             day["phase"] = (int)DayPhaseType.Day;
             day["dayStartUtcSeconds"] = day["currentTimeUtcSeconds"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-            // The tutorial answers the start and the reward of its nights itself; the server
-            // leaves them to it.
-            foreach (var eventKey in TutorialAnswers)
-            {
-                GSStandInServer.Hold("LogEventRequest", eventKey, new GSRequestData("{\"scriptData\":{\"events\":[]}}"));
-            }
             File.WriteAllText(DeviceFile, GSJson.To(new Dictionary<string, object>
             {
                 { "userId", "tutorial-player" },
@@ -73,10 +66,6 @@ namespace Tests
         void IDisposable.Dispose()
         {
             Dispose();
-            foreach (var eventKey in TutorialAnswers)
-            {
-                GSStandInServer.Hold("LogEventRequest", eventKey, null);
-            }
             PlayerPrefs.DeleteKey("TutorialStartup.TutorialStep");
             PlayerPrefs.DeleteKey("TutorialStartup.GuideStep");
             if (storedDevice != null)

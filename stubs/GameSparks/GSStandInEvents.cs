@@ -49,7 +49,14 @@ namespace GameSparks.Core
             var player = device.GetValueOrDefault("player") as Dictionary<string, object> ?? new Dictionary<string, object>();
             var village = device.GetValueOrDefault("village") as Dictionary<string, object> ?? new Dictionary<string, object>();
             var values = request.BaseData;
-            switch (request.GetString("eventKey"))
+            var eventKey = request.GetString("eventKey");
+            // A player in the tutorial gets the start and the result of a night from the
+            // tutorial's own answers; the server leaves them to it.
+            if (player.GetValueOrDefault("tutorialFinished") as bool? == false && (eventKey == "StartNight" || eventKey == "FinishNight"))
+            {
+                return null;
+            }
+            switch (eventKey)
             {
                 case "StartDay":
                     return Events("StartDayResponse", StartDay(village, player));
