@@ -10,22 +10,6 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// A new player's game: the device's stored player is removed before the start.
-    /// </summary>
-    public class NewPlayerGame : StartedGame
-    {
-        public NewPlayerGame() : base(() =>
-        {
-            if (Directory.Exists(Application.persistentDataPath))
-            {
-                Directory.Delete(Application.persistentDataPath, true);
-            }
-        })
-        {
-        }
-    }
-
-    /// <summary>
     /// What the day's and the night's views do, played through frames.
     /// </summary>
     static class DayNight

@@ -64,6 +64,23 @@ namespace Tests
         }
     }
 
+    /// <summary>
+    /// A new player's game: the device's stored data (the stand-in server's player and village,
+    /// the player prefs) go before the start, so the game starts from the shipped start data.
+    /// </summary>
+    public class NewPlayerGame : StartedGame
+    {
+        public NewPlayerGame() : base(() =>
+        {
+            if (Directory.Exists(Application.persistentDataPath))
+            {
+                Directory.Delete(Application.persistentDataPath, true);
+            }
+        })
+        {
+        }
+    }
+
     public class StartTests : IClassFixture<StartedGame>
     {
         readonly StartedGame game;
@@ -203,17 +220,6 @@ namespace Tests
                 Assert.Empty(second.Exceptions);
                 Assert.Equal("English", Singletons.PlayerSettingsService.Get(Singletons.LocalizationService.LanguageKey, (string)null));
                 Assert.Equal("English", UnityContexts.SharedInstance.UI.currentLanguage.value);
-            }
-        }
-
-        /// <summary>
-        /// A game started on a device that has no player yet.
-        /// </summary>
-        class NewPlayerGame : StartedGame
-        {
-            public NewPlayerGame()
-                : base(() => File.Delete(Path.Combine(Application.persistentDataPath, "GameSparksDevice.json")))
-            {
             }
         }
     }

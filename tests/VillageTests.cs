@@ -11,23 +11,6 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// A new player's game: the device's stored player and village go before the start, so the
-    /// game starts from the shipped start data.
-    /// </summary>
-    public class NewPlayerGame : StartedGame
-    {
-        public NewPlayerGame() : base(() =>
-        {
-            if (System.IO.Directory.Exists(Application.persistentDataPath))
-            {
-                System.IO.Directory.Delete(Application.persistentDataPath, true);
-            }
-        })
-        {
-        }
-    }
-
-    /// <summary>
     /// The village acts of a started game, each done as its view or input system does it. What they
     /// share: the contexts, frames that record the messages sent (the log), the day, and the acts' targets.
     /// </summary>
