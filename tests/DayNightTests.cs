@@ -10,6 +10,9 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
+    /// A new player's game: the device's stored player is removed before the start.
+    /// </summary>
+    /// <summary>
     /// What the day's and the night's views do, played through frames.
     /// </summary>
     static class DayNight

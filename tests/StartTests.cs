@@ -65,16 +65,15 @@ namespace Tests
     }
 
     /// <summary>
-    /// A new player's game: the device's stored data (the stand-in server's player and village,
-    /// the player prefs) go before the start, so the game starts from the shipped start data.
+    /// A new player: the device's stored data is deleted before the start.
     /// </summary>
     public class NewPlayerGame : StartedGame
     {
         public NewPlayerGame() : base(() =>
         {
-            if (Directory.Exists(Application.persistentDataPath))
+            if (System.IO.Directory.Exists(Application.persistentDataPath))
             {
-                Directory.Delete(Application.persistentDataPath, true);
+                System.IO.Directory.Delete(Application.persistentDataPath, true);
             }
         })
         {
@@ -222,6 +221,7 @@ namespace Tests
                 Assert.Equal("English", UnityContexts.SharedInstance.UI.currentLanguage.value);
             }
         }
+
     }
 
     /// <summary>
