@@ -224,10 +224,31 @@ namespace Tests
             Assert.True(result.won);
             Assert.Equal(2, result.killedUnits);
 
-            // The result goes to the server, whose reward answer ends the night.
+            // The result goes to the server, whose reward answer the end-of-night screen shows;
+            // going on from it leads to the next morning.
+            var day = core.date.day;
+            var screen = DayNight.View<FinishNightUIBehaviour>(view =>
+            {
+                view.isGameOverViews = new TriggerViews();
+                view.isWinViews = new TriggerViews();
+                view.killedUnitsDuringNightViews = new IntViews();
+                view.gainedExperienceDuringNightViews = new FloatViews();
+                view.playerExperienceAtNightStartViews = new FloatViews();
+                view.playerLevelAtNightStartViews = new IntViews();
+                view.receivedRewardAndStatisticsViews = new TriggerViews();
+                view.isReceivedRewardAndStatisticsViews = new BoolViews();
+                view.InitializedViews = new TriggerViews();
+            });
             DayNight.Play(30);
             Assert.Empty(game.Exceptions);
             Assert.False(core.hasNight);
+            Assert.Equal(2, screen.killedUnitsDuringNightViews.Value);
+            Assert.True(screen.isReceivedRewardAndStatisticsViews.Value);
+            screen.OnContinueClick();
+            DayNight.Play(10);
+            Assert.Empty(game.Exceptions);
+            Assert.True(core.isMorning);
+            Assert.Equal(day + 1, core.date.day);
         }
     }
 

@@ -64,6 +64,12 @@ namespace TalmeRa.SurvivalCity.Unity
             listener.AddRewardResponseCommandGroupEventListener(this);
         }
 
+        public void OnContinueClick()
+        {
+            // After the night's result the village goes on to the next morning.
+            UnityContexts.SharedInstance.Contexts.command.CreateEntity().isStartMorningCommand = true;
+        }
+
         public float GetRequiredExperienceForLevelUp(int level)
         {
             var balance = UnityContexts.SharedInstance.Contexts.meta.GetEntityWithPlayerLevelBalanceValues(level);
