@@ -7,7 +7,7 @@ using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
 using Xunit;
 
-namespace Tests
+namespace Tests.DayNightTests
 {
     /// <summary>
     /// A new player's game: the device's stored player is removed before the start.
@@ -301,6 +301,45 @@ namespace Tests
 
             Assert.Empty(game.Exceptions);
             Assert.True(core.isGameOver);
+        }
+    }
+
+    public class AutoDefendTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public AutoDefendTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void AutoDefendIsSwitchedOnAtNightAndOffWithTheNight()
+        {
+            var core = DayNight.Core;
+            DayNight.StartDay();
+            DayNight.StartNight();
+            var view = DayNight.View<AutoDefendUI>(autoDefend =>
+            {
+                autoDefend.AutoDefendEnabeldViews = new BoolViews();
+                autoDefend.InitializedViews = new TriggerViews();
+            });
+
+            view.ToggleAutoDefend();
+            DayNight.Play(10);
+
+            Assert.Empty(game.Exceptions);
+            Assert.True(core.isAutoDefend);
+            Assert.True(view.AutoDefendEnabeldViews.Value);
+
+            for (var frame = 0; frame < 600 && core.hasNight; frame++)
+            {
+                DayNight.Play(1);
+            }
+
+            Assert.Empty(game.Exceptions);
+            Assert.True(core.isWin);
+            Assert.False(core.isAutoDefend);
         }
     }
 }
