@@ -64,6 +64,22 @@ namespace Tests
         }
     }
 
+    /// <summary>
+    /// A new player: the device's stored data is deleted before the start.
+    /// </summary>
+    public class NewPlayerGame : StartedGame
+    {
+        public NewPlayerGame() : base(() =>
+        {
+            if (System.IO.Directory.Exists(Application.persistentDataPath))
+            {
+                System.IO.Directory.Delete(Application.persistentDataPath, true);
+            }
+        })
+        {
+        }
+    }
+
     public class StartTests : IClassFixture<StartedGame>
     {
         readonly StartedGame game;
@@ -172,6 +188,40 @@ namespace Tests
             Assert.Contains(log, line => line.StartsWith("[Facebook]: Login failed"));
             Assert.False(UnityContexts.SharedInstance.UI.isFacebookConnected);
         }
+    }
+
+    public class PlayerSettingsTests
+    {
+        [Fact]
+        public void ALanguageChosenByThePlayerIsReadBackAtTheNextStart()
+        {
+            using (var first = new NewPlayerGame())
+            {
+                var view = new GameObject("Language");
+                view.SetActive(false);
+                var localization = view.AddComponent<LocalizationBehaviour>();
+                localization.InitializedViews = new TriggerViews();
+                localization.currentLanguageViews = new StringViews();
+                view.SetActive(true);
+
+                localization.ChangeLanguage("English");
+                for (var frame = 0; frame < 10; frame++)
+                {
+                    Engine.Step(1f / 30f);
+                }
+
+                Assert.Empty(first.Exceptions);
+                UnityEngine.Object.Destroy(view);
+            }
+
+            using (var second = new StartedGame())
+            {
+                Assert.Empty(second.Exceptions);
+                Assert.Equal("English", Singletons.PlayerSettingsService.Get(Singletons.LocalizationService.LanguageKey, (string)null));
+                Assert.Equal("English", UnityContexts.SharedInstance.UI.currentLanguage.value);
+            }
+        }
+
     }
 
     /// <summary>
