@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
@@ -9,9 +8,6 @@ using Xunit;
 
 namespace Tests.DayNightTests
 {
-    /// <summary>
-    /// A new player's game: the device's stored player is removed before the start.
-    /// </summary>
     /// <summary>
     /// What the day's and the night's views do, played through frames.
     /// </summary>
