@@ -105,6 +105,8 @@ namespace Tests
             Play(10);
         }
 
+        protected static int Food => Core.villageResourcesEntity.food.amount;
+
         protected static SurvivorId FirstSurvivor => Core.GetGroup(CoreMatcher.Survivor).GetEntities().First().survivor.survivorId;
 
         protected static CoreEntity Building(BuildingClass buildingClass)
@@ -412,6 +414,94 @@ namespace Tests
             Assert.Null(Core.GetEntityWithRuin(VillageRuinTests.ShedId));
             Assert.False(Core.villageEntity.isNeedRepair);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RepairVillageMessage"));
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
+    /// <summary>
+    /// Gathering resources with a survivor, and harvesting a plant.
+    /// </summary>
+    public class VillageGatherTests : VillageActs, IClassFixture<NewPlayerGame>
+    {
+        public VillageGatherTests(NewPlayerGame game) : base(game)
+        {
+        }
+
+        [Fact]
+        public void ASurvivorGathersWoodFromATreeAndAPlantIsHarvested()
+        {
+            StartDay();
+            var wood = Wood;
+            var food = Food;
+            var tree = Core.GetGroup(CoreMatcher.GatherableResource).GetEntities().Single();
+
+            // The tree's gather button, then the assign dialog.
+            Action.CreateEntity().AddGatherResourceAction(tree.id.value);
+            Play(10);
+            AssignSurvivor(FirstSurvivor);
+            Assert.True(tree.hasBeingGathered);
+            Assert.Equal(FirstSurvivor, tree.assignedSurvivor.survivorId);
+            SkipTime();
+            Assert.True(tree.isGatherResourceFinished);
+            // The gather's finish button.
+            Action.CreateEntity().AddFinishGatherResourceAction(tree.id.value);
+            Play(10);
+            Assert.Equal(wood + 10, Wood);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: FinishGatherBuildingMessage"));
+
+            var plant = Core.GetGroup(CoreMatcher.Harvestable).GetEntities().Single();
+            Assert.True(plant.isGrowingFinished);
+            // The grown plant's collect button.
+            Action.CreateEntity().AddHarvestBuildingAction(plant.id.value);
+            Play(10);
+            Assert.Equal(food + 10, Food);
+            Assert.False(plant.isGrowingFinished);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: HarvestBuildingMessage"));
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
+    /// <summary>
+    /// A gathering confirmed with no survivor in the dialog's slot (the only one offered was busy)
+    /// starts paused, and a new survivor assigned to it resumes it.
+    /// </summary>
+    public class VillagePausedWorkTests : VillageActs, IClassFixture<NewPlayerGame>
+    {
+        public VillagePausedWorkTests(NewPlayerGame game) : base(game)
+        {
+        }
+
+        [Fact]
+        public void ANewSurvivorAssignedToAPausedGatheringResumesIt()
+        {
+            StartDay();
+            var wood = Wood;
+            var tree = Core.GetGroup(CoreMatcher.GatherableResource).GetEntities().Single();
+
+            Action.CreateEntity().AddGatherResourceAction(tree.id.value);
+            Play(10);
+            // The assign button with the slot left empty.
+            Action.CreateEntity().isConfirmAssignSurvivorAction = true;
+            Play(10);
+            Assert.True(tree.hasBeingGathered);
+            Assert.False(tree.hasAssignedSurvivor);
+            Assert.True(tree.isGatherResourcePaused);
+            SkipTime();
+            Assert.False(tree.isGatherResourceFinished);
+
+            // The paused gather's assign-new-survivor button, then the assign dialog.
+            Action.CreateEntity().AddAssignNewSurvivorAction(tree.id.value, PausableActivityType.GatherResource, tree.remainingGatherResourceTime.value);
+            Play(10);
+            AssignSurvivor(FirstSurvivor);
+            Assert.False(tree.isGatherResourcePaused);
+            Assert.Equal(FirstSurvivor, tree.assignedSurvivor.survivorId);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: AssignNewSurvivorMessage"));
+            Assert.False(tree.isGatherResourceFinished);
+            SkipTime();
+            Assert.True(tree.isGatherResourceFinished);
+            Action.CreateEntity().AddFinishGatherResourceAction(tree.id.value);
+            Play(10);
+            Assert.Equal(wood + 10, Wood);
             Assert.Empty(game.Exceptions);
         }
     }
