@@ -187,16 +187,83 @@ namespace Tests
         {
         }
 
+        static CoreEntity[] Survivors => Core.GetGroup(CoreMatcher.Survivor).GetEntities();
+
+        /// <summary>
+        /// What a bought mercenary's answer adds: a survivor of a template the village does not
+        /// have yet.
+        /// </summary>
+        static void AddSurvivor()
+        {
+            var templates = Survivors.Select(survivor => Core.GetEntityWithId(survivor.activeSurvivor.playerTemplate).survivorTemplate.templateId.value);
+            var template = new[] { "json/survivor/Survivor_02", "json/survivor/Survivor_03" }.First(id => !templates.Contains(id));
+            Command.CreateEntity().AddAddSurvivorCommand(new TemplateId(template),
+                new IntStatValues { weapons = 1, eyesight = 1, speed = 1, crafting = 1, food = 1, morale = 1, intelligence = 1 },
+                new LevelConfig { level = 1, levelsToClaimReward = new int[0] });
+            Play(10);
+        }
+
+        [Fact]
+        public void TwoSurvivorsSwapTheirSpots()
+        {
+            StartDay();
+            while (Survivors.Count(survivor => survivor.hasStationedInSurvivorSpot) < 2)
+            {
+                AddSurvivor();
+            }
+            var first = Survivors.First(survivor => survivor.hasStationedInSurvivorSpot);
+            var second = Survivors.Last(survivor => survivor.hasStationedInSurvivorSpot);
+            var firstSpot = first.stationedInSurvivorSpot.spotId;
+            var secondSpot = second.stationedInSurvivorSpot.spotId;
+
+            // A survivor dropped onto the spot of another.
+            Command.CreateEntity().AddSwapSurvivorsCommand(Core.GetEntityWithId(firstSpot).survivorSpot.spotId, Core.GetEntityWithId(secondSpot).survivorSpot.spotId);
+            Play(10);
+            Assert.Equal(secondSpot, first.stationedInSurvivorSpot.spotId);
+            Assert.Equal(firstSpot, second.stationedInSurvivorSpot.spotId);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RearrangeSurvivorsMessage"));
+            Assert.Empty(game.Exceptions);
+        }
+
+        [Fact]
+        public void ASurvivorIsLevelledUpForGoldAndRefusedWithoutIt()
+        {
+            StartDay();
+            var survivor = Survivors.First();
+            var gold = Core.playerCurrenciesEntity.gold.amount;
+            // The survivor has earned the experience of its level.
+            survivor.ReplaceExperience(survivor.maxExperience.value);
+            Play(5);
+            Assert.True(survivor.isUpgradable);
+
+            // The survivor details' upgrade button.
+            Action.CreateEntity().AddLevelUpSurvivorAction(survivor.id.value);
+            Play(10);
+            Assert.Equal(2, survivor.level.value);
+            Assert.Equal(gold - 1, Core.playerCurrenciesEntity.gold.amount);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: LevelUpSurvivorMessage"));
+
+            survivor.ReplaceExperience(survivor.maxExperience.value);
+            Core.playerCurrenciesEntity.ReplaceGold(0);
+            Action.CreateEntity().AddLevelUpSurvivorAction(survivor.id.value);
+            Play(10);
+            Assert.Equal(2, survivor.level.value);
+            Assert.Equal(0, Core.playerCurrenciesEntity.gold.amount);
+            Core.playerCurrenciesEntity.ReplaceGold(gold - 1);
+            Assert.Empty(game.Exceptions);
+        }
+
         [Fact]
         public void ASurvivorOverTheLimitIsRemovedFromTheVillage()
         {
             StartDay();
-            var survivor = Core.GetGroup(CoreMatcher.Survivor).GetEntities().First();
-            // What the limit check raises when a survivor joins a full village.
-            Command.CreateEntity().AddSurvivorLimitExceededCommand(survivor.survivor.survivorId);
-            Play(5);
-            Assert.True(survivor.isFlaggedToBeRemoved);
-            Assert.True(UI.isRemoveSurvivorFromVillageAction);
+            // Survivors join until the village is full and the newest is flagged to be removed.
+            while (!UI.isRemoveSurvivorFromVillageAction)
+            {
+                AddSurvivor();
+            }
+            var flagged = Survivors.Single(survivor => survivor.isFlaggedToBeRemoved);
+            var count = Survivors.Length;
 
             // The day HUD's remove button.
             var hud = new GameObject("HUD");
@@ -204,7 +271,8 @@ namespace Tests
             hud.AddComponent<HUDDayUIBehaviour>().OnRemoveSurvivorFromVillageClick();
             Play(10);
 
-            Assert.False(survivor.isEnabled);
+            Assert.False(flagged.isEnabled);
+            Assert.Equal(count - 1, Survivors.Length);
             Assert.False(UI.isRemoveSurvivorFromVillageAction);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RemoveSurvivorMessage"));
             Assert.Empty(game.Exceptions);
