@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
@@ -7,11 +6,8 @@ using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
 using Xunit;
 
-namespace Tests
+namespace Tests.DayNightTests
 {
-    /// <summary>
-    /// A new player's game: the device's stored player is removed before the start.
-    /// </summary>
     /// <summary>
     /// What the day's and the night's views do, played through frames.
     /// </summary>
@@ -211,10 +207,31 @@ namespace Tests
             Assert.True(result.won);
             Assert.Equal(2, result.killedUnits);
 
-            // The result goes to the server, whose reward answer ends the night.
+            // The result goes to the server, whose reward answer the end-of-night screen shows;
+            // going on from it leads to the next morning.
+            var day = core.date.day;
+            var screen = DayNight.View<FinishNightUIBehaviour>(view =>
+            {
+                view.isGameOverViews = new TriggerViews();
+                view.isWinViews = new TriggerViews();
+                view.killedUnitsDuringNightViews = new IntViews();
+                view.gainedExperienceDuringNightViews = new FloatViews();
+                view.playerExperienceAtNightStartViews = new FloatViews();
+                view.playerLevelAtNightStartViews = new IntViews();
+                view.receivedRewardAndStatisticsViews = new TriggerViews();
+                view.isReceivedRewardAndStatisticsViews = new BoolViews();
+                view.InitializedViews = new TriggerViews();
+            });
             DayNight.Play(30);
             Assert.Empty(game.Exceptions);
             Assert.False(core.hasNight);
+            Assert.Equal(2, screen.killedUnitsDuringNightViews.Value);
+            Assert.True(screen.isReceivedRewardAndStatisticsViews.Value);
+            screen.OnContinueClick();
+            DayNight.Play(10);
+            Assert.Empty(game.Exceptions);
+            Assert.True(core.isMorning);
+            Assert.Equal(day + 1, core.date.day);
         }
     }
 
@@ -267,6 +284,45 @@ namespace Tests
 
             Assert.Empty(game.Exceptions);
             Assert.True(core.isGameOver);
+        }
+    }
+
+    public class AutoDefendTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public AutoDefendTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void AutoDefendIsSwitchedOnAtNightAndOffWithTheNight()
+        {
+            var core = DayNight.Core;
+            DayNight.StartDay();
+            DayNight.StartNight();
+            var view = DayNight.View<AutoDefendUI>(autoDefend =>
+            {
+                autoDefend.AutoDefendEnabeldViews = new BoolViews();
+                autoDefend.InitializedViews = new TriggerViews();
+            });
+
+            view.ToggleAutoDefend();
+            DayNight.Play(10);
+
+            Assert.Empty(game.Exceptions);
+            Assert.True(core.isAutoDefend);
+            Assert.True(view.AutoDefendEnabeldViews.Value);
+
+            for (var frame = 0; frame < 600 && core.hasNight; frame++)
+            {
+                DayNight.Play(1);
+            }
+
+            Assert.Empty(game.Exceptions);
+            Assert.True(core.isWin);
+            Assert.False(core.isAutoDefend);
         }
     }
 }

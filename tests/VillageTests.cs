@@ -92,6 +92,8 @@ namespace Tests
             Play(10);
         }
 
+        protected static int Food => Core.villageResourcesEntity.food.amount;
+
         protected static SurvivorId FirstSurvivor => Core.GetGroup(CoreMatcher.Survivor).GetEntities().First().survivor.survivorId;
 
         protected static CoreEntity Building(BuildingClass buildingClass)
@@ -172,16 +174,83 @@ namespace Tests
         {
         }
 
+        static CoreEntity[] Survivors => Core.GetGroup(CoreMatcher.Survivor).GetEntities();
+
+        /// <summary>
+        /// What a bought mercenary's answer adds: a survivor of a template the village does not
+        /// have yet.
+        /// </summary>
+        static void AddSurvivor()
+        {
+            var templates = Survivors.Select(survivor => Core.GetEntityWithId(survivor.activeSurvivor.playerTemplate).survivorTemplate.templateId.value);
+            var template = new[] { "json/survivor/Survivor_02", "json/survivor/Survivor_03" }.First(id => !templates.Contains(id));
+            Command.CreateEntity().AddAddSurvivorCommand(new TemplateId(template),
+                new IntStatValues { weapons = 1, eyesight = 1, speed = 1, crafting = 1, food = 1, morale = 1, intelligence = 1 },
+                new LevelConfig { level = 1, levelsToClaimReward = new int[0] });
+            Play(10);
+        }
+
+        [Fact]
+        public void TwoSurvivorsSwapTheirSpots()
+        {
+            StartDay();
+            while (Survivors.Count(survivor => survivor.hasStationedInSurvivorSpot) < 2)
+            {
+                AddSurvivor();
+            }
+            var first = Survivors.First(survivor => survivor.hasStationedInSurvivorSpot);
+            var second = Survivors.Last(survivor => survivor.hasStationedInSurvivorSpot);
+            var firstSpot = first.stationedInSurvivorSpot.spotId;
+            var secondSpot = second.stationedInSurvivorSpot.spotId;
+
+            // A survivor dropped onto the spot of another.
+            Command.CreateEntity().AddSwapSurvivorsCommand(Core.GetEntityWithId(firstSpot).survivorSpot.spotId, Core.GetEntityWithId(secondSpot).survivorSpot.spotId);
+            Play(10);
+            Assert.Equal(secondSpot, first.stationedInSurvivorSpot.spotId);
+            Assert.Equal(firstSpot, second.stationedInSurvivorSpot.spotId);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RearrangeSurvivorsMessage"));
+            Assert.Empty(game.Exceptions);
+        }
+
+        [Fact]
+        public void ASurvivorIsLevelledUpForGoldAndRefusedWithoutIt()
+        {
+            StartDay();
+            var survivor = Survivors.First();
+            var gold = Core.playerCurrenciesEntity.gold.amount;
+            // The survivor has earned the experience of its level.
+            survivor.ReplaceExperience(survivor.maxExperience.value);
+            Play(5);
+            Assert.True(survivor.isUpgradable);
+
+            // The survivor details' upgrade button.
+            Action.CreateEntity().AddLevelUpSurvivorAction(survivor.id.value);
+            Play(10);
+            Assert.Equal(2, survivor.level.value);
+            Assert.Equal(gold - 1, Core.playerCurrenciesEntity.gold.amount);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: LevelUpSurvivorMessage"));
+
+            survivor.ReplaceExperience(survivor.maxExperience.value);
+            Core.playerCurrenciesEntity.ReplaceGold(0);
+            Action.CreateEntity().AddLevelUpSurvivorAction(survivor.id.value);
+            Play(10);
+            Assert.Equal(2, survivor.level.value);
+            Assert.Equal(0, Core.playerCurrenciesEntity.gold.amount);
+            Core.playerCurrenciesEntity.ReplaceGold(gold - 1);
+            Assert.Empty(game.Exceptions);
+        }
+
         [Fact]
         public void ASurvivorOverTheLimitIsRemovedFromTheVillage()
         {
             StartDay();
-            var survivor = Core.GetGroup(CoreMatcher.Survivor).GetEntities().First();
-            // What the limit check raises when a survivor joins a full village.
-            Command.CreateEntity().AddSurvivorLimitExceededCommand(survivor.survivor.survivorId);
-            Play(5);
-            Assert.True(survivor.isFlaggedToBeRemoved);
-            Assert.True(UI.isRemoveSurvivorFromVillageAction);
+            // Survivors join until the village is full and the newest is flagged to be removed.
+            while (!UI.isRemoveSurvivorFromVillageAction)
+            {
+                AddSurvivor();
+            }
+            var flagged = Survivors.Single(survivor => survivor.isFlaggedToBeRemoved);
+            var count = Survivors.Length;
 
             // The day HUD's remove button.
             var hud = new GameObject("HUD");
@@ -189,7 +258,8 @@ namespace Tests
             hud.AddComponent<HUDDayUIBehaviour>().OnRemoveSurvivorFromVillageClick();
             Play(10);
 
-            Assert.False(survivor.isEnabled);
+            Assert.False(flagged.isEnabled);
+            Assert.Equal(count - 1, Survivors.Length);
             Assert.False(UI.isRemoveSurvivorFromVillageAction);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RemoveSurvivorMessage"));
             Assert.Empty(game.Exceptions);
@@ -399,6 +469,94 @@ namespace Tests
             Assert.Null(Core.GetEntityWithRuin(VillageRuinTests.ShedId));
             Assert.False(Core.villageEntity.isNeedRepair);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RepairVillageMessage"));
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
+    /// <summary>
+    /// Gathering resources with a survivor, and harvesting a plant.
+    /// </summary>
+    public class VillageGatherTests : VillageActs, IClassFixture<NewPlayerGame>
+    {
+        public VillageGatherTests(NewPlayerGame game) : base(game)
+        {
+        }
+
+        [Fact]
+        public void ASurvivorGathersWoodFromATreeAndAPlantIsHarvested()
+        {
+            StartDay();
+            var wood = Wood;
+            var food = Food;
+            var tree = Core.GetGroup(CoreMatcher.GatherableResource).GetEntities().Single();
+
+            // The tree's gather button, then the assign dialog.
+            Action.CreateEntity().AddGatherResourceAction(tree.id.value);
+            Play(10);
+            AssignSurvivor(FirstSurvivor);
+            Assert.True(tree.hasBeingGathered);
+            Assert.Equal(FirstSurvivor, tree.assignedSurvivor.survivorId);
+            SkipTime();
+            Assert.True(tree.isGatherResourceFinished);
+            // The gather's finish button.
+            Action.CreateEntity().AddFinishGatherResourceAction(tree.id.value);
+            Play(10);
+            Assert.Equal(wood + 10, Wood);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: FinishGatherBuildingMessage"));
+
+            var plant = Core.GetGroup(CoreMatcher.Harvestable).GetEntities().Single();
+            Assert.True(plant.isGrowingFinished);
+            // The grown plant's collect button.
+            Action.CreateEntity().AddHarvestBuildingAction(plant.id.value);
+            Play(10);
+            Assert.Equal(food + 10, Food);
+            Assert.False(plant.isGrowingFinished);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: HarvestBuildingMessage"));
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
+    /// <summary>
+    /// A gathering confirmed with no survivor in the dialog's slot (the only one offered was busy)
+    /// starts paused, and a new survivor assigned to it resumes it.
+    /// </summary>
+    public class VillagePausedWorkTests : VillageActs, IClassFixture<NewPlayerGame>
+    {
+        public VillagePausedWorkTests(NewPlayerGame game) : base(game)
+        {
+        }
+
+        [Fact]
+        public void ANewSurvivorAssignedToAPausedGatheringResumesIt()
+        {
+            StartDay();
+            var wood = Wood;
+            var tree = Core.GetGroup(CoreMatcher.GatherableResource).GetEntities().Single();
+
+            Action.CreateEntity().AddGatherResourceAction(tree.id.value);
+            Play(10);
+            // The assign button with the slot left empty.
+            Action.CreateEntity().isConfirmAssignSurvivorAction = true;
+            Play(10);
+            Assert.True(tree.hasBeingGathered);
+            Assert.False(tree.hasAssignedSurvivor);
+            Assert.True(tree.isGatherResourcePaused);
+            SkipTime();
+            Assert.False(tree.isGatherResourceFinished);
+
+            // The paused gather's assign-new-survivor button, then the assign dialog.
+            Action.CreateEntity().AddAssignNewSurvivorAction(tree.id.value, PausableActivityType.GatherResource, tree.remainingGatherResourceTime.value);
+            Play(10);
+            AssignSurvivor(FirstSurvivor);
+            Assert.False(tree.isGatherResourcePaused);
+            Assert.Equal(FirstSurvivor, tree.assignedSurvivor.survivorId);
+            Assert.Contains(sent, line => line.StartsWith("Msg: SEND: AssignNewSurvivorMessage"));
+            Assert.False(tree.isGatherResourceFinished);
+            SkipTime();
+            Assert.True(tree.isGatherResourceFinished);
+            Action.CreateEntity().AddFinishGatherResourceAction(tree.id.value);
+            Play(10);
+            Assert.Equal(wood + 10, Wood);
             Assert.Empty(game.Exceptions);
         }
     }
