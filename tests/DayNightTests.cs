@@ -120,7 +120,7 @@ namespace Tests.DayNightTests
         }
 
         [Fact]
-        public void ATimeSkipMovesTheClockForGoldAndIsRefusedWithoutIt()
+        public void ATimeSkipMovesTheClockForGoldIsRefusedWithoutItAndTheAdPathSkipsWithoutAnAd()
         {
             var core = DayNight.Core;
             var ui = UnityContexts.SharedInstance.UI;
@@ -158,6 +158,16 @@ namespace Tests.DayNightTests
             Assert.Equal(start, core.date.startUtcSeconds);
             Assert.Equal(0, DayNight.Gold);
             Assert.False(ui.hasSkipTimeAction);
+
+            // The ad path: no ad is ever filled, and the game then grants the ad's skip itself.
+            ui.ReplaceSkipTimeAction(core.gameTime.value + new GameTime(600));
+            DayNight.Play(5);
+            popup.WatchAd();
+            DayNight.Play(5);
+
+            Assert.Empty(game.Exceptions);
+            Assert.Equal(UnityContexts.SharedInstance.Contexts.meta.timeBalanceValues.value.adTimeSkipAmountInSeconds, start - core.date.startUtcSeconds);
+            Assert.Equal(0, DayNight.Gold);
         }
     }
 
