@@ -335,4 +335,38 @@ namespace Tests.DayNightTests
             Assert.False(core.isAutoDefend);
         }
     }
+
+    public class NightConsumableTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public NightConsumableTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void AGrenadeThrownAtNightFromItsSlotHitsTheUnitsWhereItLands()
+        {
+            var core = DayNight.Core;
+            var statistics = UnityContexts.SharedInstance.Contexts.statistics;
+            DayNight.StartDay();
+            DayNight.StartNight();
+            DayNight.Play(10);
+            var grenade = core.GetEntityWithConsumable(ConsumableClass.Grenade);
+            var amount = grenade.consumableAmount.value;
+            var unit = core.GetGroup(CoreMatcher.Unit).GetEntities().First();
+            var health = unit.health.value;
+
+            // The grenade, selected in its slot, is thrown where the board is tapped: on the unit.
+            UnityContexts.SharedInstance.Action.CreateEntity().AddPlaceConsumableAction(ConsumableClass.Grenade, unit.transform.value.Position);
+            DayNight.Play(10);
+
+            Assert.Empty(game.Exceptions);
+            Assert.Equal(amount - 1, grenade.consumableAmount.value);
+            Assert.True(grenade.hasCurrentCooldown);
+            Assert.Single(statistics.GetGroup(StatisticsMatcher.UsedConsumableDuringNight).GetEntities());
+            Assert.True(unit.isDead || unit.health.value < health);
+        }
+    }
 }

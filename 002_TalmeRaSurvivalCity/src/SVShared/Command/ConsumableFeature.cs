@@ -4,7 +4,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
 {
 	/// <summary>
 	/// The command side of consumables during a night: what is bought and what is used is counted
-	/// into the night's statistics.
+	/// into the night's statistics, and a used consumable is thrown.
 	/// </summary>
 	public class ConsumableFeature : Feature
 	{
@@ -13,6 +13,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
 		{
 			Add(new AddBoughtConsumableDuringNightOnNightBuyConsumableSystem(commandContext, coreContext, statisticsService));
 			Add(new AddUsedConsumableDuringNightOnSpawnConsumableSystem(commandContext, statisticsService));
+			Add(new SpawnConsumableSystem(commandContext, coreContext, metaContext, consumableFactory));
 		}
 	}
 }
