@@ -24,7 +24,14 @@ namespace Tests
         static readonly string DeviceFile = Path.Combine(Application.persistentDataPath, "GameSparksDevice.json");
         static string storedDevice;
 
-        public TutorialGame() : base(Prepare)
+        public TutorialGame() : this(null)
+        {
+        }
+
+        /// <summary>
+        /// <paramref name="prepare"/> runs after the player is stored, before the start.
+        /// </summary>
+        protected TutorialGame(Action prepare) : base(() => { Prepare(); prepare?.Invoke(); })
         {
         }
 
@@ -47,8 +54,6 @@ namespace Tests
             day["number"] = 0;
             day["phase"] = (int)DayPhaseType.Day;
             day["dayStartUtcSeconds"] = day["currentTimeUtcSeconds"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-            // The tutorial answers the start of its nights itself; the server leaves them to it.
-            GSStandInServer.Hold("LogEventRequest", "StartNight", new GSRequestData("{\"scriptData\":{\"events\":[]}}"));
             File.WriteAllText(DeviceFile, GSJson.To(new Dictionary<string, object>
             {
                 { "userId", "tutorial-player" },
@@ -61,7 +66,6 @@ namespace Tests
         void IDisposable.Dispose()
         {
             Dispose();
-            GSStandInServer.Hold("LogEventRequest", "StartNight", null);
             PlayerPrefs.DeleteKey("TutorialStartup.TutorialStep");
             PlayerPrefs.DeleteKey("TutorialStartup.GuideStep");
             if (storedDevice != null)
@@ -133,10 +137,29 @@ namespace Tests
             Assert.Equal((int)TutorialStep.SwipeSurvivor, tutorial.tutorialStep.value);
             Assert.Equal((int)TutorialStep.SwipeSurvivor, FsmVariables.GlobalVariables.GetFsmInt("TutorialInt").Value);
 
-            // The first night is answered by the tutorial itself, and loaded.
+            // The first night is answered by the tutorial itself, and loaded; its waves end on the
+            // tutorial's step, and the tutorial gives the night's reward.
             contexts.Action.CreateEntity().isStartNightAction = true;
             Play(30);
             Assert.Equal(TutorialIds.NightId.FirstNight, core.night.id);
+            var hudObject = new GameObject("HUDNight");
+            hudObject.SetActive(false);
+            var hud = hudObject.AddComponent<HUDNightUIBehaviour>();
+            hud.hasNightViews = new BoolViews();
+            hud.InitializedViews = new TriggerViews();
+            hudObject.SetActive(true);
+            hud.OnStartNightSpawnClick();
+            Play(20);
+            var gold = core.playerCurrenciesEntity.gold.amount;
+            graph.ChangeTutorialStep(TutorialSteps.SecondNight);
+            for (var frame = 0; frame < 300 && !core.isWin; frame++)
+            {
+                Play(1);
+            }
+            Play(30);
+            Assert.True(core.isWin);
+            Assert.False(core.hasNight);
+            Assert.Equal(gold + 4, core.playerCurrenciesEntity.gold.amount);
 
             graph.ChangeTutorialStep((int)TutorialStep.AddRoxy);
             Play(5);
@@ -156,6 +179,43 @@ namespace Tests
             Play(5);
             Assert.All(lockedConsumables, consumable => Assert.True(consumable.isPurchasable));
             UnityEngine.Object.Destroy(graphObject);
+            UnityEngine.Object.Destroy(hudObject);
+        }
+    }
+
+    /// <summary>
+    /// The same player with the tutorial's steps saved on the device by an earlier start.
+    /// </summary>
+    public class ResumedTutorialGame : TutorialGame
+    {
+        public ResumedTutorialGame() : base(() =>
+        {
+            PlayerPrefs.SetInt("TutorialStartup.TutorialStep", (int)TutorialStep.SwipeSurvivor);
+            PlayerPrefs.SetInt("TutorialStartup.GuideStep", 2);
+        })
+        {
+        }
+    }
+
+    public class ResumedTutorialTests : IClassFixture<ResumedTutorialGame>
+    {
+        readonly ResumedTutorialGame game;
+
+        public ResumedTutorialTests(ResumedTutorialGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void TheTutorialResumesAtTheSavedSteps()
+        {
+            var tutorial = UnityContexts.SharedInstance.Tutorial;
+            Assert.Empty(game.Exceptions);
+            Assert.True(tutorial.isTutorial);
+            Assert.Equal((int)TutorialStep.SwipeSurvivor, tutorial.tutorialStep.value);
+            Assert.Equal((int)TutorialStep.SwipeSurvivor, tutorial.tutorialStepStartup.value);
+            Assert.Equal(2, tutorial.guideStep.value);
+            Assert.Equal(2, tutorial.guideStepStartup.value);
         }
     }
 }
