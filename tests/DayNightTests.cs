@@ -120,7 +120,7 @@ namespace Tests.DayNightTests
         }
 
         [Fact]
-        public void ATimeSkipMovesTheClockForGoldAndIsRefusedWithoutIt()
+        public void ATimeSkipMovesTheClockForGoldIsRefusedWithoutItAndTheAdPathSkipsWithoutAnAd()
         {
             var core = DayNight.Core;
             var ui = UnityContexts.SharedInstance.UI;
@@ -158,6 +158,16 @@ namespace Tests.DayNightTests
             Assert.Equal(start, core.date.startUtcSeconds);
             Assert.Equal(0, DayNight.Gold);
             Assert.False(ui.hasSkipTimeAction);
+
+            // The ad path: no ad is ever filled, and the game then grants the ad's skip itself.
+            ui.ReplaceSkipTimeAction(core.gameTime.value + new GameTime(600));
+            DayNight.Play(5);
+            popup.WatchAd();
+            DayNight.Play(5);
+
+            Assert.Empty(game.Exceptions);
+            Assert.Equal(UnityContexts.SharedInstance.Contexts.meta.timeBalanceValues.value.adTimeSkipAmountInSeconds, start - core.date.startUtcSeconds);
+            Assert.Equal(0, DayNight.Gold);
         }
     }
 
@@ -323,6 +333,40 @@ namespace Tests.DayNightTests
             Assert.Empty(game.Exceptions);
             Assert.True(core.isWin);
             Assert.False(core.isAutoDefend);
+        }
+    }
+
+    public class NightConsumableTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public NightConsumableTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void AGrenadeThrownAtNightFromItsSlotHitsTheUnitsWhereItLands()
+        {
+            var core = DayNight.Core;
+            var statistics = UnityContexts.SharedInstance.Contexts.statistics;
+            DayNight.StartDay();
+            DayNight.StartNight();
+            DayNight.Play(10);
+            var grenade = core.GetEntityWithConsumable(ConsumableClass.Grenade);
+            var amount = grenade.consumableAmount.value;
+            var unit = core.GetGroup(CoreMatcher.Unit).GetEntities().First();
+            var health = unit.health.value;
+
+            // The grenade, selected in its slot, is thrown where the board is tapped: on the unit.
+            UnityContexts.SharedInstance.Action.CreateEntity().AddPlaceConsumableAction(ConsumableClass.Grenade, unit.transform.value.Position);
+            DayNight.Play(10);
+
+            Assert.Empty(game.Exceptions);
+            Assert.Equal(amount - 1, grenade.consumableAmount.value);
+            Assert.True(grenade.hasCurrentCooldown);
+            Assert.Single(statistics.GetGroup(StatisticsMatcher.UsedConsumableDuringNight).GetEntities());
+            Assert.True(unit.isDead || unit.health.value < health);
         }
     }
 }
