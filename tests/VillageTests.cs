@@ -11,12 +11,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// A new player's game: the device's stored player and village go before the start, so the
-    /// game starts from the shipped start data.
-    /// </summary>
-    /// <summary>
-    /// The village acts of a started game, each done as its view or input system does it. What they
-    /// share: the contexts, frames that record the messages sent (the log), the day, and the acts' targets.
+    /// The village acts of a new player's game, each done as its view or input system does it. What
+    /// they share: the contexts, the messages sent (from the log), the day, and the acts' targets.
     /// </summary>
     public abstract class VillageActs : IDisposable
     {
@@ -183,7 +179,7 @@ namespace Tests
         static void AddSurvivor()
         {
             var templates = Survivors.Select(survivor => Core.GetEntityWithId(survivor.activeSurvivor.playerTemplate).survivorTemplate.templateId.value);
-            var template = new[] { "json/survivor/Survivor_02", "json/survivor/Survivor_03" }.First(id => !templates.Contains(id));
+            var template = new[] { "json/survivor/Survivor_02", "json/survivor/Survivor_03", "json/survivor/Survivor_Mike", "json/survivor/Survivor_Roxy" }.First(id => !templates.Contains(id));
             Command.CreateEntity().AddAddSurvivorCommand(new TemplateId(template),
                 new IntStatValues { weapons = 1, eyesight = 1, speed = 1, crafting = 1, food = 1, morale = 1, intelligence = 1 },
                 new LevelConfig { level = 1, levelsToClaimReward = new int[0] });
