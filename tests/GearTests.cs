@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
+using System.IO;
 using System.Reflection;
+using Newtonsoft.Json.Linq;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
@@ -45,6 +47,10 @@ namespace Tests
             return view;
         }
 
+        public static int Gold { get { return Contexts.Contexts.core.GetGroup(CoreMatcher.Gold).GetEntities().Single().gold.amount; } }
+        public static int Gems { get { return Contexts.Contexts.core.GetGroup(CoreMatcher.Gem).GetEntities().Single().gem.amount; } }
+        public static int Wood { get { return Contexts.Contexts.core.GetGroup(CoreMatcher.Wood).GetEntities().Single().wood.amount; } }
+
         /// <summary>
         /// Counts the command entities that get a component of the matcher.
         /// </summary>
@@ -69,7 +75,7 @@ namespace Tests
         public void AWeaponIsUnequippedToTheInventoryAndEquippedAgain()
         {
             var core = Gear.Contexts.Contexts.core;
-            var weapon = core.GetGroup(CoreMatcher.AllOf(CoreMatcher.Weapon, CoreMatcher.EquippedBy)).GetEntities().First();
+            var weapon = core.GetGroup(CoreMatcher.AllOf(CoreMatcher.Weapon, CoreMatcher.EquippedBy, CoreMatcher.PlayerWeapon)).GetEntities().First();
             var survivorId = weapon.equippedBy.entityId;
             var unequipsSent = Gear.Count(CommandMatcher.UnequipWeaponBackendCommand);
 
@@ -92,18 +98,126 @@ namespace Tests
             Assert.True(weapon.hasEquippedBy);
             Assert.Equal(survivorId, weapon.equippedBy.entityId);
         }
+
+        [Fact]
+        public void AWeaponMovesToABoughtMercenaryIsUpgradedAndTheSpareOneDismantled()
+        {
+            var core = Gear.Contexts.Contexts.core;
+            var action = Gear.Contexts.Action;
+            var shop = Gear.View<ShopMenuUIBehaviour>();
+            shop.OnShowLootCasesClick();
+            Gear.Play(10);
+            shop.OnShopMenuMercenariesClick();
+            Gear.Play(10);
+            action.CreateEntity().AddPurchaseItemAction(Gear.Contexts.UI.GetGroup(UIMatcher.MercenaryInfo).GetEntities().Single().id.value, ConfirmPurchaseItemType.Mercenary);
+            Gear.Play(5);
+            action.CreateEntity().isConfirmPurchaseItemAction = true;
+            Gear.Play(15);
+
+            var weapon = core.GetGroup(CoreMatcher.AllOf(CoreMatcher.Weapon, CoreMatcher.EquippedBy, CoreMatcher.PlayerWeapon)).GetEntities().First();
+            var mercenary = core.GetGroup(CoreMatcher.Survivor).GetEntities().Single(survivor => survivor.id.value != weapon.equippedBy.entityId);
+            action.CreateEntity().AddSurvivorDetailsEquipWeaponToSurvivorAction(weapon.id.value, mercenary.id.value);
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(mercenary.id.value, weapon.equippedBy.entityId);
+
+            var level = weapon.currentWeaponUpgradeLevel.value;
+            action.CreateEntity().AddUpgradeWeaponAction(weapon.id.value);
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(level + 1, weapon.currentWeaponUpgradeLevel.value);
+
+            var spare = core.GetGroup(CoreMatcher.AllOf(CoreMatcher.Weapon, CoreMatcher.PlayerWeapon).NoneOf(CoreMatcher.EquippedBy)).GetEntities().First();
+            var parts = core.GetGroup(CoreMatcher.WeaponParts).GetEntities().Single().weaponParts.amount;
+            action.CreateEntity().AddDismantleWeaponAction(spare.id.value);
+            Gear.Play(5);
+            Gear.View<WeaponDismantleUI>().OnConfirmClick();
+            Gear.Play(15);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.False(spare.hasWeapon);
+            Assert.True(core.GetGroup(CoreMatcher.WeaponParts).GetEntities().Single().weaponParts.amount > parts);
+        }
     }
 }
 
 namespace Tests
 {
-    public class RewardTests : IClassFixture<StartedGame>
+    /// <summary>
+    /// A returning player of this device with a player-level reward and a milestone reward to
+    /// claim.
+    /// </summary>
+    public class RewardsToClaimGame : StartedGame, IDisposable
+    {
+        static readonly string DeviceFile = Path.Combine(Application.persistentDataPath, "GameSparksDevice.json");
+        static string storedDevice;
+
+        public RewardsToClaimGame() : base(() =>
+        {
+            var file = DeviceFile;
+            storedDevice = File.Exists(file) ? File.ReadAllText(file) : null;
+            var device = storedDevice != null ? JObject.Parse(storedDevice) : new JObject();
+            if (!(device["player"] is JObject))
+            {
+                var dir = new DirectoryInfo(Directory.GetCurrentDirectory());
+                while (dir.GetDirectories("002_*").Length == 0)
+                {
+                    dir = dir.Parent;
+                }
+                device["player"] = JObject.Parse(File.ReadAllText(Path.Combine(dir.GetDirectories("002_*")[0].FullName,
+                    "src/Assets/Scripts/Balancing/json/player/Player_Start.json")));
+            }
+            device["player"]["level"]["levelsToClaimReward"] = new JArray(1);
+            device["player"]["longestStreak"]["milestonesToClaimReward"] = new JArray(2);
+            device["player"]["dailyLogin"]["lastClaimedUtcSeconds"] = 0;
+            Directory.CreateDirectory(Application.persistentDataPath);
+            File.WriteAllText(file, device.ToString());
+        })
+        {
+        }
+
+        void IDisposable.Dispose()
+        {
+            Dispose();
+            if (storedDevice != null)
+            {
+                File.WriteAllText(DeviceFile, storedDevice);
+            }
+            else
+            {
+                File.Delete(DeviceFile);
+            }
+        }
+    }
+
+    public class RewardTests : IClassFixture<RewardsToClaimGame>
     {
         readonly StartedGame game;
 
-        public RewardTests(StartedGame game)
+        public RewardTests(RewardsToClaimGame game)
         {
             this.game = game;
+        }
+
+        [Fact]
+        public void TheLevelAndMilestoneRewardsAreClaimed()
+        {
+            var core = Gear.Contexts.Contexts.core;
+            Assert.Single(core.GetGroup(CoreMatcher.PendingPlayerLevelReward).GetEntities());
+            Assert.Single(core.GetGroup(CoreMatcher.PendingPlayerMilestoneReward).GetEntities());
+            var wood = Gear.Wood;
+
+            Gear.View<PlayerLevelRewardUI>().ClaimOldestPlayerLeveReward();
+            Gear.Play(10);
+            Gear.View<PlayerMilestonesUI>().ClaimNextMilestoneReward();
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Empty(core.GetGroup(CoreMatcher.PendingPlayerLevelReward).GetEntities());
+            Assert.Empty(core.GetGroup(CoreMatcher.PendingPlayerMilestoneReward).GetEntities());
+            Assert.True(Gear.Wood > wood);
         }
 
         [Fact]
@@ -113,6 +227,7 @@ namespace Tests
             var claimsSent = Gear.Count(CommandMatcher.ClaimDailyLoginRewardCommand);
             Assert.True(player.isOutstandingDailyLoginReward);
 
+            var wood = Gear.Wood;
             var rewardRow = Gear.View<DailyLoginRewardUI>();
             rewardRow.ClaimReward();
             rewardRow.ClaimReward();
@@ -122,6 +237,7 @@ namespace Tests
             Assert.Equal(1, claimsSent());
             Assert.False(player.isOutstandingDailyLoginReward);
             Assert.Equal(1, player.dailyLoginNumberOfTimesRewarded.value);
+            Assert.True(Gear.Wood > wood);
         }
     }
 
@@ -132,6 +248,84 @@ namespace Tests
         public ShopTests(StartedGame game)
         {
             this.game = game;
+        }
+
+        static void ConfirmPurchase(UIEntity item, ConfirmPurchaseItemType type)
+        {
+            // The shop item's buy opens the confirm dialog, whose purchase button confirms.
+            Gear.Contexts.Action.CreateEntity().AddPurchaseItemAction(item.id.value, type);
+            Gear.Play(5);
+            Gear.Contexts.Action.CreateEntity().isConfirmPurchaseItemAction = true;
+            Gear.Play(15);
+        }
+
+        [Fact]
+        public void AMercenaryAndALootCaseAreBoughtAndALootCaseIsRefusedWithoutGold()
+        {
+            var ui = Gear.Contexts.UI;
+            var core = Gear.Contexts.Contexts.core;
+            var shop = Gear.View<ShopMenuUIBehaviour>();
+            shop.OnShowLootCasesClick();
+            Gear.Play(10);
+            shop.OnShopMenuMercenariesClick();
+            Gear.Play(10);
+
+            var gold = Gear.Gold;
+            ConfirmPurchase(ui.GetGroup(UIMatcher.MercenaryInfo).GetEntities().Single(), ConfirmPurchaseItemType.Mercenary);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(2, core.GetGroup(CoreMatcher.Survivor).count);
+            Assert.True(Gear.Gold < gold);
+
+            var lootCase = ui.GetGroup(UIMatcher.ShopLootCase).GetEntities().Single();
+            var lootCasesSent = Gear.Count(CommandMatcher.BuyShopLootCaseCommand);
+            gold = Gear.Gold;
+            var wood = Gear.Wood;
+            ConfirmPurchase(lootCase, ConfirmPurchaseItemType.LootCase);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(1, lootCasesSent());
+            Assert.Equal(gold - lootCase.shopLootCaseCosts.value.currency.gold, Gear.Gold);
+            Assert.True(Gear.Wood > wood);
+
+            Singletons.CurrenciesAndResourcesService.Subtract(CurrencyConfig.Gold(Gear.Gold));
+            ConfirmPurchase(lootCase, ConfirmPurchaseItemType.LootCase);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(1, lootCasesSent());
+            Assert.Equal(0, Gear.Gold);
+        }
+
+        [Fact]
+        public void AGoldPackageIsExchangedForGemsAndAGemPurchaseEndsUnpaid()
+        {
+            var meta = Gear.Contexts.Contexts.meta;
+            var package = meta.GetGroup(MetaMatcher.GoldPackageBalanceValues).GetEntities().First().goldPackageBalanceValues.value.meta;
+            var gold = Gear.Gold;
+            var gems = Gear.Gems;
+            var packageItem = Gear.View<CurrencyShopItemUI>();
+            packageItem.Setup(meta.GetGroup(MetaMatcher.GoldPackageBalanceValues).GetEntities().First().id.value);
+            Gear.Play(2);
+            packageItem.OnBuyGold();
+            Gear.Play(5);
+            Gear.Contexts.Action.CreateEntity().isConfirmPurchaseItemAction = true;
+            Gear.Play(15);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(gold + package.amount, Gear.Gold);
+            Assert.Equal(gems - package.costs.currency.gem, Gear.Gems);
+
+            // A gem product goes to the store, which answers unpaid: the purchase fails.
+            gems = Gear.Gems;
+            var gemItem = Gear.View<CurrencyShopItemUI>();
+            gemItem.Setup(meta.GetGroup(MetaMatcher.InAppPurchaseProduct).GetEntities().First().id.value);
+            Gear.Play(2);
+            gemItem.OnBuyGold();
+            Gear.Play(15);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.True(Gear.Contexts.UI.GetGroup(UIMatcher.Purchase).GetEntities().Single().hasPurchaseFailed);
+            Assert.Equal(gems, Gear.Gems);
         }
 
         [Fact]
