@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
@@ -7,11 +6,8 @@ using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
 using Xunit;
 
-namespace Tests
+namespace Tests.DayNightTests
 {
-    /// <summary>
-    /// A new player's game: the device's stored player is removed before the start.
-    /// </summary>
     /// <summary>
     /// What the day's and the night's views do, played through frames.
     /// </summary>
@@ -124,7 +120,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ATimeSkipMovesTheClockForGoldAndIsRefusedWithoutIt()
+        public void ATimeSkipMovesTheClockForGoldIsRefusedWithoutItAndTheAdPathSkipsWithoutAnAd()
         {
             var core = DayNight.Core;
             var ui = UnityContexts.SharedInstance.UI;
@@ -162,6 +158,16 @@ namespace Tests
             Assert.Equal(start, core.date.startUtcSeconds);
             Assert.Equal(0, DayNight.Gold);
             Assert.False(ui.hasSkipTimeAction);
+
+            // The ad path: no ad is ever filled, and the game then grants the ad's skip itself.
+            ui.ReplaceSkipTimeAction(core.gameTime.value + new GameTime(600));
+            DayNight.Play(5);
+            popup.WatchAd();
+            DayNight.Play(5);
+
+            Assert.Empty(game.Exceptions);
+            Assert.Equal(UnityContexts.SharedInstance.Contexts.meta.timeBalanceValues.value.adTimeSkipAmountInSeconds, start - core.date.startUtcSeconds);
+            Assert.Equal(0, DayNight.Gold);
         }
     }
 
@@ -211,10 +217,31 @@ namespace Tests
             Assert.True(result.won);
             Assert.Equal(2, result.killedUnits);
 
-            // The result goes to the server, whose reward answer ends the night.
+            // The result goes to the server, whose reward answer the end-of-night screen shows;
+            // going on from it leads to the next morning.
+            var day = core.date.day;
+            var screen = DayNight.View<FinishNightUIBehaviour>(view =>
+            {
+                view.isGameOverViews = new TriggerViews();
+                view.isWinViews = new TriggerViews();
+                view.killedUnitsDuringNightViews = new IntViews();
+                view.gainedExperienceDuringNightViews = new FloatViews();
+                view.playerExperienceAtNightStartViews = new FloatViews();
+                view.playerLevelAtNightStartViews = new IntViews();
+                view.receivedRewardAndStatisticsViews = new TriggerViews();
+                view.isReceivedRewardAndStatisticsViews = new BoolViews();
+                view.InitializedViews = new TriggerViews();
+            });
             DayNight.Play(30);
             Assert.Empty(game.Exceptions);
             Assert.False(core.hasNight);
+            Assert.Equal(2, screen.killedUnitsDuringNightViews.Value);
+            Assert.True(screen.isReceivedRewardAndStatisticsViews.Value);
+            screen.OnContinueClick();
+            DayNight.Play(10);
+            Assert.Empty(game.Exceptions);
+            Assert.True(core.isMorning);
+            Assert.Equal(day + 1, core.date.day);
         }
     }
 
@@ -267,6 +294,79 @@ namespace Tests
 
             Assert.Empty(game.Exceptions);
             Assert.True(core.isGameOver);
+        }
+    }
+
+    public class AutoDefendTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public AutoDefendTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void AutoDefendIsSwitchedOnAtNightAndOffWithTheNight()
+        {
+            var core = DayNight.Core;
+            DayNight.StartDay();
+            DayNight.StartNight();
+            var view = DayNight.View<AutoDefendUI>(autoDefend =>
+            {
+                autoDefend.AutoDefendEnabeldViews = new BoolViews();
+                autoDefend.InitializedViews = new TriggerViews();
+            });
+
+            view.ToggleAutoDefend();
+            DayNight.Play(10);
+
+            Assert.Empty(game.Exceptions);
+            Assert.True(core.isAutoDefend);
+            Assert.True(view.AutoDefendEnabeldViews.Value);
+
+            for (var frame = 0; frame < 600 && core.hasNight; frame++)
+            {
+                DayNight.Play(1);
+            }
+
+            Assert.Empty(game.Exceptions);
+            Assert.True(core.isWin);
+            Assert.False(core.isAutoDefend);
+        }
+    }
+
+    public class NightConsumableTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public NightConsumableTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void AGrenadeThrownAtNightFromItsSlotHitsTheUnitsWhereItLands()
+        {
+            var core = DayNight.Core;
+            var statistics = UnityContexts.SharedInstance.Contexts.statistics;
+            DayNight.StartDay();
+            DayNight.StartNight();
+            DayNight.Play(10);
+            var grenade = core.GetEntityWithConsumable(ConsumableClass.Grenade);
+            var amount = grenade.consumableAmount.value;
+            var unit = core.GetGroup(CoreMatcher.Unit).GetEntities().First();
+            var health = unit.health.value;
+
+            // The grenade, selected in its slot, is thrown where the board is tapped: on the unit.
+            UnityContexts.SharedInstance.Action.CreateEntity().AddPlaceConsumableAction(ConsumableClass.Grenade, unit.transform.value.Position);
+            DayNight.Play(10);
+
+            Assert.Empty(game.Exceptions);
+            Assert.Equal(amount - 1, grenade.consumableAmount.value);
+            Assert.True(grenade.hasCurrentCooldown);
+            Assert.Single(statistics.GetGroup(StatisticsMatcher.UsedConsumableDuringNight).GetEntities());
+            Assert.True(unit.isDead || unit.health.value < health);
         }
     }
 }
