@@ -494,7 +494,7 @@ namespace Tests
         {
             var core = Gear.Contexts.Contexts.core;
             var action = Gear.Contexts.Action;
-            DayNight.StartDay();
+            Tests.DayNightTests.DayNight.StartDay();
             var mission = core.GetGroup(CoreMatcher.Mission).GetEntities().First();
             var missionId = mission.mission.missionId;
             var survivor = core.GetGroup(CoreMatcher.Survivor).GetEntities().First();
