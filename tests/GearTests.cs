@@ -389,6 +389,41 @@ namespace Tests
         }
 
         [Fact]
+        public void ALeaderboardTabShowsTheEntriesTheServerHolds()
+        {
+            var meta = Gear.Contexts.Contexts.meta;
+            GameSparks.Core.GSStandInServer.Hold("LeaderboardDataRequest", "LB_TEST", new GameSparks.Core.GSData(new System.Collections.Generic.Dictionary<string, object>
+            {
+                { "data", new System.Collections.Generic.List<object>
+                    {
+                        new System.Collections.Generic.Dictionary<string, object> { { "rank", 1 }, { "userName", "Other" }, { "userId", "other-player" } }
+                    }
+                },
+                { "scriptData", new System.Collections.Generic.Dictionary<string, object>
+                    {
+                        { "playerDatas", new System.Collections.Generic.Dictionary<string, object>
+                            {
+                                { "other-player", new System.Collections.Generic.Dictionary<string, object> { { "level", 3 }, { "displayName", "Other" } } }
+                            }
+                        }
+                    }
+                }
+            }));
+            var tab = Gear.View<LeaderboardTabUIBehaviour>();
+            tab.leaderboardConfig = new LeaderboardConfig { id = "test", shortCode = "LB_TEST", entryCount = 10 };
+            tab.Select();
+            Gear.Play(10);
+            GameSparks.Core.GSStandInServer.Hold("LeaderboardDataRequest", "LB_TEST", null);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            var leaderboard = meta.GetEntityWithId(Gear.Contexts.UI.selectedLeaderboard.leaderboardEntityId);
+            Assert.False(leaderboard.isLeaderboardUpdateRequest);
+            Assert.True(leaderboard.hasLeaderboardUpdateDate);
+            var entry = meta.GetEntitiesWithLeaderboardEntry(leaderboard.id.value).Single();
+            Assert.Equal(new PlayerId("other-player"), meta.GetEntityWithId(entry.leaderboardEntry.playerEntityId).player.id);
+        }
+
+        [Fact]
         public void AVillageIsVisitedByItsPlayerAndTheWorldMapGoesHome()
         {
             var core = Gear.Contexts.Contexts.core;
