@@ -629,3 +629,41 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    public class KillGoalTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public KillGoalTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void TheKillGoalChestOfAWonNightIsCollected()
+        {
+            var core = Gear.Contexts.Contexts.core;
+            Tests.DayNightTests.DayNight.StartDay();
+            Tests.DayNightTests.DayNight.StartNight();
+            for (var frame = 0; frame < 600 && !core.isWin; frame++)
+            {
+                Gear.Play(1);
+            }
+            Gear.Play(30);
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.True(Gear.Contexts.UI.isKillGoalInfo);
+            var collects = Gear.Count(CommandMatcher.CollectKillGoalRewardCommand);
+            // The chest's bag is the kill goal's reward bag, as many as the level's gold.
+            var wood = Gear.Wood;
+
+            Gear.View<KillGoalProgressUIMenu>().CollectKillGoalReward();
+            Gear.Play(10);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(1, collects());
+            Assert.True(Gear.Wood > wood);
+        }
+    }
+}
