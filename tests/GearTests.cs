@@ -7,6 +7,7 @@ using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
+using Tests.DayNightTests;
 using Xunit;
 
 namespace Tests
