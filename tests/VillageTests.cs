@@ -38,6 +38,9 @@ namespace Tests
         protected static CoreContext Core => UnityContexts.SharedInstance.Contexts.core;
         protected static UIContext UI => UnityContexts.SharedInstance.UI;
         protected static CommandContext Command => UnityContexts.SharedInstance.Contexts.command;
+        protected static ActionContext Action => UnityContexts.SharedInstance.Action;
+        protected static int Wood => Core.villageResourcesEntity.wood.amount;
+        protected static int Food => Core.villageResourcesEntity.food.amount;
 
         protected static void Play(int frames)
         {
@@ -65,10 +68,6 @@ namespace Tests
             Assert.True(Core.isDay);
         }
 
-        protected static UnityContexts Unity => UnityContexts.SharedInstance;
-        protected static ActionContext Action => UnityContexts.SharedInstance.Action;
-        protected static int Wood => Core.villageResourcesEntity.wood.amount;
-
         /// <summary>
         /// The time skip popup's watch-ad button: with no ad to show it skips as if one was watched.
         /// </summary>
@@ -87,8 +86,6 @@ namespace Tests
             Action.CreateEntity().isConfirmAssignSurvivorAction = true;
             Play(10);
         }
-
-        protected static int Food => Core.villageResourcesEntity.food.amount;
 
         protected static SurvivorId FirstSurvivor => Core.GetGroup(CoreMatcher.Survivor).GetEntities().First().survivor.survivorId;
 
