@@ -254,8 +254,11 @@ namespace Tests.DayNightTests
             this.game = game;
         }
 
-        [Fact]
-        public void ANightWhoseMainBuildingFallsEndsInTheDefeatAndTheGameOver()
+        /// <summary>
+        /// A night whose main building falls: the defeat, and the defeat screen that offers the
+        /// restart.
+        /// </summary>
+        internal static DefeatUIBehaviour LoseTheNight(StartedGame game)
         {
             var core = DayNight.Core;
             DayNight.StartDay();
@@ -279,7 +282,7 @@ namespace Tests.DayNightTests
             // The defeat offers the night's restart for the cost of its first tier.
             Assert.Equal(UnityContexts.SharedInstance.Contexts.meta.nightRestartBalanceValues.values.nightRestartCosts[0].costs.currency.gem, core.defeat.nightRestartCosts.currency.gem);
 
-            DayNight.View<DefeatUIBehaviour>(screen =>
+            return DayNight.View<DefeatUIBehaviour>(screen =>
             {
                 screen.defeatViews = new TriggerViews();
                 screen.isDefeatedViews = new BoolViews();
@@ -289,11 +292,54 @@ namespace Tests.DayNightTests
                 screen.receivedRestartNightResponseViews = new BoolViews();
                 screen.receivedGameOverResponseViews = new BoolViews();
                 screen.InitializedViews = new TriggerViews();
-            }).LoseNight();
+            });
+        }
+
+        [Fact]
+        public void ANightWhoseMainBuildingFallsEndsInTheDefeatAndIsRestartedForItsCost()
+        {
+            var core = DayNight.Core;
+            var defeatScreen = LoseTheNight(game);
+
+            // The restart, paid with the defeat's cost, is asked for once the defeat screen has
+            // shown a while (the fallen main building has despawned by then): the server's answer
+            // brings the village back with the night's start.
+            var gems = core.playerCurrenciesEntity.gem.amount;
+            var restartCosts = core.defeat.nightRestartCosts.currency.gem;
+            DayNight.Play(120);
+            defeatScreen.RestartNight();
+            DayNight.Play(30);
+
+            Assert.Empty(game.Exceptions);
+            Assert.Equal(gems - restartCosts, core.playerCurrenciesEntity.gem.amount);
+            Assert.False(core.hasDefeat);
+            Assert.False(core.isMainBuildingDestroyed);
+            Assert.True(core.hasNight);
+            Assert.Empty(core.GetGroup(CoreMatcher.Unit).GetEntities());
+            var rebuilt = core.GetEntitiesWithBuilding(BuildingClass.MainBuilding).Single();
+            Assert.False(rebuilt.isDead);
+            Assert.Equal(rebuilt.maxHealth.value, rebuilt.health.value);
+            Assert.Single(core.GetGroup(CoreMatcher.Survivor).GetEntities());
+        }
+    }
+
+    public class NightGameOverTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public NightGameOverTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void ALostNightThatIsNotRestartedEndsInTheGameOver()
+        {
+            NightLostTests.LoseTheNight(game).LoseNight();
             DayNight.Play(60);
 
             Assert.Empty(game.Exceptions);
-            Assert.True(core.isGameOver);
+            Assert.True(DayNight.Core.isGameOver);
         }
     }
 

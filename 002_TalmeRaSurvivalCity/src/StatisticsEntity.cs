@@ -162,6 +162,14 @@ public sealed partial class StatisticsEntity : Entitas.Entity {
     public bool hasNightExperience { get { return HasComponent(StatisticsComponentsLookup.NightExperience); } }
 
     public TalmeRa.SurvivalCity.SVShared.Statistics.NightIdComponent nightId { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.NightIdComponent)GetComponent(StatisticsComponentsLookup.NightId); } }
+    public bool hasNightId { get { return HasComponent(StatisticsComponentsLookup.NightId); } }
+
+    public void AddNightId(TalmeRa.SurvivalCity.SVShared.NightId newValue) {
+        var index = StatisticsComponentsLookup.NightId;
+        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Statistics.NightIdComponent>(index);
+        component.value = newValue;
+        AddComponent(index, component);
+    }
 
     public TalmeRa.SurvivalCity.SVShared.Statistics.NightResultComponent nightResult { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.NightResultComponent)GetComponent(StatisticsComponentsLookup.NightResult); } }
     public bool hasNightResult { get { return HasComponent(StatisticsComponentsLookup.NightResult); } }

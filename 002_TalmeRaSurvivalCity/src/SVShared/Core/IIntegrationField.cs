@@ -12,6 +12,11 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
 		IIntegrationNode GetNode(float x, float y);
 
 		/// <summary>
+		/// The node at a float position, clamped into the field for a position outside it.
+		/// </summary>
+		IIntegrationNode GetClampedNode(float x, float y);
+
+		/// <summary>
 		/// Gets the neighbours of a node; the mode chooses which neighbour set is used.
 		/// </summary>
 		IIntegrationNode[] GetNeighboursCached(IIntegrationNode node, IntegrationField.NeighbourMode neighbourMode);

@@ -67,7 +67,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
                         potentialTargetEntity.isIntegrationFieldDirty = false;
                     }
 
-                    var potentialPath = potentialTargetEntity.integrationField.value.GetNode(entity.transform.value.Position.X, entity.transform.value.Position.Y).TotalCost;
+                    // A unit outside the field (as the walk towards a field allows) is costed from
+                    // the field's nearest node.
+                    var potentialPath = potentialTargetEntity.integrationField.value.GetClampedNode(entity.transform.value.Position.X, entity.transform.value.Position.Y).TotalCost;
 
                     // Strict less-than keeps the first part on ties. A part whose cost equals
                     // uint.MaxValue is never chosen.

@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace TalmeRa.SurvivalCity.SVShared.Statistics
 {
     /// <summary>
-    /// Starts the statistics of a night when it begins: no kills and no enemies yet, and the
-    /// player's experience and level as they stand at its start.
+    /// Starts the statistics of a night when it begins: its id, no kills and no enemies yet, and
+    /// the player's experience and level as they stand at its start.
     /// </summary>
     public class SetNightStatisticsOnNightStartSystem : ReactiveSystem<CoreEntity>
     {
@@ -35,6 +35,8 @@ namespace TalmeRa.SurvivalCity.SVShared.Statistics
             entity.AddMaxEnemiesInNight(0);
             entity.AddPlayerExperienceAtNightStart(coreContext.hasPlayer && coreContext.playerEntity.hasExperience ? coreContext.playerEntity.experience.value : 0f);
             entity.AddPlayerLevelAtNightStart(coreContext.hasPlayerLevel ? coreContext.playerLevel.value : 0);
+            // The night's id, from which a restart of the night sets the night again.
+            entity.AddNightId(coreContext.night.id);
             // Flagged before the next night starts, so each night counts on its own.
             entity.isDestroyOnStartNight = true;
         }
