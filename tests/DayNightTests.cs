@@ -5,6 +5,7 @@ using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
 using Xunit;
+using static Tests.Shared;
 
 namespace Tests.DayNightTests
 {
@@ -14,30 +15,6 @@ namespace Tests.DayNightTests
     static class DayNight
     {
         public static CoreContext Core { get { return UnityContexts.SharedInstance.Contexts.core; } }
-
-        public static void Play(int frames)
-        {
-            for (var frame = 0; frame < frames; frame++)
-            {
-                Engine.Step(1f / 30f);
-            }
-        }
-
-        /// <summary>
-        /// The view on a GameObject, its fields set before it is enabled.
-        /// </summary>
-        public static T View<T>(Action<T> set = null) where T : MonoBehaviour
-        {
-            var gameObject = new GameObject(typeof(T).Name);
-            gameObject.SetActive(false);
-            var view = gameObject.AddComponent<T>();
-            if (set != null)
-            {
-                set(view);
-            }
-            gameObject.SetActive(true);
-            return view;
-        }
 
         /// <summary>
         /// The morning screen's start-day button, then its proceed with the start-day answer.
@@ -125,7 +102,7 @@ namespace Tests.DayNightTests
             var core = DayNight.Core;
             var ui = UnityContexts.SharedInstance.UI;
             DayNight.StartDay();
-            var popup = DayNight.View<SkipTimePopupBehaviour>(view =>
+            var popup = View<SkipTimePopupBehaviour>(view =>
             {
                 view.adsAreReadyViews = new BoolViews();
                 view.SkipTimeAmountViews = new GameTimeViews();
@@ -138,9 +115,9 @@ namespace Tests.DayNightTests
             var gold = DayNight.Gold;
             var start = core.date.startUtcSeconds;
             ui.ReplaceSkipTimeAction(core.gameTime.value + new GameTime(600));
-            DayNight.Play(5);
+            Play(5);
             popup.Skip();
-            DayNight.Play(5);
+            Play(5);
 
             Assert.Empty(game.Exceptions);
             Assert.Equal(gold - 1, DayNight.Gold);
@@ -150,9 +127,9 @@ namespace Tests.DayNightTests
             Singletons.CurrenciesAndResourcesService.Subtract(new CurrencyConfig { gold = DayNight.Gold });
             start = core.date.startUtcSeconds;
             ui.ReplaceSkipTimeAction(core.gameTime.value + new GameTime(600));
-            DayNight.Play(5);
+            Play(5);
             popup.Skip();
-            DayNight.Play(5);
+            Play(5);
 
             Assert.Empty(game.Exceptions);
             Assert.Equal(start, core.date.startUtcSeconds);
@@ -161,9 +138,9 @@ namespace Tests.DayNightTests
 
             // The ad path: no ad is ever filled, and the game then grants the ad's skip itself.
             ui.ReplaceSkipTimeAction(core.gameTime.value + new GameTime(600));
-            DayNight.Play(5);
+            Play(5);
             popup.WatchAd();
-            DayNight.Play(5);
+            Play(5);
 
             Assert.Empty(game.Exceptions);
             Assert.Equal(UnityContexts.SharedInstance.Contexts.meta.timeBalanceValues.value.adTimeSkipAmountInSeconds, start - core.date.startUtcSeconds);
@@ -191,7 +168,7 @@ namespace Tests.DayNightTests
             var health = mainBuilding.health.value;
 
             DayNight.StartNight();
-            DayNight.Play(10);
+            Play(10);
             var unit = core.GetGroup(CoreMatcher.Unit).GetEntities().First();
             var spawnDistance = (unit.transform.value.Position - village).Length();
             var killed = 0;
@@ -199,7 +176,7 @@ namespace Tests.DayNightTests
             var closest = spawnDistance;
             for (var frame = 0; frame < 600 && !core.isWin; frame++)
             {
-                DayNight.Play(1);
+                Play(1);
                 if (unit.hasTransform)
                 {
                     closest = Math.Min(closest, (unit.transform.value.Position - village).Length());
@@ -220,7 +197,7 @@ namespace Tests.DayNightTests
             // The result goes to the server, whose reward answer the end-of-night screen shows;
             // going on from it leads to the next morning.
             var day = core.date.day;
-            var screen = DayNight.View<FinishNightUIBehaviour>(view =>
+            var screen = View<FinishNightUIBehaviour>(view =>
             {
                 view.isGameOverViews = new TriggerViews();
                 view.isWinViews = new TriggerViews();
@@ -232,13 +209,13 @@ namespace Tests.DayNightTests
                 view.isReceivedRewardAndStatisticsViews = new BoolViews();
                 view.InitializedViews = new TriggerViews();
             });
-            DayNight.Play(30);
+            Play(30);
             Assert.Empty(game.Exceptions);
             Assert.False(core.hasNight);
             Assert.Equal(2, screen.killedUnitsDuringNightViews.Value);
             Assert.True(screen.isReceivedRewardAndStatisticsViews.Value);
             screen.OnContinueClick();
-            DayNight.Play(10);
+            Play(10);
             Assert.Empty(game.Exceptions);
             Assert.True(core.isMorning);
             Assert.Equal(day + 1, core.date.day);
@@ -272,7 +249,7 @@ namespace Tests.DayNightTests
             DayNight.StartNight();
             for (var frame = 0; frame < 600 && !core.hasDefeat; frame++)
             {
-                DayNight.Play(1);
+                Play(1);
             }
 
             Assert.Empty(game.Exceptions);
@@ -282,7 +259,7 @@ namespace Tests.DayNightTests
             // The defeat offers the night's restart for the cost of its first tier.
             Assert.Equal(UnityContexts.SharedInstance.Contexts.meta.nightRestartBalanceValues.values.nightRestartCosts[0].costs.currency.gem, core.defeat.nightRestartCosts.currency.gem);
 
-            return DayNight.View<DefeatUIBehaviour>(screen =>
+            return View<DefeatUIBehaviour>(screen =>
             {
                 screen.defeatViews = new TriggerViews();
                 screen.isDefeatedViews = new BoolViews();
@@ -306,9 +283,9 @@ namespace Tests.DayNightTests
             // brings the village back with the night's start.
             var gems = core.playerCurrenciesEntity.gem.amount;
             var restartCosts = core.defeat.nightRestartCosts.currency.gem;
-            DayNight.Play(120);
+            Play(120);
             defeatScreen.RestartNight();
-            DayNight.Play(30);
+            Play(30);
 
             Assert.Empty(game.Exceptions);
             Assert.Equal(gems - restartCosts, core.playerCurrenciesEntity.gem.amount);
@@ -336,7 +313,7 @@ namespace Tests.DayNightTests
         public void ALostNightThatIsNotRestartedEndsInTheGameOver()
         {
             NightLostTests.LoseTheNight(game).LoseNight();
-            DayNight.Play(60);
+            Play(60);
 
             Assert.Empty(game.Exceptions);
             Assert.True(DayNight.Core.isGameOver);
@@ -358,14 +335,14 @@ namespace Tests.DayNightTests
             var core = DayNight.Core;
             DayNight.StartDay();
             DayNight.StartNight();
-            var view = DayNight.View<AutoDefendUI>(autoDefend =>
+            var view = View<AutoDefendUI>(autoDefend =>
             {
                 autoDefend.AutoDefendEnabeldViews = new BoolViews();
                 autoDefend.InitializedViews = new TriggerViews();
             });
 
             view.ToggleAutoDefend();
-            DayNight.Play(10);
+            Play(10);
 
             Assert.Empty(game.Exceptions);
             Assert.True(core.isAutoDefend);
@@ -373,7 +350,7 @@ namespace Tests.DayNightTests
 
             for (var frame = 0; frame < 600 && core.hasNight; frame++)
             {
-                DayNight.Play(1);
+                Play(1);
             }
 
             Assert.Empty(game.Exceptions);
@@ -398,7 +375,7 @@ namespace Tests.DayNightTests
             var statistics = UnityContexts.SharedInstance.Contexts.statistics;
             DayNight.StartDay();
             DayNight.StartNight();
-            DayNight.Play(10);
+            Play(10);
             var grenade = core.GetEntityWithConsumable(ConsumableClass.Grenade);
             var amount = grenade.consumableAmount.value;
             var unit = core.GetGroup(CoreMatcher.Unit).GetEntities().First();
@@ -406,7 +383,7 @@ namespace Tests.DayNightTests
 
             // The grenade, selected in its slot, is thrown where the board is tapped: on the unit.
             UnityContexts.SharedInstance.Action.CreateEntity().AddPlaceConsumableAction(ConsumableClass.Grenade, unit.transform.value.Position);
-            DayNight.Play(10);
+            Play(10);
 
             Assert.Empty(game.Exceptions);
             Assert.Equal(amount - 1, grenade.consumableAmount.value);

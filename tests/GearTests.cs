@@ -9,6 +9,7 @@ using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
 using Tests.DayNightTests;
 using Xunit;
+using static Tests.Shared;
 
 namespace Tests
 {
@@ -19,48 +20,9 @@ namespace Tests
     {
         public static UnityContexts Contexts { get { return UnityContexts.SharedInstance; } }
 
-        public static void Play(int frames)
-        {
-            for (var frame = 0; frame < frames; frame++)
-            {
-                Engine.Step(1f / 30f);
-            }
-        }
-
-        /// <summary>
-        /// A view on a GameObject under a parent, its views lists made as the scene would hold them.
-        /// </summary>
-        public static T View<T>() where T : Component
-        {
-            var parent = new GameObject("Parent");
-            var gameObject = new GameObject(typeof(T).Name);
-            gameObject.transform.SetParent(parent.transform, false);
-            gameObject.SetActive(false);
-            var view = gameObject.AddComponent<T>();
-            foreach (var field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
-            {
-                if (field.GetValue(view) == null && field.FieldType.Name.EndsWith("Views") && field.FieldType.GetConstructor(Type.EmptyTypes) != null)
-                {
-                    field.SetValue(view, Activator.CreateInstance(field.FieldType));
-                }
-            }
-            gameObject.SetActive(true);
-            return view;
-        }
-
         public static int Gold { get { return Contexts.Contexts.core.GetGroup(CoreMatcher.Gold).GetEntities().Single().gold.amount; } }
         public static int Gems { get { return Contexts.Contexts.core.GetGroup(CoreMatcher.Gem).GetEntities().Single().gem.amount; } }
         public static int Wood { get { return Contexts.Contexts.core.GetGroup(CoreMatcher.Wood).GetEntities().Single().wood.amount; } }
-
-        /// <summary>
-        /// Counts the command entities that get a component of the matcher.
-        /// </summary>
-        public static Func<int> Count(Entitas.IMatcher<CommandEntity> matcher)
-        {
-            var count = 0;
-            Contexts.Contexts.command.GetGroup(matcher).OnEntityAdded += (group, entity, index, component) => count++;
-            return () => count;
-        }
     }
 
     public class WeaponTests : IClassFixture<StartedGame>
@@ -78,14 +40,14 @@ namespace Tests
             var core = Gear.Contexts.Contexts.core;
             var weapon = core.GetGroup(CoreMatcher.AllOf(CoreMatcher.Weapon, CoreMatcher.EquippedBy, CoreMatcher.PlayerWeapon)).GetEntities().First();
             var survivorId = weapon.equippedBy.entityId;
-            var unequipsSent = Gear.Count(CommandMatcher.UnequipWeaponBackendCommand);
+            var unequipsSent = Count(CommandMatcher.UnequipWeaponBackendCommand);
 
-            var barItem = Gear.View<SurvivorDetailsWeaponBarItemUI>();
+            var barItem = View<SurvivorDetailsWeaponBarItemUI>();
             var itemEntity = Gear.Contexts.UI.CreateEntity();
             itemEntity.AddSurvivorDetailsWeaponBarItemTarget(weapon.id.value);
             barItem.InitializeListener(itemEntity.id.value, itemEntity);
             barItem.OnClickUnequip();
-            Gear.Play(5);
+            Play(5);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.False(weapon.hasEquippedBy);
@@ -93,7 +55,7 @@ namespace Tests
 
             // The survivor details equip the selected weapon on the survivor.
             Gear.Contexts.Action.CreateEntity().AddSurvivorDetailsEquipWeaponToSurvivorAction(weapon.id.value, survivorId);
-            Gear.Play(5);
+            Play(5);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.True(weapon.hasEquippedBy);
@@ -105,27 +67,27 @@ namespace Tests
         {
             var core = Gear.Contexts.Contexts.core;
             var action = Gear.Contexts.Action;
-            var shop = Gear.View<ShopMenuUIBehaviour>();
+            var shop = View<ShopMenuUIBehaviour>();
             shop.OnShowLootCasesClick();
-            Gear.Play(10);
+            Play(10);
             shop.OnShopMenuMercenariesClick();
-            Gear.Play(10);
+            Play(10);
             action.CreateEntity().AddPurchaseItemAction(Gear.Contexts.UI.GetGroup(UIMatcher.MercenaryInfo).GetEntities().Single().id.value, ConfirmPurchaseItemType.Mercenary);
-            Gear.Play(5);
+            Play(5);
             action.CreateEntity().isConfirmPurchaseItemAction = true;
-            Gear.Play(15);
+            Play(15);
 
             var weapon = core.GetGroup(CoreMatcher.AllOf(CoreMatcher.Weapon, CoreMatcher.EquippedBy, CoreMatcher.PlayerWeapon)).GetEntities().First();
             var mercenary = core.GetGroup(CoreMatcher.Survivor).GetEntities().Single(survivor => survivor.id.value != weapon.equippedBy.entityId);
             action.CreateEntity().AddSurvivorDetailsEquipWeaponToSurvivorAction(weapon.id.value, mercenary.id.value);
-            Gear.Play(10);
+            Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(mercenary.id.value, weapon.equippedBy.entityId);
 
             var level = weapon.currentWeaponUpgradeLevel.value;
             action.CreateEntity().AddUpgradeWeaponAction(weapon.id.value);
-            Gear.Play(10);
+            Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(level + 1, weapon.currentWeaponUpgradeLevel.value);
@@ -133,9 +95,9 @@ namespace Tests
             var spare = core.GetGroup(CoreMatcher.AllOf(CoreMatcher.Weapon, CoreMatcher.PlayerWeapon).NoneOf(CoreMatcher.EquippedBy)).GetEntities().First();
             var parts = core.GetGroup(CoreMatcher.WeaponParts).GetEntities().Single().weaponParts.amount;
             action.CreateEntity().AddDismantleWeaponAction(spare.id.value);
-            Gear.Play(5);
-            Gear.View<WeaponDismantleUI>().OnConfirmClick();
-            Gear.Play(15);
+            Play(5);
+            View<WeaponDismantleUI>().OnConfirmClick();
+            Play(15);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.False(spare.hasWeapon);
@@ -210,10 +172,10 @@ namespace Tests
             Assert.Single(core.GetGroup(CoreMatcher.PendingPlayerMilestoneReward).GetEntities());
             var wood = Gear.Wood;
 
-            Gear.View<PlayerLevelRewardUI>().ClaimOldestPlayerLeveReward();
-            Gear.Play(10);
-            Gear.View<PlayerMilestonesUI>().ClaimNextMilestoneReward();
-            Gear.Play(10);
+            View<PlayerLevelRewardUI>().ClaimOldestPlayerLeveReward();
+            Play(10);
+            View<PlayerMilestonesUI>().ClaimNextMilestoneReward();
+            Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Empty(core.GetGroup(CoreMatcher.PendingPlayerLevelReward).GetEntities());
@@ -225,14 +187,14 @@ namespace Tests
         public void TheDailyLoginRewardIsClaimedOnceNotTwice()
         {
             var player = Gear.Contexts.Contexts.core.playerEntity;
-            var claimsSent = Gear.Count(CommandMatcher.ClaimDailyLoginRewardCommand);
+            var claimsSent = Count(CommandMatcher.ClaimDailyLoginRewardCommand);
             Assert.True(player.isOutstandingDailyLoginReward);
 
             var wood = Gear.Wood;
-            var rewardRow = Gear.View<DailyLoginRewardUI>();
+            var rewardRow = View<DailyLoginRewardUI>();
             rewardRow.ClaimReward();
             rewardRow.ClaimReward();
-            Gear.Play(10);
+            Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, claimsSent());
@@ -255,9 +217,9 @@ namespace Tests
         {
             // The shop item's buy opens the confirm dialog, whose purchase button confirms.
             Gear.Contexts.Action.CreateEntity().AddPurchaseItemAction(item.id.value, type);
-            Gear.Play(5);
+            Play(5);
             Gear.Contexts.Action.CreateEntity().isConfirmPurchaseItemAction = true;
-            Gear.Play(15);
+            Play(15);
         }
 
         [Fact]
@@ -265,11 +227,11 @@ namespace Tests
         {
             var ui = Gear.Contexts.UI;
             var core = Gear.Contexts.Contexts.core;
-            var shop = Gear.View<ShopMenuUIBehaviour>();
+            var shop = View<ShopMenuUIBehaviour>();
             shop.OnShowLootCasesClick();
-            Gear.Play(10);
+            Play(10);
             shop.OnShopMenuMercenariesClick();
-            Gear.Play(10);
+            Play(10);
 
             var gold = Gear.Gold;
             ConfirmPurchase(ui.GetGroup(UIMatcher.MercenaryInfo).GetEntities().Single(), ConfirmPurchaseItemType.Mercenary);
@@ -279,7 +241,7 @@ namespace Tests
             Assert.True(Gear.Gold < gold);
 
             var lootCase = ui.GetGroup(UIMatcher.ShopLootCase).GetEntities().Single();
-            var lootCasesSent = Gear.Count(CommandMatcher.BuyShopLootCaseCommand);
+            var lootCasesSent = Count(CommandMatcher.BuyShopLootCaseCommand);
             gold = Gear.Gold;
             var wood = Gear.Wood;
             ConfirmPurchase(lootCase, ConfirmPurchaseItemType.LootCase);
@@ -304,13 +266,13 @@ namespace Tests
             var package = meta.GetGroup(MetaMatcher.GoldPackageBalanceValues).GetEntities().First().goldPackageBalanceValues.value.meta;
             var gold = Gear.Gold;
             var gems = Gear.Gems;
-            var packageItem = Gear.View<CurrencyShopItemUI>();
+            var packageItem = View<CurrencyShopItemUI>();
             packageItem.Setup(meta.GetGroup(MetaMatcher.GoldPackageBalanceValues).GetEntities().First().id.value);
-            Gear.Play(2);
+            Play(2);
             packageItem.OnBuyGold();
-            Gear.Play(5);
+            Play(5);
             Gear.Contexts.Action.CreateEntity().isConfirmPurchaseItemAction = true;
-            Gear.Play(15);
+            Play(15);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(gold + package.amount, Gear.Gold);
@@ -318,11 +280,11 @@ namespace Tests
 
             // A gem product goes to the store, which answers unpaid: the purchase fails.
             gems = Gear.Gems;
-            var gemItem = Gear.View<CurrencyShopItemUI>();
+            var gemItem = View<CurrencyShopItemUI>();
             gemItem.Setup(meta.GetGroup(MetaMatcher.InAppPurchaseProduct).GetEntities().First().id.value);
-            Gear.Play(2);
+            Play(2);
             gemItem.OnBuyGold();
-            Gear.Play(15);
+            Play(15);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.True(Gear.Contexts.UI.GetGroup(UIMatcher.Purchase).GetEntities().Single().hasPurchaseFailed);
@@ -335,14 +297,14 @@ namespace Tests
             var ui = Gear.Contexts.UI;
             var offer = ui.GetEntityWithDailyOfferSlot(0);
             Assert.NotNull(offer);
-            var buysSent = Gear.Count(CommandMatcher.BuyDailyOfferCommand);
-            var rewards = Gear.Count(CommandMatcher.RewardResponseCommand);
+            var buysSent = Count(CommandMatcher.BuyDailyOfferCommand);
+            var rewards = Count(CommandMatcher.RewardResponseCommand);
 
             // The offer's buy opens the confirm dialog, whose purchase button confirms.
             Gear.Contexts.Action.CreateEntity().AddPurchaseItemAction(offer.id.value, ConfirmPurchaseItemType.DailyOffer);
-            Gear.Play(3);
+            Play(3);
             Gear.Contexts.Action.CreateEntity().isConfirmPurchaseItemAction = true;
-            Gear.Play(10);
+            Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, buysSent());
@@ -367,23 +329,23 @@ namespace Tests
         public void TheMapIsJoinedItsInfoShownAndItsRewardClaimed()
         {
             var meta = Gear.Contexts.Contexts.meta;
-            var mapButton = Gear.View<GoToWorldmapUIBehaviour>();
+            var mapButton = View<GoToWorldmapUIBehaviour>();
             mapButton.OnClick();
-            Gear.Play(10);
+            Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             var map = meta.GetGroup(MetaMatcher.MapId).GetEntities().Single();
 
             mapButton.Setup(map.id.value);
             mapButton.OnClick();
-            Gear.Play(10);
+            Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.True(Gear.Contexts.UI.hasWorldmapUI);
 
-            var rewards = Gear.Count(CommandMatcher.RewardResponseCommand);
+            var rewards = Count(CommandMatcher.RewardResponseCommand);
             mapButton.ClaimMapRewards();
-            Gear.Play(10);
+            Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, rewards());
@@ -410,10 +372,10 @@ namespace Tests
                     }
                 }
             }));
-            var tab = Gear.View<LeaderboardTabUIBehaviour>();
+            var tab = View<LeaderboardTabUIBehaviour>();
             tab.leaderboardConfig = new LeaderboardConfig { id = "test", shortCode = "LB_TEST", entryCount = 10 };
             tab.Select();
-            Gear.Play(10);
+            Play(10);
             GameSparks.Core.GSStandInServer.Hold("LeaderboardDataRequest", "LB_TEST", null);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
@@ -429,18 +391,18 @@ namespace Tests
         {
             var core = Gear.Contexts.Contexts.core;
             var homeVillage = core.villageEntity;
-            var loads = Gear.Count(CommandMatcher.LoadVillageCommand);
+            var loads = Count(CommandMatcher.LoadVillageCommand);
 
-            Gear.View<VisitVillageUIBehaviour>().VisitVillage(core.player.playerId.value);
-            Gear.Play(10);
+            View<VisitVillageUIBehaviour>().VisitVillage(core.player.playerId.value);
+            Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, loads());
             Assert.NotSame(homeVillage, core.villageEntity);
             Assert.Single(core.GetGroup(CoreMatcher.Survivor).GetEntities());
 
-            Gear.View<WorldmapMenu>().OnGoHomeClicked();
-            Gear.Play(10);
+            View<WorldmapMenu>().OnGoHomeClicked();
+            Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(2, loads());
@@ -468,32 +430,32 @@ namespace Tests
             var grenade = core.GetEntityWithConsumable(ConsumableClass.Grenade);
             var molotov = core.GetEntityWithConsumable(ConsumableClass.Molotov);
             var slots = core.GetGroup(CoreMatcher.ConsumableSlot).GetEntities().OrderBy(slot => slot.consumableSlot.value.value).ToArray();
-            var movesSent = Gear.Count(CommandMatcher.MoveConsumableInSlotCommand);
+            var movesSent = Count(CommandMatcher.MoveConsumableInSlotCommand);
 
             // The gear details' slots take a dragged consumable.
             action.CreateEntity().AddMoveConsumableInSlotAction(grenade.id.value, slots[0].id.value);
-            Gear.Play(10);
+            Play(10);
             action.CreateEntity().AddMoveConsumableInSlotAction(molotov.id.value, slots[1].id.value);
-            Gear.Play(10);
+            Play(10);
             // Into the taken slot: the two swap.
             action.CreateEntity().AddMoveConsumableInSlotAction(grenade.id.value, slots[1].id.value);
-            Gear.Play(10);
+            Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(3, movesSent());
             Assert.Equal(slots[1].id.value, grenade.consumableEquippedInSlot.value);
             Assert.Equal(slots[0].id.value, molotov.consumableEquippedInSlot.value);
 
-            var buysSent = Gear.Count(CommandMatcher.BuyConsumableCommand);
+            var buysSent = Count(CommandMatcher.BuyConsumableCommand);
             // The buy dialog as its open and increase actions leave it: nothing in the game raises
             // those actions.
             var dialog = Gear.Contexts.UI.CreateEntity();
             dialog.AddBuyConsumableUI(ConsumableClass.Grenade);
             dialog.ReplaceBuyConsumableAmount(grenade.consumableMaxAmount.value - grenade.consumableAmount.value);
-            var buyDialog = Gear.View<BuyConsumableUIBehaviour>();
+            var buyDialog = View<BuyConsumableUIBehaviour>();
             buyDialog.consumableClass = ConsumableClass.Grenade;
             buyDialog.OnBuyClick();
-            Gear.Play(10);
+            Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, buysSent());
@@ -501,12 +463,12 @@ namespace Tests
 
             // Full: the same buy is refused.
             buyDialog.OnBuyClick();
-            Gear.Play(10);
+            Play(10);
             Assert.Equal(1, buysSent());
 
             var next = Gear.Contexts.Contexts.meta.GetEntityWithConsumableBalanceValues(grenade.consumableTemplate.templateId).consumableBalanceValues.values.upgrade.next;
             action.CreateEntity().AddUpgradeConsumableAction(next);
-            Gear.Play(10);
+            Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(next, grenade.consumableTemplate.templateId);
@@ -534,13 +496,13 @@ namespace Tests
             var mission = core.GetGroup(CoreMatcher.Mission).GetEntities().First();
             var missionId = mission.mission.missionId;
             var survivor = core.GetGroup(CoreMatcher.Survivor).GetEntities().First();
-            var starts = Gear.Count(CommandMatcher.StartMissionCommand);
-            var cancels = Gear.Count(CommandMatcher.CancelMissionCommand);
-            var finishes = Gear.Count(CommandMatcher.FinishMissionCommand);
+            var starts = Count(CommandMatcher.StartMissionCommand);
+            var cancels = Count(CommandMatcher.CancelMissionCommand);
+            var finishes = Count(CommandMatcher.FinishMissionCommand);
 
             // The mission pop-up's start with the survivor assigned to it.
             Gear.Contexts.Contexts.command.CreateEntity().AddStartMissionCommand(missionId, survivor.survivor.survivorId, SurvivorId.Empty, core.gameTime.value);
-            Gear.Play(10);
+            Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, starts());
@@ -548,9 +510,9 @@ namespace Tests
 
             // The survivor's cancel, then the cancel dialog's confirm.
             action.CreateEntity().AddCancelMissionAction(survivor.id.value);
-            Gear.Play(5);
+            Play(5);
             action.CreateEntity().AddConfirmMissionCancelAction(missionId, core.gameTime.value);
-            Gear.Play(10);
+            Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, cancels());
@@ -560,18 +522,18 @@ namespace Tests
             missionId = mission.mission.missionId;
             Gear.Contexts.Contexts.command.CreateEntity().AddStartMissionCommand(missionId, survivor.survivor.survivorId, SurvivorId.Empty, core.gameTime.value);
             mission = core.GetEntityWithMission(missionId);
-            Gear.Play(10);
+            Play(10);
             // The game's time skip to the mission's end.
             Gear.Contexts.UI.ReplaceSkipTimeAction(core.gameTime.value + new GameTime(60));
-            Gear.Play(5);
-            Gear.View<SkipTimePopupBehaviour>().Skip();
-            Gear.Play(10);
+            Play(5);
+            View<SkipTimePopupBehaviour>().Skip();
+            Play(10);
             Assert.True(mission.isMissionFinished);
             var wood = Gear.Wood;
             // The mission item's finish, with the survivors' values before the mission.
             Gear.Contexts.UI.ReplaceFinishMissionInfo(missionId, new TalmeRa.SurvivalCity.Unity.UI.SurvivorMissionInfo[0]);
             action.CreateEntity().AddFinishMissionAction(missionId, core.gameTime.value);
-            Gear.Play(15);
+            Play(15);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, finishes());
@@ -603,8 +565,8 @@ namespace Tests
             AssignSurvivor(FirstSurvivor);
             Assert.True(UI.hasBuyResourcesInfo);
             var required = UI.buyResourcesInfo.requiredCurrency.gold;
-            var requests = Gear.Count(CommandMatcher.RequestResourcesForBuildingCommand);
-            var buyResources = Gear.View<BuyResourcesUI>();
+            var requests = Count(CommandMatcher.RequestResourcesForBuildingCommand);
+            var buyResources = View<BuyResourcesUI>();
 
             // Too little gold: the confirm opens the shop's gold menu.
             Core.playerCurrenciesEntity.ReplaceGold(required - 1);
@@ -618,7 +580,7 @@ namespace Tests
 
             // Back from the shop with the gold.
             Core.playerCurrenciesEntity.ReplaceGold(required);
-            Gear.View<ShopMenuUIBehaviour>().OnCloseClick();
+            View<ShopMenuUIBehaviour>().OnCloseClick();
             Play(10);
             buyResources.OnConfirmBuyResourceClick();
             Play(15);
@@ -650,17 +612,17 @@ namespace Tests
             Tests.DayNightTests.DayNight.StartNight();
             for (var frame = 0; frame < 600 && !core.isWin; frame++)
             {
-                Gear.Play(1);
+                Play(1);
             }
-            Gear.Play(30);
+            Play(30);
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.True(Gear.Contexts.UI.isKillGoalInfo);
-            var collects = Gear.Count(CommandMatcher.CollectKillGoalRewardCommand);
+            var collects = Count(CommandMatcher.CollectKillGoalRewardCommand);
             // The chest's bag is the kill goal's reward bag, as many as the level's gold.
             var wood = Gear.Wood;
 
-            Gear.View<KillGoalProgressUIMenu>().CollectKillGoalReward();
-            Gear.Play(10);
+            View<KillGoalProgressUIMenu>().CollectKillGoalReward();
+            Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, collects());

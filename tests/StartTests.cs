@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using Newtonsoft.Json.Linq;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
@@ -77,6 +78,57 @@ namespace Tests
             }
         })
         {
+        }
+    }
+
+    /// <summary>
+    /// What the tests share: frames played, a view put on a GameObject as the scene holds it, and
+    /// the commands counted.
+    /// </summary>
+    static class Shared
+    {
+        public static void Play(int frames)
+        {
+            for (var frame = 0; frame < frames; frame++)
+            {
+                Engine.Step(1f / 30f);
+            }
+        }
+
+        /// <summary>
+        /// A view on a GameObject under a parent, its views lists made as the scene would hold them
+        /// and its fields set before it is enabled.
+        /// </summary>
+        public static T View<T>(Action<T> set = null) where T : Component
+        {
+            var parent = new GameObject("Parent");
+            var gameObject = new GameObject(typeof(T).Name);
+            gameObject.transform.SetParent(parent.transform, false);
+            gameObject.SetActive(false);
+            var view = gameObject.AddComponent<T>();
+            foreach (var field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (field.GetValue(view) == null && field.FieldType.Name.EndsWith("Views") && field.FieldType.GetConstructor(Type.EmptyTypes) != null)
+                {
+                    field.SetValue(view, Activator.CreateInstance(field.FieldType));
+                }
+            }
+            if (set != null)
+            {
+                set(view);
+            }
+            gameObject.SetActive(true);
+            return view;
+        }
+
+        /// <summary>
+        /// Counts the command entities that get a component of the matcher.
+        /// </summary>
+        public static Func<int> Count(Entitas.IMatcher<CommandEntity> matcher)
+        {
+            var count = 0;
+            UnityContexts.SharedInstance.Contexts.command.GetGroup(matcher).OnEntityAdded += (group, entity, index, component) => count++;
+            return () => count;
         }
     }
 

@@ -10,6 +10,7 @@ using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.Tutorial;
 using UnityEngine;
 using Xunit;
+using static Tests.Shared;
 
 namespace Tests
 {
@@ -86,14 +87,6 @@ namespace Tests
         public TutorialTests(TutorialGame game)
         {
             this.game = game;
-        }
-
-        static void Play(int frames)
-        {
-            for (var frame = 0; frame < frames; frame++)
-            {
-                Engine.Step(1f / 30f);
-            }
         }
 
         [Fact]

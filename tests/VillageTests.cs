@@ -7,6 +7,7 @@ using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
 using Xunit;
+using static Tests.Shared;
 
 namespace Tests
 {
@@ -41,14 +42,6 @@ namespace Tests
         protected static ActionContext Action => UnityContexts.SharedInstance.Action;
         protected static int Wood => Core.villageResourcesEntity.wood.amount;
         protected static int Food => Core.villageResourcesEntity.food.amount;
-
-        protected static void Play(int frames)
-        {
-            for (var frame = 0; frame < frames; frame++)
-            {
-                Engine.Step(1f / 30f);
-            }
-        }
 
         /// <summary>
         /// The day, whose game time runs the timed work: the day preparation screen's start button,
