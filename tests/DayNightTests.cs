@@ -34,27 +34,15 @@ namespace Tests.DayNightTests
         /// </summary>
         public static void StartNight()
         {
-            View<HUDDayUIBehaviour>(hud =>
-            {
-                hud.removeSurvivorFromVillageViews = new BoolViews();
-                hud.InitializedViews = new TriggerViews();
-            }).OnStartNightClick();
+            View<HUDDayUIBehaviour>().OnStartNightClick();
             Play(10);
             View<NightPreparationUIBehaviour>(screen =>
             {
                 screen.assignableSurvivors = new NightPreparationAssignableSurvivorSetup[0];
-                screen.enoughAmmoViews = new BoolViews();
-                screen.playerAmmoViews = new IntViews();
-                screen.totalAmmoCostsViews = new IntViews();
-                screen.hasAssignedSurvivorViews = new BoolViews();
             }).OnStartNightClick();
             Play(30);
             Assert.True(Core.hasNight);
-            View<HUDNightUIBehaviour>(hud =>
-            {
-                hud.hasNightViews = new BoolViews();
-                hud.InitializedViews = new TriggerViews();
-            }).OnStartNightSpawnClick();
+            View<HUDNightUIBehaviour>().OnStartNightSpawnClick();
         }
 
         public static int Gold { get { return Core.playerCurrenciesEntity.gold.amount; } }
@@ -102,15 +90,7 @@ namespace Tests.DayNightTests
             var core = DayNight.Core;
             var ui = UnityContexts.SharedInstance.UI;
             DayNight.StartDay();
-            var popup = View<SkipTimePopupBehaviour>(view =>
-            {
-                view.adsAreReadyViews = new BoolViews();
-                view.SkipTimeAmountViews = new GameTimeViews();
-                view.SkipTimeCostsViews = new CostsViews();
-                view.CanAffordCostsViews = new BoolViews();
-                view.cancelViews = new TriggerViews();
-                view.InitializedViews = new TriggerViews();
-            });
+            var popup = View<SkipTimePopupBehaviour>();
 
             var gold = DayNight.Gold;
             var start = core.date.startUtcSeconds;
@@ -197,18 +177,7 @@ namespace Tests.DayNightTests
             // The result goes to the server, whose reward answer the end-of-night screen shows;
             // going on from it leads to the next morning.
             var day = core.date.day;
-            var screen = View<FinishNightUIBehaviour>(view =>
-            {
-                view.isGameOverViews = new TriggerViews();
-                view.isWinViews = new TriggerViews();
-                view.killedUnitsDuringNightViews = new IntViews();
-                view.gainedExperienceDuringNightViews = new FloatViews();
-                view.playerExperienceAtNightStartViews = new FloatViews();
-                view.playerLevelAtNightStartViews = new IntViews();
-                view.receivedRewardAndStatisticsViews = new TriggerViews();
-                view.isReceivedRewardAndStatisticsViews = new BoolViews();
-                view.InitializedViews = new TriggerViews();
-            });
+            var screen = View<FinishNightUIBehaviour>();
             Play(30);
             Assert.Empty(game.Exceptions);
             Assert.False(core.hasNight);
@@ -259,17 +228,7 @@ namespace Tests.DayNightTests
             // The defeat offers the night's restart for the cost of its first tier.
             Assert.Equal(UnityContexts.SharedInstance.Contexts.meta.nightRestartBalanceValues.values.nightRestartCosts[0].costs.currency.gem, core.defeat.nightRestartCosts.currency.gem);
 
-            return View<DefeatUIBehaviour>(screen =>
-            {
-                screen.defeatViews = new TriggerViews();
-                screen.isDefeatedViews = new BoolViews();
-                screen.nightRestartCostsViews = new CostsViews();
-                screen.canAffordRestartViews = new BoolViews();
-                screen.isMainBuildingDestroyedViews = new BoolViews();
-                screen.receivedRestartNightResponseViews = new BoolViews();
-                screen.receivedGameOverResponseViews = new BoolViews();
-                screen.InitializedViews = new TriggerViews();
-            });
+            return View<DefeatUIBehaviour>();
         }
 
         [Fact]
@@ -335,11 +294,7 @@ namespace Tests.DayNightTests
             var core = DayNight.Core;
             DayNight.StartDay();
             DayNight.StartNight();
-            var view = View<AutoDefendUI>(autoDefend =>
-            {
-                autoDefend.AutoDefendEnabeldViews = new BoolViews();
-                autoDefend.InitializedViews = new TriggerViews();
-            });
+            var view = View<AutoDefendUI>();
 
             view.ToggleAutoDefend();
             Play(10);
