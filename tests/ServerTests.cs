@@ -5,6 +5,7 @@ using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
 using Xunit;
+using static Tests.Shared;
 
 namespace Tests
 {
@@ -54,26 +55,14 @@ namespace Tests
         {
             using (var first = new NewPlayerGame())
             {
-                var view = new GameObject("ClaimName");
-                view.SetActive(false);
-                var claim = view.AddComponent<ClaimPlayerDisplayNameUI>();
-                claim.InitializedViews = new TriggerViews();
-                claim.displayNameResponseViews = new TriggerViews();
-                claim.claimNameButtonClickedViews = new TriggerViews();
-                claim.validDisplayNameViews = new BoolViews();
-                claim.badWordViews = new BoolViews();
-                claim.claimedDisplayNameViews = new BoolViews();
-                view.SetActive(true);
+                var claim = View<ClaimPlayerDisplayNameUI>();
 
                 claim.ClaimPlayerDisplayName("Ada");
-                for (var frame = 0; frame < 10; frame++)
-                {
-                    Engine.Step(1f / 30f);
-                }
+                Play(10);
 
                 Assert.Empty(first.Exceptions);
                 Assert.Equal("Ada", UnityContexts.SharedInstance.Contexts.core.playerName.displayName);
-                Object.Destroy(view);
+                Object.Destroy(claim.gameObject);
             }
 
             using (var second = new StartedGame())

@@ -7,6 +7,7 @@ using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
 using Xunit;
+using static Tests.Shared;
 
 namespace Tests
 {
@@ -180,10 +181,7 @@ namespace Tests
             Application.LogCallback log = (condition, stackTrace, type) => sent.Add(condition);
             Application.logMessageReceived += log;
             UnityContexts.SharedInstance.Contexts.command.CreateEntity().isStartDayCommand = true;
-            for (var frame = 0; frame < 30; frame++)
-            {
-                Engine.Step(1f / 30f);
-            }
+            Play(30);
             Application.logMessageReceived -= log;
 
             Assert.Empty(game.Exceptions);
@@ -196,10 +194,7 @@ namespace Tests
             var contexts = UnityContexts.SharedInstance;
             // As the account-switch systems ask for it.
             contexts.UI.SetReloadApp(false, false);
-            for (var frame = 0; frame < 60; frame++)
-            {
-                Engine.Step(1f / 30f);
-            }
+            Play(60);
 
             Assert.Empty(game.Exceptions);
             Assert.False(contexts.UI.hasReloadApp);
@@ -213,10 +208,7 @@ namespace Tests
         {
             Assert.IsType<TalmeRa.SurvivalCity.Unity.Console>(Singletons.Console);
             Singletons.Console.Show(true);
-            for (var frame = 0; frame < 3; frame++)
-            {
-                Engine.Step(1f / 30f);
-            }
+            Play(3);
             Singletons.Console.Show(false);
 
             Assert.Empty(game.Exceptions);
@@ -230,10 +222,7 @@ namespace Tests
             Application.LogCallback record = (condition, stackTrace, type) => log.Add(condition);
             Application.logMessageReceived += record;
             UnityContexts.SharedInstance.Contexts.command.CreateEntity().isFacebookConnectCommand = true;
-            for (var frame = 0; frame < 30; frame++)
-            {
-                Engine.Step(1f / 30f);
-            }
+            Play(30);
             Application.logMessageReceived -= record;
 
             Assert.Empty(game.Exceptions);
@@ -249,21 +238,13 @@ namespace Tests
         {
             using (var first = new NewPlayerGame())
             {
-                var view = new GameObject("Language");
-                view.SetActive(false);
-                var localization = view.AddComponent<LocalizationBehaviour>();
-                localization.InitializedViews = new TriggerViews();
-                localization.currentLanguageViews = new StringViews();
-                view.SetActive(true);
+                var localization = View<LocalizationBehaviour>();
 
                 localization.ChangeLanguage("English");
-                for (var frame = 0; frame < 10; frame++)
-                {
-                    Engine.Step(1f / 30f);
-                }
+                Play(10);
 
                 Assert.Empty(first.Exceptions);
-                UnityEngine.Object.Destroy(view);
+                UnityEngine.Object.Destroy(localization.gameObject);
             }
 
             using (var second = new StartedGame())

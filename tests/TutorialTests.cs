@@ -109,14 +109,7 @@ namespace Tests
 
             // The tutorial's graph, as the scene holds it: it is told the startup step and moves
             // the tutorial to its steps.
-            var graphObject = new GameObject("Tutorial");
-            graphObject.SetActive(false);
-            var graph = graphObject.AddComponent<TutorialStepBehaviour>();
-            graph.fsm = graphObject.AddComponent<PlayMakerFSM>();
-            graph.tutorialStepStartupViews = new IntViews();
-            graph.guideStepStartupViews = new IntViews();
-            graph.InitializedViews = new TriggerViews();
-            graphObject.SetActive(true);
+            var graph = View<TutorialStepBehaviour>(step => step.fsm = step.gameObject.AddComponent<PlayMakerFSM>());
             Assert.Equal(0, graph.tutorialStepStartupViews.Value);
 
             graph.ChangeTutorialStep((int)TutorialStep.ClickMainBuilding);
@@ -135,12 +128,7 @@ namespace Tests
             contexts.Action.CreateEntity().isStartNightAction = true;
             Play(30);
             Assert.Equal(TutorialIds.NightId.FirstNight, core.night.id);
-            var hudObject = new GameObject("HUDNight");
-            hudObject.SetActive(false);
-            var hud = hudObject.AddComponent<HUDNightUIBehaviour>();
-            hud.hasNightViews = new BoolViews();
-            hud.InitializedViews = new TriggerViews();
-            hudObject.SetActive(true);
+            var hud = View<HUDNightUIBehaviour>();
             hud.OnStartNightSpawnClick();
             Play(20);
             var gold = core.playerCurrenciesEntity.gold.amount;
@@ -171,8 +159,8 @@ namespace Tests
             Assert.Equal((int)TutorialStep.TutorialFinish, PlayerPrefs.GetInt("TutorialStartup.TutorialStep"));
             Play(5);
             Assert.All(lockedConsumables, consumable => Assert.True(consumable.isPurchasable));
-            UnityEngine.Object.Destroy(graphObject);
-            UnityEngine.Object.Destroy(hudObject);
+            UnityEngine.Object.Destroy(graph.gameObject);
+            UnityEngine.Object.Destroy(hud.gameObject);
         }
     }
 
