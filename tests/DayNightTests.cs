@@ -44,8 +44,6 @@ namespace Tests.DayNightTests
             Assert.True(Core.hasNight);
             View<HUDNightUIBehaviour>().OnStartNightSpawnClick();
         }
-
-        public static int Gold { get { return Core.playerCurrenciesEntity.gold.amount; } }
     }
 
     public class DayTests : IClassFixture<NewPlayerGame>
@@ -92,7 +90,7 @@ namespace Tests.DayNightTests
             DayNight.StartDay();
             var popup = View<SkipTimePopupBehaviour>();
 
-            var gold = DayNight.Gold;
+            var gold = Gold;
             var start = core.date.startUtcSeconds;
             ui.ReplaceSkipTimeAction(core.gameTime.value + new GameTime(600));
             Play(5);
@@ -100,11 +98,11 @@ namespace Tests.DayNightTests
             Play(5);
 
             Assert.Empty(game.Exceptions);
-            Assert.Equal(gold - 1, DayNight.Gold);
+            Assert.Equal(gold - 1, Gold);
             Assert.InRange(start - core.date.startUtcSeconds, 595, 600);
 
             // Without the gold the skip is refused: the clock stays and nothing is paid.
-            Singletons.CurrenciesAndResourcesService.Subtract(new CurrencyConfig { gold = DayNight.Gold });
+            Singletons.CurrenciesAndResourcesService.Subtract(new CurrencyConfig { gold = Gold });
             start = core.date.startUtcSeconds;
             ui.ReplaceSkipTimeAction(core.gameTime.value + new GameTime(600));
             Play(5);
@@ -113,7 +111,7 @@ namespace Tests.DayNightTests
 
             Assert.Empty(game.Exceptions);
             Assert.Equal(start, core.date.startUtcSeconds);
-            Assert.Equal(0, DayNight.Gold);
+            Assert.Equal(0, Gold);
             Assert.False(ui.hasSkipTimeAction);
 
             // The ad path: no ad is ever filled, and the game then grants the ad's skip itself.
@@ -124,7 +122,7 @@ namespace Tests.DayNightTests
 
             Assert.Empty(game.Exceptions);
             Assert.Equal(UnityContexts.SharedInstance.Contexts.meta.timeBalanceValues.value.adTimeSkipAmountInSeconds, start - core.date.startUtcSeconds);
-            Assert.Equal(0, DayNight.Gold);
+            Assert.Equal(0, Gold);
         }
     }
 

@@ -20,9 +20,7 @@ namespace Tests
     {
         public static UnityContexts Contexts { get { return UnityContexts.SharedInstance; } }
 
-        public static int Gold { get { return Contexts.Contexts.core.GetGroup(CoreMatcher.Gold).GetEntities().Single().gold.amount; } }
         public static int Gems { get { return Contexts.Contexts.core.GetGroup(CoreMatcher.Gem).GetEntities().Single().gem.amount; } }
-        public static int Wood { get { return Contexts.Contexts.core.GetGroup(CoreMatcher.Wood).GetEntities().Single().wood.amount; } }
     }
 
     public class WeaponTests : IClassFixture<StartedGame>
@@ -170,7 +168,7 @@ namespace Tests
             var core = Gear.Contexts.Contexts.core;
             Assert.Single(core.GetGroup(CoreMatcher.PendingPlayerLevelReward).GetEntities());
             Assert.Single(core.GetGroup(CoreMatcher.PendingPlayerMilestoneReward).GetEntities());
-            var wood = Gear.Wood;
+            var wood = Wood;
 
             View<PlayerLevelRewardUI>().ClaimOldestPlayerLeveReward();
             Play(10);
@@ -180,7 +178,7 @@ namespace Tests
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Empty(core.GetGroup(CoreMatcher.PendingPlayerLevelReward).GetEntities());
             Assert.Empty(core.GetGroup(CoreMatcher.PendingPlayerMilestoneReward).GetEntities());
-            Assert.True(Gear.Wood > wood);
+            Assert.True(Wood > wood);
         }
 
         [Fact]
@@ -190,7 +188,7 @@ namespace Tests
             var claimsSent = Count(CommandMatcher.ClaimDailyLoginRewardCommand);
             Assert.True(player.isOutstandingDailyLoginReward);
 
-            var wood = Gear.Wood;
+            var wood = Wood;
             var rewardRow = View<DailyLoginRewardUI>();
             rewardRow.ClaimReward();
             rewardRow.ClaimReward();
@@ -200,7 +198,7 @@ namespace Tests
             Assert.Equal(1, claimsSent());
             Assert.False(player.isOutstandingDailyLoginReward);
             Assert.Equal(1, player.dailyLoginNumberOfTimesRewarded.value);
-            Assert.True(Gear.Wood > wood);
+            Assert.True(Wood > wood);
         }
     }
 
@@ -233,30 +231,30 @@ namespace Tests
             shop.OnShopMenuMercenariesClick();
             Play(10);
 
-            var gold = Gear.Gold;
+            var gold = Gold;
             ConfirmPurchase(ui.GetGroup(UIMatcher.MercenaryInfo).GetEntities().Single(), ConfirmPurchaseItemType.Mercenary);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(2, core.GetGroup(CoreMatcher.Survivor).count);
-            Assert.True(Gear.Gold < gold);
+            Assert.True(Gold < gold);
 
             var lootCase = ui.GetGroup(UIMatcher.ShopLootCase).GetEntities().Single();
             var lootCasesSent = Count(CommandMatcher.BuyShopLootCaseCommand);
-            gold = Gear.Gold;
-            var wood = Gear.Wood;
+            gold = Gold;
+            var wood = Wood;
             ConfirmPurchase(lootCase, ConfirmPurchaseItemType.LootCase);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, lootCasesSent());
-            Assert.Equal(gold - lootCase.shopLootCaseCosts.value.currency.gold, Gear.Gold);
-            Assert.True(Gear.Wood > wood);
+            Assert.Equal(gold - lootCase.shopLootCaseCosts.value.currency.gold, Gold);
+            Assert.True(Wood > wood);
 
-            Singletons.CurrenciesAndResourcesService.Subtract(CurrencyConfig.Gold(Gear.Gold));
+            Singletons.CurrenciesAndResourcesService.Subtract(CurrencyConfig.Gold(Gold));
             ConfirmPurchase(lootCase, ConfirmPurchaseItemType.LootCase);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, lootCasesSent());
-            Assert.Equal(0, Gear.Gold);
+            Assert.Equal(0, Gold);
         }
 
         [Fact]
@@ -264,7 +262,7 @@ namespace Tests
         {
             var meta = Gear.Contexts.Contexts.meta;
             var package = meta.GetGroup(MetaMatcher.GoldPackageBalanceValues).GetEntities().First().goldPackageBalanceValues.value.meta;
-            var gold = Gear.Gold;
+            var gold = Gold;
             var gems = Gear.Gems;
             var packageItem = View<CurrencyShopItemUI>();
             packageItem.Setup(meta.GetGroup(MetaMatcher.GoldPackageBalanceValues).GetEntities().First().id.value);
@@ -275,7 +273,7 @@ namespace Tests
             Play(15);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
-            Assert.Equal(gold + package.amount, Gear.Gold);
+            Assert.Equal(gold + package.amount, Gold);
             Assert.Equal(gems - package.costs.currency.gem, Gear.Gems);
 
             // A gem product goes to the store, which answers unpaid: the purchase fails.
@@ -529,7 +527,7 @@ namespace Tests
             View<SkipTimePopupBehaviour>().Skip();
             Play(10);
             Assert.True(mission.isMissionFinished);
-            var wood = Gear.Wood;
+            var wood = Wood;
             // The mission item's finish, with the survivors' values before the mission.
             Gear.Contexts.UI.ReplaceFinishMissionInfo(missionId, new TalmeRa.SurvivalCity.Unity.UI.SurvivorMissionInfo[0]);
             action.CreateEntity().AddFinishMissionAction(missionId, core.gameTime.value);
@@ -538,7 +536,7 @@ namespace Tests
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, finishes());
             Assert.False(survivor.hasOnMission);
-            Assert.True(Gear.Wood > wood);
+            Assert.True(Wood > wood);
         }
     }
 }
@@ -619,14 +617,14 @@ namespace Tests
             Assert.True(Gear.Contexts.UI.isKillGoalInfo);
             var collects = Count(CommandMatcher.CollectKillGoalRewardCommand);
             // The chest's bag is the kill goal's reward bag, as many as the level's gold.
-            var wood = Gear.Wood;
+            var wood = Wood;
 
             View<KillGoalProgressUIMenu>().CollectKillGoalReward();
             Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, collects());
-            Assert.True(Gear.Wood > wood);
+            Assert.True(Wood > wood);
         }
     }
 }

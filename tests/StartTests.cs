@@ -122,6 +122,9 @@ namespace Tests
             return view;
         }
 
+        public static int Gold { get { return UnityContexts.SharedInstance.Contexts.core.playerCurrenciesEntity.gold.amount; } }
+        public static int Wood { get { return UnityContexts.SharedInstance.Contexts.core.villageResourcesEntity.wood.amount; } }
+
         /// <summary>
         /// Counts the command entities that get a component of the matcher.
         /// </summary>

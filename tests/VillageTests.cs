@@ -40,7 +40,6 @@ namespace Tests
         protected static UIContext UI => UnityContexts.SharedInstance.UI;
         protected static CommandContext Command => UnityContexts.SharedInstance.Contexts.command;
         protected static ActionContext Action => UnityContexts.SharedInstance.Action;
-        protected static int Wood => Core.villageResourcesEntity.wood.amount;
         protected static int Food => Core.villageResourcesEntity.food.amount;
 
         /// <summary>
