@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.IO;
-using System.Reflection;
 using Newtonsoft.Json.Linq;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
