@@ -109,15 +109,11 @@ namespace Tests
     /// A returning player of this device with a player-level reward and a milestone reward to
     /// claim.
     /// </summary>
-    public class RewardsToClaimGame : StartedGame, IDisposable
+    public class RewardsToClaimGame : StoredDeviceGame
     {
-        static readonly string DeviceFile = Path.Combine(Application.persistentDataPath, "GameSparksDevice.json");
-        static string storedDevice;
-
         public RewardsToClaimGame() : base(() =>
         {
             var file = DeviceFile;
-            storedDevice = File.Exists(file) ? File.ReadAllText(file) : null;
             var device = storedDevice != null ? JObject.Parse(storedDevice) : new JObject();
             if (!(device["player"] is JObject))
             {
@@ -136,19 +132,6 @@ namespace Tests
             File.WriteAllText(file, device.ToString());
         })
         {
-        }
-
-        void IDisposable.Dispose()
-        {
-            Dispose();
-            if (storedDevice != null)
-            {
-                File.WriteAllText(DeviceFile, storedDevice);
-            }
-            else
-            {
-                File.Delete(DeviceFile);
-            }
         }
     }
 

@@ -83,6 +83,45 @@ namespace Tests
     }
 
     /// <summary>
+    /// A game whose device's stored data <paramref name="prepare"/> changes before the start; the
+    /// device's stored data is put back when the game ends.
+    /// </summary>
+    public class StoredDeviceGame : StartedGame, IDisposable
+    {
+        protected static readonly string DeviceFile = Path.Combine(Application.persistentDataPath, "GameSparksDevice.json");
+        protected static string storedDevice;
+
+        protected StoredDeviceGame(Action prepare) : base(() =>
+        {
+            storedDevice = File.Exists(DeviceFile) ? File.ReadAllText(DeviceFile) : null;
+            prepare();
+        })
+        {
+        }
+
+        /// <summary>
+        /// Runs when the game has ended, before the device's stored data is put back.
+        /// </summary>
+        protected virtual void Ended()
+        {
+        }
+
+        void IDisposable.Dispose()
+        {
+            Dispose();
+            Ended();
+            if (storedDevice != null)
+            {
+                File.WriteAllText(DeviceFile, storedDevice);
+            }
+            else
+            {
+                File.Delete(DeviceFile);
+            }
+        }
+    }
+
+    /// <summary>
     /// What the tests share: frames played, a view put on a GameObject as the scene holds it, and
     /// the commands counted.
     /// </summary>

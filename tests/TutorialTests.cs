@@ -20,11 +20,8 @@ namespace Tests
     /// village, and no tutorial steps are saved. The device's player is put back when the game
     /// ends.
     /// </summary>
-    public class TutorialGame : StartedGame, IDisposable
+    public class TutorialGame : StoredDeviceGame
     {
-        static readonly string DeviceFile = Path.Combine(Application.persistentDataPath, "GameSparksDevice.json");
-        static string storedDevice;
-
         public TutorialGame() : this(null)
         {
         }
@@ -38,7 +35,6 @@ namespace Tests
 
         static void Prepare()
         {
-            storedDevice = File.Exists(DeviceFile) ? File.ReadAllText(DeviceFile) : null;
             PlayerPrefs.DeleteKey("TutorialStartup.TutorialStep");
             PlayerPrefs.DeleteKey("TutorialStartup.GuideStep");
             var startPlayer = new BundleResources(null).LoadAsset<TextAsset>("Scripts/Balancing/json/player/Player_Start.json");
@@ -64,19 +60,10 @@ namespace Tests
             }));
         }
 
-        void IDisposable.Dispose()
+        protected override void Ended()
         {
-            Dispose();
             PlayerPrefs.DeleteKey("TutorialStartup.TutorialStep");
             PlayerPrefs.DeleteKey("TutorialStartup.GuideStep");
-            if (storedDevice != null)
-            {
-                File.WriteAllText(DeviceFile, storedDevice);
-            }
-            else
-            {
-                File.Delete(DeviceFile);
-            }
         }
     }
 
