@@ -1,5 +1,3 @@
-using TalmeRa.SurvivalCity.SVShared;
-
 namespace TalmeRa.SurvivalCity.Unity.Tutorial
 {
     /// <summary>
