@@ -13,7 +13,7 @@ namespace Facebook.Unity
     /// </summary>
     public class AccessToken
     {
-        public string TokenString { get; set; }
+        public string TokenString { get; }
     }
 
     /// <summary>
