@@ -6,7 +6,6 @@ using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
-using Tests.DayNightTests;
 using Xunit;
 using static Tests.Shared;
 
