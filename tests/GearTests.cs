@@ -113,17 +113,7 @@ namespace Tests
         public RewardsToClaimGame() : base(() =>
         {
             var file = DeviceFile;
-            var device = storedDevice != null ? JObject.Parse(storedDevice) : new JObject();
-            if (!(device["player"] is JObject))
-            {
-                var dir = new DirectoryInfo(Directory.GetCurrentDirectory());
-                while (dir.GetDirectories("002_*").Length == 0)
-                {
-                    dir = dir.Parent;
-                }
-                device["player"] = JObject.Parse(File.ReadAllText(Path.Combine(dir.GetDirectories("002_*")[0].FullName,
-                    "src/Assets/Scripts/Balancing/json/player/Player_Start.json")));
-            }
+            var device = DeviceWithPlayer(file);
             device["player"]["level"]["levelsToClaimReward"] = new JArray(1);
             device["player"]["longestStreak"]["milestonesToClaimReward"] = new JArray(2);
             device["player"]["dailyLogin"]["lastClaimedUtcSeconds"] = 0;

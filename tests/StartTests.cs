@@ -89,7 +89,7 @@ namespace Tests
     public class StoredDeviceGame : StartedGame, IDisposable
     {
         protected static readonly string DeviceFile = Path.Combine(Application.persistentDataPath, "GameSparksDevice.json");
-        protected static string storedDevice;
+        static string storedDevice;
 
         protected StoredDeviceGame(Action prepare) : base(() =>
         {
@@ -163,6 +163,26 @@ namespace Tests
 
         public static int Gold { get { return UnityContexts.SharedInstance.Contexts.core.playerCurrenciesEntity.gold.amount; } }
         public static int Wood { get { return UnityContexts.SharedInstance.Contexts.core.villageResourcesEntity.wood.amount; } }
+
+        /// <summary>
+        /// The device's stored data in a file, holding the shipped start player when it holds no
+        /// player.
+        /// </summary>
+        public static JObject DeviceWithPlayer(string file)
+        {
+            var device = File.Exists(file) ? JObject.Parse(File.ReadAllText(file)) : new JObject();
+            if (!(device["player"] is JObject))
+            {
+                var dir = new DirectoryInfo(Directory.GetCurrentDirectory());
+                while (dir.GetDirectories("002_*").Length == 0)
+                {
+                    dir = dir.Parent;
+                }
+                device["player"] = JObject.Parse(File.ReadAllText(Path.Combine(dir.GetDirectories("002_*")[0].FullName,
+                    "src/Assets/Scripts/Balancing/json/player/Player_Start.json")));
+            }
+            return device;
+        }
 
         /// <summary>
         /// Counts the command entities that get a component of the matcher.
@@ -308,17 +328,7 @@ namespace Tests
         public TutorialFinishedGame() : base(() =>
         {
             var file = Path.Combine(Application.persistentDataPath, "GameSparksDevice.json");
-            var device = File.Exists(file) ? JObject.Parse(File.ReadAllText(file)) : new JObject();
-            if (!(device["player"] is JObject))
-            {
-                var dir = new DirectoryInfo(Directory.GetCurrentDirectory());
-                while (dir.GetDirectories("002_*").Length == 0)
-                {
-                    dir = dir.Parent;
-                }
-                device["player"] = JObject.Parse(File.ReadAllText(Path.Combine(dir.GetDirectories("002_*")[0].FullName,
-                    "src/Assets/Scripts/Balancing/json/player/Player_Start.json")));
-            }
+            var device = DeviceWithPlayer(file);
             device["player"]["tutorialFinished"] = true;
             Directory.CreateDirectory(Application.persistentDataPath);
             File.WriteAllText(file, device.ToString());
