@@ -14,8 +14,6 @@ namespace Tests.DayNightTests
     /// </summary>
     static class DayNight
     {
-        public static CoreContext Core { get { return UnityContexts.SharedInstance.Contexts.core; } }
-
         /// <summary>
         /// The morning screen's start-day button, then its proceed with the start-day answer.
         /// </summary>
@@ -58,7 +56,7 @@ namespace Tests.DayNightTests
         [Fact]
         public void TheStartDayButtonLeadsToTheDay()
         {
-            var core = DayNight.Core;
+            var core = Core;
             Assert.True(core.isMorning);
             Assert.False(core.hasGameTime);
 
@@ -85,7 +83,7 @@ namespace Tests.DayNightTests
         [Fact]
         public void ATimeSkipMovesTheClockForGoldIsRefusedWithoutItAndTheAdPathSkipsWithoutAnAd()
         {
-            var core = DayNight.Core;
+            var core = Core;
             var ui = UnityContexts.SharedInstance.UI;
             DayNight.StartDay();
             var popup = View<SkipTimePopupBehaviour>();
@@ -138,7 +136,7 @@ namespace Tests.DayNightTests
         [Fact]
         public void ANightsWavesWalkToTheVillageAndAreShotUntilTheNightIsWon()
         {
-            var core = DayNight.Core;
+            var core = Core;
             var statistics = UnityContexts.SharedInstance.Contexts.statistics;
             DayNight.StartDay();
             var mainBuilding = core.GetEntitiesWithBuilding(BuildingClass.MainBuilding).Single();
@@ -204,7 +202,7 @@ namespace Tests.DayNightTests
         /// </summary>
         internal static DefeatUIBehaviour LoseTheNight(StartedGame game)
         {
-            var core = DayNight.Core;
+            var core = Core;
             DayNight.StartDay();
             // The survivor is kept out of the night, as its slot in the night preparation does,
             // and a main building with little health left falls to the first blows.
@@ -232,7 +230,7 @@ namespace Tests.DayNightTests
         [Fact]
         public void ANightWhoseMainBuildingFallsEndsInTheDefeatAndIsRestartedForItsCost()
         {
-            var core = DayNight.Core;
+            var core = Core;
             var defeatScreen = LoseTheNight(game);
 
             // The restart, paid with the defeat's cost, is asked for once the defeat screen has
@@ -273,7 +271,7 @@ namespace Tests.DayNightTests
             Play(60);
 
             Assert.Empty(game.Exceptions);
-            Assert.True(DayNight.Core.isGameOver);
+            Assert.True(Core.isGameOver);
         }
     }
 
@@ -289,7 +287,7 @@ namespace Tests.DayNightTests
         [Fact]
         public void AutoDefendIsSwitchedOnAtNightAndOffWithTheNight()
         {
-            var core = DayNight.Core;
+            var core = Core;
             DayNight.StartDay();
             DayNight.StartNight();
             var view = View<AutoDefendUI>();
@@ -324,7 +322,7 @@ namespace Tests.DayNightTests
         [Fact]
         public void AGrenadeThrownAtNightFromItsSlotHitsTheUnitsWhereItLands()
         {
-            var core = DayNight.Core;
+            var core = Core;
             var statistics = UnityContexts.SharedInstance.Contexts.statistics;
             DayNight.StartDay();
             DayNight.StartNight();

@@ -161,6 +161,7 @@ namespace Tests
             return view;
         }
 
+        public static CoreContext Core { get { return UnityContexts.SharedInstance.Contexts.core; } }
         public static int Gold { get { return UnityContexts.SharedInstance.Contexts.core.playerCurrenciesEntity.gold.amount; } }
         public static int Wood { get { return UnityContexts.SharedInstance.Contexts.core.villageResourcesEntity.wood.amount; } }
 

@@ -36,7 +36,6 @@ namespace Tests
             Application.logMessageReceived -= Log;
         }
 
-        protected static CoreContext Core => UnityContexts.SharedInstance.Contexts.core;
         protected static UIContext UI => UnityContexts.SharedInstance.UI;
         protected static CommandContext Command => UnityContexts.SharedInstance.Contexts.command;
         protected static ActionContext Action => UnityContexts.SharedInstance.Action;
