@@ -521,7 +521,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ResourcesMissingForABuildingAreBoughtWithGoldAndMissingGoldLeadsToTheGoldShop()
+        public void ResourcesMissingForABuildingAreRequestedFromTheServerAndMissingGoldLeadsToTheGoldShop()
         {
             StartDay();
             Core.villageResourcesEntity.ReplaceWood(10);
