@@ -55,10 +55,7 @@ namespace Tests
             Application.logMessageReceived -= Log;
             // The next game starts on empty contexts, as after a reload.
             var contexts = UnityContexts.SharedInstance;
-            contexts.Contexts.command.Reset();
-            contexts.Contexts.core.Reset();
-            contexts.Contexts.meta.Reset();
-            contexts.Contexts.statistics.Reset();
+            contexts.Contexts.Reset();
             contexts.UI.Reset();
             contexts.Action.Reset();
             contexts.Input.Reset();

@@ -124,11 +124,7 @@ namespace TalmeRa.SurvivalCity.Unity
             try
             {
                 OnDestroy();
-                var contexts = unityContexts.Contexts;
-                contexts.command.Reset();
-                contexts.core.Reset();
-                contexts.meta.Reset();
-                contexts.statistics.Reset();
+                unityContexts.Contexts.Reset();
                 unityContexts.UI.Reset();
                 unityContexts.Action.Reset();
                 unityContexts.Input.Reset();
