@@ -73,15 +73,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
         {
             foreach (var entity in flaggedEntities.GetEntities())
             {
-                // The id is kept so that removal listeners can still look the entity up by id.
-                foreach (var component in entity.GetComponents())
-                {
-                    if (!(component is Core.IdComponent))
-                    {
-                        entity.RemoveComponent(CoreComponentsLookup.componentTypeIndices[component.GetType()]);
-                    }
-                }
-                entity.Destroy();
+                Core.DestroyCoreEntitiesMarkedForDestructionSystem.Destroy(entity);
             }
         }
     }

@@ -27,20 +27,28 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
         {
             foreach (var entity in entities)
             {
-                var components = entity.GetComponents();
-                for (int i = 0; i < components.Length; i++)
-                {
-                    // The id is kept so that removal listeners for the other components can still
-                    // look the entity up by id.
-                    if (!(components[i] is IdComponent))
-                    {
-                        var type = components[i].GetType();
-                        var index = CoreComponentsLookup.componentTypeIndices[type];
-                        entity.RemoveComponent(index);
-                    }
-                }
-                entity.Destroy();
+                Destroy(entity);
             }
+        }
+
+        /// <summary>
+        /// Removes every component but the id, then destroys the entity.
+        /// </summary>
+        public static void Destroy(CoreEntity entity)
+        {
+            var components = entity.GetComponents();
+            for (int i = 0; i < components.Length; i++)
+            {
+                // The id is kept so that removal listeners for the other components can still
+                // look the entity up by id.
+                if (!(components[i] is IdComponent))
+                {
+                    var type = components[i].GetType();
+                    var index = CoreComponentsLookup.componentTypeIndices[type];
+                    entity.RemoveComponent(index);
+                }
+            }
+            entity.Destroy();
         }
     }
 }
