@@ -468,8 +468,7 @@ namespace GameSparks.Core
             var path = id.Replace('\\', '/');
             var start = path.IndexOf("json/", StringComparison.Ordinal);
             path = start < 0 ? path : path.Substring(start);
-            var file = GameFiles.Find(BalancingFolder + (path.EndsWith(".json", StringComparison.Ordinal) ? path : path + ".json"), false);
-            return (file == null ? null : GSJson.From(File.ReadAllText(file))) as Dictionary<string, object> ?? new Dictionary<string, object>();
+            return GSStandInServer.ShippedObject(BalancingFolder + (path.EndsWith(".json", StringComparison.Ordinal) ? path : path + ".json"));
         }
 
         /// <summary>

@@ -258,7 +258,7 @@ namespace GameSparks.Core
         /// A JSON object from the game's shipped files, found as the bundle resources find them;
         /// empty when the file is not there.
         /// </summary>
-        static Dictionary<string, object> ShippedObject(string path)
+        internal static Dictionary<string, object> ShippedObject(string path)
         {
             var file = GameFiles.Find(path, false);
             return (file == null ? null : GSJson.From(File.ReadAllText(file))) as Dictionary<string, object> ?? new Dictionary<string, object>();
