@@ -20,7 +20,7 @@ namespace Tests
         public readonly List<string> Exceptions = new List<string>();
         readonly GameObject main = new GameObject("Main");
 
-        public StartedGame() : this(null)
+        public StartedGame() : this(StoreReturningPlayer)
         {
         }
 
@@ -64,7 +64,8 @@ namespace Tests
     }
 
     /// <summary>
-    /// A new player: the device's stored data is deleted before the start.
+    /// A fresh device: its stored data is deleted before the start, and it holds the shipped start
+    /// player as a returning player who finished the tutorial.
     /// </summary>
     public class NewPlayerGame : StartedGame
     {
@@ -74,6 +75,7 @@ namespace Tests
             {
                 System.IO.Directory.Delete(Application.persistentDataPath, true);
             }
+            StoreReturningPlayer();
         })
         {
         }
@@ -163,8 +165,8 @@ namespace Tests
         public static int Wood { get { return UnityContexts.SharedInstance.Contexts.core.villageResourcesEntity.wood.amount; } }
 
         /// <summary>
-        /// The device's stored data in a file, holding the shipped start player when it holds no
-        /// player.
+        /// The device's stored data in a file, holding the shipped start player as a returning
+        /// player who finished the tutorial when it holds no player.
         /// </summary>
         public static JObject DeviceWithPlayer(string file)
         {
@@ -176,10 +178,28 @@ namespace Tests
                 {
                     dir = dir.Parent;
                 }
-                device["player"] = JObject.Parse(File.ReadAllText(Path.Combine(dir.GetDirectories("002_*")[0].FullName,
+                var player = JObject.Parse(File.ReadAllText(Path.Combine(dir.GetDirectories("002_*")[0].FullName,
                     "src/Assets/Scripts/Balancing/json/player/Player_Start.json")));
+                // Signed in before, under the player's id (the owner of the village served to it).
+                device["userId"] = device["userId"] ?? "returning-player";
+                device["authToken"] = device["authToken"] ?? "returning-token";
+                player["id"] = device["userId"];
+                player["tutorialFinished"] = true;
+                device["player"] = player;
             }
             return device;
+        }
+
+        /// <summary>
+        /// Keeps the device's stored player, or stores the shipped start player as a returning
+        /// player who finished the tutorial when the device holds none.
+        /// </summary>
+        public static void StoreReturningPlayer()
+        {
+            var file = Path.Combine(Application.persistentDataPath, "GameSparksDevice.json");
+            var device = DeviceWithPlayer(file);
+            Directory.CreateDirectory(Application.persistentDataPath);
+            File.WriteAllText(file, device.ToString());
         }
 
         /// <summary>

@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using GameSparks.Core;
 using HutongGames.PlayMaker;
-using Loxodon.Framework.Bundles;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.Tutorial;
@@ -15,10 +12,9 @@ using static Tests.Shared;
 namespace Tests
 {
     /// <summary>
-    /// The game started by a player who has not finished the tutorial: the device's stored player
-    /// is the shipped start player with tutorialFinished false, on day 0 of the shipped start
-    /// village, and no tutorial steps are saved. The device's player is put back when the game
-    /// ends.
+    /// The game started by a new player, who has not finished the tutorial: the device holds no
+    /// player, so the server's start player and start village are served, and no tutorial steps
+    /// are saved. The device's stored data is put back when the game ends.
     /// </summary>
     public class TutorialGame : StoredDeviceGame
     {
@@ -27,7 +23,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// <paramref name="prepare"/> runs after the player is stored, before the start.
+        /// <paramref name="prepare"/> runs after the device's player is removed, before the start.
         /// </summary>
         protected TutorialGame(Action prepare) : base(() => { Prepare(); prepare?.Invoke(); })
         {
@@ -37,27 +33,7 @@ namespace Tests
         {
             PlayerPrefs.DeleteKey("TutorialStartup.TutorialStep");
             PlayerPrefs.DeleteKey("TutorialStartup.GuideStep");
-            var startPlayer = new BundleResources(null).LoadAsset<TextAsset>("Scripts/Balancing/json/player/Player_Start.json");
-            var player = (Dictionary<string, object>)GSJson.From(startPlayer.text);
-            player["id"] = "tutorial-player";
-            player["tutorialFinished"] = false;
-            // The tutorial's first night falls on day 0; the player starts in its day.
-            var startVillage = new BundleResources(null).LoadAsset<TextAsset>("Scripts/Balancing/json/villages/Village_Start.json");
-            var village = (Dictionary<string, object>)((Dictionary<string, object>)((Dictionary<string, object>)GSJson.From(startVillage.text))["balanceValues"])["villageConfig"];
-            village.Remove("IsPerished");
-            village["id"] = "tutorial-village";
-            village["ownerPlayerId"] = "tutorial-player";
-            var day = (Dictionary<string, object>)village["day"];
-            day["number"] = 0;
-            day["phase"] = (int)DayPhaseType.Day;
-            day["dayStartUtcSeconds"] = day["currentTimeUtcSeconds"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-            File.WriteAllText(DeviceFile, GSJson.To(new Dictionary<string, object>
-            {
-                { "userId", "tutorial-player" },
-                { "authToken", "tutorial-token" },
-                { "player", player },
-                { "village", village }
-            }));
+            File.Delete(DeviceFile);
         }
 
         protected override void Ended()
@@ -93,6 +69,12 @@ namespace Tests
             Assert.All(lockedConsumables, consumable => Assert.False(consumable.isPurchasable));
             var timeBalanceValues = tutorial.tutorialLockTimeBalanceValues.value;
             Assert.NotSame(timeBalanceValues, meta.timeBalanceValues.value);
+
+            // The new player's village starts in the morning of day 0; the tutorial answers the
+            // start of the day itself.
+            DayNightTests.DayNight.StartDay();
+            Assert.True(core.isDay);
+            Assert.Equal(0, core.date.day);
 
             // The tutorial's graph, as the scene holds it: it is told the startup step and moves
             // the tutorial to its steps.

@@ -50,9 +50,9 @@ namespace GameSparks.Core
             var village = device.GetValueOrDefault("village") as Dictionary<string, object> ?? new Dictionary<string, object>();
             var values = request.BaseData;
             var eventKey = request.GetString("eventKey");
-            // A player in the tutorial gets the start and the result of a night from the
-            // tutorial's own answers; the server leaves them to it.
-            if (player.GetValueOrDefault("tutorialFinished") as bool? == false && (eventKey == "StartNight" || eventKey == "FinishNight"))
+            // A player in the tutorial gets the start of a day, the start and the result of a
+            // night and a mission's finish from the tutorial's own answers; the server leaves them to it.
+            if (player.GetValueOrDefault("tutorialFinished") as bool? == false && (eventKey == "StartDay" || eventKey == "StartNight" || eventKey == "FinishNight" || eventKey == "FinishMission"))
             {
                 return null;
             }
