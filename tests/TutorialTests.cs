@@ -134,13 +134,14 @@ namespace Tests
     }
 
     /// <summary>
-    /// The same player with the tutorial's steps saved on the device by an earlier start.
+    /// The same player with the tutorial's steps saved on the device by an earlier start, which
+    /// reached the step that adds Roxy.
     /// </summary>
     public class ResumedTutorialGame : TutorialGame
     {
         public ResumedTutorialGame() : base(() =>
         {
-            PlayerPrefs.SetInt("TutorialStartup.TutorialStep", (int)TutorialStep.SwipeSurvivor);
+            PlayerPrefs.SetInt("TutorialStartup.TutorialStep", (int)TutorialStep.AddRoxy);
             PlayerPrefs.SetInt("TutorialStartup.GuideStep", 2);
         })
         {
@@ -157,13 +158,17 @@ namespace Tests
         }
 
         [Fact]
-        public void TheTutorialResumesAtTheSavedSteps()
+        public void TheTutorialResumesAtTheSavedStepsOnceThePlayersVillageIsLoaded()
         {
             var tutorial = UnityContexts.SharedInstance.Tutorial;
+            var core = UnityContexts.SharedInstance.Contexts.core;
             Assert.Empty(game.Exceptions);
             Assert.True(tutorial.isTutorial);
-            Assert.Equal((int)TutorialStep.SwipeSurvivor, tutorial.tutorialStep.value);
-            Assert.Equal((int)TutorialStep.SwipeSurvivor, tutorial.tutorialStepStartup.value);
+            Assert.Equal((int)TutorialStep.AddRoxy, tutorial.tutorialStep.value);
+            Assert.Equal((int)TutorialStep.AddRoxy, tutorial.tutorialStepStartup.value);
+            // The replayed step adds Roxy to the loaded village's main building.
+            Assert.NotNull(core.GetEntityWithSurvivorTemplate(TutorialIds.TemplateId.Roxy));
+            Assert.Equal(2, core.GetGroup(CoreMatcher.Survivor).count);
             Assert.Equal(2, tutorial.guideStep.value);
             Assert.Equal(2, tutorial.guideStepStartup.value);
         }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Entitas;
 
 namespace TalmeRa.SurvivalCity.Unity.Tutorial
@@ -7,14 +8,16 @@ namespace TalmeRa.SurvivalCity.Unity.Tutorial
     /// fake server answers and sets its step and guide step to the saved ones when there are
     /// saved steps (else 0); an entity flagged Initialize, so that the tutorial's values are
     /// swapped in, carries the same steps as the startup steps that the tutorial's graphs start
-    /// from.
+    /// from. The step itself is replayed once the player's village has loaded, as its steps act
+    /// on the village.
     /// </summary>
-    public class StartTutorialSystem : IInitializeSystem
+    public class StartTutorialSystem : ReactiveSystem<CoreEntity>, IInitializeSystem
     {
         private readonly TutorialContext tutorialContext;
         private readonly ITutorialStartup tutorialStartup;
+        private int tutorialStep;
 
-        public StartTutorialSystem(TutorialContext tutorialContext, ITutorialStartup tutorialStartup)
+        public StartTutorialSystem(TutorialContext tutorialContext, CoreContext coreContext, ITutorialStartup tutorialStartup) : base(coreContext)
         {
             this.tutorialContext = tutorialContext;
             this.tutorialStartup = tutorialStartup;
@@ -27,7 +30,7 @@ namespace TalmeRa.SurvivalCity.Unity.Tutorial
                 return;
             }
 
-            int tutorialStep = 0;
+            tutorialStep = 0;
             int guideStep = 0;
             if (tutorialStartup.HasSavedSteps)
             {
@@ -37,12 +40,26 @@ namespace TalmeRa.SurvivalCity.Unity.Tutorial
 
             tutorialContext.isTutorial = true;
             tutorialContext.isTutorialUseFakeResponses = true;
-            tutorialContext.ReplaceTutorialStep(tutorialStep);
             tutorialContext.ReplaceGuideStep(guideStep);
             var startup = tutorialContext.CreateEntity();
             startup.AddTutorialStepStartup(tutorialStep);
             startup.AddGuideStepStartup(guideStep);
             startup.isInitialize = true;
+        }
+
+        protected override ICollector<CoreEntity> GetTrigger(IContext<CoreEntity> context)
+        {
+            return context.CreateCollector(CoreMatcher.Village);
+        }
+
+        protected override bool Filter(CoreEntity entity)
+        {
+            return entity.hasVillage && tutorialContext.isTutorial && !tutorialContext.hasTutorialStep;
+        }
+
+        protected override void Execute(List<CoreEntity> entities)
+        {
+            tutorialContext.ReplaceTutorialStep(tutorialStep);
         }
     }
 }

@@ -33,7 +33,7 @@ namespace TalmeRa.SurvivalCity.Unity.Tutorial
             ITickTimeConverter tickTimeConverter)
         {
             // Start and step changes
-            Add(new StartTutorialSystem(tutorialContext, tutorialStartup));
+            Add(new StartTutorialSystem(tutorialContext, coreContext, tutorialStartup));
             Add(new ChangeTutorialStepSystem(tutorialContext));
 
             // Values swapped in when the tutorial initialises
