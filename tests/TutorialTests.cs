@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using HutongGames.PlayMaker;
@@ -53,7 +54,7 @@ namespace Tests
         }
 
         [Fact]
-        public void TheTutorialStartsAdvancesOnSelectingTheMainBuildingAndFinishesWithItsLocksUndone()
+        public void ANewPlayersTutorialAdvancesThroughItsFirstNightToItsFinishWhichTheServerKeeps()
         {
             var contexts = UnityContexts.SharedInstance;
             var tutorial = contexts.Tutorial;
@@ -118,8 +119,16 @@ namespace Tests
             Assert.True(roxy.isSurvivorUnlocked);
             Assert.Equal(2, core.GetGroup(CoreMatcher.Survivor).count);
 
+            // The tutorial keeps the village it ends with, and its finish is sent to the server.
+            graph.ChangeTutorialStep((int)TutorialStep.FinalVillage);
+            Play(5);
+            Assert.True(tutorial.hasTutorialFinalVillage);
+            var log = new List<string>();
+            Application.LogCallback record = (condition, stackTrace, type) => log.Add(condition);
+            Application.logMessageReceived += record;
             graph.ChangeTutorialStep(TutorialSteps.RewardPanel);
             Play(5);
+            Assert.Contains(log, line => line.StartsWith("Msg: SEND: FinishTutorialMessage"));
             Assert.Empty(game.Exceptions);
             Assert.False(tutorial.isTutorial);
             Assert.True(tutorial.isTutorialFinish);
@@ -130,6 +139,24 @@ namespace Tests
             Assert.All(lockedConsumables, consumable => Assert.True(consumable.isPurchasable));
             UnityEngine.Object.Destroy(graph.gameObject);
             UnityEngine.Object.Destroy(hud.gameObject);
+
+            // From the finish on, the server answers the player's nights with the village's own.
+            DayNightTests.DayNight.StartDay();
+            DayNightTests.DayNight.StartNight();
+            Play(10);
+            Application.logMessageReceived -= record;
+            Assert.Equal(new NightId("json/nights/Night_01"), core.night.id);
+            Assert.Empty(game.Exceptions);
+
+            // The next start on this device is a player who finished the tutorial.
+            game.Dispose();
+            using (var next = new StartedGame())
+            {
+                Assert.Empty(next.Exceptions);
+                Assert.False(tutorial.isTutorial);
+                Assert.False(tutorial.isTutorialUseFakeResponses);
+                Assert.True(core.hasVillage);
+            }
         }
     }
 

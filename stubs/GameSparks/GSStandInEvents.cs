@@ -188,6 +188,10 @@ namespace GameSparks.Core
                     device["playerSettings"] = Get(values, "settings");
                     deviceChanged = true;
                     return null;
+                case "FinishTutorial":
+                    player["tutorialFinished"] = true;
+                    deviceChanged = true;
+                    return null;
                 default:
                     return null;
             }

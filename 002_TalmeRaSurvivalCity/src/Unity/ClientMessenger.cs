@@ -13,6 +13,7 @@ namespace TalmeRa.SurvivalCity.Unity
     /// context and passes purchase results to the IAP handler.
     /// </summary>
     public class ClientMessenger : UI.IMoveEntityCommandGroupEventListener, UI.IStartDayCommandGroupEventListener, UI.IStartNightCommandGroupEventListener,
+        UI.ITutorialFinishUniqueStateListener,
         UI.IConfirmBuildingPurchaseCommandGroupEventListener, UI.IConfirmBuildingUpgradeCommandGroupEventListener, UI.IConfirmInstantBuildingUpgradeCommandGroupEventListener, UI.IConfirmInstantBuildingPurchaseCommandGroupEventListener, 
         UI.IConfirmHarvestCommandGroupEventListener, UI.IFinishConstructionCommandGroupEventListener, UI.IStartGatherResourceCommandGroupEventListener, UI.IFinishBuildingUpgradeCommandGroupEventListener, 
         UI.IRestartGroupEventListener, UI.ISkipTimeCommandGroupEventListener, UI.ISkipTimeByAdCommandGroupEventListener, UI.IRequestResourcesForBuildingCommandGroupEventListener, UI.IRequestResourcesForInstantBuildingCommandGroupEventListener,
@@ -52,6 +53,7 @@ namespace TalmeRa.SurvivalCity.Unity
             entity.AddMoveEntityCommandGroupEventListener(this);
             entity.AddStartDayCommandGroupEventListener(this);
             entity.AddStartNightCommandGroupEventListener(this);
+            entity.AddTutorialFinishUniqueStateListener(this);
             entity.AddConfirmBuildingPurchaseCommandGroupEventListener(this);
             entity.AddConfirmBuildingUpgradeCommandGroupEventListener(this);
             entity.AddConfirmInstantBuildingPurchaseCommandGroupEventListener(this);
@@ -214,6 +216,18 @@ namespace TalmeRa.SurvivalCity.Unity
 
         public void StartNightCommandRemoved(CommandEntityId entityId, Command.StartNightCommandComponent component)
         {
+        }
+
+        // When the tutorial finishes, sends the buildings, survivors and consumables that the
+        // tutorial kept as its final village.
+        public void IsTutorialFinishChanged(bool newValue)
+        {
+            var tutorialContext = UnityContexts.SharedInstance.Tutorial;
+            if (newValue)
+            {
+                var finalVillage = tutorialContext.hasTutorialFinalVillage ? tutorialContext.tutorialFinalVillage : new Tutorial.TutorialFinalVillageComponent();
+                client.SendMessage(new FinishTutorialMessage(client, finalVillage.buildingsData, finalVillage.survivorsData, finalVillage.consumableData));
+            }
         }
 
         // The template id, grid position and rotation come from the core entity, while the
