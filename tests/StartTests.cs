@@ -337,6 +337,37 @@ namespace Tests
 
     }
 
+    public class SocialConnectOfferTests
+    {
+        [Fact]
+        public void AFreshDeviceIsOfferedTheSocialConnectOnceAndTheSignInStandInDeclinesIt()
+        {
+            var log = new List<string>();
+            Application.LogCallback record = (condition, stackTrace, type) => log.Add(condition);
+            Application.logMessageReceived += record;
+            // A fresh device has stored no offer yet (the prefs already read stay in memory).
+            PlayerPrefs.DeleteKey("SocialConnectConnectionAskAttemps");
+            using (var first = new NewPlayerGame())
+            {
+                var ui = UnityContexts.SharedInstance.UI;
+                Assert.Empty(first.Exceptions);
+                Assert.True(ui.isSocialConnectAsked);
+                Assert.False(ui.isSocialConnectConnected);
+                Assert.Equal(1, ui.socialConnectAttempts.value);
+            }
+            Assert.Single(log, line => line.StartsWith("[Google Play]: Authentication failed"));
+
+            // The one offer is used up: the next start does not ask again.
+            using (var second = new StartedGame())
+            {
+                Assert.Empty(second.Exceptions);
+                Assert.False(UnityContexts.SharedInstance.UI.isSocialConnectAsked);
+            }
+            Application.logMessageReceived -= record;
+            Assert.Single(log, line => line.StartsWith("[Google Play]: Authentication failed"));
+        }
+    }
+
     /// <summary>
     /// A returning player of this device whose tutorial is finished (the stand-in server keeps
     /// the device's player in its file; a new one is the game's start player).
