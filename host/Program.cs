@@ -1,6 +1,6 @@
-// The engine's part: a GameObject with the game's start behaviour, then one frame after another
-// until the frame count given on the command line (300 if none). The game's log goes to the
-// console; the exit code is 1 when the game logged an exception.
+// The engine's part: the first scene's popup manager and a GameObject with the game's start
+// behaviour, then one frame after another until the frame count given on the command line (300 if
+// none). The game's log goes to the console; the exit code is 1 when the game logged an exception.
 using System.Globalization;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
@@ -15,6 +15,11 @@ Application.logMessageReceived += (condition, stackTrace, type) =>
     }
 };
 
+// The first scene's popup manager: a state machine named FSM on the object that the global
+// variable Start_Manager holds.
+var startManager = new GameObject("Start_Manager");
+startManager.AddComponent<PlayMakerFSM>().FsmName = "FSM";
+PlayMakerGlobals.Instance.Variables.GetFsmGameObject("Start_Manager").Value = startManager;
 new GameObject("Main").AddComponent<Main>();
 for (var frame = 0; frame < frames; frame++)
 {

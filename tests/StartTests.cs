@@ -34,6 +34,10 @@ namespace Tests
                 prepare();
             }
             Application.logMessageReceived += Log;
+            // The first scene's popup manager, as the host creates it.
+            var startManager = new GameObject("Start_Manager");
+            startManager.AddComponent<PlayMakerFSM>().FsmName = "FSM";
+            PlayMakerGlobals.Instance.Variables.GetFsmGameObject("Start_Manager").Value = startManager;
             main.AddComponent<Main>();
             for (var frame = 0; frame < 300; frame++)
             {

@@ -161,6 +161,9 @@ namespace TalmeRa.SurvivalCity.Unity
             Singletons.Analytics = new TenjinAnalytics();
             Singletons.LocalizationService = new LocalizationService();
             Singletons.CalculateDamageService = new CalculateDamageService();
+            var pool = new GameObjectPool();
+            Singletons.Pool = pool;
+            Singletons.AsyncPool = pool;
             Singletons.Session = this;
         }
 

@@ -15,6 +15,9 @@ namespace UnityEngine.EventSystems
     {
         static EventSystem currentSystem;
 
+        /// <summary>Whether the application has focus; the game's debug window sets it by reflection.</summary>
+        bool m_HasFocus = true;
+
         /// <summary>The event system of the scene, made on first use.</summary>
         public static EventSystem current
         {
