@@ -490,6 +490,13 @@ public sealed partial class ActionEntity : Entitas.Entity {
     public TalmeRa.SurvivalCity.Unity.Action.CloseBuyConsumableUIActionComponent closeBuyConsumableUIAction { get { return (TalmeRa.SurvivalCity.Unity.Action.CloseBuyConsumableUIActionComponent)GetComponent(ActionComponentsLookup.CloseBuyConsumableUIAction); } }
     public bool hasCloseBuyConsumableUIAction { get { return HasComponent(ActionComponentsLookup.CloseBuyConsumableUIAction); } }
 
+    public void AddCloseBuyConsumableUIAction(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass) {
+        var index = ActionComponentsLookup.CloseBuyConsumableUIAction;
+        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.CloseBuyConsumableUIActionComponent>(index);
+        component.consumableClass = newConsumableClass;
+        AddComponent(index, component);
+    }
+
     static readonly TalmeRa.SurvivalCity.Unity.Action.CloseDailyLoginWindowActionComponent closeDailyLoginWindowActionComponent = new TalmeRa.SurvivalCity.Unity.Action.CloseDailyLoginWindowActionComponent();
 
     public bool isCloseDailyLoginWindowAction {
@@ -865,6 +872,14 @@ public sealed partial class ActionEntity : Entitas.Entity {
     public TalmeRa.SurvivalCity.Unity.Action.DecreaseBuyConsumableUIAmountComponent decreaseBuyConsumableUIAmount { get { return (TalmeRa.SurvivalCity.Unity.Action.DecreaseBuyConsumableUIAmountComponent)GetComponent(ActionComponentsLookup.DecreaseBuyConsumableUIAmount); } }
     public bool hasDecreaseBuyConsumableUIAmount { get { return HasComponent(ActionComponentsLookup.DecreaseBuyConsumableUIAmount); } }
 
+    public void AddDecreaseBuyConsumableUIAmount(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass, int newValue) {
+        var index = ActionComponentsLookup.DecreaseBuyConsumableUIAmount;
+        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.DecreaseBuyConsumableUIAmountComponent>(index);
+        component.consumableClass = newConsumableClass;
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
     static readonly TalmeRa.SurvivalCity.Unity.Action.DestroyComponent destroyComponent = new TalmeRa.SurvivalCity.Unity.Action.DestroyComponent();
 
     public bool isDestroy {
@@ -1075,6 +1090,14 @@ public sealed partial class ActionEntity : Entitas.Entity {
     public TalmeRa.SurvivalCity.Unity.Action.IncreaseBuyConsumableUIAmountComponent increaseBuyConsumableUIAmount { get { return (TalmeRa.SurvivalCity.Unity.Action.IncreaseBuyConsumableUIAmountComponent)GetComponent(ActionComponentsLookup.IncreaseBuyConsumableUIAmount); } }
     public bool hasIncreaseBuyConsumableUIAmount { get { return HasComponent(ActionComponentsLookup.IncreaseBuyConsumableUIAmount); } }
 
+    public void AddIncreaseBuyConsumableUIAmount(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass, int newValue) {
+        var index = ActionComponentsLookup.IncreaseBuyConsumableUIAmount;
+        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.IncreaseBuyConsumableUIAmountComponent>(index);
+        component.consumableClass = newConsumableClass;
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
     static readonly TalmeRa.SurvivalCity.Unity.Action.IncrementKillGoalChestLevelActionComponent incrementKillGoalChestLevelActionComponent = new TalmeRa.SurvivalCity.Unity.Action.IncrementKillGoalChestLevelActionComponent();
 
     public bool isIncrementKillGoalChestLevelAction {
@@ -1238,6 +1261,13 @@ public sealed partial class ActionEntity : Entitas.Entity {
 
     public TalmeRa.SurvivalCity.Unity.Action.OpenBuyConsumableUIActionComponent openBuyConsumableUIAction { get { return (TalmeRa.SurvivalCity.Unity.Action.OpenBuyConsumableUIActionComponent)GetComponent(ActionComponentsLookup.OpenBuyConsumableUIAction); } }
     public bool hasOpenBuyConsumableUIAction { get { return HasComponent(ActionComponentsLookup.OpenBuyConsumableUIAction); } }
+
+    public void AddOpenBuyConsumableUIAction(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass) {
+        var index = ActionComponentsLookup.OpenBuyConsumableUIAction;
+        var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Action.OpenBuyConsumableUIActionComponent>(index);
+        component.consumableClass = newConsumableClass;
+        AddComponent(index, component);
+    }
 
     static readonly TalmeRa.SurvivalCity.Unity.Action.OpenDailyLoginWindowActionComponent openDailyLoginWindowActionComponent = new TalmeRa.SurvivalCity.Unity.Action.OpenDailyLoginWindowActionComponent();
 

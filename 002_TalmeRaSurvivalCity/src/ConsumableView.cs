@@ -99,6 +99,15 @@ public class ConsumableView : CoreEntityStateView, ICurrentCooldownStateListener
     }
 
     /// <summary>
+    /// Opens the buy dialog of this consumable's class.
+    /// </summary>
+    public void OpenBuyConsumable()
+    {
+        var coreEntity = UnityContexts.SharedInstance.Contexts.core.GetEntityWithId(RawValue);
+        UnityContexts.SharedInstance.Action.CreateEntity().AddOpenBuyConsumableUIAction(coreEntity.consumable.consumableType);
+    }
+
+    /// <summary>
     /// Fills from 0 to 1 as cooldown runs out. Example: 2 s left of 8 s gives 0.75; a total of zero
     /// gives 0 to avoid dividing by zero.
     /// </summary>

@@ -4,8 +4,8 @@ using UnityEngine;
 namespace TalmeRa.SurvivalCity.Unity
 {
     /// <summary>
-    /// The buy dialog of one consumable class. The buy button only raises an action with the
-    /// amount chosen in the dialog.
+    /// The buy dialog of one consumable class. Its buttons only raise actions: buy with the amount
+    /// chosen in the dialog, plus and minus by one, and close.
     /// </summary>
     public class BuyConsumableUIBehaviour : MonoBehaviour
     {
@@ -21,6 +21,21 @@ namespace TalmeRa.SurvivalCity.Unity
             {
                 UnityContexts.SharedInstance.Action.CreateEntity().AddBuyConsumableAction(consumableClass, buyConsumableUIEntity.buyConsumableAmount.value);
             }
+        }
+
+        public void OnIncreaseClick()
+        {
+            UnityContexts.SharedInstance.Action.CreateEntity().AddIncreaseBuyConsumableUIAmount(consumableClass, 1);
+        }
+
+        public void OnDecreaseClick()
+        {
+            UnityContexts.SharedInstance.Action.CreateEntity().AddDecreaseBuyConsumableUIAmount(consumableClass, 1);
+        }
+
+        public void OnCloseClick()
+        {
+            UnityContexts.SharedInstance.Action.CreateEntity().AddCloseBuyConsumableUIAction(consumableClass);
         }
     }
 }

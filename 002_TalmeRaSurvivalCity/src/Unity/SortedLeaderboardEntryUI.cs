@@ -44,6 +44,7 @@ namespace TalmeRa.SurvivalCity.Unity {
 
 		override public void InitializeListener(MetaEntityId identifier, UIEntity listener) {
 			listener.ReplaceLeaderboardEntryStateListener(identifier, this);
+			listener.ReplacePlayerUniqueStateListener(this);
 		}
 
 		public void LeaderboardEntryChanged(MetaEntityId newLeaderboardEntityId, MetaEntityId newPlayerEntityId, int newRank, int newScore, string newCountry, string newCity, DateTime newDate) {

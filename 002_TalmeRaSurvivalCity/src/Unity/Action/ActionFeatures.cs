@@ -85,7 +85,9 @@ namespace TalmeRa.SurvivalCity.Unity.Action
             Add(new MissionCancelFeature(actionContext, coreContext, uiContext, commandContext));
             Add(new KillGoalFeature(actionContext, commandContext, metaContext, uiContext, balanceValueDataService, rewardBagBalanceValuesService, killGoalService));
             Add(new ClaimPlayerLevelRewardFeature(actionContext, commandContext, coreContext));
+            Add(new OpenDailyLoginWindowActionSystem(actionContext, uiContext));
             Add(new ClaimDailyLoginRewardActionSystem(actionContext, commandContext, coreContext));
+            Add(new CloseDailyLoginWindowActionSystem(actionContext, uiContext));
             Add(new ClaimNextPlayerMilestoneRewardFeature(actionContext, commandContext, coreContext, uiContext));
 
             // Shop and purchases
