@@ -54,7 +54,7 @@ namespace Tests
             Assert.Equal(slot.ActiveSlotEntityId, grenade.consumableEquippedInSlot.value);
             Assert.True(slot.isEquippedViews.Value);
 
-            var next = Gear.Contexts.Contexts.meta.GetEntityWithConsumableBalanceValues(grenade.consumableTemplate.templateId).consumableBalanceValues.values.upgrade.next;
+            var next = UnityContexts.SharedInstance.Contexts.meta.GetEntityWithConsumableBalanceValues(grenade.consumableTemplate.templateId).consumableBalanceValues.values.upgrade.next;
             var upgrade = View<GearDetailsConsumableUpgradeUI>();
             upgrade.Setup(ui.GetEntityWithGearDetailsConsumableUpgrade(next).id.value);
             Play(2);
@@ -69,6 +69,15 @@ namespace Tests
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(next, grenade.consumableTemplate.templateId);
+
+            // Closed and opened again, the list is built anew.
+            View<GearDetailsMenuUI>().Close();
+            Play(5);
+            View<HUDDayUIBehaviour>().OnGearMenuClick();
+            Play(5);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(consumables.Length, ui.GetGroup(UIMatcher.GearDetailsConsumable).count);
         }
     }
 
@@ -152,7 +161,7 @@ namespace Tests
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.True(ui.isDailyLoginRewardWindow);
             var rows = ui.GetGroup(UIMatcher.DailyLoginReward).GetEntities();
-            Assert.Equal(Gear.Contexts.Contexts.meta.GetGroup(MetaMatcher.DailyLoginBalanceValues).count, rows.Length);
+            Assert.Equal(UnityContexts.SharedInstance.Contexts.meta.GetGroup(MetaMatcher.DailyLoginBalanceValues).count, rows.Length);
             Assert.True(rows.Length > 0);
 
             var row = View<DailyLoginRewardUI>();
@@ -190,7 +199,7 @@ namespace Tests
         [Fact]
         public void ThePlayersOwnLeaderboardRowIsMarked()
         {
-            var meta = Gear.Contexts.Contexts.meta;
+            var meta = UnityContexts.SharedInstance.Contexts.meta;
             var own = Core.player.playerId.value;
             GSStandInServer.Hold("LeaderboardDataRequest", "LB_OWN", new GSData(new Dictionary<string, object>
             {
@@ -218,7 +227,7 @@ namespace Tests
             GSStandInServer.Hold("LeaderboardDataRequest", "LB_OWN", null);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
-            var rows = meta.GetEntitiesWithLeaderboardEntry(Gear.Contexts.UI.selectedLeaderboard.leaderboardEntityId).Select(entry =>
+            var rows = meta.GetEntitiesWithLeaderboardEntry(UnityContexts.SharedInstance.UI.selectedLeaderboard.leaderboardEntityId).Select(entry =>
             {
                 var row = View<SortedLeaderboardEntryUI>();
                 row.Setup(entry.id.value);
