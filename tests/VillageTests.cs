@@ -92,6 +92,38 @@ namespace Tests
             transform.Position = new Vector2(cell.x + building.gridSize.value.x * 0.5f, cell.y + building.gridSize.value.y * 0.5f);
             building.ReplaceTransform(transform);
         }
+
+        /// <summary>
+        /// A finger put on the board in a cell, as the input layer hands a touch on: its start
+        /// targets what lies under it.
+        /// </summary>
+        protected static InputEntity Touch(Int2 cell)
+        {
+            var finger = UnityContexts.SharedInstance.Input.CreateEntity();
+            var position = new Vector2(cell.x + 0.5f, cell.y + 0.5f);
+            finger.AddGameBoardTouchStart(position, 0);
+            finger.AddGameBoardTouch(0, position, 0);
+            Play(2);
+            return finger;
+        }
+
+        /// <summary>The finger moved on the board to a cell.</summary>
+        protected static void Move(InputEntity finger, Int2 cell)
+        {
+            var position = new Vector2(cell.x + 0.5f, cell.y + 0.5f);
+            finger.ReplaceGameBoardTouchDrag(position - finger.gameBoardTouch.gameboardPosition, 0.1f);
+            finger.ReplaceGameBoardTouch(0, position, 0);
+            Play(5);
+        }
+
+        /// <summary>The finger lifted off the board, after a tap or else a drag.</summary>
+        protected static void Release(InputEntity finger, bool tap = false)
+        {
+            finger.isTap = tap;
+            finger.AddGameBoardTouchEnd(finger.gameBoardTouch.gameboardPosition, 0);
+            Play(10);
+            finger.Destroy();
+        }
     }
 
     /// <summary>
@@ -109,42 +141,49 @@ namespace Tests
             StartDay();
             var shed = Building(BuildingClass.Shed);
             var mainBuilding = Building(BuildingClass.MainBuilding);
+            var cell = shed.gridPosition.value;
 
-            // Dragging a selected building lifts it, the drag moves it, the touch's end drops it.
-            Command.CreateEntity().AddLiftEntityCommand(shed.id.value);
-            Play(5);
+            // A tap selects the shed; a finger dragged on the selected shed lifts it, the drag
+            // moves it, the finger's lift drops it.
+            Release(Touch(cell), true);
+            Assert.True(shed.isSelected);
+            var finger = Touch(cell);
+            Move(finger, cell);
             Assert.True(shed.isLifted);
-            DragTo(shed, new Int2(5, 5));
-            Command.CreateEntity().AddTryDropEntityCommand(shed.id.value);
-            Play(10);
+            Move(finger, new Int2(5, 5));
+            Release(finger);
             Assert.False(shed.isLifted);
             Assert.Equal(new Int2(5, 5), shed.gridPosition.value);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: MoveBuildingMessage"));
 
-            // Dropped onto the main building it stays lifted, and a forced drop (on deselection)
-            // puts it back where it stood.
-            Command.CreateEntity().AddLiftEntityCommand(shed.id.value);
-            Play(5);
-            DragTo(shed, mainBuilding.gridPosition.value);
-            Command.CreateEntity().AddTryDropEntityCommand(shed.id.value);
-            Play(5);
+            // Dropped onto the main building it stays lifted, and a tap on nothing deselects it
+            // and puts it back where it stood.
+            finger = Touch(new Int2(5, 5));
+            Move(finger, new Int2(5, 5));
+            Move(finger, mainBuilding.gridPosition.value);
+            Release(finger);
             Assert.True(shed.isLifted);
             Assert.True(shed.isAtInvalidDropPosition);
-            Command.CreateEntity().AddDropEntityCommand(shed.id.value);
-            Play(5);
+            Release(Touch(new Int2(-20, -20)), true);
+            Assert.False(shed.isSelected);
             Assert.False(shed.isLifted);
             Assert.False(shed.isAtInvalidDropPosition);
             Assert.Equal(new Int2(5, 5), shed.gridPosition.value);
             Assert.Equal(new Vector2(6, 6), shed.transform.value.Position);
 
-            // The building view's rotate button.
+            // The building view's rotate button, shown for the rotatable shed.
+            var view = View<BuildingUI>();
+            view.Setup(shed.id.value);
+            Play(2);
+            Assert.True(view.rotatableViews.Value);
             var rotated = shed.isRotated;
             sent.Clear();
-            Command.CreateEntity().AddRotateBuildingCommand(shed.id.value);
+            view.OnRotateClick();
             Play(10);
             Assert.NotEqual(rotated, shed.isRotated);
             Assert.False(shed.isLifted);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RotateBuildingMessage"));
+            UnityEngine.Object.Destroy(view.gameObject);
             Assert.Empty(game.Exceptions);
         }
     }
