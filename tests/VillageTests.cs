@@ -85,6 +85,12 @@ namespace Tests
             return Core.GetGroup(CoreMatcher.Building).GetEntities().First(building => building.building.buildingClass == buildingClass);
         }
 
+        /// <summary>The level that the record of the building's template gives.</summary>
+        protected static int RecordLevel(CoreEntity building)
+        {
+            return UnityContexts.SharedInstance.Contexts.meta.GetEntityWithBuildingBalanceValues(building.buildingTemplate.templateId).buildingBalanceValues.value.meta.level;
+        }
+
         /// <summary>Where the drag of a lifted building puts it: the centre of its footprint at a cell.</summary>
         protected static void DragTo(CoreEntity building, Int2 cell)
         {
@@ -321,6 +327,7 @@ namespace Tests
             Buy("json/buildings/Building_Shed_01", new Int2(4, 4));
             AssignSurvivor(FirstSurvivor);
             var construction = Core.GetGroup(CoreMatcher.Construction).GetEntities().Single();
+            var buildingId = construction.construction.buildingId;
             Assert.Equal(wood - 20, Wood);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: BuildBuildingMessage"));
             SkipTime();
@@ -328,7 +335,10 @@ namespace Tests
             // The construction's finish button.
             Action.CreateEntity().AddFinishConstructionAction(construction.id.value, Core.gameTime.value);
             Play(10);
+            var built = Core.GetEntityWithBuilding(buildingId);
             Assert.Equal(2, Core.GetGroup(CoreMatcher.Building).GetEntities().Count(building => building.building.buildingClass == BuildingClass.Shed));
+            Assert.Equal(new TemplateId("json/buildings/Building_Shed_01"), built.buildingTemplate.templateId);
+            Assert.Equal(RecordLevel(built), built.level.value);
 
             Buy("json/buildings/Building_Fence_01", new Int2(4, 8));
             Assert.Equal(wood - 25, Wood);
@@ -364,7 +374,8 @@ namespace Tests
             Play(10);
             Action.CreateEntity().isConfirmUpgradeBuildingAction = true;
             Play(10);
-            Assert.Equal(2, mainBuilding.level.value);
+            Assert.Equal(new TemplateId("json/buildings/Building_MainBuilding_02"), mainBuilding.buildingTemplate.templateId);
+            Assert.Equal(RecordLevel(mainBuilding), mainBuilding.level.value);
             Assert.Equal(wood - 10, Wood);
 
             Action.CreateEntity().AddUpgradeBuildingAction(shed.id.value);
@@ -379,7 +390,8 @@ namespace Tests
             // The upgrade's finish button.
             Action.CreateEntity().AddFinishBuildingUpgradeAction(shed.id.value, Core.gameTime.value);
             Play(10);
-            Assert.Equal(2, shed.level.value);
+            Assert.Equal(new TemplateId("json/buildings/Building_Shed_02"), shed.buildingTemplate.templateId);
+            Assert.Equal(RecordLevel(shed), shed.level.value);
 
             var gems = Core.playerCurrenciesEntity.gem.amount;
             Buy("json/buildings/Building_Shed_01", new Int2(4, 12));
@@ -488,7 +500,10 @@ namespace Tests
             // The repair village screen's button.
             new GameObject("RepairVillage").AddComponent<RepairVillageUIBehaviour>().RepairVillage();
             Play(10);
-            Assert.False(Core.GetEntityWithBuilding(VillageRuinTests.ShedId).isDead);
+            var shed = Core.GetEntityWithBuilding(VillageRuinTests.ShedId);
+            Assert.False(shed.isDead);
+            Assert.Equal(new TemplateId("json/buildings/Building_Shed_01"), shed.buildingTemplate.templateId);
+            Assert.Equal(RecordLevel(shed), shed.level.value);
             Assert.Null(Core.GetEntityWithRuin(VillageRuinTests.ShedId));
             Assert.False(Core.villageEntity.isNeedRepair);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RepairVillageMessage"));
