@@ -68,7 +68,7 @@ namespace Tests
             Play(10);
             shop.OnShopMenuMercenariesClick();
             Play(10);
-            action.CreateEntity().AddPurchaseItemAction(Gear.Contexts.UI.GetGroup(UIMatcher.MercenaryInfo).GetEntities().Single().id.value, ConfirmPurchaseItemType.Mercenary);
+            action.CreateEntity().AddPurchaseItemAction(Gear.Contexts.UI.GetGroup(UIMatcher.MercenaryInfo).GetEntities().First().id.value, ConfirmPurchaseItemType.Mercenary);
             Play(5);
             action.CreateEntity().isConfirmPurchaseItemAction = true;
             Play(15);
@@ -203,7 +203,7 @@ namespace Tests
             Play(10);
 
             var gold = Gold;
-            ConfirmPurchase(ui.GetGroup(UIMatcher.MercenaryInfo).GetEntities().Single(), ConfirmPurchaseItemType.Mercenary);
+            ConfirmPurchase(ui.GetGroup(UIMatcher.MercenaryInfo).GetEntities().First(), ConfirmPurchaseItemType.Mercenary);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(2, core.GetGroup(CoreMatcher.Survivor).count);

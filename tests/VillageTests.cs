@@ -206,17 +206,24 @@ namespace Tests
         static CoreEntity[] Survivors => Core.GetGroup(CoreMatcher.Survivor).GetEntities();
 
         /// <summary>
-        /// What a bought mercenary's answer adds: a survivor of a template the village does not
-        /// have yet.
+        /// The shop's mercenaries menu, then the buy button of the first mercenary still for hire
+        /// and the confirm dialog's purchase button: the server's answer adds the survivor.
         /// </summary>
-        static void AddSurvivor()
+        static void BuyMercenary()
         {
-            var templates = Survivors.Select(survivor => Core.GetEntityWithId(survivor.activeSurvivor.playerTemplate).survivorTemplate.templateId.value);
-            var template = new[] { "json/survivor/Survivor_02", "json/survivor/Survivor_03", "json/survivor/Survivor_Mike", "json/survivor/Survivor_Roxy" }.First(id => !templates.Contains(id));
-            Command.CreateEntity().AddAddSurvivorCommand(new TemplateId(template),
-                new IntStatValues { weapons = 1, eyesight = 1, speed = 1, crafting = 1, food = 1, morale = 1, intelligence = 1 },
-                new LevelConfig { level = 1, levelsToClaimReward = new int[0] });
+            var shop = View<ShopMenuUIBehaviour>();
+            shop.OnShowLootCasesClick();
             Play(10);
+            shop.OnShopMenuMercenariesClick();
+            Play(10);
+            var mercenary = UI.GetGroup(UIMatcher.MercenaryInfo).GetEntities().First(info => info.isMercenaryAvailableInfo);
+            Action.CreateEntity().AddPurchaseItemAction(mercenary.id.value, ConfirmPurchaseItemType.Mercenary);
+            Play(5);
+            Action.CreateEntity().isConfirmPurchaseItemAction = true;
+            Play(15);
+            shop.OnCloseClick();
+            Play(5);
+            UnityEngine.Object.Destroy(shop.transform.parent.gameObject);
         }
 
         [Fact]
@@ -225,7 +232,7 @@ namespace Tests
             StartDay();
             while (Survivors.Count(survivor => survivor.hasStationedInSurvivorSpot) < 2)
             {
-                AddSurvivor();
+                BuyMercenary();
             }
             var first = Survivors.First(survivor => survivor.hasStationedInSurvivorSpot);
             var second = Survivors.Last(survivor => survivor.hasStationedInSurvivorSpot);
@@ -273,12 +280,15 @@ namespace Tests
         public void ASurvivorOverTheLimitIsRemovedFromTheVillage()
         {
             StartDay();
-            // Survivors join until the village is full and the newest is flagged to be removed.
+            // Mercenaries are bought until the village is over its limit and the newest is
+            // flagged to be removed.
             while (!UI.isRemoveSurvivorFromVillageAction)
             {
-                AddSurvivor();
+                BuyMercenary();
             }
             var flagged = Survivors.Single(survivor => survivor.isFlaggedToBeRemoved);
+            // The one flagged is the newest, a hired mercenary.
+            Assert.True(Core.GetEntityWithId(flagged.activeSurvivor.playerTemplate).isMercenaryHired);
             var count = Survivors.Length;
 
             // The day HUD's remove button.
