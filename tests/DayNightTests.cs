@@ -42,6 +42,20 @@ namespace Tests.DayNightTests
             Assert.True(Core.hasNight);
             View<HUDNightUIBehaviour>().OnStartNightSpawnClick();
         }
+
+        /// <summary>
+        /// The night started and played until it is won, and the server's answer to its result.
+        /// </summary>
+        public static void WinTheNight()
+        {
+            StartNight();
+            for (var frame = 0; frame < 600 && !Core.isWin; frame++)
+            {
+                Play(1);
+            }
+            Assert.True(Core.isWin);
+            Play(30);
+        }
     }
 
     public class DayTests : IClassFixture<NewPlayerGame>
@@ -68,6 +82,39 @@ namespace Tests.DayNightTests
             // The day's clock runs from the day's start.
             Assert.True(core.hasGameTime);
             Assert.Equal(core.date.day, core.gameTime.value.Day);
+        }
+    }
+
+    public class SecondDayTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public SecondDayTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void TheMorningAfterAWonNightStartsTheSecondDayWithItsMissions()
+        {
+            var core = Core;
+            DayNight.StartDay();
+            var firstDayMissions = core.GetGroup(CoreMatcher.Mission).GetEntities().Select(mission => mission.mission.missionId).ToArray();
+            DayNight.WinTheNight();
+            View<FinishNightUIBehaviour>().OnContinueClick();
+            Play(10);
+            Assert.True(core.isMorning);
+            Assert.False(core.hasGameTime);
+
+            DayNight.StartDay();
+
+            Assert.Empty(game.Exceptions);
+            Assert.True(core.isDay);
+            Assert.True(core.hasGameTime);
+            Assert.Equal(core.date.day, core.gameTime.value.Day);
+            // The second day's answer offers missions of its own beside those of the first.
+            var missions = core.GetGroup(CoreMatcher.Mission).GetEntities().Select(mission => mission.mission.missionId).ToArray();
+            Assert.NotEmpty(missions.Except(firstDayMissions));
         }
     }
 
@@ -187,6 +234,55 @@ namespace Tests.DayNightTests
         }
     }
 
+    public class NightRewardTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public NightRewardTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void AWonNightGivesItsUnitsExperienceItsLootAndAKillGoalLevelAndRecordsItsUnitsAsDiscovered()
+        {
+            var core = Core;
+            var ui = UnityContexts.SharedInstance.UI;
+            var statistics = UnityContexts.SharedInstance.Contexts.statistics;
+            DayNight.StartDay();
+            var level = core.playerLevel.value;
+            var wood = Wood;
+            var templates = new System.Collections.Generic.HashSet<TemplateId>();
+            var experience = 0;
+            var units = core.GetGroup(CoreMatcher.AllOf(CoreMatcher.Unit, CoreMatcher.UnitTemplate, CoreMatcher.ExperienceOnDeath));
+            Entitas.GroupChanged<CoreEntity> entered = (group, entity, index, component) =>
+            {
+                templates.Add(entity.unitTemplate.value);
+                experience += entity.experienceOnDeath.experience;
+            };
+            units.OnEntityAdded += entered;
+
+            DayNight.WinTheNight();
+            units.OnEntityAdded -= entered;
+
+            Assert.Empty(game.Exceptions);
+            // Each template that entered the night is recorded once as discovered.
+            var discovered = statistics.GetGroup(StatisticsMatcher.DiscoveredUnit).GetEntities().Select(entity => entity.discoveredUnit.value).ToArray();
+            Assert.Equal(templates.Count, discovered.Length);
+            Assert.Equal(templates, discovered.ToHashSet());
+            var result = statistics.GetGroup(StatisticsMatcher.NightResult).GetSingleEntity().nightResult;
+            Assert.Equal(templates, result.discoveredUnits.ToHashSet());
+            // The killed units' experience goes to the player, who reaches the next level.
+            Assert.True(experience > 0);
+            Assert.Equal(experience, result.playerExperience);
+            Assert.Equal(level + 1, core.playerLevel.value);
+            // The night's loot is granted and its kills reach the kill goal's next level.
+            Assert.True(Wood > wood);
+            Assert.True(ui.killGoalInfoEntity.isKillGoalReachedNextLevel);
+            Assert.Equal(0, ui.killGoalInfoEntity.killGoalInitialKillCount.value);
+        }
+    }
+
     public class NightLostTests : IClassFixture<NewPlayerGame>
     {
         readonly StartedGame game;
@@ -231,7 +327,10 @@ namespace Tests.DayNightTests
         public void ANightWhoseMainBuildingFallsEndsInTheDefeatAndIsRestartedForItsCost()
         {
             var core = Core;
+            var storage = core.villageResourcesEntity.maxWood.amount;
             var defeatScreen = LoseTheNight(game);
+            // The fallen main building's storage is taken from the village.
+            Assert.True(core.villageResourcesEntity.maxWood.amount < storage);
 
             // The restart, paid with the defeat's cost, is asked for once the defeat screen has
             // shown a while (the fallen main building has despawned by then): the server's answer
@@ -252,6 +351,8 @@ namespace Tests.DayNightTests
             Assert.False(rebuilt.isDead);
             Assert.Equal(rebuilt.maxHealth.value, rebuilt.health.value);
             Assert.Single(core.GetGroup(CoreMatcher.Survivor).GetEntities());
+            // The rebuilt main building's storage is the village's again.
+            Assert.Equal(storage, core.villageResourcesEntity.maxWood.amount);
         }
     }
 

@@ -161,6 +161,22 @@ public sealed partial class StatisticsEntity : Entitas.Entity {
     public TalmeRa.SurvivalCity.SVShared.Core.NightExperienceComponent nightExperience { get { return (TalmeRa.SurvivalCity.SVShared.Core.NightExperienceComponent)GetComponent(StatisticsComponentsLookup.NightExperience); } }
     public bool hasNightExperience { get { return HasComponent(StatisticsComponentsLookup.NightExperience); } }
 
+    public void AddNightExperience(float newValue, TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetId) {
+        var index = StatisticsComponentsLookup.NightExperience;
+        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.NightExperienceComponent>(index);
+        component.value = newValue;
+        component.targetId = newTargetId;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceNightExperience(float newValue, TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetId) {
+        var index = StatisticsComponentsLookup.NightExperience;
+        var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.NightExperienceComponent>(index);
+        component.value = newValue;
+        component.targetId = newTargetId;
+        ReplaceComponent(index, component);
+    }
+
     public TalmeRa.SurvivalCity.SVShared.Statistics.NightIdComponent nightId { get { return (TalmeRa.SurvivalCity.SVShared.Statistics.NightIdComponent)GetComponent(StatisticsComponentsLookup.NightId); } }
     public bool hasNightId { get { return HasComponent(StatisticsComponentsLookup.NightId); } }
 

@@ -19,6 +19,8 @@ namespace TalmeRa.SurvivalCity.Unity
             // Goes on with the day of the start-day answer that this screen shows.
             var startDayInfo = UnityContexts.SharedInstance.UI.startDayInfo.value;
             UnityContexts.SharedInstance.Contexts.command.CreateEntity().AddProceedWithDayCommand(startDayInfo);
+            // The answer is used up: the next day's start-day answer takes its place.
+            UnityContexts.SharedInstance.UI.RemoveStartDayInfo();
         }
     }
 }

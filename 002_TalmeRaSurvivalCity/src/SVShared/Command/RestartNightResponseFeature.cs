@@ -29,6 +29,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Command {
             Add(new ResetUsedConsumablesOnRestartNightResponseSystem(commandContext, coreContext));
             Add(new CreateMainBuildingOnRestartNightResponseSystem(commandContext, coreContext, metaContext, statisticsContext, buildingFactory));
             Add(new ResetBuildingsOnRestartNightResponseSystem(commandContext, coreContext, metaContext, statisticsContext, buildingFactory));
+            Add(new AddStorageOnRestartNightResponseSystem(commandContext, coreContext, metaContext, statisticsContext));
             Add(new ResetSurvivorsOnRestartNightResponseSystem(commandContext, coreContext, metaContext, survivorFactory, moveSpeedStatService, buildResourceEfficiencyStatService, buildSpeedStatService, survivorStatEffectsServicesProvider));
             Add(new EquipSurvivorWeaponsOnRestartNightResponseSystem(commandContext, coreContext, weaponEquipService));
             Add(new ResetSurvivorWeaponsOnRestartNightResponseSystem(commandContext, coreContext, statisticsContext));

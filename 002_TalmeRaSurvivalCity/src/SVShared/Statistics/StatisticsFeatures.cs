@@ -4,7 +4,8 @@ namespace TalmeRa.SurvivalCity.SVShared.Statistics
     /// Root feature of the statistics context: gives statistics entities their ids, records
     /// destroyed buildings, main buildings and dead survivors of a night and the night's result, flags the
     /// statistics of a past day or night for destruction when the next one starts, counts a
-    /// night's enemies and kills, then destroys the flagged ones.
+    /// night's enemies, records their templates as discovered, counts the kills, then destroys the
+    /// flagged ones.
     /// </summary>
     public class StatisticsFeatures : Feature
     {
@@ -22,6 +23,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Statistics
             // After the flagging, so the new night's statistics stay.
             Add(new SetNightStatisticsOnNightStartSystem(coreContext, statisticsContext));
             Add(new CountEnemiesDuringNightSystem(coreContext, statisticsContext));
+            Add(new AddDiscoveredUnitOnUnitEnteringNightSystem(coreContext, statisticsContext, statisticsService));
             Add(new CountKilledUnitsDuringNightSystem(coreContext, statisticsContext));
             Add(new DestroyEntitiesMarkedForDestructionSystem<StatisticsEntity>(statisticsContext, StatisticsMatcher.Destroy));
         }
