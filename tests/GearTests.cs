@@ -105,8 +105,7 @@ namespace Tests
 namespace Tests
 {
     /// <summary>
-    /// A returning player of this device with a player-level reward and a milestone reward to
-    /// claim.
+    /// A returning player of this device with a milestone reward to claim.
     /// </summary>
     public class RewardsToClaimGame : StoredDeviceGame
     {
@@ -114,7 +113,6 @@ namespace Tests
         {
             var file = DeviceFile;
             var device = DeviceWithPlayer(file);
-            device["player"]["level"]["levelsToClaimReward"] = new JArray(1);
             device["player"]["longestStreak"]["milestonesToClaimReward"] = new JArray(2);
             device["player"]["dailyLogin"]["lastClaimedUtcSeconds"] = 0;
             Directory.CreateDirectory(Application.persistentDataPath);
@@ -137,6 +135,9 @@ namespace Tests
         public void TheLevelAndMilestoneRewardsAreClaimed()
         {
             var core = Gear.Contexts.Contexts.core;
+            // The player reaches the next level by a won night.
+            Tests.DayNightTests.DayNight.StartDay();
+            Tests.DayNightTests.DayNight.WinTheNight();
             Assert.Single(core.GetGroup(CoreMatcher.PendingPlayerLevelReward).GetEntities());
             Assert.Single(core.GetGroup(CoreMatcher.PendingPlayerMilestoneReward).GetEntities());
             var wood = Wood;

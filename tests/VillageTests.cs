@@ -202,25 +202,29 @@ namespace Tests
             StartDay();
             var survivor = Survivors.First();
             var gold = Core.playerCurrenciesEntity.gold.amount;
-            // The survivor has earned the experience of its level.
-            survivor.ReplaceExperience(survivor.maxExperience.value);
-            Play(5);
+            // The survivor earns the experience of its level by its work: the tree's gather
+            // button, the assign dialog, then the gather's finish button.
+            var tree = Core.GetGroup(CoreMatcher.GatherableResource).GetEntities().Single();
+            Action.CreateEntity().AddGatherResourceAction(tree.id.value);
+            Play(10);
+            AssignSurvivor(survivor.survivor.survivorId);
+            SkipTime();
+            Action.CreateEntity().AddFinishGatherResourceAction(tree.id.value);
+            Play(10);
             Assert.True(survivor.isUpgradable);
 
-            // The survivor details' upgrade button.
+            // The survivor details' upgrade button: refused without the gold, then paid.
+            Core.playerCurrenciesEntity.ReplaceGold(0);
+            Action.CreateEntity().AddLevelUpSurvivorAction(survivor.id.value);
+            Play(10);
+            Assert.Equal(1, survivor.level.value);
+            Assert.Equal(0, Core.playerCurrenciesEntity.gold.amount);
+            Core.playerCurrenciesEntity.ReplaceGold(gold);
             Action.CreateEntity().AddLevelUpSurvivorAction(survivor.id.value);
             Play(10);
             Assert.Equal(2, survivor.level.value);
             Assert.Equal(gold - 1, Core.playerCurrenciesEntity.gold.amount);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: LevelUpSurvivorMessage"));
-
-            survivor.ReplaceExperience(survivor.maxExperience.value);
-            Core.playerCurrenciesEntity.ReplaceGold(0);
-            Action.CreateEntity().AddLevelUpSurvivorAction(survivor.id.value);
-            Play(10);
-            Assert.Equal(2, survivor.level.value);
-            Assert.Equal(0, Core.playerCurrenciesEntity.gold.amount);
-            Core.playerCurrenciesEntity.ReplaceGold(gold - 1);
             Assert.Empty(game.Exceptions);
         }
 
