@@ -499,6 +499,7 @@ namespace Tests
             Play(10);
             Assert.True(mission.isMissionFinished);
             var wood = Wood;
+            var experience = survivor.experience.value;
             // The mission item's finish, with the survivors' values before the mission.
             Gear.Contexts.UI.ReplaceFinishMissionInfo(missionId, new TalmeRa.SurvivalCity.Unity.UI.SurvivorMissionInfo[0]);
             action.CreateEntity().AddFinishMissionAction(missionId, core.gameTime.value);
@@ -508,6 +509,9 @@ namespace Tests
             Assert.Equal(1, finishes());
             Assert.False(survivor.hasOnMission);
             Assert.True(Wood > wood);
+            // The finish answer comes after the finish's own tick, which gave the survivor the
+            // mission's experience.
+            Assert.True(survivor.experience.value > experience);
         }
     }
 }

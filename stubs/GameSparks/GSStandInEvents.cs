@@ -146,9 +146,15 @@ namespace GameSparks.Core
                         { "lastSeenMapState", Get(player, "lastSeenMapState", "map") }
                     });
                 case "RequestVillage":
-                    if (Get(values, "ownerPlayerId") as string != (string)device["userId"])
+                    var ownerPlayerId = Get(values, "ownerPlayerId") as string;
+                    if (ownerPlayerId != (string)device["userId"])
                     {
-                        return null;
+                        // Another player on a leaderboard: the start village under their id.
+                        if (!GSStandInServer.OnLeaderboard(ownerPlayerId))
+                        {
+                            return null;
+                        }
+                        village = GSStandInServer.StartVillage(ownerPlayerId);
                     }
                     return Events("RequestVillageResponse", new Dictionary<string, object>
                     {
@@ -158,16 +164,25 @@ namespace GameSparks.Core
                 case "BuyMercenary":
                     return Events("NewMercenaryResponse", NewMercenary(Get(values, "mercenaryTemplateId") as string));
                 case "BuyConsumable":
-                    return Events("BuyConsumableResponse", new Dictionary<string, object>
+                    return new List<object>
                     {
-                        { "consumableType", Get(values, "type") },
-                        { "consumableAmount", Get(values, "amount") }
-                    });
+                        Event("BuyConsumableResponse", new Dictionary<string, object>
+                        {
+                            { "consumableType", Get(values, "type") },
+                            { "consumableAmount", Get(values, "amount") }
+                        }),
+                        CostsEvent(Get(ConsumableRecord(village, Get(values, "type")), "balanceValues", "shop", "costs"), Convert.ToInt64(Get(values, "amount") ?? 1))
+                    };
                 case "BuyShopLootCase":
                     var lootCase = Record(Get(values, "templateId") as string);
                     return Events("BuyShopLootCaseResponse", new Dictionary<string, object> { { "loots", Loots(Get(lootCase, "balanceValues", "rewardLootTableIds")) } });
                 case "BuyDailyOffer":
-                    return Events("BuyDailyOfferResponse", new Dictionary<string, object> { { "bag", DailyOfferBag(Get(values, "slotIndex")) } });
+                    var offerBagId = DailyOfferBagId(Get(values, "slotIndex"));
+                    return new List<object>
+                    {
+                        Event("BuyDailyOfferResponse", new Dictionary<string, object> { { "bag", Bag(offerBagId) } }),
+                        CostsEvent(Get(Record(offerBagId), "balanceValues", "costs"), 1)
+                    };
                 case "DismantleWeapon":
                     return Events("DismantleWeaponResponse", new Dictionary<string, object> { { "bag", DismantleBag(village, Get(values, "weaponId")) } });
                 case "LevelUpSurvivor":
@@ -358,12 +373,38 @@ namespace GameSparks.Core
         /// The bag of a daily-offer slot: the first bag of the loot table of its record's first
         /// level setup (the slot records in name order).
         /// </summary>
-        static Dictionary<string, object> DailyOfferBag(object slotIndex)
+        static string DailyOfferBagId(object slotIndex)
         {
             var slots = RecordIds("json/dailyOffers").ToList();
             var slot = Convert.ToInt32(slotIndex ?? 0);
             var setups = Get(slot >= 0 && slot < slots.Count ? Record(slots[slot]) : null, "balanceValues", "lootSetup", "levelSetups") as IList<object>;
-            return Bag(Id(Get(setups?.FirstOrDefault(), "lootTemplateId")));
+            return BagId(Id(Get(setups?.FirstOrDefault(), "lootTemplateId")));
+        }
+
+        /// <summary>
+        /// The consumable record of a consumable class: the stored village's consumable of that
+        /// class, else the first record of the class.
+        /// </summary>
+        static Dictionary<string, object> ConsumableRecord(Dictionary<string, object> village, object consumableClass)
+        {
+            var consumables = Get(village, "consumable", "consumables") as IDictionary<string, object> ?? new Dictionary<string, object>();
+            return consumables.Values.Select(consumable => Id(Get(consumable, "templateId"))).Concat(RecordIds("json/consumables")).Select(Record)
+                .FirstOrDefault(record => Id(Get(record, "balanceValues", "consumableType")) == Id(consumableClass));
+        }
+
+        /// <summary>
+        /// The costs that the client subtracts: a record's price, each currency and resource
+        /// times the amount bought.
+        /// </summary>
+        static Dictionary<string, object> CostsEvent(object costs, long amount)
+        {
+            var charged = new Dictionary<string, object>();
+            foreach (var part in new[] { "currency", "resource" })
+            {
+                var prices = Get(costs, part) as IDictionary<string, object> ?? new Dictionary<string, object>();
+                charged[part] = prices.ToDictionary(price => price.Key, price => (object)(Convert.ToInt64(price.Value) * amount));
+            }
+            return Event("CostsResponse", new Dictionary<string, object> { { "costs", new List<object> { charged } } });
         }
 
         /// <summary>
@@ -429,11 +470,7 @@ namespace GameSparks.Core
         /// </summary>
         static Dictionary<string, object> Bag(string id)
         {
-            var values = Get(Record(id), "balanceValues");
-            if (values is IList<object> table)
-            {
-                return table.Count == 0 ? null : Bag(Id(Get(table[0], "id")));
-            }
+            var values = Get(Record(BagId(id)), "balanceValues");
             if (!(values is IDictionary<string, object> bag))
             {
                 return null;
@@ -444,6 +481,15 @@ namespace GameSparks.Core
                 { "quality", Get(bag, "quality") },
                 { "amount", Get(bag, "minAmount") }
             };
+        }
+
+        /// <summary>
+        /// The id of a reward bag record; a loot table stands for its first entry.
+        /// </summary>
+        static string BagId(string id)
+        {
+            var table = Get(Record(id), "balanceValues") as IList<object>;
+            return table == null ? id : table.Count == 0 ? null : BagId(Id(Get(table[0], "id")));
         }
 
         static List<object> Events(string type, object content)

@@ -15,9 +15,11 @@ using Loxodon.Framework.Bundles;
 namespace GameSparks.Core
 {
     /// <summary>
-    /// The in-process game server. A sent request is queued and answered on the next frame step
-    /// (DefaultPlatform.Update); the player of this device and its session token are kept in a
-    /// file under the folder the platform starts it with, so a second start is the same player.
+    /// The in-process game server. A sent request is queued and answered on the first frame step
+    /// (DefaultPlatform.Update) a round trip after it was sent, as over a network: by then the
+    /// game's command that sent it has had its simulation tick. The player of this device and its
+    /// session token are kept in a file under the folder the platform starts it with, so a second
+    /// start is the same player.
     /// </summary>
     public static class GSStandInServer
     {
@@ -25,8 +27,15 @@ namespace GameSparks.Core
         const string StartPlayerFile = "Scripts/Balancing/json/player/Player_Start.json";
         const string StartVillageFile = "Scripts/Balancing/json/villages/Village_Start.json";
 
+        /// <summary>
+        /// Seconds of the engine's real time from a request to its answer; longer than the game's
+        /// simulation tick (0.1 s).
+        /// </summary>
+        const double RoundTripSeconds = 0.11;
+
         static readonly object sync = new object();
-        static readonly List<Action> pending = new List<Action>();
+        static readonly List<KeyValuePair<double, Action>> pending = new List<KeyValuePair<double, Action>>();
+        static double clock;
         static readonly Dictionary<string, GSData> held = new Dictionary<string, GSData>();
         static string deviceFile;
 
@@ -63,21 +72,22 @@ namespace GameSparks.Core
             var body = (IDictionary<string, object>)GSJson.From(request.JSON);
             lock (sync)
             {
-                pending.Add(() => deliver(Answer(new GSData(body))));
+                pending.Add(new KeyValuePair<double, Action>(clock + RoundTripSeconds, () => deliver(Answer(new GSData(body)))));
             }
         }
 
         /// <summary>
-        /// Delivers the responses queued before this step; requests sent by their callbacks wait
-        /// for the next step.
+        /// Delivers the responses whose round trip has passed by this step; requests sent by their
+        /// callbacks wait for a later step.
         /// </summary>
         internal static void Step()
         {
             Action[] due;
             lock (sync)
             {
-                due = pending.ToArray();
-                pending.Clear();
+                clock += UnityEngine.Time.unscaledDeltaTime;
+                due = pending.Where(request => request.Key <= clock).Select(request => request.Value).ToArray();
+                pending.RemoveAll(request => request.Key <= clock);
             }
             foreach (var deliver in due)
             {
@@ -225,13 +235,44 @@ namespace GameSparks.Core
         }
 
         /// <summary>
-        /// A new player: the game's start player (PlayerConfig) with the user id as its id.
+        /// A new player: the game's start player (PlayerConfig) with the user id as its id, also
+        /// where it names itself (the owner of its countdowns and of the map it won), and its
+        /// countdowns starting now.
         /// </summary>
         static Dictionary<string, object> StartPlayer(string userId)
         {
             var player = ShippedObject(StartPlayerFile);
+            OwnAndStartNow(player, player.GetValueOrDefault("id") as string, userId, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
             player["id"] = userId;
             return player;
+        }
+
+        static void OwnAndStartNow(object value, string shippedId, string userId, long now)
+        {
+            if (value is IList<object> list)
+            {
+                foreach (var item in list)
+                {
+                    OwnAndStartNow(item, shippedId, userId, now);
+                }
+            }
+            if (!(value is IDictionary<string, object> data))
+            {
+                return;
+            }
+            if (data.ContainsKey("startUtcSeconds") && data.ContainsKey("endUtcSeconds"))
+            {
+                data["startUtcSeconds"] = Convert.ToInt64(data["startUtcSeconds"]) + now;
+                data["endUtcSeconds"] = Convert.ToInt64(data["endUtcSeconds"]) + now;
+            }
+            foreach (var name in data.Keys.ToList())
+            {
+                if (data[name] as string == shippedId)
+                {
+                    data[name] = userId;
+                }
+                OwnAndStartNow(data[name], shippedId, userId, now);
+            }
         }
 
         /// <summary>
@@ -239,7 +280,7 @@ namespace GameSparks.Core
         /// owned by the player (an empty owner would make it a perished village) and its day
         /// starting now. IsPerished is worked out from the owner, so the shipped value is dropped.
         /// </summary>
-        static Dictionary<string, object> StartVillage(string userId)
+        internal static Dictionary<string, object> StartVillage(string userId)
         {
             var balanceValues = ShippedObject(StartVillageFile).GetValueOrDefault("balanceValues") as Dictionary<string, object>;
             var village = balanceValues?.GetValueOrDefault("villageConfig") as Dictionary<string, object> ?? new Dictionary<string, object>();
@@ -280,6 +321,19 @@ namespace GameSparks.Core
             {
                 { userId, new Dictionary<string, object> { { "level", level?.GetValueOrDefault("level") ?? 0 }, { "displayName", device.GetValueOrDefault("displayName") } } }
             };
+        }
+
+        /// <summary>
+        /// Whether a player is an entry of a leaderboard answer that the server holds.
+        /// </summary>
+        internal static bool OnLeaderboard(string userId)
+        {
+            lock (sync)
+            {
+                return held.Where(answer => (answer.Key.StartsWith("LeaderboardDataRequest/") || answer.Key.StartsWith("AroundMeLeaderboardRequest/")) && answer.Value != null)
+                    .SelectMany(answer => answer.Value.GetGSDataList("data") ?? new List<GSData>())
+                    .Any(entry => entry.GetString("userId") == userId);
+            }
         }
 
         static GSData Error(GSRequestData response, string name, string value)
