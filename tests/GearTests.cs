@@ -268,10 +268,12 @@ namespace Tests
             Assert.NotNull(offer);
             var buysSent = Count(CommandMatcher.BuyDailyOfferCommand);
             var rewards = Count(CommandMatcher.RewardResponseCommand);
+            var gold = Gold;
 
             // The offer's buy opens the confirm dialog, whose purchase button confirms.
             Gear.Contexts.Action.CreateEntity().AddPurchaseItemAction(offer.id.value, ConfirmPurchaseItemType.DailyOffer);
             Play(3);
+            var price = ui.confirmPurchaseUIInfoEntity.confirmPurchaseDailyOfferInfos.price;
             Gear.Contexts.Action.CreateEntity().isConfirmPurchaseItemAction = true;
             Play(10);
 
@@ -279,17 +281,20 @@ namespace Tests
             Assert.Equal(1, buysSent());
             Assert.True(offer.isDailyOfferRedeemed);
             Assert.Equal(1, rewards());
+            // The server's costs answer charged the price the dialog showed.
+            Assert.True(price.currency.gold > 0);
+            Assert.Equal(gold - price.currency.gold, Gold);
         }
     }
 }
 
 namespace Tests
 {
-    public class MapTests : IClassFixture<StartedGame>
+    public class MapTests : IClassFixture<NewPlayerGame>
     {
         readonly StartedGame game;
 
-        public MapTests(StartedGame game)
+        public MapTests(NewPlayerGame game)
         {
             this.game = game;
         }
@@ -311,13 +316,21 @@ namespace Tests
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.True(Gear.Contexts.UI.hasWorldmapUI);
+            // The player's countdown runs on the map, which the player's earlier village won.
+            var player = meta.GetEntityWithPlayer(Gear.Contexts.Contexts.core.player.playerId);
+            var countdown = meta.GetEntityWithMapCountdown(map.id.value);
+            Assert.True(countdown.mapCountdown.endUtcSeconds > countdown.mapCountdown.startUtcSeconds);
+            Assert.Equal(player.id.value, countdown.mapCountdownOwner.playerEntityId);
+            Assert.Equal(player.id.value, map.mapWinner.playerEntityId);
 
             var rewards = Count(CommandMatcher.RewardResponseCommand);
+            var wood = Wood;
             mapButton.ClaimMapRewards();
             Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, rewards());
+            Assert.True(Wood > wood);
         }
 
         [Fact]
@@ -356,18 +369,30 @@ namespace Tests
         }
 
         [Fact]
-        public void AVillageIsVisitedByItsPlayerAndTheWorldMapGoesHome()
+        public void AnotherPlayersVillageIsVisitedAndTheWorldMapGoesHome()
         {
             var core = Gear.Contexts.Contexts.core;
             var homeVillage = core.villageEntity;
             var loads = Count(CommandMatcher.LoadVillageCommand);
+            // A player of a leaderboard that the server holds.
+            GameSparks.Core.GSStandInServer.Hold("LeaderboardDataRequest", "LB_VISIT", new GameSparks.Core.GSData(new System.Collections.Generic.Dictionary<string, object>
+            {
+                { "data", new System.Collections.Generic.List<object>
+                    {
+                        new System.Collections.Generic.Dictionary<string, object> { { "rank", 1 }, { "userName", "Other" }, { "userId", "other-player" } }
+                    }
+                }
+            }));
 
-            View<VisitVillageUIBehaviour>().VisitVillage(core.player.playerId.value);
+            View<VisitVillageUIBehaviour>().VisitVillage("other-player");
             Play(10);
+            GameSparks.Core.GSStandInServer.Hold("LeaderboardDataRequest", "LB_VISIT", null);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, loads());
             Assert.NotSame(homeVillage, core.villageEntity);
+            Assert.Equal(new PlayerId("other-player"), core.village.ownerPlayerId);
+            Assert.True(core.isStrangerVillage);
             Assert.Single(core.GetGroup(CoreMatcher.Survivor).GetEntities());
 
             View<WorldmapMenu>().OnGoHomeClicked();
@@ -416,11 +441,14 @@ namespace Tests
             Assert.Equal(slots[0].id.value, molotov.consumableEquippedInSlot.value);
 
             var buysSent = Count(CommandMatcher.BuyConsumableCommand);
+            var bought = grenade.consumableMaxAmount.value - grenade.consumableAmount.value;
+            var price = Gear.Contexts.Contexts.meta.GetEntityWithConsumableBalanceValues(grenade.consumableTemplate.templateId).consumableBalanceValues.values.shop.costs;
+            var gold = Gold;
             // The buy dialog as its open and increase actions leave it: nothing in the game raises
             // those actions.
             var dialog = Gear.Contexts.UI.CreateEntity();
             dialog.AddBuyConsumableUI(ConsumableClass.Grenade);
-            dialog.ReplaceBuyConsumableAmount(grenade.consumableMaxAmount.value - grenade.consumableAmount.value);
+            dialog.ReplaceBuyConsumableAmount(bought);
             var buyDialog = View<BuyConsumableUIBehaviour>();
             buyDialog.consumableClass = ConsumableClass.Grenade;
             buyDialog.OnBuyClick();
@@ -429,6 +457,9 @@ namespace Tests
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, buysSent());
             Assert.Equal(grenade.consumableMaxAmount.value, grenade.consumableAmount.value);
+            // The server's costs answer charged the price of each one bought.
+            Assert.True(price.currency.gold > 0);
+            Assert.Equal(gold - price.currency.gold * bought, Gold);
 
             // Full: the same buy is refused.
             buyDialog.OnBuyClick();
@@ -476,6 +507,9 @@ namespace Tests
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, starts());
             Assert.True(survivor.hasOnMission);
+            // Its reminder, a minute after the mission's end, is scheduled.
+            var reminder = Assert.Single(Gear.Contexts.UI.GetGroup(UIMatcher.ActiveLocalNotification).GetEntities());
+            Assert.True(reminder.activeLocalNotification.value.time > DateTime.Now);
 
             // The survivor's cancel, then the cancel dialog's confirm.
             action.CreateEntity().AddCancelMissionAction(survivor.id.value);

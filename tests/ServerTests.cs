@@ -16,7 +16,7 @@ namespace Tests
     public class ServerTests
     {
         [Fact]
-        public void LogEventResponseReachesTheHandlerRegisteredForItOnTheNextFrame()
+        public void LogEventResponseReachesTheHandlerRegisteredForItAfterARoundTrip()
         {
             var client = StartClient(out var gameObject, out var errors);
             ClaimPlayerDisplayNameResponse received = null;
@@ -28,7 +28,10 @@ namespace Tests
             Assert.True(client.IsHandlingMessage);
             Assert.Null(received);
 
+            // Sooner than the game's simulation tick (0.1 s) after the request, no answer yet.
             Engine.Step(0.02f);
+            Assert.Null(received);
+            Engine.Step(0.1f);
 
             Assert.Equal("Ada", received.displayName);
             Assert.False(client.IsHandlingMessage);
@@ -42,7 +45,7 @@ namespace Tests
             var client = StartClient(out var gameObject, out var errors);
 
             client.SendMessage(new ListGameFriendsMessage(client));
-            Engine.Step(0.02f);
+            Engine.Step(0.12f);
 
             Assert.Equal(1, errors.Popups);
             Assert.True(errors.Restarted);
