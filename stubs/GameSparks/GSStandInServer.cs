@@ -267,7 +267,7 @@ namespace GameSparks.Core
             }
             foreach (var name in data.Keys.ToList())
             {
-                if (data[name] as string == shippedId)
+                if (data[name] is string text && text == shippedId)
                 {
                     data[name] = userId;
                 }
