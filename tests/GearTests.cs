@@ -444,13 +444,17 @@ namespace Tests
             var bought = grenade.consumableMaxAmount.value - grenade.consumableAmount.value;
             var price = Gear.Contexts.Contexts.meta.GetEntityWithConsumableBalanceValues(grenade.consumableTemplate.templateId).consumableBalanceValues.values.shop.costs;
             var gold = Gold;
-            // The buy dialog as its open and increase actions leave it: nothing in the game raises
-            // those actions.
-            var dialog = Gear.Contexts.UI.CreateEntity();
-            dialog.AddBuyConsumableUI(ConsumableClass.Grenade);
-            dialog.ReplaceBuyConsumableAmount(bought);
-            var buyDialog = View<BuyConsumableUIBehaviour>();
-            buyDialog.consumableClass = ConsumableClass.Grenade;
+            // The consumable's buy opens the dialog at one, whose plus raises it to the free room.
+            var offer = View<ConsumableView>();
+            offer.Setup(grenade.id.value);
+            offer.OpenBuyConsumable();
+            Play(5);
+            var buyDialog = View<BuyConsumableUIBehaviour>(view => view.consumableClass = ConsumableClass.Grenade);
+            for (var click = 1; click < bought; click++)
+            {
+                buyDialog.OnIncreaseClick();
+                Play(5);
+            }
             buyDialog.OnBuyClick();
             Play(10);
 
