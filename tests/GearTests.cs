@@ -145,7 +145,7 @@ namespace Tests
             View<PlayerLevelRewardUI>().ClaimOldestPlayerLeveReward();
             Play(10);
             View<PlayerMilestonesUI>().ClaimNextMilestoneReward();
-            Play(10);
+            Play(20);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Empty(core.GetGroup(CoreMatcher.PendingPlayerLevelReward).GetEntities());

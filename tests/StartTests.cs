@@ -182,12 +182,12 @@ namespace Tests
                 {
                     dir = dir.Parent;
                 }
-                var player = JObject.Parse(File.ReadAllText(Path.Combine(dir.GetDirectories("002_*")[0].FullName,
-                    "src/Assets/Scripts/Balancing/json/player/Player_Start.json")));
-                // Signed in before, under the player's id (the owner of the village served to it).
+                // Signed in before, under the player's id (the owner of the village served to it,
+                // and of what the shipped player names as its own).
                 device["userId"] = device["userId"] ?? "returning-player";
                 device["authToken"] = device["authToken"] ?? "returning-token";
-                player["id"] = device["userId"];
+                var player = JObject.Parse(File.ReadAllText(Path.Combine(dir.GetDirectories("002_*")[0].FullName,
+                    "src/Assets/Scripts/Balancing/json/player/Player_Start.json")).Replace("\"json/player/Player_Start\"", device["userId"].ToString(Newtonsoft.Json.Formatting.None)));
                 player["tutorialFinished"] = true;
                 device["player"] = player;
             }
