@@ -68,7 +68,7 @@ namespace Tests
             Play(10);
             shop.OnShopMenuMercenariesClick();
             Play(10);
-            action.CreateEntity().AddPurchaseItemAction(Gear.Contexts.UI.GetGroup(UIMatcher.MercenaryInfo).GetEntities().Single().id.value, ConfirmPurchaseItemType.Mercenary);
+            action.CreateEntity().AddPurchaseItemAction(Gear.Contexts.UI.GetGroup(UIMatcher.MercenaryInfo).GetEntities().First().id.value, ConfirmPurchaseItemType.Mercenary);
             Play(5);
             action.CreateEntity().isConfirmPurchaseItemAction = true;
             Play(15);
@@ -105,8 +105,7 @@ namespace Tests
 namespace Tests
 {
     /// <summary>
-    /// A returning player of this device with a player-level reward and a milestone reward to
-    /// claim.
+    /// A returning player of this device with a milestone reward to claim.
     /// </summary>
     public class RewardsToClaimGame : StoredDeviceGame
     {
@@ -114,7 +113,6 @@ namespace Tests
         {
             var file = DeviceFile;
             var device = DeviceWithPlayer(file);
-            device["player"]["level"]["levelsToClaimReward"] = new JArray(1);
             device["player"]["longestStreak"]["milestonesToClaimReward"] = new JArray(2);
             device["player"]["dailyLogin"]["lastClaimedUtcSeconds"] = 0;
             Directory.CreateDirectory(Application.persistentDataPath);
@@ -137,6 +135,9 @@ namespace Tests
         public void TheLevelAndMilestoneRewardsAreClaimed()
         {
             var core = Gear.Contexts.Contexts.core;
+            // The player reaches the next level by a won night.
+            Tests.DayNightTests.DayNight.StartDay();
+            Tests.DayNightTests.DayNight.WinTheNight();
             Assert.Single(core.GetGroup(CoreMatcher.PendingPlayerLevelReward).GetEntities());
             Assert.Single(core.GetGroup(CoreMatcher.PendingPlayerMilestoneReward).GetEntities());
             var wood = Wood;
@@ -144,7 +145,7 @@ namespace Tests
             View<PlayerLevelRewardUI>().ClaimOldestPlayerLeveReward();
             Play(10);
             View<PlayerMilestonesUI>().ClaimNextMilestoneReward();
-            Play(10);
+            Play(20);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Empty(core.GetGroup(CoreMatcher.PendingPlayerLevelReward).GetEntities());
@@ -203,7 +204,7 @@ namespace Tests
             Play(10);
 
             var gold = Gold;
-            ConfirmPurchase(ui.GetGroup(UIMatcher.MercenaryInfo).GetEntities().Single(), ConfirmPurchaseItemType.Mercenary);
+            ConfirmPurchase(ui.GetGroup(UIMatcher.MercenaryInfo).GetEntities().First(), ConfirmPurchaseItemType.Mercenary);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(2, core.GetGroup(CoreMatcher.Survivor).count);
@@ -268,10 +269,12 @@ namespace Tests
             Assert.NotNull(offer);
             var buysSent = Count(CommandMatcher.BuyDailyOfferCommand);
             var rewards = Count(CommandMatcher.RewardResponseCommand);
+            var gold = Gold;
 
             // The offer's buy opens the confirm dialog, whose purchase button confirms.
             Gear.Contexts.Action.CreateEntity().AddPurchaseItemAction(offer.id.value, ConfirmPurchaseItemType.DailyOffer);
             Play(3);
+            var price = ui.confirmPurchaseUIInfoEntity.confirmPurchaseDailyOfferInfos.price;
             Gear.Contexts.Action.CreateEntity().isConfirmPurchaseItemAction = true;
             Play(10);
 
@@ -279,17 +282,20 @@ namespace Tests
             Assert.Equal(1, buysSent());
             Assert.True(offer.isDailyOfferRedeemed);
             Assert.Equal(1, rewards());
+            // The server's costs answer charged the price the dialog showed.
+            Assert.True(price.currency.gold > 0);
+            Assert.Equal(gold - price.currency.gold, Gold);
         }
     }
 }
 
 namespace Tests
 {
-    public class MapTests : IClassFixture<StartedGame>
+    public class MapTests : IClassFixture<NewPlayerGame>
     {
         readonly StartedGame game;
 
-        public MapTests(StartedGame game)
+        public MapTests(NewPlayerGame game)
         {
             this.game = game;
         }
@@ -311,13 +317,21 @@ namespace Tests
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.True(Gear.Contexts.UI.hasWorldmapUI);
+            // The player's countdown runs on the map, which the player's earlier village won.
+            var player = meta.GetEntityWithPlayer(Gear.Contexts.Contexts.core.player.playerId);
+            var countdown = meta.GetEntityWithMapCountdown(map.id.value);
+            Assert.True(countdown.mapCountdown.endUtcSeconds > countdown.mapCountdown.startUtcSeconds);
+            Assert.Equal(player.id.value, countdown.mapCountdownOwner.playerEntityId);
+            Assert.Equal(player.id.value, map.mapWinner.playerEntityId);
 
             var rewards = Count(CommandMatcher.RewardResponseCommand);
+            var wood = Wood;
             mapButton.ClaimMapRewards();
             Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, rewards());
+            Assert.True(Wood > wood);
         }
 
         [Fact]
@@ -356,18 +370,30 @@ namespace Tests
         }
 
         [Fact]
-        public void AVillageIsVisitedByItsPlayerAndTheWorldMapGoesHome()
+        public void AnotherPlayersVillageIsVisitedAndTheWorldMapGoesHome()
         {
             var core = Gear.Contexts.Contexts.core;
             var homeVillage = core.villageEntity;
             var loads = Count(CommandMatcher.LoadVillageCommand);
+            // A player of a leaderboard that the server holds.
+            GameSparks.Core.GSStandInServer.Hold("LeaderboardDataRequest", "LB_VISIT", new GameSparks.Core.GSData(new System.Collections.Generic.Dictionary<string, object>
+            {
+                { "data", new System.Collections.Generic.List<object>
+                    {
+                        new System.Collections.Generic.Dictionary<string, object> { { "rank", 1 }, { "userName", "Other" }, { "userId", "other-player" } }
+                    }
+                }
+            }));
 
-            View<VisitVillageUIBehaviour>().VisitVillage(core.player.playerId.value);
+            View<VisitVillageUIBehaviour>().VisitVillage("other-player");
             Play(10);
+            GameSparks.Core.GSStandInServer.Hold("LeaderboardDataRequest", "LB_VISIT", null);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, loads());
             Assert.NotSame(homeVillage, core.villageEntity);
+            Assert.Equal(new PlayerId("other-player"), core.village.ownerPlayerId);
+            Assert.True(core.isStrangerVillage);
             Assert.Single(core.GetGroup(CoreMatcher.Survivor).GetEntities());
 
             View<WorldmapMenu>().OnGoHomeClicked();
@@ -416,19 +442,29 @@ namespace Tests
             Assert.Equal(slots[0].id.value, molotov.consumableEquippedInSlot.value);
 
             var buysSent = Count(CommandMatcher.BuyConsumableCommand);
-            // The buy dialog as its open and increase actions leave it: nothing in the game raises
-            // those actions.
-            var dialog = Gear.Contexts.UI.CreateEntity();
-            dialog.AddBuyConsumableUI(ConsumableClass.Grenade);
-            dialog.ReplaceBuyConsumableAmount(grenade.consumableMaxAmount.value - grenade.consumableAmount.value);
-            var buyDialog = View<BuyConsumableUIBehaviour>();
-            buyDialog.consumableClass = ConsumableClass.Grenade;
+            var bought = grenade.consumableMaxAmount.value - grenade.consumableAmount.value;
+            var price = Gear.Contexts.Contexts.meta.GetEntityWithConsumableBalanceValues(grenade.consumableTemplate.templateId).consumableBalanceValues.values.shop.costs;
+            var gold = Gold;
+            // The consumable's buy opens the dialog at one, whose plus raises it to the free room.
+            var offer = View<ConsumableView>();
+            offer.Setup(grenade.id.value);
+            offer.OpenBuyConsumable();
+            Play(5);
+            var buyDialog = View<BuyConsumableUIBehaviour>(view => view.consumableClass = ConsumableClass.Grenade);
+            for (var click = 1; click < bought; click++)
+            {
+                buyDialog.OnIncreaseClick();
+                Play(5);
+            }
             buyDialog.OnBuyClick();
             Play(10);
 
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, buysSent());
             Assert.Equal(grenade.consumableMaxAmount.value, grenade.consumableAmount.value);
+            // The server's costs answer charged the price of each one bought.
+            Assert.True(price.currency.gold > 0);
+            Assert.Equal(gold - price.currency.gold * bought, Gold);
 
             // Full: the same buy is refused.
             buyDialog.OnBuyClick();
@@ -476,6 +512,9 @@ namespace Tests
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, starts());
             Assert.True(survivor.hasOnMission);
+            // Its reminder, a minute after the mission's end, is scheduled.
+            var reminder = Assert.Single(Gear.Contexts.UI.GetGroup(UIMatcher.ActiveLocalNotification).GetEntities());
+            Assert.True(reminder.activeLocalNotification.value.time > DateTime.Now);
 
             // The survivor's cancel, then the cancel dialog's confirm.
             action.CreateEntity().AddCancelMissionAction(survivor.id.value);
@@ -499,6 +538,7 @@ namespace Tests
             Play(10);
             Assert.True(mission.isMissionFinished);
             var wood = Wood;
+            var experience = survivor.experience.value;
             // The mission item's finish, with the survivors' values before the mission.
             Gear.Contexts.UI.ReplaceFinishMissionInfo(missionId, new TalmeRa.SurvivalCity.Unity.UI.SurvivorMissionInfo[0]);
             action.CreateEntity().AddFinishMissionAction(missionId, core.gameTime.value);
@@ -508,6 +548,9 @@ namespace Tests
             Assert.Equal(1, finishes());
             Assert.False(survivor.hasOnMission);
             Assert.True(Wood > wood);
+            // The finish answer comes after the finish's own tick, which gave the survivor the
+            // mission's experience.
+            Assert.True(survivor.experience.value > experience);
         }
     }
 }

@@ -34,6 +34,10 @@ namespace Tests
                 prepare();
             }
             Application.logMessageReceived += Log;
+            // The first scene's popup manager, as the host creates it.
+            var startManager = new GameObject("Start_Manager");
+            startManager.AddComponent<PlayMakerFSM>().FsmName = "FSM";
+            PlayMakerGlobals.Instance.Variables.GetFsmGameObject("Start_Manager").Value = startManager;
             main.AddComponent<Main>();
             for (var frame = 0; frame < 300; frame++)
             {
@@ -178,12 +182,12 @@ namespace Tests
                 {
                     dir = dir.Parent;
                 }
-                var player = JObject.Parse(File.ReadAllText(Path.Combine(dir.GetDirectories("002_*")[0].FullName,
-                    "src/Assets/Scripts/Balancing/json/player/Player_Start.json")));
-                // Signed in before, under the player's id (the owner of the village served to it).
+                // Signed in before, under the player's id (the owner of the village served to it,
+                // and of what the shipped player names as its own).
                 device["userId"] = device["userId"] ?? "returning-player";
                 device["authToken"] = device["authToken"] ?? "returning-token";
-                player["id"] = device["userId"];
+                var player = JObject.Parse(File.ReadAllText(Path.Combine(dir.GetDirectories("002_*")[0].FullName,
+                    "src/Assets/Scripts/Balancing/json/player/Player_Start.json")).Replace("\"json/player/Player_Start\"", device["userId"].ToString(Newtonsoft.Json.Formatting.None)));
                 player["tutorialFinished"] = true;
                 device["player"] = player;
             }

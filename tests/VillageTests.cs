@@ -85,12 +85,50 @@ namespace Tests
             return Core.GetGroup(CoreMatcher.Building).GetEntities().First(building => building.building.buildingClass == buildingClass);
         }
 
+        /// <summary>The level that the record of the building's template gives.</summary>
+        protected static int RecordLevel(CoreEntity building)
+        {
+            return UnityContexts.SharedInstance.Contexts.meta.GetEntityWithBuildingBalanceValues(building.buildingTemplate.templateId).buildingBalanceValues.value.meta.level;
+        }
+
         /// <summary>Where the drag of a lifted building puts it: the centre of its footprint at a cell.</summary>
         protected static void DragTo(CoreEntity building, Int2 cell)
         {
             var transform = building.transform.value;
             transform.Position = new Vector2(cell.x + building.gridSize.value.x * 0.5f, cell.y + building.gridSize.value.y * 0.5f);
             building.ReplaceTransform(transform);
+        }
+
+        /// <summary>
+        /// A finger put on the board in a cell, as the input layer hands a touch on: its start
+        /// targets what lies under it.
+        /// </summary>
+        protected static InputEntity Touch(Int2 cell)
+        {
+            var finger = UnityContexts.SharedInstance.Input.CreateEntity();
+            var position = new Vector2(cell.x + 0.5f, cell.y + 0.5f);
+            finger.AddGameBoardTouchStart(position, 0);
+            finger.AddGameBoardTouch(0, position, 0);
+            Play(2);
+            return finger;
+        }
+
+        /// <summary>The finger moved on the board to a cell.</summary>
+        protected static void Move(InputEntity finger, Int2 cell)
+        {
+            var position = new Vector2(cell.x + 0.5f, cell.y + 0.5f);
+            finger.ReplaceGameBoardTouchDrag(position - finger.gameBoardTouch.gameboardPosition, 0.1f);
+            finger.ReplaceGameBoardTouch(0, position, 0);
+            Play(5);
+        }
+
+        /// <summary>The finger lifted off the board, after a tap or else a drag.</summary>
+        protected static void Release(InputEntity finger, bool tap = false)
+        {
+            finger.isTap = tap;
+            finger.AddGameBoardTouchEnd(finger.gameBoardTouch.gameboardPosition, 0);
+            Play(10);
+            finger.Destroy();
         }
     }
 
@@ -109,42 +147,49 @@ namespace Tests
             StartDay();
             var shed = Building(BuildingClass.Shed);
             var mainBuilding = Building(BuildingClass.MainBuilding);
+            var cell = shed.gridPosition.value;
 
-            // Dragging a selected building lifts it, the drag moves it, the touch's end drops it.
-            Command.CreateEntity().AddLiftEntityCommand(shed.id.value);
-            Play(5);
+            // A tap selects the shed; a finger dragged on the selected shed lifts it, the drag
+            // moves it, the finger's lift drops it.
+            Release(Touch(cell), true);
+            Assert.True(shed.isSelected);
+            var finger = Touch(cell);
+            Move(finger, cell);
             Assert.True(shed.isLifted);
-            DragTo(shed, new Int2(5, 5));
-            Command.CreateEntity().AddTryDropEntityCommand(shed.id.value);
-            Play(10);
+            Move(finger, new Int2(5, 5));
+            Release(finger);
             Assert.False(shed.isLifted);
             Assert.Equal(new Int2(5, 5), shed.gridPosition.value);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: MoveBuildingMessage"));
 
-            // Dropped onto the main building it stays lifted, and a forced drop (on deselection)
-            // puts it back where it stood.
-            Command.CreateEntity().AddLiftEntityCommand(shed.id.value);
-            Play(5);
-            DragTo(shed, mainBuilding.gridPosition.value);
-            Command.CreateEntity().AddTryDropEntityCommand(shed.id.value);
-            Play(5);
+            // Dropped onto the main building it stays lifted, and a tap on nothing deselects it
+            // and puts it back where it stood.
+            finger = Touch(new Int2(5, 5));
+            Move(finger, new Int2(5, 5));
+            Move(finger, mainBuilding.gridPosition.value);
+            Release(finger);
             Assert.True(shed.isLifted);
             Assert.True(shed.isAtInvalidDropPosition);
-            Command.CreateEntity().AddDropEntityCommand(shed.id.value);
-            Play(5);
+            Release(Touch(new Int2(-20, -20)), true);
+            Assert.False(shed.isSelected);
             Assert.False(shed.isLifted);
             Assert.False(shed.isAtInvalidDropPosition);
             Assert.Equal(new Int2(5, 5), shed.gridPosition.value);
             Assert.Equal(new Vector2(6, 6), shed.transform.value.Position);
 
-            // The building view's rotate button.
+            // The building view's rotate button, shown for the rotatable shed.
+            var view = View<BuildingUI>();
+            view.Setup(shed.id.value);
+            Play(2);
+            Assert.True(view.rotatableViews.Value);
             var rotated = shed.isRotated;
             sent.Clear();
-            Command.CreateEntity().AddRotateBuildingCommand(shed.id.value);
+            view.OnRotateClick();
             Play(10);
             Assert.NotEqual(rotated, shed.isRotated);
             Assert.False(shed.isLifted);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RotateBuildingMessage"));
+            UnityEngine.Object.Destroy(view.gameObject);
             Assert.Empty(game.Exceptions);
         }
     }
@@ -161,17 +206,24 @@ namespace Tests
         static CoreEntity[] Survivors => Core.GetGroup(CoreMatcher.Survivor).GetEntities();
 
         /// <summary>
-        /// What a bought mercenary's answer adds: a survivor of a template the village does not
-        /// have yet.
+        /// The shop's mercenaries menu, then the buy button of the first mercenary still for hire
+        /// and the confirm dialog's purchase button: the server's answer adds the survivor.
         /// </summary>
-        static void AddSurvivor()
+        static void BuyMercenary()
         {
-            var templates = Survivors.Select(survivor => Core.GetEntityWithId(survivor.activeSurvivor.playerTemplate).survivorTemplate.templateId.value);
-            var template = new[] { "json/survivor/Survivor_02", "json/survivor/Survivor_03", "json/survivor/Survivor_Mike", "json/survivor/Survivor_Roxy" }.First(id => !templates.Contains(id));
-            Command.CreateEntity().AddAddSurvivorCommand(new TemplateId(template),
-                new IntStatValues { weapons = 1, eyesight = 1, speed = 1, crafting = 1, food = 1, morale = 1, intelligence = 1 },
-                new LevelConfig { level = 1, levelsToClaimReward = new int[0] });
+            var shop = View<ShopMenuUIBehaviour>();
+            shop.OnShowLootCasesClick();
             Play(10);
+            shop.OnShopMenuMercenariesClick();
+            Play(10);
+            var mercenary = UI.GetGroup(UIMatcher.MercenaryInfo).GetEntities().First(info => info.isMercenaryAvailableInfo);
+            Action.CreateEntity().AddPurchaseItemAction(mercenary.id.value, ConfirmPurchaseItemType.Mercenary);
+            Play(5);
+            Action.CreateEntity().isConfirmPurchaseItemAction = true;
+            Play(15);
+            shop.OnCloseClick();
+            Play(5);
+            UnityEngine.Object.Destroy(shop.transform.parent.gameObject);
         }
 
         [Fact]
@@ -180,7 +232,7 @@ namespace Tests
             StartDay();
             while (Survivors.Count(survivor => survivor.hasStationedInSurvivorSpot) < 2)
             {
-                AddSurvivor();
+                BuyMercenary();
             }
             var first = Survivors.First(survivor => survivor.hasStationedInSurvivorSpot);
             var second = Survivors.Last(survivor => survivor.hasStationedInSurvivorSpot);
@@ -202,25 +254,29 @@ namespace Tests
             StartDay();
             var survivor = Survivors.First();
             var gold = Core.playerCurrenciesEntity.gold.amount;
-            // The survivor has earned the experience of its level.
-            survivor.ReplaceExperience(survivor.maxExperience.value);
-            Play(5);
+            // The survivor earns the experience of its level by its work: the tree's gather
+            // button, the assign dialog, then the gather's finish button.
+            var tree = Core.GetGroup(CoreMatcher.GatherableResource).GetEntities().Single();
+            Action.CreateEntity().AddGatherResourceAction(tree.id.value);
+            Play(10);
+            AssignSurvivor(survivor.survivor.survivorId);
+            SkipTime();
+            Action.CreateEntity().AddFinishGatherResourceAction(tree.id.value);
+            Play(10);
             Assert.True(survivor.isUpgradable);
 
-            // The survivor details' upgrade button.
+            // The survivor details' upgrade button: refused without the gold, then paid.
+            Core.playerCurrenciesEntity.ReplaceGold(0);
+            Action.CreateEntity().AddLevelUpSurvivorAction(survivor.id.value);
+            Play(10);
+            Assert.Equal(1, survivor.level.value);
+            Assert.Equal(0, Core.playerCurrenciesEntity.gold.amount);
+            Core.playerCurrenciesEntity.ReplaceGold(gold);
             Action.CreateEntity().AddLevelUpSurvivorAction(survivor.id.value);
             Play(10);
             Assert.Equal(2, survivor.level.value);
             Assert.Equal(gold - 1, Core.playerCurrenciesEntity.gold.amount);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: LevelUpSurvivorMessage"));
-
-            survivor.ReplaceExperience(survivor.maxExperience.value);
-            Core.playerCurrenciesEntity.ReplaceGold(0);
-            Action.CreateEntity().AddLevelUpSurvivorAction(survivor.id.value);
-            Play(10);
-            Assert.Equal(2, survivor.level.value);
-            Assert.Equal(0, Core.playerCurrenciesEntity.gold.amount);
-            Core.playerCurrenciesEntity.ReplaceGold(gold - 1);
             Assert.Empty(game.Exceptions);
         }
 
@@ -228,12 +284,15 @@ namespace Tests
         public void ASurvivorOverTheLimitIsRemovedFromTheVillage()
         {
             StartDay();
-            // Survivors join until the village is full and the newest is flagged to be removed.
+            // Mercenaries are bought until the village is over its limit and the newest is
+            // flagged to be removed.
             while (!UI.isRemoveSurvivorFromVillageAction)
             {
-                AddSurvivor();
+                BuyMercenary();
             }
             var flagged = Survivors.Single(survivor => survivor.isFlaggedToBeRemoved);
+            // The one flagged is the newest, a hired mercenary.
+            Assert.True(Core.GetEntityWithId(flagged.activeSurvivor.playerTemplate).isMercenaryHired);
             var count = Survivors.Length;
 
             // The day HUD's remove button.
@@ -282,6 +341,7 @@ namespace Tests
             Buy("json/buildings/Building_Shed_01", new Int2(4, 4));
             AssignSurvivor(FirstSurvivor);
             var construction = Core.GetGroup(CoreMatcher.Construction).GetEntities().Single();
+            var buildingId = construction.construction.buildingId;
             Assert.Equal(wood - 20, Wood);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: BuildBuildingMessage"));
             SkipTime();
@@ -289,7 +349,10 @@ namespace Tests
             // The construction's finish button.
             Action.CreateEntity().AddFinishConstructionAction(construction.id.value, Core.gameTime.value);
             Play(10);
+            var built = Core.GetEntityWithBuilding(buildingId);
             Assert.Equal(2, Core.GetGroup(CoreMatcher.Building).GetEntities().Count(building => building.building.buildingClass == BuildingClass.Shed));
+            Assert.Equal(new TemplateId("json/buildings/Building_Shed_01"), built.buildingTemplate.templateId);
+            Assert.Equal(RecordLevel(built), built.level.value);
 
             Buy("json/buildings/Building_Fence_01", new Int2(4, 8));
             Assert.Equal(wood - 25, Wood);
@@ -325,7 +388,8 @@ namespace Tests
             Play(10);
             Action.CreateEntity().isConfirmUpgradeBuildingAction = true;
             Play(10);
-            Assert.Equal(2, mainBuilding.level.value);
+            Assert.Equal(new TemplateId("json/buildings/Building_MainBuilding_02"), mainBuilding.buildingTemplate.templateId);
+            Assert.Equal(RecordLevel(mainBuilding), mainBuilding.level.value);
             Assert.Equal(wood - 10, Wood);
 
             Action.CreateEntity().AddUpgradeBuildingAction(shed.id.value);
@@ -340,7 +404,8 @@ namespace Tests
             // The upgrade's finish button.
             Action.CreateEntity().AddFinishBuildingUpgradeAction(shed.id.value, Core.gameTime.value);
             Play(10);
-            Assert.Equal(2, shed.level.value);
+            Assert.Equal(new TemplateId("json/buildings/Building_Shed_02"), shed.buildingTemplate.templateId);
+            Assert.Equal(RecordLevel(shed), shed.level.value);
 
             var gems = Core.playerCurrenciesEntity.gem.amount;
             Buy("json/buildings/Building_Shed_01", new Int2(4, 12));
@@ -449,7 +514,10 @@ namespace Tests
             // The repair village screen's button.
             new GameObject("RepairVillage").AddComponent<RepairVillageUIBehaviour>().RepairVillage();
             Play(10);
-            Assert.False(Core.GetEntityWithBuilding(VillageRuinTests.ShedId).isDead);
+            var shed = Core.GetEntityWithBuilding(VillageRuinTests.ShedId);
+            Assert.False(shed.isDead);
+            Assert.Equal(new TemplateId("json/buildings/Building_Shed_01"), shed.buildingTemplate.templateId);
+            Assert.Equal(RecordLevel(shed), shed.level.value);
             Assert.Null(Core.GetEntityWithRuin(VillageRuinTests.ShedId));
             Assert.False(Core.villageEntity.isNeedRepair);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: RepairVillageMessage"));
