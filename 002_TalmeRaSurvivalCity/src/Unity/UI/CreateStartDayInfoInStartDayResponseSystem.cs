@@ -36,7 +36,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 			// The group matches only StartDayResponseCommand, so the component passed to the
 			// handler is expected to be of that type.
 			var startDayResponseCommandComponent = component as StartDayResponseCommandComponent;
-			uiContext.ReplaceStartDayInfo(startDayResponseCommandComponent.value);
+			uiContext.SetStartDayInfo(startDayResponseCommandComponent.value);
 		}
 	}
 }
