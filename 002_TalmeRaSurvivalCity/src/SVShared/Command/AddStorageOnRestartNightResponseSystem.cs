@@ -48,7 +48,10 @@ namespace TalmeRa.SurvivalCity.SVShared.Command {
                 foreach(var templateId in templateIds) {
                     MetaEntity buildingBalanceValues = metaContext.GetEntityWithBuildingBalanceValues(templateId);
                     ResourceConfig storage = buildingBalanceValues.buildingBalanceValues.value.meta.storage;
-                    commandContext.CreateEntity().AddAddVillageStorageCommand(storage);
+                    // As the other AddStorageOn systems: a template without storage queues no command.
+                    if (storage != ResourceConfig.Empty) {
+                        commandContext.CreateEntity().AddAddVillageStorageCommand(storage);
+                    }
                 }
             }
         }
