@@ -483,6 +483,53 @@ namespace Tests
 
 namespace Tests
 {
+    public class ConsumableButtonTests : VillageActs, IClassFixture<NewPlayerGame>
+    {
+        public ConsumableButtonTests(NewPlayerGame game) : base(game)
+        {
+        }
+
+        [Fact]
+        public void AConsumablesButtonPressedAtNightThenATapOnTheBoardPlacesItAndASecondPressDeselectsIt()
+        {
+            var grenade = Core.GetEntityWithConsumable(ConsumableClass.Grenade);
+            var amount = grenade.consumableAmount.value;
+            Tests.DayNightTests.DayNight.StartDay();
+            // The grenade put into a slot in the gear details, so the night HUD has its button.
+            Action.CreateEntity().AddMoveConsumableInSlotAction(grenade.id.value, Core.GetGroup(CoreMatcher.ConsumableSlot).GetEntities().First().id.value);
+            Play(10);
+            Tests.DayNightTests.DayNight.StartNight();
+            Play(10);
+            var button = View<ConsumableUI>(view => view.consumableView = View<ConsumableView>());
+            button.Setup(UI.GetEntityWithConsumableUI(grenade.id.value).id.value);
+            Play(2);
+
+            button.OnClick();
+            Play(5);
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.True(grenade.isSelected);
+            Assert.True(UI.isConsumableSelected);
+
+            button.OnClick();
+            Play(5);
+            Assert.False(grenade.isSelected);
+            Assert.False(UI.isConsumableSelected);
+
+            button.OnClick();
+            Play(5);
+            Release(Touch(new Int2(4, 4)), true);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(amount - 1, grenade.consumableAmount.value);
+            Assert.True(grenade.hasCurrentCooldown);
+            Assert.False(grenade.isSelected);
+            Assert.False(UI.isConsumableSelected);
+        }
+    }
+}
+
+namespace Tests
+{
     public class MissionTests : IClassFixture<NewPlayerGame>
     {
         readonly StartedGame game;

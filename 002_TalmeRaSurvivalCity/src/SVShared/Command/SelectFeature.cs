@@ -7,6 +7,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Command {
         /// </summary>
         public SelectFeature(CommandContext commandContext, CoreContext coreContext) {
             Add(new SelectEntityOnSelectCommandSystem(commandContext, coreContext));
+            Add(new SelectConsumableOnSelectConsumableCommandSystem(commandContext, coreContext));
             Add(new DeselectAllEntitiesWithSameLayerAsSelectedEntitySystem(coreContext));
             Add(new DeselectAllEntitiesOnDeselectSelectedLayerCommandSystem(commandContext, coreContext));
         }

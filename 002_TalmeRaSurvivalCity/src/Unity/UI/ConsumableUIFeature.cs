@@ -8,12 +8,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI
     /// </summary>
     public class ConsumableUIFeature : Feature
 	{
-		public ConsumableUIFeature(UIContext uiContext, CoreContext coreContext)
+		public ConsumableUIFeature(UIContext uiContext, CoreContext coreContext, CommandContext commandContext)
 		{
             Add(new AddConsumableUIOnConsumableEquippedInSlotSystem(coreContext, uiContext));
             Add(new RevertDestroyOfConsumableUIIfSameIsAddedSystem(coreContext, uiContext));
             Add(new RemoveConsumableUIOnRemoveConsumableEquippedInSlotSystem(uiContext, coreContext));
             Add(new UpdateAnyConsumablePurchasableSystem(coreContext, uiContext));
+            Add(new RemoveIsConsumableSelectedOnConsumableSelectedCommandInitializeSystem(uiContext, commandContext));
 		}
 	}
 }

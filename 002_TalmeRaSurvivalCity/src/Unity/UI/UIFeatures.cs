@@ -91,7 +91,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
             Add(new InAppPurchaseFeature(uiContext, metaContext, iAPHandler));
             Add(new VisitStrangerFeature(uiContext, coreContext, metaContext));
             Add(new ConfirmPurchaseUIFeature(uiContext));
-            Add(new ConsumableUIFeature(uiContext, coreContext));
+            Add(new ConsumableUIFeature(uiContext, coreContext, commandContext));
             Add(new BuyConsumableUIFeature(uiContext, metaContext, coreContext));
             Add(new DismantleWeaponUIFeature(uiContext));
             Add(new LocalNotificationsFeature(coreContext, uiContext, metaContext, localNotificationService, localNotificationsFactory, localizationService, utcTimeService));
