@@ -118,6 +118,56 @@ namespace Tests.DayNightTests
         }
     }
 
+    public class TimebarIconTests : VillageActs, IClassFixture<NewPlayerGame>
+    {
+        public TimebarIconTests(NewPlayerGame game) : base(game)
+        {
+        }
+
+        [Fact]
+        public void ATapOnTheTimebarIconOfAnEndedConstructionLeavesTheClockRunningIntoTheNextDay()
+        {
+            var core = Core;
+            DayNight.StartDay();
+            // A shed from the build menu, placed, confirmed and assigned; its build ended by the
+            // time skip and not collected.
+            Action.CreateEntity().AddPurchaseBuildingAction(new TemplateId("json/buildings/Building_Shed_01"));
+            Play(10);
+            DragTo(core.GetGroup(CoreMatcher.BuildingPrototype).GetEntities().Single(), new Int2(4, 4));
+            Play(5);
+            Action.CreateEntity().isConfirmPurchaseBuildingAction = true;
+            Play(10);
+            AssignSurvivor(FirstSurvivor);
+            var construction = core.GetGroup(CoreMatcher.Construction).GetEntities().Single();
+            SkipTime();
+            Assert.True(construction.isConstructionFinished);
+
+            // The timebar's icon of the construction, tapped.
+            var icon = View<TimebarConstructionIconUI>();
+            icon.Setup(construction.id.value);
+            var time = core.gameTime.value;
+            icon.SkipToThisTime();
+            Play(10);
+
+            Assert.Empty(game.Exceptions);
+            Assert.False(UI.hasSkipTimeAction);
+            Assert.False(core.isFreezeTime);
+            Assert.True(core.gameTime.value >= time);
+
+            // The night, and the next day runs its clock from its start.
+            var day = core.date.day;
+            DayNight.WinTheNight();
+            View<FinishNightUIBehaviour>().OnContinueClick();
+            Play(10);
+            DayNight.StartDay();
+
+            Assert.Empty(game.Exceptions);
+            Assert.Equal(day + 1, core.date.day);
+            Assert.True(core.hasGameTime);
+            Assert.Equal(core.date.day, core.gameTime.value.Day);
+        }
+    }
+
     public class TimeSkipTests : IClassFixture<NewPlayerGame>
     {
         readonly StartedGame game;

@@ -67,29 +67,29 @@ namespace TalmeRa.SurvivalCity.Unity
         }
 
         /// <summary>
-        /// Freezes the game and sets game time to the gather end, then shows the skip action only
-        /// if that end is not before the current time derived from UTC.
+        /// Only if the gather end is not before the current time derived from UTC, freezes the game,
+        /// sets game time to that end and shows the skip action.
         /// </summary>
         public void SkipToThisTime()
         {
-            // freeze game
-            UnityContexts.SharedInstance.Contexts.command.CreateEntity().isFreezeGameTimeCommand = true;
-
-            // skip time
-            UnityContexts.SharedInstance.Contexts.command.CreateEntity().AddSetGameTimeCommand(gatherEndTime);
-
             // Check if server time is updated
             long nowUtcSeconds = utcTimeService.NowInSeconds;
             var dateEntity = UnityContexts.SharedInstance.Contexts.core.date;
             // Current in-game seconds are the UTC seconds since the day's start, capped at one
             // day's MaxSeconds. The day comes from the date entity.
             GameTime currentGameTime = new GameTime(dateEntity.day, (int)Math.Min(nowUtcSeconds - dateEntity.startUtcSeconds, GameTime.MaxSeconds));
-            // A gather end already in the past needs no skip prompt. The freeze and set-time
-            // commands have already been issued at this point.
+            // A gather end already in the past needs no skip prompt, and the clock is left running:
+            // the freeze and set-time commands are issued only for the prompt.
             if (gatherEndTime < currentGameTime)
             {
                 return;
             }
+
+            // freeze game
+            UnityContexts.SharedInstance.Contexts.command.CreateEntity().isFreezeGameTimeCommand = true;
+
+            // skip time
+            UnityContexts.SharedInstance.Contexts.command.CreateEntity().AddSetGameTimeCommand(gatherEndTime);
 
             UnityContexts.SharedInstance.UI.ReplaceSkipTimeAction(gatherEndTime);
         }
