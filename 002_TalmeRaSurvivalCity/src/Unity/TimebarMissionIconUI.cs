@@ -74,24 +74,24 @@ namespace TalmeRa.SurvivalCity.Unity
         {
             if (EndsToday)
             {
-                // freeze game
-                UnityContexts.SharedInstance.Contexts.command.CreateEntity().isFreezeGameTimeCommand = true;
-
-                // skip time
-                UnityContexts.SharedInstance.Contexts.command.CreateEntity().AddSetGameTimeCommand(missionEndTime);
-
                 // Check if server time is updated
                 long nowUtcSeconds = utcTimeService.NowInSeconds;
                 var dateEntity = UnityContexts.SharedInstance.Contexts.core.date;
                 // Current in-game seconds are the UTC seconds since the day's start, capped at one
                 // day's MaxSeconds. The day comes from the date entity.
                 GameTime currentGameTime = new GameTime(dateEntity.day, (int)Math.Min(nowUtcSeconds - dateEntity.startUtcSeconds, GameTime.MaxSeconds));
-                // A mission end already in the past needs no skip prompt. The freeze and set-time
-                // commands have already been issued at this point.
+                // A mission end already in the past needs no skip prompt, and the clock is left
+                // running: the freeze and set-time commands are issued only for the prompt.
                 if (missionEndTime < currentGameTime)
                 {
                     return;
                 }
+
+                // freeze game
+                UnityContexts.SharedInstance.Contexts.command.CreateEntity().isFreezeGameTimeCommand = true;
+
+                // skip time
+                UnityContexts.SharedInstance.Contexts.command.CreateEntity().AddSetGameTimeCommand(missionEndTime);
 
                 UnityContexts.SharedInstance.UI.ReplaceSkipTimeAction(missionEndTime);
             }
