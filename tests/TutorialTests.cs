@@ -54,7 +54,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ANewPlayersTutorialAdvancesThroughItsFirstNightToItsFinishWhichTheServerKeeps()
+        public void ANewPlayersTutorialAdvancesThroughItsThreeNightsToItsFinishWhichTheServerKeeps()
         {
             var contexts = UnityContexts.SharedInstance;
             var tutorial = contexts.Tutorial;
@@ -119,6 +119,17 @@ namespace Tests
             Assert.True(roxy.isSurvivorUnlocked);
             Assert.Equal(2, core.GetGroup(CoreMatcher.Survivor).count);
 
+            // The tutorial's day 1 gives its second night and day 2 its third; each is answered by
+            // the tutorial, won by the survivors, and rewarded by the tutorial: the second with
+            // flares, the third with an assault weapon.
+            var flare = core.GetEntityWithConsumable(ConsumableClass.Flare);
+            var flares = flare.consumableAmount.value;
+            WinTutorialNight(1, TutorialIds.NightId.SecondNight, hud);
+            Assert.Equal(flares + 2, flare.consumableAmount.value);
+            WinTutorialNight(2, TutorialIds.NightId.ThirdNight, hud);
+            Assert.Contains(core.GetEntitiesWithWeaponTemplate(new TemplateId("json/weapons/Weapon_assault_sirLanchester")), weapon => weapon.hasPlayerWeapon);
+            Assert.Empty(game.Exceptions);
+
             // The tutorial keeps the village it ends with, and its finish is sent to the server.
             graph.ChangeTutorialStep((int)TutorialStep.FinalVillage);
             Play(5);
@@ -157,6 +168,32 @@ namespace Tests
                 Assert.False(tutorial.isTutorialUseFakeResponses);
                 Assert.True(core.hasVillage);
             }
+        }
+
+        /// <summary>
+        /// The won night's continue to the next morning, the day started, its night started by the
+        /// start-night action and the night HUD's spawn, played until won, and the tutorial's
+        /// reward granted.
+        /// </summary>
+        static void WinTutorialNight(int day, NightId night, HUDNightUIBehaviour hud)
+        {
+            var core = Core;
+            View<FinishNightUIBehaviour>().OnContinueClick();
+            Play(10);
+            Assert.True(core.isMorning);
+            DayNightTests.DayNight.StartDay();
+            Assert.Equal(day, core.date.day);
+            UnityContexts.SharedInstance.Action.CreateEntity().isStartNightAction = true;
+            Play(30);
+            Assert.Equal(night, core.night.id);
+            hud.OnStartNightSpawnClick();
+            for (var frame = 0; frame < 600 && !core.isWin; frame++)
+            {
+                Play(1);
+            }
+            Assert.True(core.isWin);
+            Play(30);
+            Assert.False(core.hasNight);
         }
     }
 
