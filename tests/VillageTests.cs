@@ -435,17 +435,23 @@ namespace Tests
         internal static readonly BuildingId ShedId = new BuildingId(2);
 
         /// <summary>
-        /// What a night's damage does to the shed: its health falls to zero, it becomes a ruin, and
-        /// the dead building despawns after its despawn ticks.
+        /// A night whose units wreck the shed, played until it is won, and the next day started:
+        /// the shed stands as a ruin.
         /// </summary>
         internal static CoreEntity DestroyShed()
         {
-            Core.GetEntityWithBuilding(ShedId).ReplaceHealth(0);
+            DayNightTests.DayNight.WinTheNight();
+            // The wrecked shed despawns after its despawn ticks, while the end of the night shows.
             for (var frame = 0; frame < 300 && Core.GetEntityWithBuilding(ShedId) != null; frame += 10)
             {
                 Play(10);
             }
             Assert.Null(Core.GetEntityWithBuilding(ShedId));
+            // The kill goal window that the won night opens is closed, and the night's end left.
+            new GameObject("KillGoal").AddComponent<KillGoalProgressUIMenu>().CloseMenu();
+            View<FinishNightUIBehaviour>().OnContinueClick();
+            Play(10);
+            StartDay();
             var ruin = Core.GetEntityWithRuin(ShedId);
             Assert.NotNull(ruin);
             return ruin;
@@ -455,11 +461,13 @@ namespace Tests
         public void ADestroyedShedIsRepairedAndDestroyedAgainForItsIncome()
         {
             StartDay();
-            var wood = Wood;
             var ruin = DestroyShed();
+            var wood = Wood;
 
             // The ruin view's repair button, then the assign dialog.
-            Action.CreateEntity().AddRepairBuildingAction(ruin.id.value);
+            var view = View<BuildingRuinUI>();
+            view.Setup(ruin.id.value);
+            view.OnRepairClicked();
             Play(10);
             AssignSurvivor(FirstSurvivor);
             Assert.Equal(wood - 5, Wood);
@@ -474,8 +482,11 @@ namespace Tests
             Assert.Null(Core.GetEntityWithRuin(ShedId));
 
             ruin = DestroyShed();
+            wood = Wood;
             // The ruin view's destroy button, then the destroy dialog's confirm button.
-            Action.CreateEntity().AddDestroyRuinAction(ruin.id.value);
+            view = View<BuildingRuinUI>();
+            view.Setup(ruin.id.value);
+            view.OnDestroyClick();
             Play(10);
             Assert.True(UI.isDestroyRuinUI);
             Assert.Equal(2, UI.incomeForBuildingInfo.value.resource.wood);
@@ -484,7 +495,7 @@ namespace Tests
             dialog.AddComponent<DestroyRuinUI>().OnConfirmDestroyRuinClick();
             Play(10);
             Assert.Null(Core.GetEntityWithRuin(ShedId));
-            Assert.Equal(wood - 5 + 2, Wood);
+            Assert.Equal(wood + 2, Wood);
             Assert.False(UI.isDestroyRuinUI);
             Assert.Contains(sent, line => line.StartsWith("Msg: SEND: DestroyRuinMessage"));
             Assert.Empty(game.Exceptions);
