@@ -11,7 +11,7 @@ namespace Tests
     /// <summary>
     /// The balancing data that ships with the game loads through the game's BalanceValuesFactory,
     /// as the start loads it: the start village has its main building, a shed, a tree and a plant,
-    /// a survivor with a weapon, a spare weapon, two consumables and a mission, and names the night
+    /// a survivor with a weapon, a spare weapon, three consumables and a mission, and names the night
     /// it faces.
     /// </summary>
     public class StartBalancingTests
