@@ -131,12 +131,7 @@ namespace Tests.DayNightTests
             DayNight.StartDay();
             // A shed from the build menu, placed, confirmed and assigned; its build ended by the
             // time skip and not collected.
-            Action.CreateEntity().AddPurchaseBuildingAction(new TemplateId("json/buildings/Building_Shed_01"));
-            Play(10);
-            DragTo(core.GetGroup(CoreMatcher.BuildingPrototype).GetEntities().Single(), new Int2(4, 4));
-            Play(5);
-            Action.CreateEntity().isConfirmPurchaseBuildingAction = true;
-            Play(10);
+            VillageBuildingTests.Buy("json/buildings/Building_Shed_01", new Int2(4, 4));
             AssignSurvivor(FirstSurvivor);
             var construction = core.GetGroup(CoreMatcher.Construction).GetEntities().Single();
             SkipTime();

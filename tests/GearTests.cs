@@ -615,12 +615,7 @@ namespace Tests
         {
             StartDay();
             Core.villageResourcesEntity.ReplaceWood(10);
-            Action.CreateEntity().AddPurchaseBuildingAction(new TemplateId("json/buildings/Building_Shed_01"));
-            Play(10);
-            DragTo(Core.GetGroup(CoreMatcher.BuildingPrototype).GetEntities().Single(), new Int2(4, 4));
-            Play(5);
-            Action.CreateEntity().isConfirmPurchaseBuildingAction = true;
-            Play(10);
+            VillageBuildingTests.Buy("json/buildings/Building_Shed_01", new Int2(4, 4));
             AssignSurvivor(FirstSurvivor);
             Assert.True(UI.hasBuyResourcesInfo);
             var required = UI.buyResourcesInfo.requiredCurrency.gold;

@@ -322,7 +322,7 @@ namespace Tests
         /// The build menu item's click, the new building dragged to a free cell, then its confirm
         /// button.
         /// </summary>
-        static void Buy(string templateId, Int2 cell)
+        internal static void Buy(string templateId, Int2 cell)
         {
             Action.CreateEntity().AddPurchaseBuildingAction(new TemplateId(templateId));
             Play(10);
