@@ -279,6 +279,58 @@ namespace Tests.DayNightTests
         }
     }
 
+    public class UpgradedMainBuildingNightTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public UpgradedMainBuildingNightTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void TheUpgradedMainBuildingsDefendersAimAtTheUnitsInTheirReachAndWinTheNight()
+        {
+            var core = Core;
+            DayNight.StartDay();
+            var mainBuilding = core.GetEntitiesWithBuilding(BuildingClass.MainBuilding).Single();
+            // The building view's upgrade button, then the upgrade popup's confirm button.
+            var view = View<BuildingUI>();
+            view.Setup(mainBuilding.id.value);
+            Play(2);
+            view.OnUpgradeClick();
+            Play(10);
+            View<BuildingUpgrade_Popup>().OnConfirmBuildingUpgrade();
+            Play(10);
+            UnityEngine.Object.Destroy(view.gameObject);
+            Assert.Equal(new TemplateId("json/buildings/Building_MainBuilding_02"), mainBuilding.buildingTemplate.templateId);
+
+            // Each frame in which a unit stands within a defender's reach while the defender aims
+            // at nothing.
+            DayNight.StartNight();
+            var defenders = core.GetGroup(CoreMatcher.AllOf(CoreMatcher.Survivor, CoreMatcher.AttackRange, CoreMatcher.StationedInSurvivorSpot));
+            var units = core.GetGroup(CoreMatcher.AllOf(CoreMatcher.Unit, CoreMatcher.Hitbox).NoneOf(CoreMatcher.Dead));
+            var unaimed = 0;
+            for (var frame = 0; frame < 600 && !core.isWin; frame++)
+            {
+                Play(1);
+                foreach (var defender in defenders.GetEntities().Where(defender => !defender.hasAimTarget
+                    && core.GetEntityWithId(defender.stationedInSurvivorSpot.spotId).survivorSpot.spotId.buildingId == mainBuilding.building.buildingId))
+                {
+                    var range = defender.attackRange.shape;
+                    if (units.GetEntities().Any(unit => Shape2D.GetSquareDistance(unit.hitbox.shape, Shape2D.Point(range.Offset)) < range.Radius * range.Radius))
+                    {
+                        unaimed++;
+                    }
+                }
+            }
+            Assert.True(unaimed <= 3, unaimed + " frames unaimed");
+            Assert.True(core.isWin);
+            Play(30);
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
     public class NightRewardTests : IClassFixture<NewPlayerGame>
     {
         readonly StartedGame game;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using TalmeRa.SurvivalCity;
 using HutongGames.PlayMaker;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
@@ -130,10 +131,14 @@ namespace Tests
             Assert.Contains(core.GetEntitiesWithWeaponTemplate(new TemplateId("json/weapons/Weapon_assault_sirLanchester")), weapon => weapon.hasPlayerWeapon);
             Assert.Empty(game.Exceptions);
 
-            // The tutorial keeps the village it ends with, and its finish is sent to the server.
+            // The third night's continue to the morning of day 3; the tutorial keeps the village it
+            // ends with, a day back, and its finish is sent to the server.
+            View<FinishNightUIBehaviour>().OnContinueClick();
+            Play(10);
             graph.ChangeTutorialStep((int)TutorialStep.FinalVillage);
             Play(5);
             Assert.True(tutorial.hasTutorialFinalVillage);
+            Assert.Equal(2, core.date.day);
             var log = new List<string>();
             Application.LogCallback record = (condition, stackTrace, type) => log.Add(condition);
             Application.logMessageReceived += record;
@@ -151,8 +156,20 @@ namespace Tests
             UnityEngine.Object.Destroy(graph.gameObject);
             UnityEngine.Object.Destroy(hud.gameObject);
 
-            // From the finish on, the server answers the player's nights with the village's own.
+            // The next day is the server's: it offers its missions until a day still ahead, and
+            // one of them is started.
+            var tutorialMissions = core.GetGroup(CoreMatcher.AvailableMission).GetEntities();
             DayNightTests.DayNight.StartDay();
+            var missions = core.GetGroup(CoreMatcher.AvailableMission).GetEntities().Except(tutorialMissions).ToArray();
+            Assert.Equal(3, missions.Length);
+            Assert.All(missions, mission => Assert.True(mission.availableMission.availableUntil > new GameTime(core.date.day, 0)));
+            var survivor = core.GetGroup(CoreMatcher.Survivor).GetEntities().First();
+            contexts.Contexts.command.CreateEntity().AddStartMissionCommand(missions[0].mission.missionId, survivor.survivor.survivorId, SurvivorId.Empty, core.gameTime.value);
+            Play(10);
+            Assert.True(survivor.hasOnMission);
+            Assert.Contains(log, line => line.StartsWith("Msg: SEND: StartMissionMessage"));
+
+            // From the finish on, the server answers the player's nights with the village's own.
             DayNightTests.DayNight.StartNight();
             Play(10);
             Application.logMessageReceived -= record;

@@ -25,6 +25,7 @@ namespace GameSparks.Core
 
         static readonly Dictionary<string, string> offeredMissions = new Dictionary<string, string>();
         static long nightsWon;
+        static long tutorialDays;
         static long killedUnits;
         static IDictionary<string, object> lastLostNight;
 
@@ -35,6 +36,7 @@ namespace GameSparks.Core
         {
             offeredMissions.Clear();
             nightsWon = 0;
+            tutorialDays = 0;
             killedUnits = 0;
             lastLostNight = null;
         }
@@ -51,9 +53,14 @@ namespace GameSparks.Core
             var values = request.BaseData;
             var eventKey = request.GetString("eventKey");
             // A player in the tutorial gets the start of a day, the start and the result of a
-            // night and a mission's finish from the tutorial's own answers; the server leaves them to it.
+            // night and a mission's finish from the tutorial's own answers; the server leaves them to it,
+            // and counts each night that it won as a day gone on.
             if (player.GetValueOrDefault("tutorialFinished") as bool? == false && (eventKey == "StartDay" || eventKey == "StartNight" || eventKey == "FinishNight" || eventKey == "FinishMission"))
             {
+                if (eventKey == "FinishNight" && Get(values, "replayData", "won") as bool? == true)
+                {
+                    tutorialDays++;
+                }
                 return null;
             }
             switch (eventKey)
@@ -204,6 +211,8 @@ namespace GameSparks.Core
                     deviceChanged = true;
                     return null;
                 case "FinishTutorial":
+                    // The tutorial's final village steps the player's day back by one.
+                    tutorialDays--;
                     player["tutorialFinished"] = true;
                     deviceChanged = true;
                     return null;
@@ -219,7 +228,7 @@ namespace GameSparks.Core
         /// </summary>
         static Dictionary<string, object> StartDay(Dictionary<string, object> village, Dictionary<string, object> player)
         {
-            var dayNumber = Convert.ToInt64(Get(village, "day", "number") ?? 0) + nightsWon;
+            var dayNumber = Convert.ToInt64(Get(village, "day", "number") ?? 0) + nightsWon + tutorialDays;
             var difficulty = RecordIds("json/missionDifficulty").FirstOrDefault();
             var missions = new List<object>();
             foreach (var templateId in RecordIds("json/missions"))
@@ -301,7 +310,7 @@ namespace GameSparks.Core
                 { "totalKilledUnits", total },
                 { "totalKilledUnitsExperience", Get(player, "gameOver", "totalKilledUnitsExperience") ?? 0 },
                 { "firstNightExperience", Get(player, "gameOver", "firstNightExperience") ?? 0 },
-                { "survivedDays", Convert.ToInt64(Get(village, "day", "number") ?? 0) + nightsWon },
+                { "survivedDays", Convert.ToInt64(Get(village, "day", "number") ?? 0) + nightsWon + tutorialDays },
                 { "survivedDaysMultiplier", 0 },
                 { "playerExperience", Get(lastLostNight, "playerExperience") ?? 0 }
             };
