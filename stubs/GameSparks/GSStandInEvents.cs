@@ -228,7 +228,7 @@ namespace GameSparks.Core
         /// </summary>
         static Dictionary<string, object> StartDay(Dictionary<string, object> village, Dictionary<string, object> player)
         {
-            var dayNumber = Convert.ToInt64(Get(village, "day", "number") ?? 0) + nightsWon + tutorialDays;
+            var dayNumber = DayReached(village);
             var difficulty = RecordIds("json/missionDifficulty").FirstOrDefault();
             var missions = new List<object>();
             foreach (var templateId in RecordIds("json/missions"))
@@ -257,6 +257,15 @@ namespace GameSparks.Core
                 { "starvingSurvivor", "0" },
                 { "milestoneId", player.GetValueOrDefault("milestoneId") }
             };
+        }
+
+        /// <summary>
+        /// The day that this start has reached: the stored village's day, a day on for each night
+        /// won, the tutorial's included.
+        /// </summary>
+        static long DayReached(Dictionary<string, object> village)
+        {
+            return Convert.ToInt64(Get(village, "day", "number") ?? 0) + nightsWon + tutorialDays;
         }
 
         /// <summary>
@@ -310,7 +319,7 @@ namespace GameSparks.Core
                 { "totalKilledUnits", total },
                 { "totalKilledUnitsExperience", Get(player, "gameOver", "totalKilledUnitsExperience") ?? 0 },
                 { "firstNightExperience", Get(player, "gameOver", "firstNightExperience") ?? 0 },
-                { "survivedDays", Convert.ToInt64(Get(village, "day", "number") ?? 0) + nightsWon + tutorialDays },
+                { "survivedDays", DayReached(village) },
                 { "survivedDaysMultiplier", 0 },
                 { "playerExperience", Get(lastLostNight, "playerExperience") ?? 0 }
             };
