@@ -124,7 +124,7 @@ public class ConsumableUI : UISortedEntityStateView<ConsumableUI>, IConsumableUI
             var draggedUI = draggedSurvivor.GetComponent<DraggedConsumableUI>();
             if (draggedUI != null)
             {
-                Destroy(draggedUI.gameObject);
+                DestroyDraggedConsumableUI(draggedUI);
             }
         }
     }
