@@ -28,6 +28,14 @@ public class BehaviourManager : MonoBehaviour
         }
     }
 
+    public static void Remove(Action callback, Method method)
+    {
+        if (instance != null)
+        {
+            instance.updates.Remove(callback);
+        }
+    }
+
     private void Update()
     {
         // A copy, so callbacks may add methods while the frame runs.

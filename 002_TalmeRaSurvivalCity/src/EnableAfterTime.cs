@@ -14,7 +14,7 @@ public class EnableAfterTime : MonoBehaviour
 
     private void OnDisable()
     {
-        BehaviourManager.Add(OnUpdate, BehaviourManager.Method.Update);
+        BehaviourManager.Remove(OnUpdate, BehaviourManager.Method.Update);
     }
 
     void OnUpdate()
