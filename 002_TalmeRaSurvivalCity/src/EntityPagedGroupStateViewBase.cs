@@ -117,8 +117,8 @@ namespace TalmeRa.SurvivalCity
         
         public virtual void ComponentAddedOrRemoved(ICollection<TEntityId> contextEntities)
         {
-            // Filter is never applied here, so every id passed in is shown.
-            var converted = contextEntities.Select(id => GetEntity(id)).ToList();
+            // Filter is applied here, so only entities it accepts are shown.
+            var converted = contextEntities.Select(id => GetEntity(id)).Where(Filter).ToList();
             converted.Sort(GetComparer());
             this.uiBehaviours.Sync(converted);
             this.entityCount = converted.Count;
