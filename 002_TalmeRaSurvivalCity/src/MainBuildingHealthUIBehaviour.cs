@@ -43,12 +43,8 @@ public class MainBuildingHealthUIBehaviour : UIListenerBaseBehaviour, IHealthSta
         }
         else
         {
-            // Without a main target the health listener is removed, and the bar keeps its last
-            // values.
-            if(listenerEntity.hasHealthStateListener)
-            {
-                listenerEntity.RemoveHealthStateListener();
-            }
+            // Without a main target the health listener follows the main building again.
+            listenerEntity.ReplaceHealthStateListener(EntityIdService.GetMainBuilding(), this);
         }
     }
 
