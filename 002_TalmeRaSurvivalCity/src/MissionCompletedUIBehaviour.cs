@@ -143,6 +143,7 @@ namespace TalmeRa.SurvivalCity
 					secondSurvivorWeaponViews.Value = survivorWeapon.weaponTemplate.value.value;
 
 					secondSurvivorActiveViews.Value = true;
+					secondSurviorKilledOnMissionViews.Value = survivor.isKilledOnMission;
 					secondSurvivorExperienceBeforeMissionViews.Value = survivorMissionInfo.experienceBeforeFinishMission;
 					secondSurvivorLevelBeforeMissionViews.Value = survivorMissionInfo.levelBeforeFinishMission;
 					secondSurvivorLevelViews.Value = survivor.level.value;
