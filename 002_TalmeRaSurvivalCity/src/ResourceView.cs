@@ -38,9 +38,9 @@ namespace TalmeRa.SurvivalCity
 
 		public override void InitializeListener(CoreEntityId identifier, UIEntity listener)
 		{
-			// Only the transform listener is registered here. The height methods update z only if
-			// something else registers them.
+			// Registers both the transform and the height listeners.
 			listener.ReplaceTransformStateListener(identifier, this);
+			listener.ReplaceHeightStateListener(identifier, this);
 		}
 
 		public virtual void TransformChanged(Transform2D value)
