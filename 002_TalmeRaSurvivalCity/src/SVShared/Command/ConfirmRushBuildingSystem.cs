@@ -40,8 +40,14 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
 
                 var coreEntity = coreContext.GetEntityWithId(entityId);
 
-                // Costs are subtracted before the branch, so they are paid even when the entity
-                // matches none of the cases below and no finish command is created.
+                // Costs are only paid when the entity matches one of the cases below, so a
+                // finish command is always created for them.
+                if (!coreEntity.hasUpgrade && !coreEntity.hasConstruction && !coreEntity.isRepair &&
+                    !coreEntity.hasBeingGathered)
+                {
+                    continue;
+                }
+
                 this.changeCurrenciesAndResourcesService.Subtract(
                     commandEntity.confirmRushBuildingCommand.rushCosts);
                 
