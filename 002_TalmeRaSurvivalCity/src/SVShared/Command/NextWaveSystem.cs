@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Entitas;
 
 namespace TalmeRa.SurvivalCity.SVShared.Command
@@ -41,9 +42,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
 
 				if (delayedWaves.Length > 0)
 				{
-					// All delays drop by the first wave's delay. For example, delays 5 and 8
-					// become 0 and 3, and a wave listed out of order could go negative.
-					ReduceDelayOfAllDelayedWavesWithoutDependency(delayedWaves, delayedWaves[0].delayedWaveSpawn.spawnDelay);
+					// All delays drop by the smallest delay. For example, delays 5 and 8
+					// become 0 and 3, whatever order the waves are listed in.
+					ReduceDelayOfAllDelayedWavesWithoutDependency(delayedWaves, delayedWaves.Min(w => w.delayedWaveSpawn.spawnDelay));
 				}
 				else
 				{
