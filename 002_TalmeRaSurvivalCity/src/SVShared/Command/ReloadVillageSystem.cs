@@ -32,15 +32,11 @@ namespace TalmeRa.SurvivalCity.SVShared.Command {
                 CoreEntity ownerPlayerEntity = coreContext.GetEntityWithPlayer(villageConfig.GetOwnerPlayerId());
                 // A village counts as a stranger's when its owner has no player entity in core, or
                 // when it has perished.
-                if (ownerPlayerEntity == null || villageConfig.IsPerished) {
-                    villageEntity.isStrangerVillage = true;
-                }
+                villageEntity.isStrangerVillage = ownerPlayerEntity == null || villageConfig.IsPerished;
 
-                // Both flags are only ever set here, never cleared, so a value left from an
-                // earlier village entity is not reset by this system.
-                if (villageConfig.IsPerished) {
-                    villageEntity.isPerishedVillage = true;
-                }
+                // Both flags are written here on every reload, so a value left from an
+                // earlier village entity is reset by this system.
+                villageEntity.isPerishedVillage = villageConfig.IsPerished;
             }
         }
     }
