@@ -88,6 +88,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
                 else if (coreContext.hasNight)
                 {
                     coreContext.nightEntity.isDestroy = true;
+                    coreContext.nightEntity.RemoveNight();
                 }
                 
                 // Replace rather than Add, so a night id already present is overwritten instead of
