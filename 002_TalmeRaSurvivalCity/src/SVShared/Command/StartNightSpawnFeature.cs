@@ -39,7 +39,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Command
 
         protected override void Execute(System.Collections.Generic.List<CommandEntity> entities)
         {
-            foreach (var entity in entities)
+            if (entities.Count > 0)
             {
                 nightWavesFactory.CreateNightWaves(coreContext, metaContext, coreContext.night.id);
             }
