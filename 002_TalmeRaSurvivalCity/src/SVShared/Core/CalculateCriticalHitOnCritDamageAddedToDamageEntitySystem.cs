@@ -43,7 +43,8 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
                 {
                     // Without the hasCriticalHit check, damage that already got CriticalHit from
                     // its hit would throw here if it also rolls a crit.
-                    entity.AddCriticalHit(entity.critDamage.multiplier);
+                    if (!entity.hasCriticalHit)
+                        entity.AddCriticalHit(entity.critDamage.multiplier);
                 }
             }
         }
