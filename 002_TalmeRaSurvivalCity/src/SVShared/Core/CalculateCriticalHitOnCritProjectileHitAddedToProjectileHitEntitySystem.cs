@@ -37,7 +37,8 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
             foreach (var entity in entities)
             {
                 // Strictly greater: a chance of 0 never crits.
-                if (entity.critProjectileHit.chance > randomNumberService.GetRandomBetweenZeroAndOne())
+                if (entity.critProjectileHit.chance > randomNumberService.GetRandomBetweenZeroAndOne()
+                    && !entity.hasCriticalHit)
                 {
                     // Without the hasCriticalHit check, a hit that already got CriticalHit from
                     // its projectile would throw here if it also rolls a crit.
