@@ -36,7 +36,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
                 var attackedEntity = coreContext.GetEntityWithId(e.target.entityId);
 
                 // Aim targets that are not spots, such as survivors, are left alone.
-                if (!attackedEntity.hasSurvivorSpot)
+                if (attackedEntity == null || !attackedEntity.hasSurvivorSpot)
                 {
                     continue;
                 }
