@@ -24,7 +24,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
 
         protected override bool Filter(CoreEntity entity)
         {
-            return true;
+            return entity.hasChildOf;
         }
 
         private static Transform2D RecalculateEntityPositionForLocalPosition(CoreContext context, CoreEntity entity)
