@@ -24,7 +24,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
         /// <summary>
         /// Skips entities that got a new target again in the same frame after the removal.
         /// </summary>
-        protected override bool Filter(CoreEntity entity) => !entity.hasAimTarget;
+        protected override bool Filter(CoreEntity entity) => !entity.hasAimTarget && entity.hasId;
 
         protected override void Execute(List<CoreEntity> entities)
         {
