@@ -39,10 +39,10 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
                 var targetEntity = coreContext.GetEntityWithId(entity.jumpAttackTarget.value);
                 if (targetEntity.hasTransform)
                 {
-                    var distanceSquared = Vector2.DistanceSquared(entity.transform.value.Position, targetEntity.transform.value.Position);
-                    // Squared distance over squared tick count. For example, a distance of 6 and a
-                    // delay of 3 ticks give 36 / 9 = 4.
-                    var speedRequired = distanceSquared / (metaContext.fanaticBalanceValues.delayForJumpAttackHitTicks * metaContext.fanaticBalanceValues.delayForJumpAttackHitTicks);
+                    var distance = Vector2.Distance(entity.transform.value.Position, targetEntity.transform.value.Position);
+                    // Distance over tick count. For example, a distance of 6 and a
+                    // delay of 3 ticks give 6 / 3 = 2.
+                    var speedRequired = distance / metaContext.fanaticBalanceValues.delayForJumpAttackHitTicks;
                     var walkSpeedStatModifier = walkSpeedStatService.CreateWalkSpeedStatModifier(coreContext, entity, StatModifierType.Set, speedRequired);
                     // Keyed by the fanatic's own id, so the reset system destroys this modifier
                     // together with the damage one.
