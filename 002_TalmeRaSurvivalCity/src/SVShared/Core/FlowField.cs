@@ -175,13 +175,13 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
             
             int offsetX = 0;
             int offsetY = 0;
-            if (exactIndex.X <= 0.5f) {
+            if (exactIndex.X - (int) exactIndex.X <= 0.5f) {
                 offsetX = (int) exactIndex.X - 1;
             } else {
                 offsetX = (int) exactIndex.X + 1;             
             }
             
-            if (exactIndex.Y <= 0.5f) {
+            if (exactIndex.Y - (int) exactIndex.Y <= 0.5f) {
                 offsetY = (int) exactIndex.Y - 1;
             } else {
                 offsetY = (int) exactIndex.Y + 1;
