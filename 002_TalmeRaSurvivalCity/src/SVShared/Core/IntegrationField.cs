@@ -272,9 +272,12 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
         int y = (int) y1;
 
         float tempx = denominator * 0.5f;
-        // If the source equals the hit point, both steps are zero and this loop never ends.
+        // If the source equals the hit point, both steps are zero and only the hit cell is marked.
         while (x >= 0 && y >= 0 && x < Width && y < Height) {
             GetNode(x, y).WaveFrontBlocked = true;
+            if (xInc == 0 && yInc == 0) {
+                break;
+            }
 
             tempx += numerator;
 
