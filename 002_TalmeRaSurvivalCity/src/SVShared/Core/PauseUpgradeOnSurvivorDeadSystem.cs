@@ -24,8 +24,8 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
 
     protected override bool Filter(CoreEntity entity)
     {
-      // Because && binds tighter than ||, any destroyed entity passes this filter.
-      return entity.hasSurvivor && entity.hasSurvivorIsUpgrading && entity.isDead || entity.isDestroy;
+      // An upgrading survivor passes this filter when it is dead or destroyed.
+      return entity.hasSurvivor && entity.hasSurvivorIsUpgrading && (entity.isDead || entity.isDestroy);
     }
 
     protected override void Execute(List<CoreEntity> entities)
