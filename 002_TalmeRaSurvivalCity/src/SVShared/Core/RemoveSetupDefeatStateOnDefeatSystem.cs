@@ -30,10 +30,13 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
         {
             foreach (CoreEntity entity in entities)
             {
-                // Runs once per collected entity, but only the first pass can succeed; later
-                // passes would throw, since Filter is checked before Execute and not again inside
-                // this loop.
-                coreContext.RemoveSetupDefeatState();
+                // Runs once per collected entity, but only the first pass removes the state; later
+                // passes find it already gone, since Filter is checked before Execute and not again
+                // inside this loop.
+                if (coreContext.hasSetupDefeatState)
+                {
+                    coreContext.RemoveSetupDefeatState();
+                }
             }
         }
     }
