@@ -24,7 +24,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
         protected override bool Filter(CoreEntity entity)
         {
             // isNightWeather guards the nightWeatherEntity access in Execute.
-            return !entity.isDay && coreContext.isNightWeather;
+            return !entity.hasNight && coreContext.isNightWeather;
         }
 
         protected override void Execute(List<CoreEntity> entities)
