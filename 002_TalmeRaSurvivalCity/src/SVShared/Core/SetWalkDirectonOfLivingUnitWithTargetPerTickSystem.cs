@@ -72,9 +72,9 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
                         {
                             // Walk through the obstacle
                             var nextNode = walkTarget.flowField.value.TryGetClosestNeighbourNode(walkSource.transform.value.Position);
-                            // nextNode.obstacles is read before it is checked for null, so the
-                            // generator must fill obstacles on neighbour nodes.
-                            if (nextNode != null && nextNode.obstacles.Count < walkNode.obstacles.Count)
+                            // A neighbour whose obstacles list is null counts as having no
+                            // obstacles.
+                            if (nextNode != null && (nextNode.obstacles == null || nextNode.obstacles.Count < walkNode.obstacles.Count))
                             {
                                 if (nextNode.obstacles != null && nextNode.obstacles.Count > 0)
                                 {
