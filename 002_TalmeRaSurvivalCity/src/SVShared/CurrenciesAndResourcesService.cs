@@ -524,9 +524,13 @@ namespace TalmeRa.SurvivalCity.SVShared {
                 return rushBalanceValues[rushBalanceValues.Length - 1].costs;
             }
             
-            // Starts at index 1, so the gap between entries 0 and 1 is never interpolated and
-            // falls through to an empty cost.
-            for (var i = 1; i < rushBalanceValues.Length - 1 ; i++) {
+            // At or below the first tier the cost stays at the first entry's cost.
+            if (remainingSecondsToFinish <= rushBalanceValues[0].timeToFinish) {
+                return rushBalanceValues[0].costs;
+            }
+            
+            // Starts at index 0, so every gap between neighbouring entries is interpolated.
+            for (var i = 0; i < rushBalanceValues.Length - 1 ; i++) {
                 long lowTimeToFinish = rushBalanceValues[i].timeToFinish;
                 long upTimeToFinish = rushBalanceValues[i + 1].timeToFinish;
                 
