@@ -96,13 +96,12 @@ namespace TalmeRa.SurvivalCity.SVShared
         }
 
         /// <summary>
-        /// Exclusive upper limit for loops, but clamping to nodeCount - 1 stops strict-less-than
-        /// loops before the last row and column, e.g. with 10 cells a range ending at 95 yields
-        /// only cells below 9.
+        /// Exclusive upper limit for loops, clamped to nodeCount so strict-less-than loops also
+        /// reach the last row and column, e.g. with 10 cells a range ending at 95 yields cell 9.
         /// </summary>
         public int GetClampedIndexPlusOne(float position)
         {
-            return MathF.Clamp(GetIndex(position) + 1, 0, nodeCount - 1);
+            return MathF.Clamp(GetIndex(position) + 1, 0, nodeCount);
         }
 
         public void Add(TalmeRa.SurvivalCity.SVShared.Core.Bounds bounds, CoreEntity coreEntity)
@@ -155,9 +154,9 @@ namespace TalmeRa.SurvivalCity.SVShared
         /// </summary>
         public void Query(ICollection<CoreEntity> buffer, TalmeRa.SurvivalCity.SVShared.Core.Bounds bounds)
         {
-            for (int x = GetClampedIndex(bounds.Left); x <= GetClampedIndexPlusOne(bounds.Right); x++)
+            for (int x = GetClampedIndex(bounds.Left); x <= Math.Min(GetClampedIndexPlusOne(bounds.Right), nodeCount - 1); x++)
             {
-                for (int y = GetClampedIndex(bounds.Bottom); y <= GetClampedIndexPlusOne(bounds.Top); y++)
+                for (int y = GetClampedIndex(bounds.Bottom); y <= Math.Min(GetClampedIndexPlusOne(bounds.Top), nodeCount - 1); y++)
                 {
                     this.GetNode(x, y).Query(buffer);
                 }
