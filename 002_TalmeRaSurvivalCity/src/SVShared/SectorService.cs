@@ -29,9 +29,8 @@ namespace TalmeRa.SurvivalCity.SVShared
             // Y is negated, so rows count downward from the root sector's Y.
             int rowIndex = (int)Math.Floor((-(double)position.Y + (double)rootSector.transform.value.Position.Y) / (double)sectorHeight);
 
-            // The flat index multiplies the row by the row count, not the column count; on a
-            // non-square grid this differs from row-major order.
-            int sectorGridArrayIndex = (rowIndex * numberOfRows) + columIndex;
+            // The flat index multiplies the row by the column count, giving row-major order.
+            int sectorGridArrayIndex = (rowIndex * numberOfColumns) + columIndex;
 
             // Out-of-range indices return null instead of throwing.
             if (sectorGridArrayIndex < 0 || sectorGridArrayIndex > sectorGrid.Count - 1)
@@ -53,8 +52,9 @@ namespace TalmeRa.SurvivalCity.SVShared
             HashSet<SectorCell> sectorGrid = rootSectorEntity.sectorGrid.grid;
 
             int numberOfRows = rootSectorEntity.sectorGrid.rows;
+            int numberOfColumns = rootSectorEntity.sectorGrid.columns;
 
-            int sectorGridArrayIndex = (row * numberOfRows) + column;
+            int sectorGridArrayIndex = (row * numberOfColumns) + column;
 
             SectorCell cell = sectorGrid.ElementAt(sectorGridArrayIndex);
 
