@@ -636,8 +636,8 @@ namespace TalmeRa.SurvivalCity.SVShared
 
         static float GetRectRectDistance(Shape2D sourceShape, Shape2D targetShape)
         {
-            float dx = Math.Abs(sourceShape.offset.X - targetShape.offset.X) - (sourceShape.Width + targetShape.Width) * 0.5f;
-            float dy = Math.Abs(sourceShape.offset.Y - targetShape.offset.Y) - (sourceShape.Height + targetShape.Height) * 0.5f;
+            float dx = Math.Max(0, Math.Abs(sourceShape.offset.X - targetShape.offset.X) - (sourceShape.Width + targetShape.Width) * 0.5f);
+            float dy = Math.Max(0, Math.Abs(sourceShape.offset.Y - targetShape.offset.Y) - (sourceShape.Height + targetShape.Height) * 0.5f);
             return (float)Math.Sqrt(dx * dx + dy * dy);
         }
 
@@ -648,7 +648,7 @@ namespace TalmeRa.SurvivalCity.SVShared
 
         static float GetCircleCircleSquareDistance(Shape2D sourceShape, Shape2D targetShape)
         {
-            return Vector2.DistanceSquared(sourceShape.offset, targetShape.offset) - sourceShape.Radius * sourceShape.Radius - targetShape.Radius * targetShape.Radius;
+            return Vector2.DistanceSquared(sourceShape.offset, targetShape.offset) - (sourceShape.Radius + targetShape.Radius) * (sourceShape.Radius + targetShape.Radius);
         }
 
         static float GetRectCircleSquareDistance(Shape2D sourceShape, Shape2D targetShape)
@@ -728,8 +728,8 @@ namespace TalmeRa.SurvivalCity.SVShared
 
         static float GetRectRectSquareDistance(Shape2D sourceShape, Shape2D targetShape)
         {
-            float dx = Math.Abs(sourceShape.offset.X - targetShape.offset.X) - (sourceShape.Width + targetShape.Width) * 0.5f;
-            float dy = Math.Abs(sourceShape.offset.Y - targetShape.offset.Y) - (sourceShape.Height + targetShape.Height) * 0.5f;
+            float dx = Math.Max(0, Math.Abs(sourceShape.offset.X - targetShape.offset.X) - (sourceShape.Width + targetShape.Width) * 0.5f);
+            float dy = Math.Max(0, Math.Abs(sourceShape.offset.Y - targetShape.offset.Y) - (sourceShape.Height + targetShape.Height) * 0.5f);
             return dx * dx + dy * dy;
         }
 
