@@ -68,9 +68,8 @@ namespace TalmeRa.SurvivalCity.SVShared
                 }
             }
 
-            // Returns true even when every Set modifier is marked destroyed, so the value 0 is
-            // then used as the result.
-            return true;
+            // Returns false when no Set modifier is live, so the formula is used instead.
+            return priorityIndex > -1;
         }
 
         private float SumBaseAdd(CoreContext coreContext, CoreEntityId coreEntityId)
@@ -93,21 +92,23 @@ namespace TalmeRa.SurvivalCity.SVShared
         {
             var statModifierEntities = coreContext.GetEntitiesWithStatModifier(coreEntityId, StatModifierType.BaseMultiply);
 
-            // Base multipliers are summed, not multiplied. If every one is marked destroyed the
-            // sum is 0, which zeroes the first term of the formula.
+            // Base multipliers are summed, not multiplied. If every one is marked destroyed,
+            // 1 is used.
             if(statModifierEntities.Count > 0)
             {
                 var sumBaseMultiply = 0f;
+                var count = 0;
 
                 foreach(var statModifierEntity in statModifierEntities)
                 {
                     if(!statModifierEntity.isDestroy)
                     {
                         sumBaseMultiply += statModifierEntity.statModifier.value;
+                        count++;
                     }
                 }
 
-                return sumBaseMultiply;
+                return count > 0 ? sumBaseMultiply : 1f;
             }
             else
             {
