@@ -156,9 +156,9 @@ namespace TalmeRa.SurvivalCity.SVShared
 
             var killCount = statisticsContext.killedUnitCount.value;
             var maxEnemyCount = statisticsContext.maxEnemiesInNight.value;
-            // Integer division whenever the components are integers, so 7 kills out of 10 enemies
-            // give 0.
-            var averageHitCount = maxEnemyCount != 0 ? killCount / maxEnemyCount : 0;
+            // Floating-point division, so 7 kills out of 10 enemies
+            // give 0.7.
+            var averageHitCount = maxEnemyCount != 0 ? (float)killCount / maxEnemyCount : 0f;
             var distinctUnitTemplates = statisticsContext.GetEntities(StatisticsMatcher.SpawnedUnitTemplate)
                 .Select(e => e.spawnedUnitTemplate.value)
                 .ToArray();
