@@ -47,13 +47,13 @@ namespace TalmeRa.SurvivalCity.SVShared
             var survivorEntity = coreContext.CreateEntity();
             survivorEntity.AddSurvivor(survivorId);
             var survivorSelectionEntity = coreContext.GetEntityWithSurvivorTemplate(survivor.templateId);
-            // An active survivor always needs a template entity. A new one starts unlocked only in
-            // a stranger village.
+            // An active survivor always needs a template entity. A new one starts unlocked only
+            // outside a stranger village.
             if (survivorSelectionEntity == null)
             {
                 survivorSelectionEntity =
                     CreateTemplate(coreContext, metaContext, survivor.templateId,
-                        coreContext.isStrangerVillage);
+                        !coreContext.isStrangerVillage);
             }
             else if (!coreContext.isStrangerVillage)
             {
