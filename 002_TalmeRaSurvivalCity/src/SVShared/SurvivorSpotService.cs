@@ -40,7 +40,9 @@ namespace TalmeRa.SurvivalCity.SVShared
             // The current spot is excluded so the survivor always gets a different one.
             List<CoreEntity> possibleSpots = coreContext.GetEntities(CoreMatcher.AllOf(CoreMatcher.SurvivorSpot, CoreMatcher.SurvivorCanMoveInSpot, CoreMatcher.SaveSurvivorSpot)).Where(spot => spot.isSurvivorCanMoveInSpot &&
                 spot.isSaveSurvivorSpot && spot.id.value != currentSurvivorSpotId).ToList();
-            // If no other spot qualifies, Count is 0 and ElementAt throws.
+            // If no other spot qualifies, there is nothing to pick and null is returned.
+            if (possibleSpots.Count == 0)
+                return null;
             CoreEntity someRandomSpot = possibleSpots.ElementAt(randomNumberService.GetRandomInteger(0, possibleSpots.Count));
             return someRandomSpot;
         }
