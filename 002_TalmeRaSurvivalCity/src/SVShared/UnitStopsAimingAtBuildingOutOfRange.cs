@@ -40,7 +40,7 @@ namespace TalmeRa.SurvivalCity.SVShared
                 if (abilityUseEntity.isDead || !abilityUseEntity.hasAttackRange)
                 {
                     abilityUseEntity.RemoveAimTarget();
-                    return;
+                    continue;
                 }
 
                 var aimTargetedByUnitEntity = context.GetEntityWithId(abilityUseEntity.aimTarget.entityId);
@@ -49,13 +49,13 @@ namespace TalmeRa.SurvivalCity.SVShared
                 if (aimTargetedByUnitEntity == null || !aimTargetedByUnitEntity.hasHitbox)
                 {
                     abilityUseEntity.RemoveAimTarget();
-                    return;
+                    continue;
                 }
 
                 if (!Shape2D.Overlaps(abilityUseEntity.attackRange.shape, aimTargetedByUnitEntity.hitbox.shape))
                 {
                     abilityUseEntity.RemoveAimTarget();
-                    return;
+                    continue;
                 }
             }
         }
