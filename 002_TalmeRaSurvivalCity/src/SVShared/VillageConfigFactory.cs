@@ -303,8 +303,7 @@ namespace TalmeRa.SurvivalCity.SVShared
 		/// <summary>
 		/// A later block can overwrite fields set by an earlier one. assignedSurvivorId and
 		/// survivorExperienceForFinishBuilding are reset to their empty values by the upgrade and
-		/// repair else branches, so only the repair state's values survive to the end. A gathering
-		/// survivor is therefore saved as Empty unless the building is also being repaired.
+		/// repair else branches only when no earlier state has set them.
 		/// </summary>
 		private void AddBuildingsToBuildingConfig(CoreContext coreContext, VillageConfig config)
 		{
@@ -379,9 +378,12 @@ namespace TalmeRa.SurvivalCity.SVShared
 				{
 					buildingConfig.upgradeStartTime = GameTime.Zero;
 					buildingConfig.upgradeEndTime = GameTime.Zero;
-					buildingConfig.assignedSurvivorId = SurvivorId.Empty;
 					buildingConfig.remainingUpgradeTimeSeconds = 0;
-					buildingConfig.survivorExperienceForFinishBuilding = 0.0f;
+					if (!building.hasBeingGathered)
+					{
+						buildingConfig.assignedSurvivorId = SurvivorId.Empty;
+						buildingConfig.survivorExperienceForFinishBuilding = 0.0f;
+					}
 				}
 
 				// A repair is represented as a ruin that also has a construction component; its
@@ -399,8 +401,11 @@ namespace TalmeRa.SurvivalCity.SVShared
 					buildingConfig.repairStartTime = GameTime.Zero;
 					buildingConfig.repairEndTime = GameTime.Zero;
 					buildingConfig.remainingRepairTimeSeconds = 0;
-					buildingConfig.assignedSurvivorId = SurvivorId.Empty;
-					buildingConfig.survivorExperienceForFinishBuilding = 0.0f;
+					if (!building.hasBeingGathered && !building.hasUpgrade)
+					{
+						buildingConfig.assignedSurvivorId = SurvivorId.Empty;
+						buildingConfig.survivorExperienceForFinishBuilding = 0.0f;
+					}
 				}
 
 				config.building.buildings.Add(building.building.buildingId, buildingConfig);
