@@ -36,9 +36,8 @@ public class StringViewSpriteRendererSpriteSelector : TalmeRa.SurvivalCity.Unity
 
                 if (!result.IsCancelled)
                 {
-                    // Start sets the sprite directly and skips the size handling done in
-                    // ApplySprite.
-                    SpriteRenderer.sprite = result.Result;
+                    // Start applies the sprite with the same size handling as SetIcon.
+                    ApplySprite(true, result.Result);
                 }
             });
         }
