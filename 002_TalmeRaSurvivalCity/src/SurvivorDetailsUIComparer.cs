@@ -55,8 +55,13 @@ namespace TalmeRa.SurvivalCity
                 }
             }
  
-            // Every remaining case, including two equally locked and inactive survivors, puts
-            // current after next.
+            // Two inactive survivors that are equally locked or unlocked are ranked equal.
+            if (!currentCoreIsActive && !nextCoreIsActive && currentCoreIsUnlocked == nextCoreIsUnlocked)
+            {
+                return 0;
+            }
+
+            // Every remaining case puts current after next.
             return 1;
         }
     }
