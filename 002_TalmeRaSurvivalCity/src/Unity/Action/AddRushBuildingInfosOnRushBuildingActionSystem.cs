@@ -41,6 +41,11 @@ namespace TalmeRa.SurvivalCity.Unity.Action
       foreach (var entity in entities)
       {
         var coreEntity = coreContext.GetEntityWithId(entity.rushBuildingAction.coreEntityId);
+        // A finished construction site is destroyed, so its id finds no entity any more.
+        if (coreEntity == null)
+        {
+          continue;
+        }
         TemplateId templateId = TemplateId.Empty;
         GameTime endTime = GameTime.Zero;
         BuildingId buildingId = BuildingId.Empty;
@@ -67,7 +72,7 @@ namespace TalmeRa.SurvivalCity.Unity.Action
         // If none of the three states matched, the lookup uses an empty template id.
         var metaEntity = metaContext.GetEntityWithBuildingBalanceValues(templateId);
         // Building types without the rush flag get no info entity, so no rush UI data appears.
-        if (!metaEntity.buildingBalanceValues.value.meta.isRushBuilding)
+        if (metaEntity == null || !metaEntity.buildingBalanceValues.value.meta.isRushBuilding)
         {
           continue;
         }
