@@ -33,7 +33,7 @@ namespace TalmeRa.SurvivalCity.Unity.Action
         {
             uiContext.isShopMenuGoldUI = true;
             // Records the shop window's id as the gold section's dependency.
-            uiContext.shopMenuGoldUIEntity.AddDependency(uiContext.shopMenuWindowEntity.id.value);
+            uiContext.shopMenuGoldUIEntity.ReplaceDependency(uiContext.shopMenuWindowEntity.id.value);
         }
     }
 }
