@@ -38,9 +38,9 @@ namespace TalmeRa.SurvivalCity.Unity.Action
                 // returns it.
                 this.uiContext.isWeaponDetailsWindow = true;
                 UIEntity uiEntity = this.uiContext.weaponDetailsWindowEntity;
-                // Add rather than Replace, so a second open before the window is destroyed would
-                // hit an existing component.
-                uiEntity.AddWeaponDetailsShowForType(entity.openWeaponDetailsForWeaponTypeAction.weaponType);
+                // Replace rather than Add, so a second open before the window is destroyed updates
+                // the existing component.
+                uiEntity.ReplaceWeaponDetailsShowForType(entity.openWeaponDetailsForWeaponTypeAction.weaponType);
             }
 		}
 	}
