@@ -54,7 +54,7 @@ namespace TalmeRa.SurvivalCity.Unity.Action
                             this.uiContext.survivorsDetailsWindowEntity.ReplaceSurvivorDetailsSelectedSurvivorBeforeLeft(survivorDetailsSelectedSurvivorCoreEntities[0].id.value);
                         }
                     }
-                    uiEntity.AddWeaponDetailsShowForType(coreEntity.weaponType.value);
+                    uiEntity.ReplaceWeaponDetailsShowForType(coreEntity.weaponType.value);
 
                     // The deselect command is created before the select command, so the survivor
                     // layer is cleared before the weapon is selected.
