@@ -102,7 +102,6 @@ namespace TalmeRa.SurvivalCity.Unity
 				//Empty result
 				case AssetPath.Location.None:
 					var result = ReturnEmptyAsset<T>();
-					result.Callbackable().OnCallback( progress => onAssetReady( progress.Result ) );
 					// The caller gets null here even though a completed empty result was created,
 					// so only onAssetReady reports the outcome.
 					onAssetReady( null );
