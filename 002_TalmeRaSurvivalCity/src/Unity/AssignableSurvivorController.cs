@@ -67,7 +67,7 @@ namespace TalmeRa.SurvivalCity.Unity
 
         /// <summary>
         /// An empty, unlocked slot takes the survivors stationed at the selected survivor spots.
-        /// Any other slot, including a locked empty one, goes down the removal branch.
+        /// A filled, unlocked slot goes down the removal branch; a locked slot ignores the click.
         /// </summary>
         public void OnClick(BaseEventData eventData)
         {
@@ -96,7 +96,7 @@ namespace TalmeRa.SurvivalCity.Unity
 
                 }
             }
-            else
+            else if (!IsLockedViews.Value)
             {
                 // During night preparation the current survivor is marked unavailable for the
                 // night. SetAssignedSurvivor does not send this for an empty target.
