@@ -19,6 +19,7 @@ namespace TalmeRa.SurvivalCity.Unity
 	{
         bool isInSurvivorMovementMode;
         bool isConstruction;
+        bool isSelected;
         BuildingId buildingId;
 
         Vector2 uiOffset = Vector2.Zero;
@@ -133,17 +134,17 @@ namespace TalmeRa.SurvivalCity.Unity
 
         public void IsSelectedChanged(bool newValue)
         {
+            isSelected = newValue;
             UpdateShowUI(newValue);
         }
 
         /// <summary>
-        /// Without a new selection value this can only hide the UI, never show it. It ANDs with the
-        /// current value so that a change in construction or movement mode cannot reveal an
-        /// unselected ruin.
+        /// Uses the last known selection value so that a change in construction or movement mode
+        /// cannot reveal an unselected ruin.
         /// </summary>
         private void UpdateShowUI()
         {
-            isSelectedViews.Value = isSelectedViews.Value && !isConstruction && !isInSurvivorMovementMode;
+            isSelectedViews.Value = isSelected && !isConstruction && !isInSurvivorMovementMode;
         }
 
         private void UpdateShowUI(bool isSelected)
@@ -163,6 +164,7 @@ namespace TalmeRa.SurvivalCity.Unity
         {        	
             isInSurvivorMovementMode = false;
             isConstruction = false;
+            isSelected = false;
             buildingId = BuildingId.Empty;
             uiOffset = System.Numerics.Vector2.Zero;
             buildingPosition = System.Numerics.Vector2.Zero;
