@@ -255,7 +255,7 @@ namespace TalmeRa.SurvivalCity.Unity
                             }
                         }
 
-                        if (!string.IsNullOrEmpty(projectile.view.delayedProjectileHitResource.assetPath))
+                        if (!string.IsNullOrEmpty(projectile.view.projectileHitResource.assetPath))
                         {
                             var projectileHitKey =
                                 $"PoolResources/Views/{projectile.view.projectileHitResource.assetPath}";
@@ -338,7 +338,7 @@ namespace TalmeRa.SurvivalCity.Unity
                         }
                     }
 
-                    if (!string.IsNullOrEmpty(prokectile.view.delayedProjectileHitResource.assetPath))
+                    if (!string.IsNullOrEmpty(prokectile.view.projectileHitResource.assetPath))
                     {
                         var projectileHitKey =
                             $"PoolResources/Views/{prokectile.view.projectileHitResource.assetPath}";
@@ -471,7 +471,7 @@ namespace TalmeRa.SurvivalCity.Unity
                             }
                         }
 
-                        if (!string.IsNullOrEmpty(projectile.view.delayedProjectileHitResource.assetPath))
+                        if (!string.IsNullOrEmpty(projectile.view.projectileHitResource.assetPath))
                         {
                             var projectileHitKey =
                                 $"PoolResources/Views/{projectile.view.projectileHitResource.assetPath}";
@@ -579,7 +579,7 @@ namespace TalmeRa.SurvivalCity.Unity
                         }
                     }
 
-                    if (!string.IsNullOrEmpty(projectile.view.delayedProjectileHitResource.assetPath))
+                    if (!string.IsNullOrEmpty(projectile.view.projectileHitResource.assetPath))
                     {
                         var projectileHitKey =
                             $"PoolResources/Views/{projectile.view.projectileHitResource.assetPath}";
