@@ -56,6 +56,9 @@ namespace TalmeRa.SurvivalCity.Unity
         private readonly ICollection<IServerResponse> assumptedResponses;
 
         private Action<GSTypedResponse> doneCallback;
+        private bool lastIsFakeMessage;
+        private bool lastHasFakePlayer;
+        private string lastFakePlayerId;
         /// <summary>
         /// Runs after a success that is still waiting on its live response.
         /// </summary>
@@ -159,6 +162,9 @@ namespace TalmeRa.SurvivalCity.Unity
         public ICollection<IServerResponse> Execute(bool isFakeMessage, bool hasFakePlayer, string fakePlayerId, Action<GSTypedResponse> callback)
         {
             doneCallback = callback;
+            lastIsFakeMessage = isFakeMessage;
+            lastHasFakePlayer = hasFakePlayer;
+            lastFakePlayerId = fakePlayerId;
             State = MessageState.Sending;
             var message = new RequestType();
             GSRequestData scriptData = new GSRequestData();
@@ -210,9 +216,8 @@ namespace TalmeRa.SurvivalCity.Unity
                 {
                     client.MessageErrorHandler.ShowTimoutPopup();
                 }
-                // The resend is always a plain Execute, so the fake-call and fake-player flags are
-                // not carried into retries.
-                Execute(doneCallback);
+                // The resend reuses the fake-call and fake-player flags of the original send.
+                Execute(lastIsFakeMessage, lastHasFakePlayer, lastFakePlayerId, doneCallback);
             }
             else
             {
