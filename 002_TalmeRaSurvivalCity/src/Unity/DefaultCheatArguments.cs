@@ -99,11 +99,11 @@ namespace TalmeRa.SurvivalCity.Unity
 			var entities = group.GetEntities();
 			var num = entities.Length;
 
-			// When the group is empty, num is 0 and the modulo throws.
+			// When the group is empty, num is 0 and the index stays at 0.
 			if (GUILayout.Button("<")) {
 				index--;
 				index = Math.Max(0, index);
-				index %= num;
+				index %= Math.Max(1, num);
 			}
 
 			if (num > 0) {
@@ -118,7 +118,7 @@ namespace TalmeRa.SurvivalCity.Unity
 
 			if (GUILayout.Button(">")) {
 				index++;
-				index %= num;
+				index %= Math.Max(1, num);
 			}
 		}
 	}
@@ -145,10 +145,11 @@ namespace TalmeRa.SurvivalCity.Unity
 			if (GUILayout.Button("<")) {
 				index--;
 				index = Math.Max(0, index);
-				index %= num;
+				index %= Math.Max(1, num);
 			}
 
 			if (num > 0) {
+				index %= num;
 				var survivorId = entities[index].survivor.survivorId.value;
 				if (entities[index].hasActiveSurvivor) {
 					var playerTemplateId = entities[index].activeSurvivor.playerTemplate;
@@ -168,7 +169,7 @@ namespace TalmeRa.SurvivalCity.Unity
 
 			if (GUILayout.Button(">")) {
 				index++;
-				index %= num;
+				index %= Math.Max(1, num);
 			}
 		}
 	}
@@ -191,7 +192,7 @@ namespace TalmeRa.SurvivalCity.Unity
 			if (GUILayout.Button("<")) {
 				index--;
 				index = Math.Max(0, index);
-				index %= num;
+				index %= Math.Max(1, num);
 			}
 
 			if (num > 0) {
@@ -204,7 +205,7 @@ namespace TalmeRa.SurvivalCity.Unity
 
 			if (GUILayout.Button(">")) {
 				index++;
-				index %= num;
+				index %= Math.Max(1, num);
 			}
 		}
 	}
@@ -269,7 +270,7 @@ namespace TalmeRa.SurvivalCity.Unity
 		if (GUILayout.Button("<")) {
 				index--;
 				index = Math.Max(0, index);
-				index %= num;
+				index %= Math.Max(1, num);
 			}
 
 			// This clamp follows one that already ran inside the button branch.
@@ -285,7 +286,7 @@ namespace TalmeRa.SurvivalCity.Unity
 
 			if (GUILayout.Button(">")) {
 				index++;
-				index %= num;
+				index %= Math.Max(1, num);
 			}
 		}
 	}
