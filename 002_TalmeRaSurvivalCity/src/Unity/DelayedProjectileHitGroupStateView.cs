@@ -37,7 +37,7 @@ namespace TalmeRa.SurvivalCity.Unity
 		}
 
 		/// <summary>
-		/// Entities without a template or with hit resource location None get no view, so
+		/// Entities without a template or with an empty view hit resource path get no view, so
 		/// GetAssetPath is never reached for them.
 		/// </summary>
 		protected override bool Filter(CoreEntityId entityId)
@@ -45,7 +45,7 @@ namespace TalmeRa.SurvivalCity.Unity
 			var entity = GetEntity(entityId);
 			return entity.hasDelayedProjectileHit
 				&& entity.delayedProjectileHit.projectileInfo.projectileTemplateId != TemplateId.Empty
-				&& Singletons.BalanceValues.projectile.projectiles[entity.delayedProjectileHit.projectileInfo.projectileTemplateId].delayedProjectileHitResource.location != AssetPath.Location.None;
+				&& !string.IsNullOrEmpty(Singletons.BalanceValues.projectile.projectiles[entity.delayedProjectileHit.projectileInfo.projectileTemplateId].view.delayedProjectileHitResource.assetPath);
 		}
 
 	}
