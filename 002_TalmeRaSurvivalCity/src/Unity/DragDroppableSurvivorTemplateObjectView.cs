@@ -66,7 +66,7 @@ namespace TalmeRa.SurvivalCity.Unity
 
         void IDragDroppableMetaInfoStateListener.DragDroppableMetaInfoRemoved()
         {
-            OnValueUpdated();
+            SurvivorTemplateViews.Value = string.Empty;
         }
     }
 }
