@@ -156,7 +156,7 @@ namespace TalmeRa.SurvivalCity.Unity
 			// The new value is ignored and the selection flag is read from this card's own entity.
 			// The listener is unique, so the event can fire for a change on another card.
 			var entity = UnityContexts.SharedInstance.UI.GetEntityWithId(this.ValueEntityId);
-			this.IsSelectedViews.Value = entity.isDragDroppableInfoSelected;
+			this.IsSelectedViews.Value = entity != null && entity.isDragDroppableInfoSelected;
 		}
 		#endregion
 	}
