@@ -50,9 +50,9 @@ public class DraggableSurvivorController : MonoBehaviour, UI.ISurvivorStateListe
 
 				var entity =  UnityContexts.SharedInstance.Contexts.core.GetEntityWithId(survivorEntityId);
 				// The && binds tighter than ||, so the details window blocks moving on its own,
-				// while a survivor on a mission is blocked only during preparation. This line
-				// dereferences entity before the null check below.
-				if ((UnityContexts.SharedInstance.UI.isNightPreparationUI || UnityContexts.SharedInstance.UI.isDayPreparationUI) && entity.hasOnMission || UnityContexts.SharedInstance.UI.isSurvivorsDetailsWindow)
+				// while a survivor on a mission is blocked only during preparation. A missing
+				// entity is left to the null check below.
+				if ((UnityContexts.SharedInstance.UI.isNightPreparationUI || UnityContexts.SharedInstance.UI.isDayPreparationUI) && (entity != null && entity.hasOnMission) || UnityContexts.SharedInstance.UI.isSurvivorsDetailsWindow)
 				{
 				    return false;
 				}
