@@ -68,6 +68,7 @@ namespace TalmeRa.SurvivalCity.Unity {
         public string ReadLogFile() {
             lock (locker) {
                 // Rewinds the shared stream so the whole file is read from the start.
+                streamWriter.Flush();
                 fileStream.Position = 0;
                 return streamReader.ReadToEnd();
             }
