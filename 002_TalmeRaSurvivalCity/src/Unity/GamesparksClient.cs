@@ -171,7 +171,9 @@ namespace TalmeRa.SurvivalCity.Unity {
 			}
 			ClearWarningTimer();
 			// Drains the queue one message after another.
-			HandleNextMessage();
+			if(!IsHandlingMessage) {
+				HandleNextMessage();
+			}
 		}
 
 		void ClearWarningTimer() {
