@@ -32,6 +32,9 @@ namespace TalmeRa.SurvivalCity.Unity
 			ActiveViews.Value = true;
 			gameObject.SetActive(true);
 			this.loadingProcessComplete = false;
+			this.currentProgress = 0.0f;
+			this.lerpStart = 0.0f;
+			this.currentLerpTime = 0.0f;
 
 			var uiContext = UnityContexts.SharedInstance.UI;
 			var listener = uiContext.GetEntityWithId(listenerEntityId);
