@@ -99,9 +99,9 @@ namespace TalmeRa.SurvivalCity.Unity
 		{
 			CoreEntity coreEntity = UnityContexts.SharedInstance.Contexts.core.villageResourcesEntity;
 			// Ammo is enough when stock is at least the cost; equal amounts count as enough. With
-			// no ammo component it is never enough, yet the next line still reads the amount.
+			// no ammo component it is never enough and the stock shows as zero.
 			enoughAmmoViews.Value = coreEntity.hasAmmo && (!(coreEntity.ammo.amount < newValue));
-			playerAmmoViews.Value = coreEntity.ammo.amount;
+			playerAmmoViews.Value = coreEntity.hasAmmo ? coreEntity.ammo.amount : 0;
 			totalAmmoCostsViews.Value = newValue;
 		}
 		
