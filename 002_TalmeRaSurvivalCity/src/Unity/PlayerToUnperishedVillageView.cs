@@ -20,6 +20,7 @@ namespace TalmeRa.SurvivalCity.Unity
 		protected override void CleanUp ()
 		{
 			VillageViews.Clear();
+			hasValue = false;
 		} 
 		
 		void IUnperishedVillageOwnedByPlayerTargetListener.UnperishedVillageOwnedByPlayerAdded (MetaEntityId entityId)
