@@ -115,7 +115,7 @@ namespace TalmeRa.SurvivalCity.Unity
 
         void IRotateBuildingCommandTargetListener.RotateBuildingCommandRemoved(CommandEntityId entityId)
         {
-            RotateCommandViews.Value = true;
+            RotateCommandViews.Value = false;
         }
 
         // Rotated
