@@ -38,7 +38,7 @@ namespace TalmeRa.SurvivalCity.Unity
         }
 
         /// <summary>
-        /// Skips projectiles with no template and templates whose resource location is None, so
+        /// Skips projectiles with no template and templates whose view resource path is empty, so
         /// GetAssetPath only runs for projectiles that have a view.
         /// </summary>
         protected override bool Filter(CoreEntityId entityId)
@@ -47,7 +47,7 @@ namespace TalmeRa.SurvivalCity.Unity
             // The Empty check comes first, so an empty template id is never used to look up a
             // template.
             return entity.hasProjectile && entity.projectile.projectileInfo.projectileTemplateId != TemplateId.Empty &&
-                !(Singletons.BalanceValues.projectile.projectiles[entity.projectile.projectileInfo.projectileTemplateId].projectileResource.location == AssetPath.Location.None);
+                !string.IsNullOrEmpty(Singletons.BalanceValues.projectile.projectiles[entity.projectile.projectileInfo.projectileTemplateId].view.projectileResource.assetPath);
         }
 
         #endregion

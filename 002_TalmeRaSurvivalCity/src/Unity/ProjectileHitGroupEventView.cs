@@ -47,14 +47,14 @@ namespace TalmeRa.SurvivalCity.Unity
         }
 
         /// <summary>
-        /// Same rule as projectiles: no template or a None hit resource location means no view, and
-        /// the Empty check comes before the lookup.
+        /// Same rule as projectiles: no template or an empty view hit resource path means no view,
+        /// and the Empty check comes before the lookup.
         /// </summary>
         protected override bool Filter(CoreEntity entity)
         {
             return entity.hasProjectileHit &&
                 entity.projectileHit.projectileTemplateId != TemplateId.Empty &&
-                !(Singletons.BalanceValues.projectile.projectiles[entity.projectileHit.projectileTemplateId].projectileHitResource.location == AssetPath.Location.None);
+                !string.IsNullOrEmpty(Singletons.BalanceValues.projectile.projectiles[entity.projectileHit.projectileTemplateId].view.projectileHitResource.assetPath);
         }
         #endregion
     }

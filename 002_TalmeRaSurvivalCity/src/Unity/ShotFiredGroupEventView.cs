@@ -47,17 +47,18 @@ namespace TalmeRa.SurvivalCity.Unity
 
 		/// <summary>
 		/// The projectile template must be non-empty before the balance lookup. The template's
-		/// shot-fired resource location must also not be None, otherwise no view is spawned.
+		/// view's shot-fired resource path must also not be empty, otherwise no view is spawned.
 		/// </summary>
 		protected override bool Filter(CoreEntity entity)
 		{
 			return entity.hasShotFired
 					&& entity.hasWeapon
 					&& entity.weapon.projectileInfo.projectileTemplateId != TemplateId.Empty
-					&& Singletons.BalanceValues
+					&& !string.IsNullOrEmpty(Singletons.BalanceValues
 						.projectile
 						.projectiles[entity.weapon.projectileInfo.projectileTemplateId]
-						.shotFiredResource.location != AssetPath.Location.None
+						.view
+						.shotFiredResource.assetPath)
 				;
 		}
 	}
