@@ -125,9 +125,11 @@ namespace TalmeRa.SurvivalCity.Unity
 
         public void TransformChanged(System.Numerics.Transform2D transform)
         {
-            // Overwrites z with whatever the conversion yields, so the height offset set in
-            // HeightChanged is not kept here.
+            // The conversion would overwrite z, so the height offset set in HeightChanged is
+            // restored after it.
+            var z = position.z;
             position = Shared2Unity.Convert(transform.Position);
+            position.z = z;
             PositionViews.Value = position;
             RotationViews.Value = transform.ScaledRotation;
         }
