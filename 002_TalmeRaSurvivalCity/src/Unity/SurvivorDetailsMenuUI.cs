@@ -364,9 +364,10 @@ namespace TalmeRa.SurvivalCity.Unity
                 hasEquippedWeaponViews.Value = !equippedByEntity.isDefaultWeapon;
                 equippedWeaponTypeViews.Value = equippedByEntity.weaponTemplate.value.value;
                 activeSurvivorEntity.ReplaceEquippedByTargetListener(survivorId, this);
+                activeSurvivorEntity.ReplaceAmmoPerNightStateListener(equippedByEntity.id.value, this);
 
                 //Level
-                levelViews.Value = selectedSurvivor.level.value;
+                levelViews.Value = selectedSurvivor.level.value + 1;
                 activeSurvivorEntity.ReplaceLevelStateListener(survivorId, this);
 
                 //Experience
@@ -382,8 +383,8 @@ namespace TalmeRa.SurvivalCity.Unity
                 if (selectedSurvivor.hasMaxExperience)
                 {
                     maxExperienceViews.Value = selectedSurvivor.maxExperience.value;
-                    activeSurvivorEntity.ReplaceMaxExperienceStateListener(survivorId, this);
                 }
+                activeSurvivorEntity.ReplaceMaxExperienceStateListener(survivorId, this);
 
                 //Upgradability
                 if (selectedSurvivor.isUpgradable)
@@ -401,7 +402,9 @@ namespace TalmeRa.SurvivalCity.Unity
                 else
                 {
                     upgradeableViews.Value = false;
+                    activeSurvivorEntity.ReplaceUpgradableStateListener(survivorId, this);
                     upgradeCostsViews.Value = Costs.Empty;
+                    activeSurvivorEntity.ReplaceUpgradeCostStateListener(survivorId, this);
                 }
             }
             else
@@ -621,6 +624,7 @@ namespace TalmeRa.SurvivalCity.Unity
             var equippedByEntity = UnityContexts.SharedInstance.Contexts.core.GetEntityWithId(entityId);
             hasEquippedWeaponViews.Value = !equippedByEntity.isDefaultWeapon;
             equippedWeaponTypeViews.Value = equippedByEntity.weaponTemplate.value.value;
+            ammoStatViews.Value = equippedByEntity.ammoPerNight.value;
 
             // The ammo listener is bound to the weapon entity that now equips this survivor, not
             // to the survivor itself. Each new weapon therefore replaces the binding.
