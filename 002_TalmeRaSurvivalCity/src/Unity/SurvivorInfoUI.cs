@@ -69,8 +69,7 @@ namespace TalmeRa.SurvivalCity.Unity
                 {
                     ammoStatViews.Value = currentWeaponEntity.ammoPerNight.value;
                     weaponTypeViews.Value = currentWeaponEntity.weaponType.value.ToString();
-                    // Level is only set on this branch, so an active survivor without a usable
-                    // weapon keeps its previous level view.
+                    // Level is set on both branches, so an active survivor always shows its own level.
                     levelViews.Value = activeSurvivorEntity.level.value;
                 }
                 else
@@ -82,6 +81,7 @@ namespace TalmeRa.SurvivalCity.Unity
                     int ammoPerNight = defaultWeaponMetaTemplateEntity.weaponBalanceValues.values.ammoPerDay;
                     ammoStatViews.Value = ammoPerNight;
                     weaponTypeViews.Value = defaultWeaponMetaTemplateEntity.weaponBalanceValues.values.weaponTypeId.ToString();
+                    levelViews.Value = activeSurvivorEntity.level.value;
                 }
                 
                 // The differences are live minus base; for example, a live weapons value of 12
