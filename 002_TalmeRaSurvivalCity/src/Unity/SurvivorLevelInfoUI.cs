@@ -77,8 +77,7 @@ namespace TalmeRa.SurvivalCity.Unity
         }
         
         /// <summary>
-        /// Unlike the locked path, this doesn't call UpdateShowExperience, so the show-experience
-        /// flag keeps its earlier value.
+        /// Like the locked path, this calls UpdateShowExperience to refresh the show-experience flag.
         /// </summary>
         void IUnlockedSurvivorInfoStateListener.UnlockedSurvivorInfoChanged(MetaEntityId newMetaEntityId)
         {
@@ -98,6 +97,8 @@ namespace TalmeRa.SurvivalCity.Unity
                 uiListenerEntity.ReplaceSurvivorAvailableMaxExperienceConfigStateListener(newMetaEntityId, this);
                 uiListenerEntity.ReplaceSurvivorAvailableMaxLevelConfigStateListener(newMetaEntityId, this);
             }
+
+            UpdateShowExperience();
         }
         
         void IUnlockedSurvivorInfoStateListener.UnlockedSurvivorInfoRemoved()
@@ -107,6 +108,7 @@ namespace TalmeRa.SurvivalCity.Unity
         void ISurvivorAvailableMaxLevelConfigStateListener.IsSurvivorAvailableMaxLevelConfigChanged(bool newValue)
         {
             IsMaxLevelReachedViews.Value = newValue;
+            UpdateShowExperience();
         }
 
         void ISurvivorLimitReachedUniqueStateListener.IsSurvivorLimitReachedChanged(bool newValue)
