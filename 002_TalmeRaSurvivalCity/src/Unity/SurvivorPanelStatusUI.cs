@@ -223,7 +223,7 @@ namespace TalmeRa.SurvivalCity.Unity
             views.finishViews.Clear();
             views.remainingTimeViews.Clear();
             views.remainingProgressViews.Clear();
-            // Until a new start/end pair arrives, progress is computed against a zero duration.
+            // Until a new start/end pair arrives, the duration is zero and progress is not updated.
             currentStatusDuration = GameTime.Zero;
         }
 
@@ -239,7 +239,10 @@ namespace TalmeRa.SurvivalCity.Unity
         private void SetCurrentStatusTimeAndProgress(StatusViews views, GameTime newValue)
         {
             views.remainingTimeViews.Value = newValue;
-        	views.remainingProgressViews.Value = newValue/currentStatusDuration;
+            if (!currentStatusDuration.Equals(GameTime.Zero))
+            {
+                views.remainingProgressViews.Value = newValue/currentStatusDuration;
+            }
         }
 
         private void SetCurrentStatusFinished(StatusViews views, bool newValue)
