@@ -173,8 +173,11 @@ namespace TalmeRa.SurvivalCity.Unity
             UIEntity listenerEntity = GetListenerEntity();
             if (listenerEntity != null)
             {
-                listenerEntity.RemoveSurvivorUnlockedStateListener();
-                listenerEntity.RemoveSurvivorLockedStateListener();
+                if (listenerEntity.hasSurvivorUnlockedStateListener)
+                {
+                    listenerEntity.RemoveSurvivorUnlockedStateListener();
+                    listenerEntity.RemoveSurvivorLockedStateListener();
+                }
                 if (listenerEntity.hasSurvivorAvailableConfigStateListener)
                 {
                     listenerEntity.RemoveSurvivorAvailableConfigStateListener();
