@@ -118,6 +118,7 @@ namespace TalmeRa.SurvivalCity.Unity
             listener.ReplaceTotalMoveDelayStateListener(survivorEntityId, this);
             listener.ReplaceInDangerStateListener(survivorEntityId, this);
             listener.ReplaceSurvivorStateListener(survivorEntityId, this);
+            listener.ReplaceAttackRangeStateListener(survivorEntityId, this);
             // Evening and auto-defend are unique states, so they are not bound to the survivor's
             // entity ID.
             listener.ReplaceEveningUniqueStateListener(this);
