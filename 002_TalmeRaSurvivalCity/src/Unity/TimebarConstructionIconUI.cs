@@ -24,7 +24,7 @@ namespace TalmeRa.SurvivalCity.Unity
         {
             // Progress is the end time's seconds within its day, as a fraction of a full day and
             // clamped to 0..1. For example, an end at half of MaxSeconds gives 0.5.
-            DayProgressViews.Value = MathF.Clamp((float)newBuildEndTime.Seconds / (float)GameTime.MaxSeconds, 0f, 1f);
+            DayProgressViews.Value = Mathf.Clamp((float)newBuildEndTime.Seconds / (float)GameTime.MaxSeconds, 0f, 1f);
             buildEndTime = newBuildEndTime;
             UpdateEndsToday();
         }
