@@ -35,7 +35,7 @@ namespace TalmeRa.SurvivalCity.Unity
         {
             // Progress is the end time's seconds within its day, as a fraction of a full day and
             // clamped to 0..1. For example, an end at a quarter of MaxSeconds gives 0.25.
-            DayProgressViews.Value = MathF.Clamp((float)newEndTime.Seconds / (float)GameTime.MaxSeconds, 0f, 1f);
+            DayProgressViews.Value = Mathf.Clamp((float)newEndTime.Seconds / (float)GameTime.MaxSeconds, 0f, 1f);
             gatherEndTime = newEndTime;
             UpdateEndsToday();
         }
