@@ -29,7 +29,7 @@ namespace TalmeRa.SurvivalCity.Unity
         {
             // Progress is the end time's seconds within its day, as a fraction of a full day and
             // clamped to 0..1. For example, an end at three quarters of MaxSeconds gives 0.75.
-            DayProgressViews.Value = MathF.Clamp((float)newEndTime.Seconds / (float)GameTime.MaxSeconds, 0f, 1f);
+            DayProgressViews.Value = Mathf.Clamp((float)newEndTime.Seconds / (float)GameTime.MaxSeconds, 0f, 1f);
             missionEndTime = newEndTime;
             UpdateEndsToday();
         }
