@@ -24,12 +24,12 @@ namespace TalmeRa.SurvivalCity.Unity
         /// <summary>
         /// Accepts only a step higher than the current one, or step 0 while the current step is 0.
         /// For example, from step 5, step 6 is applied but step 3 or 5 only logs a warning. If the
-        /// context has no step yet, only 0 passes, and that depends on reading tutorialStep.value.
+        /// context has no step yet, only 0 passes.
         /// </summary>
         public void ChangeTutorialStep(int tutorialStep)
         {
             TutorialContext tutorialContext = UnityContexts.SharedInstance.Tutorial;
-            if ((tutorialContext.hasTutorialStep && tutorialStep > tutorialContext.tutorialStep.value) || ((tutorialStep == 0) && tutorialContext.tutorialStep.value == 0))
+            if ((tutorialContext.hasTutorialStep && tutorialStep > tutorialContext.tutorialStep.value) || ((tutorialStep == 0) && (!tutorialContext.hasTutorialStep || tutorialContext.tutorialStep.value == 0)))
             {
                 tutorialContext.ReplaceTutorialStep(tutorialStep);
             }
@@ -46,7 +46,7 @@ namespace TalmeRa.SurvivalCity.Unity
         public void ChangeGuideStep(int guideStep)
         {
             TutorialContext tutorialContext = UnityContexts.SharedInstance.Tutorial;
-            if ((tutorialContext.hasGuideStep && guideStep > tutorialContext.guideStep.value) || ((guideStep == 0) && tutorialContext.guideStep.value == 0))
+            if ((tutorialContext.hasGuideStep && guideStep > tutorialContext.guideStep.value) || ((guideStep == 0) && (!tutorialContext.hasGuideStep || tutorialContext.guideStep.value == 0)))
             {
                 tutorialContext.ReplaceGuideStep(guideStep);
             }
