@@ -62,12 +62,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         }
 
         /// <summary>
-        /// The gold flag is cleared whenever any single item view is cleaned up.
+        /// The gold flag is reapplied from the current state whenever any single item view is cleaned up.
         /// </summary>
         protected override void Cleanup(ConsumableUI go)
         {
             base.Cleanup(go);
-            isGoldVisibleViews.Clear();
+            UpdateGoldVisibility();
         }
     }
 }
