@@ -39,6 +39,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 
 		private Transform draggedPrefabParent;
 
+		private ConsumableClass consumableClass;
+
+		private bool hasConsumableClass;
+
+		private bool isSelected;
+
 		public override void InitializeListener(UIEntityId identifier, UIEntity listener) {
 			listener.AddGearDetailsConsumableStateListener(identifier, this);
 			listener.AddGearDetailsSelectedConsumableStateListener(identifier, this);
@@ -61,6 +67,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 			maxUpgradeCountViews.Clear();
 			alreadyUpgradedCountViews.Clear();
 			ConsumableEntityId = CoreEntityId.Empty;
+			hasConsumableClass = false;
 		}
 
 		public void SetParentForDragInstance(Transform parent) {
@@ -137,9 +144,13 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 			TemplateId projectileTemplateId, string newResourcePath, bool newCanDamageFlying)
 		{
 			this.consumableClassViews.Value = newConsumableType.ToString();
-			// The shared upgrade list is refiltered to this consumable's type each time its data
-			// changes.
-			this.gearDetailsConsumableUpgradesUI.ChangeConsumableClassFilter(newConsumableType);
+			consumableClass = newConsumableType;
+			hasConsumableClass = true;
+			// The shared upgrade list is refiltered to this consumable's type when its data
+			// changes while it is selected.
+			if (isSelected) {
+				this.gearDetailsConsumableUpgradesUI.ChangeConsumableClassFilter(newConsumableType);
+			}
 		}
 
 		public void ConsumableRemoved() {
@@ -157,6 +168,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 
 		public void IsGearDetailsSelectedConsumableChanged(bool newValue) {
 			this.isSelectedViews.Value = newValue;
+			isSelected = newValue;
+			if (newValue && hasConsumableClass) {
+				this.gearDetailsConsumableUpgradesUI.ChangeConsumableClassFilter(consumableClass);
+			}
 		}
 
 		void IGearDetailsConsumableMaxAmountUpgradesStateListener.GearDetailsConsumableMaxAmountUpgradesChanged(int newValue) {
@@ -175,6 +190,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 
 		protected override void CleanUp() {
 			SetViewsToDefault();
+			isSelected = false;
 		}
     }
 }
