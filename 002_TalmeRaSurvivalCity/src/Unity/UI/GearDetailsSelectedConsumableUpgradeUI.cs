@@ -106,7 +106,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         void IGearDetailsUpgradeSelectedUniqueStateListener.GearDetailsUpgradeSelectedRemoved()
         {
             var listener = UnityContexts.SharedInstance.UI.GetEntityWithId(listenerId);
-            if (listener != null)
+            if (listener != null && listener.hasGearDetailsConsumableAlreadyUpgradedStateListener)
             {
                 RemoveSelectedListener(listener);
             }
