@@ -79,13 +79,15 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 
 		/// <summary>
 		/// Drops the equipped-in-slot listener with the slot, so equip events for the old slot stop
-		/// reaching this view.
+		/// reaching this view, and the consumable listeners added under it.
 		/// </summary>
 		public void GearDetailsActiveSlotRemoved() {
 			isActiveSlotViews.Clear();
 			this.ActiveSlotEntityId = CoreEntityId.Empty;
 			UIEntity uiEntity = UnityContexts.SharedInstance.UI.GetEntityWithId(listenerEntityId);
 			uiEntity.RemoveConsumableEquippedInSlotTargetListener();
+			if(uiEntity.hasConsumableStateListener)
+				ConsumableEquippedInSlotRemoved(CoreEntityId.Empty, null);
 		}
 		#endregion
 

@@ -36,8 +36,8 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             ui.ReplaceConsumableEquippedInSlotTargetListener(newCoreEntityId, this);
         }
         /// <summary>
-        /// Dropping the equipped-in-slot listener here means the consumable listeners added under
-        /// it are removed only by ConsumableEquippedInSlotRemoved.
+        /// Dropping the equipped-in-slot listener here also removes the consumable listeners added
+        /// under it, through ConsumableEquippedInSlotRemoved.
         /// </summary>
         public void NightPreparationConsumableActiveSlotRemoved()
         {
@@ -45,6 +45,10 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             ActiveSlotEntityId = CoreEntityId.Empty;
             var ui = UnityContexts.SharedInstance.UI.GetEntityWithId(listenerEntityId);
             ui.RemoveConsumableEquippedInSlotTargetListener();
+            if (ui.hasConsumableStateListener)
+            {
+                ConsumableEquippedInSlotRemoved(CoreEntityId.Empty, null);
+            }
         }
         // Consumable equipped in Slot callback
         public void ConsumableEquippedInSlotAdded(CoreEntityId entityId, ConsumableEquippedInSlotComponent component)
