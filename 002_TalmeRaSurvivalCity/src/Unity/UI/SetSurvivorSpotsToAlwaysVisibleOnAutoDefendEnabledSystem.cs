@@ -19,7 +19,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 
         protected override ICollector<CoreEntity> GetTrigger(IContext<CoreEntity> context)
         {
-            return context.CreateCollector(CoreMatcher.AutoDefend);
+            return context.CreateCollector(CoreMatcher.AutoDefend.AddedOrRemoved());
         }
 
         protected override bool Filter(CoreEntity entity)
@@ -31,8 +31,12 @@ namespace TalmeRa.SurvivalCity.Unity.UI
         protected override void Execute(System.Collections.Generic.List<CoreEntity> entities)
         {
             // Reads the current context value rather than the entities, so turning auto-defend off
-            // also leaves movement mode.
-            uIContext.isInSurvivorMovementMode = coreContext.isAutoDefend;
+            // also leaves movement mode, except when a survivor drag turned it off and needs the
+            // spots shown.
+            if (coreContext.isAutoDefend || uIContext.GetGroup(UIMatcher.SurvivorBeingDraggedInfo).count == 0)
+            {
+                uIContext.isInSurvivorMovementMode = coreContext.isAutoDefend;
+            }
         }
     }
 }
