@@ -76,7 +76,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
             // values stay available during removal.
             var idComponent = component is SurvivorBeingDraggedInfoComponent ? entity.id : component as IdComponent;
 
-            var eventListeners = uiContext2.GetEntitiesWithSurvivorBeingDraggedInfoTargetListener(component1.survivorId);
+            var eventListeners = new List<UIEntity>(uiContext2.GetEntitiesWithSurvivorBeingDraggedInfoTargetListener(component1.survivorId));
             foreach (var eventListenerEntity in eventListeners)
             {
                 eventListenerEntity.survivorBeingDraggedInfoTargetListener.listener.SurvivorBeingDraggedInfoRemoved(idComponent.value, component1);
@@ -89,7 +89,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
                                                     ?? entity.survivorBeingDraggedInfo;
             var idComponent = component is SurvivorBeingDraggedInfoComponent ? entity.id : component as IdComponent;
 
-            var eventListeners = uiContext2.GetEntitiesWithSurvivorBeingDraggedInfoTargetListener(component1.survivorId);
+            var eventListeners = new List<UIEntity>(uiContext2.GetEntitiesWithSurvivorBeingDraggedInfoTargetListener(component1.survivorId));
             foreach (var eventListenerEntity in eventListeners)
             {
                 eventListenerEntity.survivorBeingDraggedInfoTargetListener.listener.SurvivorBeingDraggedInfoAdded(idComponent.value, component1);
