@@ -35,6 +35,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
 			// disturbing the loop.
 			var listeners = this.listenersGroup.GetEntities();
 			foreach(var listener in listeners) {
+				if(!this.listenersGroup.ContainsEntity(listener)) continue;
 				listener.survivorEventListener.listener.SurvivorAddedOrRemoved(this.targets);
 			}
 		}
