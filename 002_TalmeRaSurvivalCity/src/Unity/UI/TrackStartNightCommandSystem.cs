@@ -42,9 +42,9 @@ namespace TalmeRa.SurvivalCity.Unity.UI
                 survivorIds[i] = survivorId;
                 i++;
             }
-            // Set replaces any existing unique entity, so a start without a following load is
+            // Replace overwrites any existing unique entity, so a start without a following load is
             // overwritten by the next one.
-            uiContext.SetTrackingStartNight(survivorIds);
+            uiContext.ReplaceTrackingStartNight(survivorIds);
         }
     }
 }
