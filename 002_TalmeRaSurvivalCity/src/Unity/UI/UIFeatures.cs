@@ -159,7 +159,8 @@ namespace TalmeRa.SurvivalCity.Unity.UI {
                     var level = metaEntity.publicPlayerInfo.level;
                     // With several stranger villages in one batch, the last one that has info sets
                     // the values shown.
-                    uiContext.SetStrangerPlayerInfoOnVisit(displayName, level);
+                    uiContext.ReplaceStrangerPlayerInfoOnVisit(displayName, level);
+                    uiContext.strangerPlayerInfoOnVisitEntity.isDestroy = false;
                 }
             }
         }
