@@ -19,7 +19,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 		
 		protected override ICollector<UIEntity> GetTrigger(IContext<UIEntity> context)
 		{
-			return context.CreateCollector(UIMatcher.AllOf(UIMatcher.VisitVillage, UIMatcher.VisitStrangerVillage).AddedOrRemoved());
+			return context.CreateCollector(UIMatcher.AnyOf(UIMatcher.VisitVillage, UIMatcher.VisitStrangerVillage).AddedOrRemoved());
 		}
 
 		protected override bool Filter(UIEntity entity)
