@@ -82,8 +82,8 @@ namespace TalmeRa.SurvivalCity.Unity
         }
 
         /// <summary>
-        /// The per-survivor listeners use Add, not Replace. If this fires twice without
-        /// UnlockNewSurvivorInfoRemoved in between, the component already exists. Nothing happens
+        /// The per-survivor listeners use Replace, not Add, so this may fire twice without
+        /// UnlockNewSurvivorInfoRemoved in between. Nothing happens
         /// when the view is disabled and has no listener entity.
         /// </summary>
         void IUnlockNewSurvivorInfoUniqueStateListener.UnlockNewSurvivorInfoChanged(CoreEntityId newSurvivorEntityId)
@@ -91,8 +91,8 @@ namespace TalmeRa.SurvivalCity.Unity
             UIEntity listenerEntity = GetListenerEntity();
             if (listenerEntity != null)
             {
-                listenerEntity.AddSurvivorStateListener(newSurvivorEntityId, this);
-                listenerEntity.AddEquippedByTargetListener(newSurvivorEntityId, this);
+                listenerEntity.ReplaceSurvivorStateListener(newSurvivorEntityId, this);
+                listenerEntity.ReplaceEquippedByTargetListener(newSurvivorEntityId, this);
 
                 // The id passed here belongs to the unique unlock-info entity, not to the
                 // survivor's core entity.
