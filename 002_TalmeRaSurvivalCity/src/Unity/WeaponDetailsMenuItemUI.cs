@@ -49,8 +49,12 @@ namespace TalmeRa.SurvivalCity.Unity
             bool newSnipeTarget, DamageTargetType newPossibleTargets, int newQuality)
         {
             var weaponEntity = UnityContexts.SharedInstance.Contexts.core.GetEntityWithId(coreTargetId);
-            // Shows the total upgrade level instead of the quality passed in.
-            qualityViews.Value = weaponEntity.totalWeaponUpgradeLevel.value;
+            // An unlocked weapon shows its total upgrade level instead of the quality passed in;
+            // a locked one keeps the template quality set in WeaponTemplateChanged.
+            if (isUnlockedViews.Value && weaponEntity.hasTotalWeaponUpgradeLevel)
+            {
+                qualityViews.Value = weaponEntity.totalWeaponUpgradeLevel.value;
+            }
         }
 
         public void WeaponRemoved()
