@@ -254,6 +254,8 @@ namespace TalmeRa.SurvivalCity
         /// </summary>
         public override object ReadJson(JsonReader reader, System.Type objectType, object existingValue, JsonSerializer serializer)
         {
+            if (reader.TokenType == JsonToken.Null)
+                return null;
             // IsAssignableFrom also accepts classes derived from this dictionary type. The result
             // is created from objectType itself, so such a class gets back an instance of its own
             // type.
