@@ -22,6 +22,27 @@ namespace Tests
         }
 
         [Fact]
+        public void EnableAfterTimeShowsItsTargetOnceAndStops()
+        {
+            var target = new GameObject("Shown");
+            target.SetActive(false);
+            var timer = new GameObject("Timer").AddComponent<EnableAfterTime>();
+            timer.target = target;
+            timer.time = 1f;
+
+            Engine.Step(0.6f);
+            Assert.False(target.activeSelf);
+            Engine.Step(0.6f);
+            Assert.True(target.activeSelf);
+            Assert.False(timer.enabled);
+
+            // Once disabled, the timer no longer ticks, so a target hidden again stays hidden.
+            target.SetActive(false);
+            Engine.Step(0.6f);
+            Assert.False(target.activeSelf);
+        }
+
+        [Fact]
         public void FrameLoopStartsAndUpdatesABehaviour()
         {
             var gameObject = new GameObject("Walker");
