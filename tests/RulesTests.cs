@@ -60,6 +60,37 @@ namespace Tests
         }
 
         [Fact]
+        public void AnEntityInTheLastRowAndColumnOfTheQuadGridIsFound()
+        {
+            var entity = new Contexts().core.CreateEntity();
+            if (!entity.hasId)
+            {
+                entity.AddId(new CoreEntityId(1));
+            }
+            entity.AddBounds(new TalmeRa.SurvivalCity.SVShared.Core.Bounds(new System.Numerics.Vector2(95, 95), new System.Numerics.Vector2(1, 1)));
+            var grid = new QuadGridService(100, 10);
+
+            grid.Insert(entity);
+
+            Assert.Contains(entity, grid.Query(entity.bounds.value));
+            Assert.True(grid.Exists(entity.bounds.value, e => e == entity));
+        }
+
+        [Fact]
+        public void OverlappingCirclesAndRectsAreNotApart()
+        {
+            // Centres 1.8 apart with radii 1 and 1: the circles overlap by 0.2.
+            var circle = Shape2D.Circle(System.Numerics.Vector2.Zero, 1);
+            var other = Shape2D.Circle(new System.Numerics.Vector2(1.8f, 0), 1);
+            Assert.True(Shape2D.GetSquareDistance(circle, other) < 0);
+
+            var rect = Shape2D.Rect(System.Numerics.Vector2.Zero, new System.Numerics.Vector2(4, 2));
+            var inside = Shape2D.Rect(new System.Numerics.Vector2(0.5f, 0), new System.Numerics.Vector2(1, 1));
+            Assert.Equal(0f, Shape2D.GetDistance(rect, inside));
+            Assert.Equal(0f, Shape2D.GetSquareDistance(rect, inside));
+        }
+
+        [Fact]
         public void AConstructionStartedLateInTheDayEndsOnTheNextDay()
         {
             var now = new GameTime(4, GameTime.MaxSeconds - 100);
