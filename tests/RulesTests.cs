@@ -1,5 +1,7 @@
+using System.Numerics;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Core;
 using Xunit;
 
 namespace Tests
@@ -115,6 +117,18 @@ namespace Tests
             Assert.Equal(2, evening.day);
             Assert.Equal(GameTime.MaxSeconds, evening.seconds);
             Assert.Equal(new GameTime(3, 0), evening);
+        }
+
+        [Fact]
+        public void AUnitInABlockedCellTurnsToTheClosestNeighbourAndAWaveFrontAtItsSourceEnds()
+        {
+            var flowField = new FlowField(5, 5, 0, 0, 1, 1, true);
+            var integrationField = new IntegrationField(3, 3, 0, 0, 1, 1, true);
+
+            // (3.2, 2.2) lies nearest the lower left corner of cell (3, 2), so its closest diagonal is (2, 1).
+            Assert.Same(flowField.GetNode(2, 1), flowField.TryGetClosestNeighbourNode(new Vector2(3.2f, 2.2f)));
+            integrationField.MarkBlockedWaveFront(new Vector2(1, 1), new Vector2(1, 1));
+            Assert.True(integrationField.GetNode(1, 1).WaveFrontBlocked);
         }
 
         [Fact]
