@@ -408,5 +408,21 @@ namespace Tests
                 building => building.building.buildingClass == BuildingClass.MainBuilding);
             Assert.True(mainBuilding.hasNextUpgrade);
         }
+
+        [Fact]
+        public void TheTutorialGraphsFirstStepsPassWhenNoStepIsSet()
+        {
+            var tutorial = UnityContexts.SharedInstance.Tutorial;
+            Assert.False(tutorial.hasTutorialStep || tutorial.hasGuideStep);
+            var graph = View<TutorialStepBehaviour>(step => step.fsm = step.gameObject.AddComponent<PlayMakerFSM>());
+
+            graph.ChangeGuideStep(0);
+            graph.ChangeTutorialStep(0);
+            Play(2);
+
+            Assert.Empty(game.Exceptions);
+            Assert.Equal(0, tutorial.guideStep.value);
+            Assert.Equal(0, tutorial.tutorialStep.value);
+        }
     }
 }
