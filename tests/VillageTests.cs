@@ -422,6 +422,36 @@ namespace Tests
         }
     }
 
+    public class VillageRushTests : VillageActs, IClassFixture<NewPlayerGame>
+    {
+        public VillageRushTests(NewPlayerGame game) : base(game)
+        {
+        }
+
+        /// <summary>
+        /// The rush dialog left open while the construction runs out and is finished: its confirm
+        /// then charges nothing.
+        /// </summary>
+        [Fact]
+        public void ARushConfirmedAfterTheConstructionFinishedIsNotCharged()
+        {
+            StartDay();
+            VillageBuildingTests.Buy("json/buildings/Building_Shed_01", new Int2(4, 4));
+            AssignSurvivor(FirstSurvivor);
+            var construction = Core.GetGroup(CoreMatcher.Construction).GetEntities().Single();
+            Action.CreateEntity().AddRushBuildingAction(construction.id.value);
+            Play(10);
+            SkipTime();
+            Action.CreateEntity().AddFinishConstructionAction(construction.id.value, Core.gameTime.value);
+            Play(10);
+            var gems = Core.playerCurrenciesEntity.gem.amount;
+            Action.CreateEntity().isConfirmRushBuildingAction = true;
+            Play(10);
+            Assert.Equal(gems, Core.playerCurrenciesEntity.gem.amount);
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
     /// <summary>
     /// Ruins: a destroyed repairable building is repaired, the village's ruins repaired at once, or
     /// a ruin destroyed for its income.
