@@ -93,6 +93,23 @@ namespace Tests
         }
 
         [Fact]
+        public void RushCostsStayAtTheFirstTierBelowItAndAreInterpolatedBetweenTiers()
+        {
+            var misc = Json.Deserialize<MiscBalanceValues>(@"{ ""rushBuildings"": { ""rushBuildingCosts"": [
+                { ""timeToFinish"": 60, ""costs"": { ""currency"": { ""gem"": 2 } } },
+                { ""timeToFinish"": 120, ""costs"": { ""currency"": { ""gem"": 4 } } },
+                { ""timeToFinish"": 180, ""costs"": { ""currency"": { ""gem"": 6 } } } ] } }");
+            var meta = new Contexts().meta;
+            meta.SetRushBuildingBalanceValues(misc.rushBuildings);
+            var service = new CurrenciesAndResourcesService(null);
+            var now = new GameTime(1, 0);
+
+            Assert.Equal(2, service.GetRequiredCostForRushBuilding(now + new GameTime(30), now, meta).currency.gem);
+            Assert.Equal(3, service.GetRequiredCostForRushBuilding(now + new GameTime(90), now, meta).currency.gem);
+            Assert.Equal(5, service.GetRequiredCostForRushBuilding(now + new GameTime(150), now, meta).currency.gem);
+        }
+
+        [Fact]
         public void AConstructionStartedLateInTheDayEndsOnTheNextDay()
         {
             var now = new GameTime(4, GameTime.MaxSeconds - 100);
