@@ -59,6 +59,20 @@ namespace Tests
         }
 
         [Fact]
+        public void TheWeaponMenuButtonTappedTwiceOpensTheDetailsOfItsType()
+        {
+            var menu = View<WeaponMenuUI>();
+            menu.OpenDetailsForPistol();
+            menu.OpenDetailsForPistol();
+            Play(5);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.Equal(WeaponType.Pistol, Gear.Contexts.UI.weaponDetailsWindowEntity.weaponDetailsShowForType.type);
+            Gear.Contexts.Action.CreateEntity().isCloseWeaponDetailsAction = true;
+            Play(5);
+        }
+
+        [Fact]
         public void AWeaponMovesToABoughtMercenaryIsUpgradedAndTheSpareOneDismantled()
         {
             var core = Gear.Contexts.Contexts.core;
@@ -227,6 +241,21 @@ namespace Tests
             Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
             Assert.Equal(1, lootCasesSent());
             Assert.Equal(0, Gold);
+        }
+
+        [Fact]
+        public void TheGoldSectionTappedAgainWithTheShopOpenStaysShown()
+        {
+            var shop = View<ShopMenuUIBehaviour>();
+            shop.OnShowLootCasesClick();
+            Play(10);
+            shop.OnShopMenuGoldClick();
+            Play(5);
+            shop.OnShopMenuGoldClick();
+            Play(5);
+
+            Assert.True(game.Exceptions.Count == 0, string.Join("\n", game.Exceptions));
+            Assert.True(Gear.Contexts.UI.isShopMenuGoldUI);
         }
 
         [Fact]
