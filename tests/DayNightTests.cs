@@ -496,6 +496,8 @@ namespace Tests.DayNightTests
             Assert.Empty(game.Exceptions);
             Assert.True(core.isAutoDefend);
             Assert.True(view.AutoDefendEnabeldViews.Value);
+            // The survivor spots are shown while auto-defend is on, and hidden again with it.
+            Assert.True(UnityContexts.SharedInstance.UI.isInSurvivorMovementMode);
 
             for (var frame = 0; frame < 600 && core.hasNight; frame++)
             {
@@ -505,6 +507,8 @@ namespace Tests.DayNightTests
             Assert.Empty(game.Exceptions);
             Assert.True(core.isWin);
             Assert.False(core.isAutoDefend);
+            Play(10);
+            Assert.False(UnityContexts.SharedInstance.UI.isInSurvivorMovementMode);
         }
     }
 
