@@ -290,7 +290,7 @@ namespace TalmeRa.SurvivalCity.Unity
                         continue;
                     }
                     
-                    var prokectile =
+                    var projectile =
                         Singletons.BalanceValues.projectile.projectiles[weaponEntity.weapon.projectileInfo
                             .projectileTemplateId];
                     // Adding 1 outside Ceiling gives the same result as adding it inside, because
@@ -298,9 +298,9 @@ namespace TalmeRa.SurvivalCity.Unity
                     var max = (int) Math.Ceiling(weaponEntity.weapon.range / weaponEntity.weapon.projectileInfo.projectileSpeed * 30 / weaponEntity.weapon.cooldown *
                                                  1.2f) + 1;
                     var hitMax = max * (weaponEntity.weapon.projectileInfo.pierce == -1 ? 10 : weaponEntity.weapon.projectileInfo.pierce);
-                    if (!string.IsNullOrEmpty(prokectile.view.shotFiredResource.assetPath))
+                    if (!string.IsNullOrEmpty(projectile.view.shotFiredResource.assetPath))
                     {
-                        var shotFiredKey = $"PoolResources/Views/{prokectile.view.shotFiredResource.assetPath}";
+                        var shotFiredKey = $"PoolResources/Views/{projectile.view.shotFiredResource.assetPath}";
                         if (bundleCounts.ContainsKey(shotFiredKey))
                         {
                             bundleCounts[shotFiredKey] += max;
@@ -311,9 +311,9 @@ namespace TalmeRa.SurvivalCity.Unity
                         }
                     }
 
-                    if (!string.IsNullOrEmpty(prokectile.view.projectileResource.assetPath))
+                    if (!string.IsNullOrEmpty(projectile.view.projectileResource.assetPath))
                     {
-                        var projectileResourceKey = $"PoolResources/Views/{prokectile.view.projectileResource.assetPath}";
+                        var projectileResourceKey = $"PoolResources/Views/{projectile.view.projectileResource.assetPath}";
                         if (bundleCounts.ContainsKey(projectileResourceKey))
                         {
                             bundleCounts[projectileResourceKey] += max;
@@ -324,10 +324,10 @@ namespace TalmeRa.SurvivalCity.Unity
                         }
                     }
 
-                    if (!string.IsNullOrEmpty(prokectile.view.delayedProjectileHitResource.assetPath))
+                    if (!string.IsNullOrEmpty(projectile.view.delayedProjectileHitResource.assetPath))
                     {
                         var delayedProjectileHitKey =
-                            $"PoolResources/Views/{prokectile.view.delayedProjectileHitResource.assetPath}";
+                            $"PoolResources/Views/{projectile.view.delayedProjectileHitResource.assetPath}";
                         if (bundleCounts.ContainsKey(delayedProjectileHitKey))
                         {
                             bundleCounts[delayedProjectileHitKey] += hitMax;
@@ -338,10 +338,10 @@ namespace TalmeRa.SurvivalCity.Unity
                         }
                     }
 
-                    if (!string.IsNullOrEmpty(prokectile.view.projectileHitResource.assetPath))
+                    if (!string.IsNullOrEmpty(projectile.view.projectileHitResource.assetPath))
                     {
                         var projectileHitKey =
-                            $"PoolResources/Views/{prokectile.view.projectileHitResource.assetPath}";
+                            $"PoolResources/Views/{projectile.view.projectileHitResource.assetPath}";
                         if (bundleCounts.ContainsKey(projectileHitKey))
                         {
                             bundleCounts[projectileHitKey] += hitMax;
