@@ -10,13 +10,13 @@ namespace TalmeRa.SurvivalCity.SVShared.Command {
 		MetaContext metaContext;
 		CoreContext coreContext;
 		IWeatherService weatherService;
-		IWeatherFactory weatherfactory;
+		IWeatherFactory weatherFactory;
         
 		public LoadWeatherSystem(CommandContext commandContext, MetaContext metaContext,CoreContext coreContext, IWeatherService weatherService, IWeatherFactory weatherFactory) : base(commandContext) {
 			this.metaContext = metaContext;
 			this.coreContext = coreContext;
 			this.weatherService = weatherService;
-			this.weatherfactory = weatherFactory;
+			this.weatherFactory = weatherFactory;
 		}
 
 		protected override ICollector<CommandEntity> GetTrigger(IContext<CommandEntity> context) {
@@ -35,7 +35,7 @@ namespace TalmeRa.SurvivalCity.SVShared.Command {
 						// Active weather is cleared before the service sets day weather, so a flag
 						// left from a previous village is not kept.
 						coreContext.isActiveWeather = false;
-				weatherService.SetDayWeather(weatherfactory,coreContext,metaContext,config.day);
+				weatherService.SetDayWeather(weatherFactory,coreContext,metaContext,config.day);
 				}
 				else {
 					// With no day config, all four flags are switched off so no weather state
