@@ -4,7 +4,7 @@ public sealed partial class CommandEntity : Entitas.Entity {
         // The index must match the position of VirtualGoodResponseCommandComponent in the command
         // context's component list; if components are added or reordered, this number and the one
         // in RemoveVirtualGoodResponseCommand both have to change together.
-        var index = 159;
+        var index = CommandComponentsLookup.VirtualGoodResponseCommand;
         // CreateComponent may hand back a pooled instance for this index rather than a new one, so
         // the value is written before the component goes back onto the entity.
         var component = (TalmeRa.SurvivalCity.SVShared.Command.VirtualGoodResponseCommandComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Command.VirtualGoodResponseCommandComponent));
@@ -17,7 +17,7 @@ public sealed partial class CommandEntity : Entitas.Entity {
 
     public void RemoveVirtualGoodResponseCommand() {
         // Entitas throws when the component is absent, so callers should check for it first.
-        RemoveComponent(159);
+        RemoveComponent(CommandComponentsLookup.VirtualGoodResponseCommand);
     }
 
     /// <summary>
