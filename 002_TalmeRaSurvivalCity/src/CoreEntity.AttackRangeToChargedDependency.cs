@@ -14,7 +14,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddAttackRange(Shape2D newShape)
     {
-        var index = 29;
+        var index = CoreComponentsLookup.AttackRange;
         // CreateComponent takes an instance from the pool kept for this index, and it may still
         // hold values from an earlier use. Every field has to be assigned before the component is
         // added.
@@ -30,7 +30,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceAttackRange(Shape2D newShape)
     {
-        var index = 29;
+        var index = CoreComponentsLookup.AttackRange;
         var component = CreateComponent<AttackRangeComponent>(index);
         component.shape = newShape;
         ReplaceComponent(index, component);
@@ -40,19 +40,19 @@ public sealed partial class CoreEntity : Entitas.Entity
     {
         // Entitas throws when the entity has no component in this slot, so check first wherever
         // that can happen.
-        RemoveComponent(29);
+        RemoveComponent(CoreComponentsLookup.AttackRange);
     }
 
     public AttackSpeedSlowDownEffectComponent attackSpeedSlowDownEffect
     {
         // GetComponent throws when the slot is empty, so check hasAttackSpeedSlowDownEffect first.
         // The cast holds only while slot 30 is filled solely through these accessors.
-        get { return (AttackSpeedSlowDownEffectComponent)GetComponent(30); }
+        get { return (AttackSpeedSlowDownEffectComponent)GetComponent(CoreComponentsLookup.AttackSpeedSlowDownEffect); }
     }
 
     public bool hasAttackSpeedSlowDownEffect
     {
-        get { return HasComponent(30); }
+        get { return HasComponent(CoreComponentsLookup.AttackSpeedSlowDownEffect); }
     }
 
     /// <summary>
@@ -60,7 +60,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddAttackSpeedSlowDownEffect(float newValue)
     {
-        var index = 30;
+        var index = CoreComponentsLookup.AttackSpeedSlowDownEffect;
         var component = CreateComponent<AttackSpeedSlowDownEffectComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
@@ -68,7 +68,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceAttackSpeedSlowDownEffect(float newValue)
     {
-        var index = 30;
+        var index = CoreComponentsLookup.AttackSpeedSlowDownEffect;
         var component = CreateComponent<AttackSpeedSlowDownEffectComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
@@ -76,17 +76,17 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveAttackSpeedSlowDownEffect()
     {
-        RemoveComponent(30);
+        RemoveComponent(CoreComponentsLookup.AttackSpeedSlowDownEffect);
     }
 
     public AutoDefendAITickComponent autoDefendAITick
     {
-        get { return (AutoDefendAITickComponent)GetComponent(31); }
+        get { return (AutoDefendAITickComponent)GetComponent(CoreComponentsLookup.AutoDefendAITick); }
     }
 
     public bool hasAutoDefendAITick
     {
-        get { return HasComponent(31); }
+        get { return HasComponent(CoreComponentsLookup.AutoDefendAITick); }
     }
 
     /// <summary>
@@ -94,7 +94,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddAutoDefendAITick(int newValue)
     {
-        var index = 31;
+        var index = CoreComponentsLookup.AutoDefendAITick;
         var component = CreateComponent<AutoDefendAITickComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
@@ -102,7 +102,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceAutoDefendAITick(int newValue)
     {
-        var index = 31;
+        var index = CoreComponentsLookup.AutoDefendAITick;
         var component = CreateComponent<AutoDefendAITickComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
@@ -110,13 +110,13 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveAutoDefendAITick()
     {
-        RemoveComponent(31);
+        RemoveComponent(CoreComponentsLookup.AutoDefendAITick);
     }
 
     public bool isAutoDefend
     {
         // This flag component carries no data, so whether slot 32 is filled is the whole value.
-        get { return HasComponent(32); }
+        get { return HasComponent(CoreComponentsLookup.AutoDefend); }
         set
         {
             // The comparison keeps repeated sets harmless. Without it, setting true twice would
@@ -128,11 +128,11 @@ public sealed partial class CoreEntity : Entitas.Entity
                 {
                     // No new component is built here. The same autoDefendComponent object is added
                     // every time, so it must not hold per-entity data.
-                    AddComponent(32, autoDefendComponent);
+                    AddComponent(CoreComponentsLookup.AutoDefend, autoDefendComponent);
                 }
                 else
                 {
-                    RemoveComponent(32);
+                    RemoveComponent(CoreComponentsLookup.AutoDefend);
                 }
             }
         }
@@ -141,18 +141,18 @@ public sealed partial class CoreEntity : Entitas.Entity
     public bool isAvailableForNight
     {
         // Same pattern as isAutoDefend, on slot 33; the guard keeps repeated sets from throwing.
-        get { return HasComponent(33); }
+        get { return HasComponent(CoreComponentsLookup.AvailableForNight); }
         set
         {
             if (value != isAvailableForNight)
             {
                 if (value)
                 {
-                    AddComponent(33, availableForNightComponent);
+                    AddComponent(CoreComponentsLookup.AvailableForNight, availableForNightComponent);
                 }
                 else
                 {
-                    RemoveComponent(33);
+                    RemoveComponent(CoreComponentsLookup.AvailableForNight);
                 }
             }
         }
@@ -160,12 +160,12 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public AvailableMissionComponent availableMission
     {
-        get { return (AvailableMissionComponent)GetComponent(34); }
+        get { return (AvailableMissionComponent)GetComponent(CoreComponentsLookup.AvailableMission); }
     }
 
     public bool hasAvailableMission
     {
-        get { return HasComponent(34); }
+        get { return HasComponent(CoreComponentsLookup.AvailableMission); }
     }
 
     /// <summary>
@@ -174,7 +174,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddAvailableMission(GameTime newDuration, GameTime newAvailableUntil, MissionDifficultyType newDifficultyType, float newSuccessChanceBase, float newSuccessChanceForAdditionalSurvivor, float newSuccessChanceForFirstSurvivor, float newFirstSurvivorLevelBonusChance, float newSecondSurvivorLevelBonusChance, float newIntelligenceStatBonusChance)
     {
-        var index = 34;
+        var index = CoreComponentsLookup.AvailableMission;
         var component = CreateComponent<AvailableMissionComponent>(index);
         component.duration = newDuration;
         component.availableUntil = newAvailableUntil;
@@ -190,7 +190,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceAvailableMission(GameTime newDuration, GameTime newAvailableUntil, MissionDifficultyType newDifficultyType, float newSuccessChanceBase, float newSuccessChanceForAdditionalSurvivor, float newSuccessChanceForFirstSurvivor, float newFirstSurvivorLevelBonusChance, float newSecondSurvivorLevelBonusChance, float newIntelligenceStatBonusChance)
     {
-        var index = 34;
+        var index = CoreComponentsLookup.AvailableMission;
         // Every field is set again because the pooled instance may still carry mission data from
         // another entity. Dropping one of these lines would leak those old values into this
         // mission.
@@ -209,17 +209,17 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveAvailableMission()
     {
-        RemoveComponent(34);
+        RemoveComponent(CoreComponentsLookup.AvailableMission);
     }
 
     public BaitPriorityTypeComponent baitPriorityType
     {
-        get { return (BaitPriorityTypeComponent)GetComponent(35); }
+        get { return (BaitPriorityTypeComponent)GetComponent(CoreComponentsLookup.BaitPriorityType); }
     }
 
     public bool hasBaitPriorityType
     {
-        get { return HasComponent(35); }
+        get { return HasComponent(CoreComponentsLookup.BaitPriorityType); }
     }
 
     /// <summary>
@@ -228,7 +228,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddBaitPriorityType(PriorityType newType)
     {
-        var index = 35;
+        var index = CoreComponentsLookup.BaitPriorityType;
         var component = CreateComponent<BaitPriorityTypeComponent>(index);
         component.type = newType;
         AddComponent(index, component);
@@ -236,7 +236,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceBaitPriorityType(PriorityType newType)
     {
-        var index = 35;
+        var index = CoreComponentsLookup.BaitPriorityType;
         var component = CreateComponent<BaitPriorityTypeComponent>(index);
         component.type = newType;
         ReplaceComponent(index, component);
@@ -244,17 +244,17 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveBaitPriorityType()
     {
-        RemoveComponent(35);
+        RemoveComponent(CoreComponentsLookup.BaitPriorityType);
     }
 
     public BaitTargetComponent baitTarget
     {
-        get { return (BaitTargetComponent)GetComponent(36); }
+        get { return (BaitTargetComponent)GetComponent(CoreComponentsLookup.BaitTarget); }
     }
 
     public bool hasBaitTarget
     {
-        get { return HasComponent(36); }
+        get { return HasComponent(CoreComponentsLookup.BaitTarget); }
     }
 
     /// <summary>
@@ -262,7 +262,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddBaitTarget(CoreEntityId newBaitEntityId)
     {
-        var index = 36;
+        var index = CoreComponentsLookup.BaitTarget;
         var component = CreateComponent<BaitTargetComponent>(index);
         component.baitEntityId = newBaitEntityId;
         AddComponent(index, component);
@@ -270,7 +270,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceBaitTarget(CoreEntityId newBaitEntityId)
     {
-        var index = 36;
+        var index = CoreComponentsLookup.BaitTarget;
         var component = CreateComponent<BaitTargetComponent>(index);
         component.baitEntityId = newBaitEntityId;
         ReplaceComponent(index, component);
@@ -278,24 +278,24 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveBaitTarget()
     {
-        RemoveComponent(36);
+        RemoveComponent(CoreComponentsLookup.BaitTarget);
     }
 
     public bool isBandit
     {
         // Same flag pattern on slot 37. The shared banditComponent object is added, not a new one.
-        get { return HasComponent(37); }
+        get { return HasComponent(CoreComponentsLookup.Bandit); }
         set
         {
             if (value != isBandit)
             {
                 if (value)
                 {
-                    AddComponent(37, banditComponent);
+                    AddComponent(CoreComponentsLookup.Bandit, banditComponent);
                 }
                 else
                 {
-                    RemoveComponent(37);
+                    RemoveComponent(CoreComponentsLookup.Bandit);
                 }
             }
         }
@@ -303,12 +303,12 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public BeingGatheredComponent beingGathered
     {
-        get { return (BeingGatheredComponent)GetComponent(38); }
+        get { return (BeingGatheredComponent)GetComponent(CoreComponentsLookup.BeingGathered); }
     }
 
     public bool hasBeingGathered
     {
-        get { return HasComponent(38); }
+        get { return HasComponent(CoreComponentsLookup.BeingGathered); }
     }
 
     /// <summary>
@@ -317,7 +317,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddBeingGathered(GameTime newStartTime, GameTime newEndTime, Income newGatherIncome)
     {
-        var index = 38;
+        var index = CoreComponentsLookup.BeingGathered;
         var component = CreateComponent<BeingGatheredComponent>(index);
         component.startTime = newStartTime;
         component.endTime = newEndTime;
@@ -327,7 +327,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceBeingGathered(GameTime newStartTime, GameTime newEndTime, Income newGatherIncome)
     {
-        var index = 38;
+        var index = CoreComponentsLookup.BeingGathered;
         // All three fields are reassigned so a pooled instance keeps no earlier gather income.
         var component = CreateComponent<BeingGatheredComponent>(index);
         component.startTime = newStartTime;
@@ -338,22 +338,22 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveBeingGathered()
     {
-        RemoveComponent(38);
+        RemoveComponent(CoreComponentsLookup.BeingGathered);
     }
 
     public BlueprintComponent blueprint
     {
-        get { return (BlueprintComponent)GetComponent(39); }
+        get { return (BlueprintComponent)GetComponent(CoreComponentsLookup.Blueprint); }
     }
 
     public bool hasBlueprint
     {
-        get { return HasComponent(39); }
+        get { return HasComponent(CoreComponentsLookup.Blueprint); }
     }
 
     public void AddBlueprint(BlueprintType newBlueprintType)
     {
-        var index = 39;
+        var index = CoreComponentsLookup.Blueprint;
         var component = CreateComponent<BlueprintComponent>(index);
         component.blueprintType = newBlueprintType;
         AddComponent(index, component);
@@ -361,7 +361,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceBlueprint(BlueprintType newBlueprintType)
     {
-        var index = 39;
+        var index = CoreComponentsLookup.Blueprint;
         var component = CreateComponent<BlueprintComponent>(index);
         component.blueprintType = newBlueprintType;
         ReplaceComponent(index, component);
@@ -369,17 +369,17 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveBlueprint()
     {
-        RemoveComponent(39);
+        RemoveComponent(CoreComponentsLookup.Blueprint);
     }
 
     public BoundsComponent bounds
     {
-        get { return (BoundsComponent)GetComponent(40); }
+        get { return (BoundsComponent)GetComponent(CoreComponentsLookup.Bounds); }
     }
 
     public bool hasBounds
     {
-        get { return HasComponent(40); }
+        get { return HasComponent(CoreComponentsLookup.Bounds); }
     }
 
     /// <summary>
@@ -387,7 +387,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddBounds(TalmeRa.SurvivalCity.SVShared.Core.Bounds newValue)
     {
-        var index = 40;
+        var index = CoreComponentsLookup.Bounds;
         var component = CreateComponent<BoundsComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
@@ -395,7 +395,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceBounds(TalmeRa.SurvivalCity.SVShared.Core.Bounds newValue)
     {
-        var index = 40;
+        var index = CoreComponentsLookup.Bounds;
         var component = CreateComponent<BoundsComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
@@ -403,24 +403,24 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveBounds()
     {
-        RemoveComponent(40);
+        RemoveComponent(CoreComponentsLookup.Bounds);
     }
 
     public bool isBrute
     {
         // Same flag pattern on slot 41.
-        get { return HasComponent(41); }
+        get { return HasComponent(CoreComponentsLookup.Brute); }
         set
         {
             if (value != isBrute)
             {
                 if (value)
                 {
-                    AddComponent(41, bruteComponent);
+                    AddComponent(CoreComponentsLookup.Brute, bruteComponent);
                 }
                 else
                 {
-                    RemoveComponent(41);
+                    RemoveComponent(CoreComponentsLookup.Brute);
                 }
             }
         }
@@ -428,12 +428,12 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public BuildingComponent building
     {
-        get { return (BuildingComponent)GetComponent(42); }
+        get { return (BuildingComponent)GetComponent(CoreComponentsLookup.Building); }
     }
 
     public bool hasBuilding
     {
-        get { return HasComponent(42); }
+        get { return HasComponent(CoreComponentsLookup.Building); }
     }
 
     /// <summary>
@@ -441,7 +441,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddBuilding(BuildingId newBuildingId, BuildingClass newBuildingClass)
     {
-        var index = 42;
+        var index = CoreComponentsLookup.Building;
         var component = CreateComponent<BuildingComponent>(index);
         component.buildingId = newBuildingId;
         component.buildingClass = newBuildingClass;
@@ -450,7 +450,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceBuilding(BuildingId newBuildingId, BuildingClass newBuildingClass)
     {
-        var index = 42;
+        var index = CoreComponentsLookup.Building;
         // Both fields are written so a reused instance can't keep the previous building's class.
         var component = CreateComponent<BuildingComponent>(index);
         component.buildingId = newBuildingId;
@@ -460,22 +460,22 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveBuilding()
     {
-        RemoveComponent(42);
+        RemoveComponent(CoreComponentsLookup.Building);
     }
 
     public BuildingGroupComponent buildingGroup
     {
-        get { return (BuildingGroupComponent)GetComponent(43); }
+        get { return (BuildingGroupComponent)GetComponent(CoreComponentsLookup.BuildingGroup); }
     }
 
     public bool hasBuildingGroup
     {
-        get { return HasComponent(43); }
+        get { return HasComponent(CoreComponentsLookup.BuildingGroup); }
     }
 
     public void AddBuildingGroup(BuildingGroup newValue)
     {
-        var index = 43;
+        var index = CoreComponentsLookup.BuildingGroup;
         var component = CreateComponent<BuildingGroupComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
@@ -483,7 +483,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceBuildingGroup(BuildingGroup newValue)
     {
-        var index = 43;
+        var index = CoreComponentsLookup.BuildingGroup;
         var component = CreateComponent<BuildingGroupComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
@@ -491,22 +491,22 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveBuildingGroup()
     {
-        RemoveComponent(43);
+        RemoveComponent(CoreComponentsLookup.BuildingGroup);
     }
 
     public BuildingIndexComponent buildingIndex
     {
-        get { return (BuildingIndexComponent)GetComponent(44); }
+        get { return (BuildingIndexComponent)GetComponent(CoreComponentsLookup.BuildingIndex); }
     }
 
     public bool hasBuildingIndex
     {
-        get { return HasComponent(44); }
+        get { return HasComponent(CoreComponentsLookup.BuildingIndex); }
     }
 
     public void AddBuildingIndex(int newValue)
     {
-        var index = 44;
+        var index = CoreComponentsLookup.BuildingIndex;
         var component = CreateComponent<BuildingIndexComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
@@ -514,7 +514,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceBuildingIndex(int newValue)
     {
-        var index = 44;
+        var index = CoreComponentsLookup.BuildingIndex;
         var component = CreateComponent<BuildingIndexComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
@@ -522,22 +522,22 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveBuildingIndex()
     {
-        RemoveComponent(44);
+        RemoveComponent(CoreComponentsLookup.BuildingIndex);
     }
 
     public BuildingPrototypeComponent buildingPrototype
     {
-        get { return (BuildingPrototypeComponent)GetComponent(45); }
+        get { return (BuildingPrototypeComponent)GetComponent(CoreComponentsLookup.BuildingPrototype); }
     }
 
     public bool hasBuildingPrototype
     {
-        get { return HasComponent(45); }
+        get { return HasComponent(CoreComponentsLookup.BuildingPrototype); }
     }
 
     public void AddBuildingPrototype(TemplateId newBuildingTemplateId)
     {
-        var index = 45;
+        var index = CoreComponentsLookup.BuildingPrototype;
         var component = CreateComponent<BuildingPrototypeComponent>(index);
         component.buildingTemplateId = newBuildingTemplateId;
         AddComponent(index, component);
@@ -545,7 +545,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceBuildingPrototype(TemplateId newBuildingTemplateId)
     {
-        var index = 45;
+        var index = CoreComponentsLookup.BuildingPrototype;
         var component = CreateComponent<BuildingPrototypeComponent>(index);
         component.buildingTemplateId = newBuildingTemplateId;
         ReplaceComponent(index, component);
@@ -553,17 +553,17 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveBuildingPrototype()
     {
-        RemoveComponent(45);
+        RemoveComponent(CoreComponentsLookup.BuildingPrototype);
     }
 
     public BuildingStateBeforeRotationComponent buildingStateBeforeRotation
     {
-        get { return (BuildingStateBeforeRotationComponent)GetComponent(46); }
+        get { return (BuildingStateBeforeRotationComponent)GetComponent(CoreComponentsLookup.BuildingStateBeforeRotation); }
     }
 
     public bool hasBuildingStateBeforeRotation
     {
-        get { return HasComponent(46); }
+        get { return HasComponent(CoreComponentsLookup.BuildingStateBeforeRotation); }
     }
 
     /// <summary>
@@ -572,7 +572,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddBuildingStateBeforeRotation(Int2 newGridPosition, bool newRotated)
     {
-        var index = 46;
+        var index = CoreComponentsLookup.BuildingStateBeforeRotation;
         var component = CreateComponent<BuildingStateBeforeRotationComponent>(index);
         component.gridPosition = newGridPosition;
         component.rotated = newRotated;
@@ -581,7 +581,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceBuildingStateBeforeRotation(Int2 newGridPosition, bool newRotated)
     {
-        var index = 46;
+        var index = CoreComponentsLookup.BuildingStateBeforeRotation;
         var component = CreateComponent<BuildingStateBeforeRotationComponent>(index);
         // Both values are reassigned because a pooled instance may still hold an earlier grid
         // position.
@@ -592,22 +592,22 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveBuildingStateBeforeRotation()
     {
-        RemoveComponent(46);
+        RemoveComponent(CoreComponentsLookup.BuildingStateBeforeRotation);
     }
 
     public BuildingTemplateComponent buildingTemplate
     {
-        get { return (BuildingTemplateComponent)GetComponent(47); }
+        get { return (BuildingTemplateComponent)GetComponent(CoreComponentsLookup.BuildingTemplate); }
     }
 
     public bool hasBuildingTemplate
     {
-        get { return HasComponent(47); }
+        get { return HasComponent(CoreComponentsLookup.BuildingTemplate); }
     }
 
     public void AddBuildingTemplate(TemplateId newTemplateId)
     {
-        var index = 47;
+        var index = CoreComponentsLookup.BuildingTemplate;
         var component = CreateComponent<BuildingTemplateComponent>(index);
         component.templateId = newTemplateId;
         AddComponent(index, component);
@@ -615,7 +615,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceBuildingTemplate(TemplateId newTemplateId)
     {
-        var index = 47;
+        var index = CoreComponentsLookup.BuildingTemplate;
         var component = CreateComponent<BuildingTemplateComponent>(index);
         component.templateId = newTemplateId;
         ReplaceComponent(index, component);
@@ -623,17 +623,17 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveBuildingTemplate()
     {
-        RemoveComponent(47);
+        RemoveComponent(CoreComponentsLookup.BuildingTemplate);
     }
 
     public BuildResourceEfficiencyComponent buildResourceEfficiency
     {
-        get { return (BuildResourceEfficiencyComponent)GetComponent(48); }
+        get { return (BuildResourceEfficiencyComponent)GetComponent(CoreComponentsLookup.BuildResourceEfficiency); }
     }
 
     public bool hasBuildResourceEfficiency
     {
-        get { return HasComponent(48); }
+        get { return HasComponent(CoreComponentsLookup.BuildResourceEfficiency); }
     }
 
     /// <summary>
@@ -642,7 +642,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddBuildResourceEfficiency(float newValue)
     {
-        var index = 48;
+        var index = CoreComponentsLookup.BuildResourceEfficiency;
         var component = CreateComponent<BuildResourceEfficiencyComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
@@ -650,7 +650,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceBuildResourceEfficiency(float newValue)
     {
-        var index = 48;
+        var index = CoreComponentsLookup.BuildResourceEfficiency;
         var component = CreateComponent<BuildResourceEfficiencyComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
@@ -658,17 +658,17 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveBuildResourceEfficiency()
     {
-        RemoveComponent(48);
+        RemoveComponent(CoreComponentsLookup.BuildResourceEfficiency);
     }
 
     public BuildResourceEfficiencyStatComponent buildResourceEfficiencyStat
     {
-        get { return (BuildResourceEfficiencyStatComponent)GetComponent(49); }
+        get { return (BuildResourceEfficiencyStatComponent)GetComponent(CoreComponentsLookup.BuildResourceEfficiencyStat); }
     }
 
     public bool hasBuildResourceEfficiencyStat
     {
-        get { return HasComponent(49); }
+        get { return HasComponent(CoreComponentsLookup.BuildResourceEfficiencyStat); }
     }
 
     /// <summary>
@@ -676,7 +676,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddBuildResourceEfficiencyStat(CoreEntityId newTarget)
     {
-        var index = 49;
+        var index = CoreComponentsLookup.BuildResourceEfficiencyStat;
         var component = CreateComponent<BuildResourceEfficiencyStatComponent>(index);
         component.target = newTarget;
         AddComponent(index, component);
@@ -684,7 +684,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceBuildResourceEfficiencyStat(CoreEntityId newTarget)
     {
-        var index = 49;
+        var index = CoreComponentsLookup.BuildResourceEfficiencyStat;
         var component = CreateComponent<BuildResourceEfficiencyStatComponent>(index);
         component.target = newTarget;
         ReplaceComponent(index, component);
@@ -692,17 +692,17 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveBuildResourceEfficiencyStat()
     {
-        RemoveComponent(49);
+        RemoveComponent(CoreComponentsLookup.BuildResourceEfficiencyStat);
     }
 
     public BuildSpeedComponent buildSpeed
     {
-        get { return (BuildSpeedComponent)GetComponent(50); }
+        get { return (BuildSpeedComponent)GetComponent(CoreComponentsLookup.BuildSpeed); }
     }
 
     public bool hasBuildSpeed
     {
-        get { return HasComponent(50); }
+        get { return HasComponent(CoreComponentsLookup.BuildSpeed); }
     }
 
     /// <summary>
@@ -710,7 +710,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddBuildSpeed(float newValue)
     {
-        var index = 50;
+        var index = CoreComponentsLookup.BuildSpeed;
         var component = CreateComponent<BuildSpeedComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
@@ -718,7 +718,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceBuildSpeed(float newValue)
     {
-        var index = 50;
+        var index = CoreComponentsLookup.BuildSpeed;
         var component = CreateComponent<BuildSpeedComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
@@ -726,17 +726,17 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveBuildSpeed()
     {
-        RemoveComponent(50);
+        RemoveComponent(CoreComponentsLookup.BuildSpeed);
     }
 
     public BuildSpeedStatComponent buildSpeedStat
     {
-        get { return (BuildSpeedStatComponent)GetComponent(51); }
+        get { return (BuildSpeedStatComponent)GetComponent(CoreComponentsLookup.BuildSpeedStat); }
     }
 
     public bool hasBuildSpeedStat
     {
-        get { return HasComponent(51); }
+        get { return HasComponent(CoreComponentsLookup.BuildSpeedStat); }
     }
 
     /// <summary>
@@ -744,7 +744,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddBuildSpeedStat(CoreEntityId newTarget)
     {
-        var index = 51;
+        var index = CoreComponentsLookup.BuildSpeedStat;
         var component = CreateComponent<BuildSpeedStatComponent>(index);
         component.target = newTarget;
         AddComponent(index, component);
@@ -752,7 +752,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceBuildSpeedStat(CoreEntityId newTarget)
     {
-        var index = 51;
+        var index = CoreComponentsLookup.BuildSpeedStat;
         var component = CreateComponent<BuildSpeedStatComponent>(index);
         component.target = newTarget;
         ReplaceComponent(index, component);
@@ -760,17 +760,17 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveBuildSpeedStat()
     {
-        RemoveComponent(51);
+        RemoveComponent(CoreComponentsLookup.BuildSpeedStat);
     }
 
     public CameraComponent camera
     {
-        get { return (CameraComponent)GetComponent(52); }
+        get { return (CameraComponent)GetComponent(CoreComponentsLookup.Camera); }
     }
 
     public bool hasCamera
     {
-        get { return HasComponent(52); }
+        get { return HasComponent(CoreComponentsLookup.Camera); }
     }
 
     /// <summary>
@@ -780,7 +780,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddCamera(Matrix4x4 newTransform, float newOrthographicSize, RectangleF newPixelRect)
     {
-        var index = 52;
+        var index = CoreComponentsLookup.Camera;
         var component = CreateComponent<CameraComponent>(index);
         component.transform = newTransform;
         component.orthographicSize = newOrthographicSize;
@@ -790,7 +790,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceCamera(Matrix4x4 newTransform, float newOrthographicSize, RectangleF newPixelRect)
     {
-        var index = 52;
+        var index = CoreComponentsLookup.Camera;
         // All three camera fields are rewritten each time, so a stale pixel rect can't survive a
         // replace.
         var component = CreateComponent<CameraComponent>(index);
@@ -802,24 +802,24 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void RemoveCamera()
     {
-        RemoveComponent(52);
+        RemoveComponent(CoreComponentsLookup.Camera);
     }
 
     public bool isCamo
     {
         // Same flag pattern on slot 53; no data beyond presence.
-        get { return HasComponent(53); }
+        get { return HasComponent(CoreComponentsLookup.Camo); }
         set
         {
             if (value != isCamo)
             {
                 if (value)
                 {
-                    AddComponent(53, camoComponent);
+                    AddComponent(CoreComponentsLookup.Camo, camoComponent);
                 }
                 else
                 {
-                    RemoveComponent(53);
+                    RemoveComponent(CoreComponentsLookup.Camo);
                 }
             }
         }
@@ -828,18 +828,18 @@ public sealed partial class CoreEntity : Entitas.Entity
     public bool isCanAffordNightRestart
     {
         // Same flag pattern on slot 54.
-        get { return HasComponent(54); }
+        get { return HasComponent(CoreComponentsLookup.CanAffordNightRestart); }
         set
         {
             if (value != isCanAffordNightRestart)
             {
                 if (value)
                 {
-                    AddComponent(54, canAffordNightRestartComponent);
+                    AddComponent(CoreComponentsLookup.CanAffordNightRestart, canAffordNightRestartComponent);
                 }
                 else
                 {
-                    RemoveComponent(54);
+                    RemoveComponent(CoreComponentsLookup.CanAffordNightRestart);
                 }
             }
         }
@@ -848,18 +848,18 @@ public sealed partial class CoreEntity : Entitas.Entity
     public bool isCanHearNoise
     {
         // Same flag pattern on slot 55.
-        get { return HasComponent(55); }
+        get { return HasComponent(CoreComponentsLookup.CanHearNoise); }
         set
         {
             if (value != isCanHearNoise)
             {
                 if (value)
                 {
-                    AddComponent(55, canHearNoiseComponent);
+                    AddComponent(CoreComponentsLookup.CanHearNoise, canHearNoiseComponent);
                 }
                 else
                 {
-                    RemoveComponent(55);
+                    RemoveComponent(CoreComponentsLookup.CanHearNoise);
                 }
             }
         }
@@ -868,18 +868,18 @@ public sealed partial class CoreEntity : Entitas.Entity
     public bool isCanMakeNoise
     {
         // Same flag pattern on slot 56.
-        get { return HasComponent(56); }
+        get { return HasComponent(CoreComponentsLookup.CanMakeNoise); }
         set
         {
             if (value != isCanMakeNoise)
             {
                 if (value)
                 {
-                    AddComponent(56, canMakeNoiseComponent);
+                    AddComponent(CoreComponentsLookup.CanMakeNoise, canMakeNoiseComponent);
                 }
                 else
                 {
-                    RemoveComponent(56);
+                    RemoveComponent(CoreComponentsLookup.CanMakeNoise);
                 }
             }
         }
@@ -888,18 +888,18 @@ public sealed partial class CoreEntity : Entitas.Entity
     public bool isChargedAttack
     {
         // Same flag pattern on slot 57.
-        get { return HasComponent(57); }
+        get { return HasComponent(CoreComponentsLookup.ChargedAttack); }
         set
         {
             if (value != isChargedAttack)
             {
                 if (value)
                 {
-                    AddComponent(57, chargedAttackComponent);
+                    AddComponent(CoreComponentsLookup.ChargedAttack, chargedAttackComponent);
                 }
                 else
                 {
-                    RemoveComponent(57);
+                    RemoveComponent(CoreComponentsLookup.ChargedAttack);
                 }
             }
         }
@@ -907,12 +907,12 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public ChargedDependencyComponent chargedDependency
     {
-        get { return (ChargedDependencyComponent)GetComponent(58); }
+        get { return (ChargedDependencyComponent)GetComponent(CoreComponentsLookup.ChargedDependency); }
     }
 
     public bool hasChargedDependency
     {
-        get { return HasComponent(58); }
+        get { return HasComponent(CoreComponentsLookup.ChargedDependency); }
     }
 
     /// <summary>
@@ -921,7 +921,7 @@ public sealed partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddChargedDependency(CoreEntityId newEntityId)
     {
-        var index = 58;
+        var index = CoreComponentsLookup.ChargedDependency;
         var component = CreateComponent<ChargedDependencyComponent>(index);
         component.entityId = newEntityId;
         AddComponent(index, component);
@@ -929,7 +929,7 @@ public sealed partial class CoreEntity : Entitas.Entity
 
     public void ReplaceChargedDependency(CoreEntityId newEntityId)
     {
-        var index = 58;
+        var index = CoreComponentsLookup.ChargedDependency;
         // A fresh pooled instance gets the id before the swap, so listeners see the old and new
         // dependency apart.
         var component = CreateComponent<ChargedDependencyComponent>(index);

@@ -8,7 +8,7 @@ public sealed partial class CoreEntity : Entity {
     /// Throws if the component at this index is not present, so callers must check first.
     /// </summary>
     public void RemoveChargedDependency() {
-        RemoveComponent(58);
+        RemoveComponent(CoreComponentsLookup.ChargedDependency);
     }
 
     /// <summary>
@@ -16,16 +16,16 @@ public sealed partial class CoreEntity : Entity {
     /// throws, unlike the data getters below.
     /// </summary>
     public bool isChargedState {
-        get { return HasComponent(59); }
+        get { return HasComponent(CoreComponentsLookup.ChargedState); }
         set {
             // This guard makes the setter idempotent. Without it, setting true twice would throw
             // from AddComponent and setting false on an absent flag would throw from
             // RemoveComponent.
             if (value != isChargedState) {
                 if (value) {
-                    AddComponent(59, chargedStateComponent);
+                    AddComponent(CoreComponentsLookup.ChargedState, chargedStateComponent);
                 } else {
-                    RemoveComponent(59);
+                    RemoveComponent(CoreComponentsLookup.ChargedState);
                 }
             }
         }
@@ -33,13 +33,13 @@ public sealed partial class CoreEntity : Entity {
 
 
     public bool isCharger {
-        get { return HasComponent(60); }
+        get { return HasComponent(CoreComponentsLookup.Charger); }
         set {
             if (value != isCharger) {
                 if (value) {
-                    AddComponent(60, chargerComponent);
+                    AddComponent(CoreComponentsLookup.Charger, chargerComponent);
                 } else {
-                    RemoveComponent(60);
+                    RemoveComponent(CoreComponentsLookup.Charger);
                 }
             }
         }
@@ -47,13 +47,13 @@ public sealed partial class CoreEntity : Entity {
 
 
     public bool isChargingState {
-        get { return HasComponent(61); }
+        get { return HasComponent(CoreComponentsLookup.ChargingState); }
         set {
             if (value != isChargingState) {
                 if (value) {
-                    AddComponent(61, chargingStateComponent);
+                    AddComponent(CoreComponentsLookup.ChargingState, chargingStateComponent);
                 } else {
-                    RemoveComponent(61);
+                    RemoveComponent(CoreComponentsLookup.ChargingState);
                 }
             }
         }
@@ -64,19 +64,19 @@ public sealed partial class CoreEntity : Entity {
     /// GetComponent throws when the component is absent, so check hasChildOf first. The same holds
     /// for every typed getter in this class.
     /// </summary>
-    public SVShared.Core.ChildOfComponent childOf { get { return (SVShared.Core.ChildOfComponent)GetComponent(62); } }
+    public SVShared.Core.ChildOfComponent childOf { get { return (SVShared.Core.ChildOfComponent)GetComponent(CoreComponentsLookup.ChildOf); } }
     /// <summary>
     /// Each index below appears in the getter, the has-check, Add, Replace and Remove. Changing one
     /// occurrence without the others makes these members read and write different slots.
     /// </summary>
-    public bool hasChildOf { get { return HasComponent(62); } }
+    public bool hasChildOf { get { return HasComponent(CoreComponentsLookup.ChildOf); } }
 
     /// <summary>
     /// AddComponent throws if the entity already has this component. Use ReplaceChildOf when it may
     /// already be present.
     /// </summary>
     public void AddChildOf(SVShared.CoreEntityId newParentEntityId) {
-        var index = 62;
+        var index = CoreComponentsLookup.ChildOf;
         // CreateComponent can return a pooled instance that still holds values from its last use,
         // so every field must be assigned before the component is attached.
         var component = CreateComponent<SVShared.Core.ChildOfComponent>(index);
@@ -91,7 +91,7 @@ public sealed partial class CoreEntity : Entity {
     /// parent link exists yet.
     /// </summary>
     public void ReplaceChildOf(SVShared.CoreEntityId newParentEntityId) {
-        var index = 62;
+        var index = CoreComponentsLookup.ChildOf;
         var component = CreateComponent<SVShared.Core.ChildOfComponent>(index);
         component.parentEntityId = newParentEntityId;
         // A fresh instance is passed rather than the current one being edited. The replaced event
@@ -104,37 +104,37 @@ public sealed partial class CoreEntity : Entity {
     /// RemoveComponent throws if the component is absent. This applies to every Remove method here.
     /// </summary>
     public void RemoveChildOf() {
-        RemoveComponent(62);
+        RemoveComponent(CoreComponentsLookup.ChildOf);
     }
-    public SVShared.Core.ColliderComponent collider { get { return (SVShared.Core.ColliderComponent)GetComponent(63); } }
-    public bool hasCollider { get { return HasComponent(63); } }
+    public SVShared.Core.ColliderComponent collider { get { return (SVShared.Core.ColliderComponent)GetComponent(CoreComponentsLookup.Collider); } }
+    public bool hasCollider { get { return HasComponent(CoreComponentsLookup.Collider); } }
 
     public void AddCollider(SVShared.Shape2D newShape) {
-        var index = 63;
+        var index = CoreComponentsLookup.Collider;
         var component = CreateComponent<SVShared.Core.ColliderComponent>(index);
         component.shape = newShape;
         AddComponent(index, component);
     }
 
     public void ReplaceCollider(SVShared.Shape2D newShape) {
-        var index = 63;
+        var index = CoreComponentsLookup.Collider;
         var component = CreateComponent<SVShared.Core.ColliderComponent>(index);
         component.shape = newShape;
         ReplaceComponent(index, component);
     }
 
     public void RemoveCollider() {
-        RemoveComponent(63);
+        RemoveComponent(CoreComponentsLookup.Collider);
     }
-    public SVShared.Core.ConstructionComponent construction { get { return (SVShared.Core.ConstructionComponent)GetComponent(64); } }
-    public bool hasConstruction { get { return HasComponent(64); } }
+    public SVShared.Core.ConstructionComponent construction { get { return (SVShared.Core.ConstructionComponent)GetComponent(CoreComponentsLookup.Construction); } }
+    public bool hasConstruction { get { return HasComponent(CoreComponentsLookup.Construction); } }
 
     /// <summary>
     /// Both times are taken as given. Nothing here checks that buildEndTime is not before
     /// buildStartTime.
     /// </summary>
     public void AddConstruction(SVShared.BuildingId newBuildingId, SVShared.TemplateId newBuildingTemplateId, SVShared.BuildingClass newBuildingClass, TalmeRa.SurvivalCity.GameTime newBuildStartTime, TalmeRa.SurvivalCity.GameTime newBuildEndTime) {
-        var index = 64;
+        var index = CoreComponentsLookup.Construction;
         var component = CreateComponent<SVShared.Core.ConstructionComponent>(index);
         component.buildingId = newBuildingId;
         component.buildingTemplateId = newBuildingTemplateId;
@@ -148,7 +148,7 @@ public sealed partial class CoreEntity : Entity {
     /// This must keep the same five assignments as AddConstruction, for the same pooling reason.
     /// </summary>
     public void ReplaceConstruction(SVShared.BuildingId newBuildingId, SVShared.TemplateId newBuildingTemplateId, SVShared.BuildingClass newBuildingClass, TalmeRa.SurvivalCity.GameTime newBuildStartTime, TalmeRa.SurvivalCity.GameTime newBuildEndTime) {
-        var index = 64;
+        var index = CoreComponentsLookup.Construction;
         var component = CreateComponent<SVShared.Core.ConstructionComponent>(index);
         component.buildingId = newBuildingId;
         component.buildingTemplateId = newBuildingTemplateId;
@@ -159,17 +159,17 @@ public sealed partial class CoreEntity : Entity {
     }
 
     public void RemoveConstruction() {
-        RemoveComponent(64);
+        RemoveComponent(CoreComponentsLookup.Construction);
     }
 
     public bool isConstructionFinished {
-        get { return HasComponent(65); }
+        get { return HasComponent(CoreComponentsLookup.ConstructionFinished); }
         set {
             if (value != isConstructionFinished) {
                 if (value) {
-                    AddComponent(65, constructionFinishedComponent);
+                    AddComponent(CoreComponentsLookup.ConstructionFinished, constructionFinishedComponent);
                 } else {
-                    RemoveComponent(65);
+                    RemoveComponent(CoreComponentsLookup.ConstructionFinished);
                 }
             }
         }
@@ -180,13 +180,13 @@ public sealed partial class CoreEntity : Entity {
     /// be set on the same entity at once.
     /// </summary>
     public bool isConstructionPaused {
-        get { return HasComponent(66); }
+        get { return HasComponent(CoreComponentsLookup.ConstructionPaused); }
         set {
             if (value != isConstructionPaused) {
                 if (value) {
-                    AddComponent(66, constructionPausedComponent);
+                    AddComponent(CoreComponentsLookup.ConstructionPaused, constructionPausedComponent);
                 } else {
-                    RemoveComponent(66);
+                    RemoveComponent(CoreComponentsLookup.ConstructionPaused);
                 }
             }
         }
@@ -195,28 +195,28 @@ public sealed partial class CoreEntity : Entity {
     /// The amount is stored as given. No bound against consumableMaxAmount at index 70, and no
     /// floor at zero, is applied here.
     /// </summary>
-    public SVShared.Core.ConsumableAmountComponent consumableAmount { get { return (SVShared.Core.ConsumableAmountComponent)GetComponent(67); } }
-    public bool hasConsumableAmount { get { return HasComponent(67); } }
+    public SVShared.Core.ConsumableAmountComponent consumableAmount { get { return (SVShared.Core.ConsumableAmountComponent)GetComponent(CoreComponentsLookup.ConsumableAmount); } }
+    public bool hasConsumableAmount { get { return HasComponent(CoreComponentsLookup.ConsumableAmount); } }
 
     public void AddConsumableAmount(int newValue) {
-        var index = 67;
+        var index = CoreComponentsLookup.ConsumableAmount;
         var component = CreateComponent<SVShared.Core.ConsumableAmountComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceConsumableAmount(int newValue) {
-        var index = 67;
+        var index = CoreComponentsLookup.ConsumableAmount;
         var component = CreateComponent<SVShared.Core.ConsumableAmountComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveConsumableAmount() {
-        RemoveComponent(67);
+        RemoveComponent(CoreComponentsLookup.ConsumableAmount);
     }
-    public SVShared.Core.ConsumableComponent consumable { get { return (SVShared.Core.ConsumableComponent)GetComponent(68); } }
-    public bool hasConsumable { get { return HasComponent(68); } }
+    public SVShared.Core.ConsumableComponent consumable { get { return (SVShared.Core.ConsumableComponent)GetComponent(CoreComponentsLookup.Consumable); } }
+    public bool hasConsumable { get { return HasComponent(CoreComponentsLookup.Consumable); } }
 
     /// <summary>
     /// Thirteen positional arguments share few types. cooldown, duration and tickInterval are all
@@ -224,7 +224,7 @@ public sealed partial class CoreEntity : Entity {
     /// enum. A swapped argument therefore compiles without error and only shows up in play.
     /// </summary>
     public void AddConsumable(SVShared.ConsumableClass newConsumableType, SVShared.PriorityType newBaitPriorityType, int newCooldown, int newDuration, float newInitialDamage, SVShared.DamageTargetType newInitialDamageTargetType, float newRadius, float newTickDamage, SVShared.DamageTargetType newTickDamageTargetType, int newTickInterval, SVShared.TemplateId newProjectileTemplateId, string newResourcePath, bool newCanDamageFlying) {
-        var index = 68;
+        var index = CoreComponentsLookup.Consumable;
         var component = CreateComponent<SVShared.Core.ConsumableComponent>(index);
         component.consumableType = newConsumableType;
         component.baitPriorityType = newBaitPriorityType;
@@ -248,7 +248,7 @@ public sealed partial class CoreEntity : Entity {
     /// other would keep a stale pooled value on that path.
     /// </summary>
     public void ReplaceConsumable(SVShared.ConsumableClass newConsumableType, SVShared.PriorityType newBaitPriorityType, int newCooldown, int newDuration, float newInitialDamage, SVShared.DamageTargetType newInitialDamageTargetType, float newRadius, float newTickDamage, SVShared.DamageTargetType newTickDamageTargetType, int newTickInterval, SVShared.TemplateId newProjectileTemplateId, string newResourcePath, bool newCanDamageFlying) {
-        var index = 68;
+        var index = CoreComponentsLookup.Consumable;
         var component = CreateComponent<SVShared.Core.ConsumableComponent>(index);
         component.consumableType = newConsumableType;
         component.baitPriorityType = newBaitPriorityType;
@@ -267,318 +267,318 @@ public sealed partial class CoreEntity : Entity {
     }
 
     public void RemoveConsumable() {
-        RemoveComponent(68);
+        RemoveComponent(CoreComponentsLookup.Consumable);
     }
-    public SVShared.Core.ConsumableEquippedInSlotComponent consumableEquippedInSlot { get { return (SVShared.Core.ConsumableEquippedInSlotComponent)GetComponent(69); } }
-    public bool hasConsumableEquippedInSlot { get { return HasComponent(69); } }
+    public SVShared.Core.ConsumableEquippedInSlotComponent consumableEquippedInSlot { get { return (SVShared.Core.ConsumableEquippedInSlotComponent)GetComponent(CoreComponentsLookup.ConsumableEquippedInSlot); } }
+    public bool hasConsumableEquippedInSlot { get { return HasComponent(CoreComponentsLookup.ConsumableEquippedInSlot); } }
 
     /// <summary>
     /// This links to the slot by entity id, not by reference. The id remains stored even if that
     /// entity is later destroyed.
     /// </summary>
     public void AddConsumableEquippedInSlot(SVShared.CoreEntityId newValue) {
-        var index = 69;
+        var index = CoreComponentsLookup.ConsumableEquippedInSlot;
         var component = CreateComponent<SVShared.Core.ConsumableEquippedInSlotComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceConsumableEquippedInSlot(SVShared.CoreEntityId newValue) {
-        var index = 69;
+        var index = CoreComponentsLookup.ConsumableEquippedInSlot;
         var component = CreateComponent<SVShared.Core.ConsumableEquippedInSlotComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveConsumableEquippedInSlot() {
-        RemoveComponent(69);
+        RemoveComponent(CoreComponentsLookup.ConsumableEquippedInSlot);
     }
-    public SVShared.Core.ConsumableMaxAmountComponent consumableMaxAmount { get { return (SVShared.Core.ConsumableMaxAmountComponent)GetComponent(70); } }
-    public bool hasConsumableMaxAmount { get { return HasComponent(70); } }
+    public SVShared.Core.ConsumableMaxAmountComponent consumableMaxAmount { get { return (SVShared.Core.ConsumableMaxAmountComponent)GetComponent(CoreComponentsLookup.ConsumableMaxAmount); } }
+    public bool hasConsumableMaxAmount { get { return HasComponent(CoreComponentsLookup.ConsumableMaxAmount); } }
 
     public void AddConsumableMaxAmount(int newValue) {
-        var index = 70;
+        var index = CoreComponentsLookup.ConsumableMaxAmount;
         var component = CreateComponent<SVShared.Core.ConsumableMaxAmountComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceConsumableMaxAmount(int newValue) {
-        var index = 70;
+        var index = CoreComponentsLookup.ConsumableMaxAmount;
         var component = CreateComponent<SVShared.Core.ConsumableMaxAmountComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveConsumableMaxAmount() {
-        RemoveComponent(70);
+        RemoveComponent(CoreComponentsLookup.ConsumableMaxAmount);
     }
     /// <summary>
     /// This uses the same Costs type as costs at index 77 but a separate slot. Writing one never
     /// changes the other.
     /// </summary>
-    public SVShared.Core.ConsumableNightPurchaseCosts consumableNightPurchaseCosts { get { return (SVShared.Core.ConsumableNightPurchaseCosts)GetComponent(71); } }
-    public bool hasConsumableNightPurchaseCosts { get { return HasComponent(71); } }
+    public SVShared.Core.ConsumableNightPurchaseCosts consumableNightPurchaseCosts { get { return (SVShared.Core.ConsumableNightPurchaseCosts)GetComponent(CoreComponentsLookup.ConsumableNightPurchaseCosts); } }
+    public bool hasConsumableNightPurchaseCosts { get { return HasComponent(CoreComponentsLookup.ConsumableNightPurchaseCosts); } }
 
     public void AddConsumableNightPurchaseCosts(SVShared.Costs newValue) {
-        var index = 71;
+        var index = CoreComponentsLookup.ConsumableNightPurchaseCosts;
         var component = CreateComponent<SVShared.Core.ConsumableNightPurchaseCosts>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceConsumableNightPurchaseCosts(SVShared.Costs newValue) {
-        var index = 71;
+        var index = CoreComponentsLookup.ConsumableNightPurchaseCosts;
         var component = CreateComponent<SVShared.Core.ConsumableNightPurchaseCosts>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveConsumableNightPurchaseCosts() {
-        RemoveComponent(71);
+        RemoveComponent(CoreComponentsLookup.ConsumableNightPurchaseCosts);
     }
-    public SVShared.Core.ConsumableSlotComponent consumableSlot { get { return (SVShared.Core.ConsumableSlotComponent)GetComponent(72); } }
-    public bool hasConsumableSlot { get { return HasComponent(72); } }
+    public SVShared.Core.ConsumableSlotComponent consumableSlot { get { return (SVShared.Core.ConsumableSlotComponent)GetComponent(CoreComponentsLookup.ConsumableSlot); } }
+    public bool hasConsumableSlot { get { return HasComponent(CoreComponentsLookup.ConsumableSlot); } }
 
     public void AddConsumableSlot(SVShared.ConsumableSlotId newValue) {
-        var index = 72;
+        var index = CoreComponentsLookup.ConsumableSlot;
         var component = CreateComponent<SVShared.Core.ConsumableSlotComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceConsumableSlot(SVShared.ConsumableSlotId newValue) {
-        var index = 72;
+        var index = CoreComponentsLookup.ConsumableSlot;
         var component = CreateComponent<SVShared.Core.ConsumableSlotComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveConsumableSlot() {
-        RemoveComponent(72);
+        RemoveComponent(CoreComponentsLookup.ConsumableSlot);
     }
-    public SVShared.Core.ConsumableSlotGrantedForLevelComponent consumableSlotGrantedForLevel { get { return (SVShared.Core.ConsumableSlotGrantedForLevelComponent)GetComponent(73); } }
-    public bool hasConsumableSlotGrantedForLevel { get { return HasComponent(73); } }
+    public SVShared.Core.ConsumableSlotGrantedForLevelComponent consumableSlotGrantedForLevel { get { return (SVShared.Core.ConsumableSlotGrantedForLevelComponent)GetComponent(CoreComponentsLookup.ConsumableSlotGrantedForLevel); } }
+    public bool hasConsumableSlotGrantedForLevel { get { return HasComponent(CoreComponentsLookup.ConsumableSlotGrantedForLevel); } }
 
     public void AddConsumableSlotGrantedForLevel(int newValue) {
-        var index = 73;
+        var index = CoreComponentsLookup.ConsumableSlotGrantedForLevel;
         var component = CreateComponent<SVShared.Core.ConsumableSlotGrantedForLevelComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceConsumableSlotGrantedForLevel(int newValue) {
-        var index = 73;
+        var index = CoreComponentsLookup.ConsumableSlotGrantedForLevel;
         var component = CreateComponent<SVShared.Core.ConsumableSlotGrantedForLevelComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveConsumableSlotGrantedForLevel() {
-        RemoveComponent(73);
+        RemoveComponent(CoreComponentsLookup.ConsumableSlotGrantedForLevel);
     }
-    public SVShared.Core.ConsumableSlotsIndexComponent consumableSlotsIndex { get { return (SVShared.Core.ConsumableSlotsIndexComponent)GetComponent(74); } }
-    public bool hasConsumableSlotsIndex { get { return HasComponent(74); } }
+    public SVShared.Core.ConsumableSlotsIndexComponent consumableSlotsIndex { get { return (SVShared.Core.ConsumableSlotsIndexComponent)GetComponent(CoreComponentsLookup.ConsumableSlotsIndex); } }
+    public bool hasConsumableSlotsIndex { get { return HasComponent(CoreComponentsLookup.ConsumableSlotsIndex); } }
 
     public void AddConsumableSlotsIndex(int newValue) {
-        var index = 74;
+        var index = CoreComponentsLookup.ConsumableSlotsIndex;
         var component = CreateComponent<SVShared.Core.ConsumableSlotsIndexComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceConsumableSlotsIndex(int newValue) {
-        var index = 74;
+        var index = CoreComponentsLookup.ConsumableSlotsIndex;
         var component = CreateComponent<SVShared.Core.ConsumableSlotsIndexComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveConsumableSlotsIndex() {
-        RemoveComponent(74);
+        RemoveComponent(CoreComponentsLookup.ConsumableSlotsIndex);
     }
-    public SVShared.Core.ConsumableTemplateComponent consumableTemplate { get { return (SVShared.Core.ConsumableTemplateComponent)GetComponent(75); } }
-    public bool hasConsumableTemplate { get { return HasComponent(75); } }
+    public SVShared.Core.ConsumableTemplateComponent consumableTemplate { get { return (SVShared.Core.ConsumableTemplateComponent)GetComponent(CoreComponentsLookup.ConsumableTemplate); } }
+    public bool hasConsumableTemplate { get { return HasComponent(CoreComponentsLookup.ConsumableTemplate); } }
 
     public void AddConsumableTemplate(SVShared.TemplateId newTemplateId) {
-        var index = 75;
+        var index = CoreComponentsLookup.ConsumableTemplate;
         var component = CreateComponent<SVShared.Core.ConsumableTemplateComponent>(index);
         component.templateId = newTemplateId;
         AddComponent(index, component);
     }
 
     public void ReplaceConsumableTemplate(SVShared.TemplateId newTemplateId) {
-        var index = 75;
+        var index = CoreComponentsLookup.ConsumableTemplate;
         var component = CreateComponent<SVShared.Core.ConsumableTemplateComponent>(index);
         component.templateId = newTemplateId;
         ReplaceComponent(index, component);
     }
 
     public void RemoveConsumableTemplate() {
-        RemoveComponent(75);
+        RemoveComponent(CoreComponentsLookup.ConsumableTemplate);
     }
-    public SVShared.Core.CostFieldComponent costField { get { return (SVShared.Core.CostFieldComponent)GetComponent(76); } }
-    public bool hasCostField { get { return HasComponent(76); } }
+    public SVShared.Core.CostFieldComponent costField { get { return (SVShared.Core.CostFieldComponent)GetComponent(CoreComponentsLookup.CostField); } }
+    public bool hasCostField { get { return HasComponent(CoreComponentsLookup.CostField); } }
 
     /// <summary>
     /// The value is an interface reference stored as given; a null value is not rejected here.
     /// </summary>
     public void AddCostField(SVShared.Core.ICostField newValue) {
-        var index = 76;
+        var index = CoreComponentsLookup.CostField;
         var component = CreateComponent<SVShared.Core.CostFieldComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceCostField(SVShared.Core.ICostField newValue) {
-        var index = 76;
+        var index = CoreComponentsLookup.CostField;
         var component = CreateComponent<SVShared.Core.CostFieldComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveCostField() {
-        RemoveComponent(76);
+        RemoveComponent(CoreComponentsLookup.CostField);
     }
-    public SVShared.Core.CostsComponent costs { get { return (SVShared.Core.CostsComponent)GetComponent(77); } }
-    public bool hasCosts { get { return HasComponent(77); } }
+    public SVShared.Core.CostsComponent costs { get { return (SVShared.Core.CostsComponent)GetComponent(CoreComponentsLookup.Costs); } }
+    public bool hasCosts { get { return HasComponent(CoreComponentsLookup.Costs); } }
 
     public void AddCosts(SVShared.Costs newValue) {
-        var index = 77;
+        var index = CoreComponentsLookup.Costs;
         var component = CreateComponent<SVShared.Core.CostsComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceCosts(SVShared.Costs newValue) {
-        var index = 77;
+        var index = CoreComponentsLookup.Costs;
         var component = CreateComponent<SVShared.Core.CostsComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveCosts() {
-        RemoveComponent(77);
+        RemoveComponent(CoreComponentsLookup.Costs);
     }
-    public SVShared.Core.CraftingStatEffectComponent craftingStatEffect { get { return (SVShared.Core.CraftingStatEffectComponent)GetComponent(78); } }
-    public bool hasCraftingStatEffect { get { return HasComponent(78); } }
+    public SVShared.Core.CraftingStatEffectComponent craftingStatEffect { get { return (SVShared.Core.CraftingStatEffectComponent)GetComponent(CoreComponentsLookup.CraftingStatEffect); } }
+    public bool hasCraftingStatEffect { get { return HasComponent(CoreComponentsLookup.CraftingStatEffect); } }
 
     public void AddCraftingStatEffect(SVShared.CoreEntityId newTarget) {
-        var index = 78;
+        var index = CoreComponentsLookup.CraftingStatEffect;
         var component = CreateComponent<SVShared.Core.CraftingStatEffectComponent>(index);
         component.target = newTarget;
         AddComponent(index, component);
     }
 
     public void ReplaceCraftingStatEffect(SVShared.CoreEntityId newTarget) {
-        var index = 78;
+        var index = CoreComponentsLookup.CraftingStatEffect;
         var component = CreateComponent<SVShared.Core.CraftingStatEffectComponent>(index);
         component.target = newTarget;
         ReplaceComponent(index, component);
     }
 
     public void RemoveCraftingStatEffect() {
-        RemoveComponent(78);
+        RemoveComponent(CoreComponentsLookup.CraftingStatEffect);
     }
     /// <summary>
     /// critChance, critChanceStat at index 80 and critDamage.chance at index 83 are independent
     /// slots. Setting one leaves the others unchanged.
     /// </summary>
-    public SVShared.Core.CritChanceComponent critChance { get { return (SVShared.Core.CritChanceComponent)GetComponent(79); } }
-    public bool hasCritChance { get { return HasComponent(79); } }
+    public SVShared.Core.CritChanceComponent critChance { get { return (SVShared.Core.CritChanceComponent)GetComponent(CoreComponentsLookup.CritChance); } }
+    public bool hasCritChance { get { return HasComponent(CoreComponentsLookup.CritChance); } }
 
     public void AddCritChance(float newValue) {
-        var index = 79;
+        var index = CoreComponentsLookup.CritChance;
         var component = CreateComponent<SVShared.Core.CritChanceComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceCritChance(float newValue) {
-        var index = 79;
+        var index = CoreComponentsLookup.CritChance;
         var component = CreateComponent<SVShared.Core.CritChanceComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveCritChance() {
-        RemoveComponent(79);
+        RemoveComponent(CoreComponentsLookup.CritChance);
     }
     /// <summary>
     /// This stores only the id of a target entity, not a chance value.
     /// </summary>
-    public SVShared.Core.CritChanceStatComponent critChanceStat { get { return (SVShared.Core.CritChanceStatComponent)GetComponent(80); } }
-    public bool hasCritChanceStat { get { return HasComponent(80); } }
+    public SVShared.Core.CritChanceStatComponent critChanceStat { get { return (SVShared.Core.CritChanceStatComponent)GetComponent(CoreComponentsLookup.CritChanceStat); } }
+    public bool hasCritChanceStat { get { return HasComponent(CoreComponentsLookup.CritChanceStat); } }
 
     public void AddCritChanceStat(SVShared.CoreEntityId newTarget) {
-        var index = 80;
+        var index = CoreComponentsLookup.CritChanceStat;
         var component = CreateComponent<SVShared.Core.CritChanceStatComponent>(index);
         component.target = newTarget;
         AddComponent(index, component);
     }
 
     public void ReplaceCritChanceStat(SVShared.CoreEntityId newTarget) {
-        var index = 80;
+        var index = CoreComponentsLookup.CritChanceStat;
         var component = CreateComponent<SVShared.Core.CritChanceStatComponent>(index);
         component.target = newTarget;
         ReplaceComponent(index, component);
     }
 
     public void RemoveCritChanceStat() {
-        RemoveComponent(80);
+        RemoveComponent(CoreComponentsLookup.CritChanceStat);
     }
-    public SVShared.Core.CritDamageBonusComponent critDamageBonus { get { return (SVShared.Core.CritDamageBonusComponent)GetComponent(81); } }
-    public bool hasCritDamageBonus { get { return HasComponent(81); } }
+    public SVShared.Core.CritDamageBonusComponent critDamageBonus { get { return (SVShared.Core.CritDamageBonusComponent)GetComponent(CoreComponentsLookup.CritDamageBonus); } }
+    public bool hasCritDamageBonus { get { return HasComponent(CoreComponentsLookup.CritDamageBonus); } }
 
     public void AddCritDamageBonus(float newValue) {
-        var index = 81;
+        var index = CoreComponentsLookup.CritDamageBonus;
         var component = CreateComponent<SVShared.Core.CritDamageBonusComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceCritDamageBonus(float newValue) {
-        var index = 81;
+        var index = CoreComponentsLookup.CritDamageBonus;
         var component = CreateComponent<SVShared.Core.CritDamageBonusComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveCritDamageBonus() {
-        RemoveComponent(81);
+        RemoveComponent(CoreComponentsLookup.CritDamageBonus);
     }
     /// <summary>
     /// As with critChanceStat, this holds a target entity id rather than the bonus itself.
     /// </summary>
-    public SVShared.Core.CritDamageBonusStatComponent critDamageBonusStat { get { return (SVShared.Core.CritDamageBonusStatComponent)GetComponent(82); } }
-    public bool hasCritDamageBonusStat { get { return HasComponent(82); } }
+    public SVShared.Core.CritDamageBonusStatComponent critDamageBonusStat { get { return (SVShared.Core.CritDamageBonusStatComponent)GetComponent(CoreComponentsLookup.CritDamageBonusStat); } }
+    public bool hasCritDamageBonusStat { get { return HasComponent(CoreComponentsLookup.CritDamageBonusStat); } }
 
     public void AddCritDamageBonusStat(SVShared.CoreEntityId newTarget) {
-        var index = 82;
+        var index = CoreComponentsLookup.CritDamageBonusStat;
         var component = CreateComponent<SVShared.Core.CritDamageBonusStatComponent>(index);
         component.target = newTarget;
         AddComponent(index, component);
     }
 
     public void ReplaceCritDamageBonusStat(SVShared.CoreEntityId newTarget) {
-        var index = 82;
+        var index = CoreComponentsLookup.CritDamageBonusStat;
         var component = CreateComponent<SVShared.Core.CritDamageBonusStatComponent>(index);
         component.target = newTarget;
         ReplaceComponent(index, component);
     }
 
     public void RemoveCritDamageBonusStat() {
-        RemoveComponent(82);
+        RemoveComponent(CoreComponentsLookup.CritDamageBonusStat);
     }
-    public SVShared.Core.CritDamageComponent critDamage { get { return (SVShared.Core.CritDamageComponent)GetComponent(83); } }
-    public bool hasCritDamage { get { return HasComponent(83); } }
+    public SVShared.Core.CritDamageComponent critDamage { get { return (SVShared.Core.CritDamageComponent)GetComponent(CoreComponentsLookup.CritDamage); } }
+    public bool hasCritDamage { get { return HasComponent(CoreComponentsLookup.CritDamage); } }
 
     /// <summary>
     /// chance and multiplier are both float, so swapping them compiles. For example,
     /// AddCritDamage(1.5f, 0.2f) stores a chance of 1.5 and a multiplier of 0.2.
     /// </summary>
     public void AddCritDamage(float newChance, float newMultiplier) {
-        var index = 83;
+        var index = CoreComponentsLookup.CritDamage;
         var component = CreateComponent<SVShared.Core.CritDamageComponent>(index);
         component.chance = newChance;
         component.multiplier = newMultiplier;
@@ -586,7 +586,7 @@ public sealed partial class CoreEntity : Entity {
     }
 
     public void ReplaceCritDamage(float newChance, float newMultiplier) {
-        var index = 83;
+        var index = CoreComponentsLookup.CritDamage;
         var component = CreateComponent<SVShared.Core.CritDamageComponent>(index);
         component.chance = newChance;
         component.multiplier = newMultiplier;
@@ -594,40 +594,40 @@ public sealed partial class CoreEntity : Entity {
     }
 
     public void RemoveCritDamage() {
-        RemoveComponent(83);
+        RemoveComponent(CoreComponentsLookup.CritDamage);
     }
-    public SVShared.Core.CriticalHitComponent criticalHit { get { return (SVShared.Core.CriticalHitComponent)GetComponent(84); } }
-    public bool hasCriticalHit { get { return HasComponent(84); } }
+    public SVShared.Core.CriticalHitComponent criticalHit { get { return (SVShared.Core.CriticalHitComponent)GetComponent(CoreComponentsLookup.CriticalHit); } }
+    public bool hasCriticalHit { get { return HasComponent(CoreComponentsLookup.CriticalHit); } }
 
     /// <summary>
     /// Unlike critDamage, this carries only a multiplier and no chance.
     /// </summary>
     public void AddCriticalHit(float newMultiplier) {
-        var index = 84;
+        var index = CoreComponentsLookup.CriticalHit;
         var component = CreateComponent<SVShared.Core.CriticalHitComponent>(index);
         component.multiplier = newMultiplier;
         AddComponent(index, component);
     }
 
     public void ReplaceCriticalHit(float newMultiplier) {
-        var index = 84;
+        var index = CoreComponentsLookup.CriticalHit;
         var component = CreateComponent<SVShared.Core.CriticalHitComponent>(index);
         component.multiplier = newMultiplier;
         ReplaceComponent(index, component);
     }
 
     public void RemoveCriticalHit() {
-        RemoveComponent(84);
+        RemoveComponent(CoreComponentsLookup.CriticalHit);
     }
-    public SVShared.Core.CritProjectileComponent critProjectile { get { return (SVShared.Core.CritProjectileComponent)GetComponent(85); } }
-    public bool hasCritProjectile { get { return HasComponent(85); } }
+    public SVShared.Core.CritProjectileComponent critProjectile { get { return (SVShared.Core.CritProjectileComponent)GetComponent(CoreComponentsLookup.CritProjectile); } }
+    public bool hasCritProjectile { get { return HasComponent(CoreComponentsLookup.CritProjectile); } }
 
     /// <summary>
     /// Same argument order as AddCritDamage, chance first, with the same risk of a silent swap.
     /// AddComponent throws if critProjectile is already present.
     /// </summary>
     public void AddCritProjectile(float newChance, float newMultiplier) {
-        var index = 85;
+        var index = CoreComponentsLookup.CritProjectile;
         var component = CreateComponent<SVShared.Core.CritProjectileComponent>(index);
         component.chance = newChance;
         component.multiplier = newMultiplier;

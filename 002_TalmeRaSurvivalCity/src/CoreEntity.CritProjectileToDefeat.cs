@@ -6,7 +6,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
 
     //Core.CritProjectileComponent
     public void ReplaceCritProjectile(float newChance, float newMultiplier) {
-        var index = 85;
+        var index = CoreComponentsLookup.CritProjectile;
         // CreateComponent may hand back a pooled instance that still holds the values of an
         // earlier CritProjectileComponent, so both fields are always assigned before the component
         // goes back on the entity. Any new field added to this component needs its own assignment
@@ -23,19 +23,19 @@ public sealed partial class CoreEntity : Entitas.Entity {
     public void RemoveCritProjectile() {
         // Entitas throws when removing a component the entity does not have, so callers check for
         // the component at index 85 before calling this.
-        RemoveComponent(85);
+        RemoveComponent(CoreComponentsLookup.CritProjectile);
     }
 
     //Core.CritProjectileHitComponent
-    public CritProjectileHitComponent critProjectileHit { get { return (CritProjectileHitComponent)GetComponent(86); } }
+    public CritProjectileHitComponent critProjectileHit { get { return (CritProjectileHitComponent)GetComponent(CoreComponentsLookup.CritProjectileHit); } }
     /// <summary>
     /// The index 86 here has to match the index used by the getter, Add, Replace and Remove for
     /// this component. If one of them changes alone, the reads and writes point at different slots.
     /// </summary>
-    public bool hasCritProjectileHit { get { return HasComponent(86); } }
+    public bool hasCritProjectileHit { get { return HasComponent(CoreComponentsLookup.CritProjectileHit); } }
 
     public void AddCritProjectileHit(float newChance, float newMultiplier) {
-        var index = 86;
+        var index = CoreComponentsLookup.CritProjectileHit;
         // The instance may come from the pool with old chance and multiplier values, and both are
         // overwritten before use.
         var component = (CritProjectileHitComponent)CreateComponent(index, typeof(CritProjectileHitComponent));
@@ -47,7 +47,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceCritProjectileHit(float newChance, float newMultiplier) {
-        var index = 86;
+        var index = CoreComponentsLookup.CritProjectileHit;
         var component = (CritProjectileHitComponent)CreateComponent(index, typeof(CritProjectileHitComponent));
         component.chance = newChance;
         component.multiplier = newMultiplier;
@@ -57,11 +57,11 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void RemoveCritProjectileHit() {
-        RemoveComponent(86);
+        RemoveComponent(CoreComponentsLookup.CritProjectileHit);
     }
 
     public bool isCrow {
-        get { return HasComponent(87); }
+        get { return HasComponent(CoreComponentsLookup.Crow); }
         set {
             // The comparison makes setting the flag to its current state do nothing. Without it,
             // setting true twice would throw on the second AddComponent, and setting false on an
@@ -70,20 +70,20 @@ public sealed partial class CoreEntity : Entitas.Entity {
                 if (value) {
                     // Flag components carry no data, so the same crowComponent instance is
                     // attached rather than a new one from CreateComponent.
-                    AddComponent(87, crowComponent);
+                    AddComponent(CoreComponentsLookup.Crow, crowComponent);
                 } else {
-                    RemoveComponent(87);
+                    RemoveComponent(CoreComponentsLookup.Crow);
                 }
             }
         }
     }
 
     //Core.CurrentCooldownComponent
-    public CurrentCooldownComponent currentCooldown { get { return (CurrentCooldownComponent)GetComponent(88); } }
-    public bool hasCurrentCooldown { get { return HasComponent(88); } }
+    public CurrentCooldownComponent currentCooldown { get { return (CurrentCooldownComponent)GetComponent(CoreComponentsLookup.CurrentCooldown); } }
+    public bool hasCurrentCooldown { get { return HasComponent(CoreComponentsLookup.CurrentCooldown); } }
 
     public void AddCurrentCooldown(int newValue) {
-        var index = 88;
+        var index = CoreComponentsLookup.CurrentCooldown;
         // Pooled instances can carry a stale value, and value is always set here before the add.
         var component = (CurrentCooldownComponent)CreateComponent(index, typeof(CurrentCooldownComponent));
         component.value = newValue;
@@ -93,7 +93,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceCurrentCooldown(int newValue) {
-        var index = 88;
+        var index = CoreComponentsLookup.CurrentCooldown;
         var component = (CurrentCooldownComponent)CreateComponent(index, typeof(CurrentCooldownComponent));
         component.value = newValue;
         // Each update builds a fresh component and replaces the old one, instead of changing the
@@ -103,15 +103,15 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void RemoveCurrentCooldown() {
-        RemoveComponent(88);
+        RemoveComponent(CoreComponentsLookup.CurrentCooldown);
     }
 
     //Core.CurrentWeaponUpgradeLevelComponent
-    public CurrentWeaponUpgradeLevelComponent currentWeaponUpgradeLevel { get { return (CurrentWeaponUpgradeLevelComponent)GetComponent(89); } }
-    public bool hasCurrentWeaponUpgradeLevel { get { return HasComponent(89); } }
+    public CurrentWeaponUpgradeLevelComponent currentWeaponUpgradeLevel { get { return (CurrentWeaponUpgradeLevelComponent)GetComponent(CoreComponentsLookup.CurrentWeaponUpgradeLevel); } }
+    public bool hasCurrentWeaponUpgradeLevel { get { return HasComponent(CoreComponentsLookup.CurrentWeaponUpgradeLevel); } }
 
     public void AddCurrentWeaponUpgradeLevel(int newValue) {
-        var index = 89;
+        var index = CoreComponentsLookup.CurrentWeaponUpgradeLevel;
         var component = (CurrentWeaponUpgradeLevelComponent)CreateComponent(index, typeof(CurrentWeaponUpgradeLevelComponent));
         component.value = newValue;
         // This throws if an upgrade level is already present at index 89.
@@ -119,7 +119,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceCurrentWeaponUpgradeLevel(int newValue) {
-        var index = 89;
+        var index = CoreComponentsLookup.CurrentWeaponUpgradeLevel;
         var component = (CurrentWeaponUpgradeLevelComponent)CreateComponent(index, typeof(CurrentWeaponUpgradeLevelComponent));
         component.value = newValue;
         // Replacing rather than editing currentWeaponUpgradeLevel.value directly is what raises
@@ -128,17 +128,17 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void RemoveCurrentWeaponUpgradeLevel() {
-        RemoveComponent(89);
+        RemoveComponent(CoreComponentsLookup.CurrentWeaponUpgradeLevel);
     }
 
     //Core.DailyLoginClaimedUtcSecondsComponent
-    public DailyLoginClaimedUtcSecondsComponent dailyLoginClaimedUtcSeconds { get { return (DailyLoginClaimedUtcSecondsComponent)GetComponent(90); } }
-    public bool hasDailyLoginClaimedUtcSeconds { get { return HasComponent(90); } }
+    public DailyLoginClaimedUtcSecondsComponent dailyLoginClaimedUtcSeconds { get { return (DailyLoginClaimedUtcSecondsComponent)GetComponent(CoreComponentsLookup.DailyLoginClaimedUtcSeconds); } }
+    public bool hasDailyLoginClaimedUtcSeconds { get { return HasComponent(CoreComponentsLookup.DailyLoginClaimedUtcSeconds); } }
 
     public void AddDailyLoginClaimedUtcSeconds(long newValue) {
         // The long keeps seconds from exceeding the int range. The field name marks the value as
         // UTC seconds.
-        var index = 90;
+        var index = CoreComponentsLookup.DailyLoginClaimedUtcSeconds;
         var component = (DailyLoginClaimedUtcSecondsComponent)CreateComponent(index, typeof(DailyLoginClaimedUtcSecondsComponent));
         component.value = newValue;
         // This throws if a claim time is already stored. Replace is used for later claims.
@@ -146,7 +146,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDailyLoginClaimedUtcSeconds(long newValue) {
-        var index = 90;
+        var index = CoreComponentsLookup.DailyLoginClaimedUtcSeconds;
         var component = (DailyLoginClaimedUtcSecondsComponent)CreateComponent(index, typeof(DailyLoginClaimedUtcSecondsComponent));
         component.value = newValue;
         // This adds the claim time if missing or overwrites it if present, so it works for both
@@ -155,15 +155,15 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void RemoveDailyLoginClaimedUtcSeconds() {
-        RemoveComponent(90);
+        RemoveComponent(CoreComponentsLookup.DailyLoginClaimedUtcSeconds);
     }
 
     //Core.DailyLoginNumberOfTimesRewardedComponent
-    public DailyLoginNumberOfTimesRewardedComponent dailyLoginNumberOfTimesRewarded { get { return (DailyLoginNumberOfTimesRewardedComponent)GetComponent(91); } }
-    public bool hasDailyLoginNumberOfTimesRewarded { get { return HasComponent(91); } }
+    public DailyLoginNumberOfTimesRewardedComponent dailyLoginNumberOfTimesRewarded { get { return (DailyLoginNumberOfTimesRewardedComponent)GetComponent(CoreComponentsLookup.DailyLoginNumberOfTimesRewarded); } }
+    public bool hasDailyLoginNumberOfTimesRewarded { get { return HasComponent(CoreComponentsLookup.DailyLoginNumberOfTimesRewarded); } }
 
     public void AddDailyLoginNumberOfTimesRewarded(int newValue) {
-        var index = 91;
+        var index = CoreComponentsLookup.DailyLoginNumberOfTimesRewarded;
         var component = (DailyLoginNumberOfTimesRewardedComponent)CreateComponent(index, typeof(DailyLoginNumberOfTimesRewardedComponent));
         component.value = newValue;
         // This throws if the count already exists. Use ReplaceDailyLoginNumberOfTimesRewarded to
@@ -172,22 +172,22 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDailyLoginNumberOfTimesRewarded(int newValue) {
-        var index = 91;
+        var index = CoreComponentsLookup.DailyLoginNumberOfTimesRewarded;
         var component = (DailyLoginNumberOfTimesRewardedComponent)CreateComponent(index, typeof(DailyLoginNumberOfTimesRewardedComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDailyLoginNumberOfTimesRewarded() {
-        RemoveComponent(91);
+        RemoveComponent(CoreComponentsLookup.DailyLoginNumberOfTimesRewarded);
     }
 
     //Core.DamageBonusComponent
-    public DamageBonusComponent damageBonus { get { return (DamageBonusComponent)GetComponent(92); } }
-    public bool hasDamageBonus { get { return HasComponent(92); } }
+    public DamageBonusComponent damageBonus { get { return (DamageBonusComponent)GetComponent(CoreComponentsLookup.DamageBonus); } }
+    public bool hasDamageBonus { get { return HasComponent(CoreComponentsLookup.DamageBonus); } }
 
     public void AddDamageBonus(float newValue) {
-        var index = 92;
+        var index = CoreComponentsLookup.DamageBonus;
         var component = (DamageBonusComponent)CreateComponent(index, typeof(DamageBonusComponent));
         component.value = newValue;
         // This throws if a damage bonus is already attached at index 92.
@@ -195,7 +195,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDamageBonus(float newValue) {
-        var index = 92;
+        var index = CoreComponentsLookup.DamageBonus;
         var component = (DamageBonusComponent)CreateComponent(index, typeof(DamageBonusComponent));
         component.value = newValue;
         // The whole component is replaced, so no other code should hold on to the previous
@@ -204,15 +204,15 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void RemoveDamageBonus() {
-        RemoveComponent(92);
+        RemoveComponent(CoreComponentsLookup.DamageBonus);
     }
 
     //Core.DamageBonusStatComponent
-    public DamageBonusStatComponent damageBonusStat { get { return (DamageBonusStatComponent)GetComponent(93); } }
-    public bool hasDamageBonusStat { get { return HasComponent(93); } }
+    public DamageBonusStatComponent damageBonusStat { get { return (DamageBonusStatComponent)GetComponent(CoreComponentsLookup.DamageBonusStat); } }
+    public bool hasDamageBonusStat { get { return HasComponent(CoreComponentsLookup.DamageBonusStat); } }
 
     public void AddDamageBonusStat(CoreEntityId newTarget) {
-        var index = 93;
+        var index = CoreComponentsLookup.DamageBonusStat;
         var component = (DamageBonusStatComponent)CreateComponent(index, typeof(DamageBonusStatComponent));
         // The target is stored as a CoreEntityId rather than an entity reference. The referenced
         // entity can be gone by the time this is read.
@@ -222,26 +222,26 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDamageBonusStat(CoreEntityId newTarget) {
-        var index = 93;
+        var index = CoreComponentsLookup.DamageBonusStat;
         var component = (DamageBonusStatComponent)CreateComponent(index, typeof(DamageBonusStatComponent));
         component.target = newTarget;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDamageBonusStat() {
-        RemoveComponent(93);
+        RemoveComponent(CoreComponentsLookup.DamageBonusStat);
     }
 
     //Core.DamageComponent
-    public DamageComponent damage { get { return (DamageComponent)GetComponent(94); } }
-    public bool hasDamage { get { return HasComponent(94); } }
+    public DamageComponent damage { get { return (DamageComponent)GetComponent(CoreComponentsLookup.Damage); } }
+    public bool hasDamage { get { return HasComponent(CoreComponentsLookup.Damage); } }
 
     /// <summary>
     /// All three fields are set together. A DamageComponent never goes on the entity with only some
     /// of them filled from this call.
     /// </summary>
     public void AddDamage(DamageInfo newValue, CoreEntityId newTargetEntityId, CoreEntityId newInstigatorEntityId) {
-        var index = 94;
+        var index = CoreComponentsLookup.Damage;
         var component = (DamageComponent)CreateComponent(index, typeof(DamageComponent));
         component.value = newValue;
         component.targetEntityId = newTargetEntityId;
@@ -252,7 +252,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDamage(DamageInfo newValue, CoreEntityId newTargetEntityId, CoreEntityId newInstigatorEntityId) {
-        var index = 94;
+        var index = CoreComponentsLookup.Damage;
         var component = (DamageComponent)CreateComponent(index, typeof(DamageComponent));
         component.value = newValue;
         component.targetEntityId = newTargetEntityId;
@@ -264,15 +264,15 @@ public sealed partial class CoreEntity : Entitas.Entity {
 
     public void RemoveDamage() {
         // This throws when no damage is attached, so callers check hasDamage first.
-        RemoveComponent(94);
+        RemoveComponent(CoreComponentsLookup.Damage);
     }
 
     //Core.DamageWeaknessAcidComponent
-    public DamageWeaknessAcidComponent damageWeaknessAcid { get { return (DamageWeaknessAcidComponent)GetComponent(95); } }
-    public bool hasDamageWeaknessAcid { get { return HasComponent(95); } }
+    public DamageWeaknessAcidComponent damageWeaknessAcid { get { return (DamageWeaknessAcidComponent)GetComponent(CoreComponentsLookup.DamageWeaknessAcid); } }
+    public bool hasDamageWeaknessAcid { get { return HasComponent(CoreComponentsLookup.DamageWeaknessAcid); } }
 
     public void AddDamageWeaknessAcid(float newMultiplier) {
-        var index = 95;
+        var index = CoreComponentsLookup.DamageWeaknessAcid;
         // The acid weakness holds a multiplier, while the effect acid modifier at index 96 holds a
         // separate value. The two live in different slots and are set independently.
         var component = (DamageWeaknessAcidComponent)CreateComponent(index, typeof(DamageWeaknessAcidComponent));
@@ -282,22 +282,22 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDamageWeaknessAcid(float newMultiplier) {
-        var index = 95;
+        var index = CoreComponentsLookup.DamageWeaknessAcid;
         var component = (DamageWeaknessAcidComponent)CreateComponent(index, typeof(DamageWeaknessAcidComponent));
         component.multiplier = newMultiplier;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDamageWeaknessAcid() {
-        RemoveComponent(95);
+        RemoveComponent(CoreComponentsLookup.DamageWeaknessAcid);
     }
 
     //Core.DamageWeaknessEffectAcidModifierComponent
-    public DamageWeaknessEffectAcidModifierComponent damageWeaknessEffectAcidModifier { get { return (DamageWeaknessEffectAcidModifierComponent)GetComponent(96); } }
-    public bool hasDamageWeaknessEffectAcidModifier { get { return HasComponent(96); } }
+    public DamageWeaknessEffectAcidModifierComponent damageWeaknessEffectAcidModifier { get { return (DamageWeaknessEffectAcidModifierComponent)GetComponent(CoreComponentsLookup.DamageWeaknessEffectAcidModifier); } }
+    public bool hasDamageWeaknessEffectAcidModifier { get { return HasComponent(CoreComponentsLookup.DamageWeaknessEffectAcidModifier); } }
 
     public void AddDamageWeaknessEffectAcidModifier(float newValue) {
-        var index = 96;
+        var index = CoreComponentsLookup.DamageWeaknessEffectAcidModifier;
         var component = (DamageWeaknessEffectAcidModifierComponent)CreateComponent(index, typeof(DamageWeaknessEffectAcidModifierComponent));
         component.value = newValue;
         // This throws if index 96 already has an acid modifier.
@@ -305,22 +305,22 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDamageWeaknessEffectAcidModifier(float newValue) {
-        var index = 96;
+        var index = CoreComponentsLookup.DamageWeaknessEffectAcidModifier;
         var component = (DamageWeaknessEffectAcidModifierComponent)CreateComponent(index, typeof(DamageWeaknessEffectAcidModifierComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDamageWeaknessEffectAcidModifier() {
-        RemoveComponent(96);
+        RemoveComponent(CoreComponentsLookup.DamageWeaknessEffectAcidModifier);
     }
 
     //Core.DamageWeaknessEffectElectroModifierComponent
-    public DamageWeaknessEffectElectroModifierComponent damageWeaknessEffectElectroModifier { get { return (DamageWeaknessEffectElectroModifierComponent)GetComponent(97); } }
-    public bool hasDamageWeaknessEffectElectroModifier { get { return HasComponent(97); } }
+    public DamageWeaknessEffectElectroModifierComponent damageWeaknessEffectElectroModifier { get { return (DamageWeaknessEffectElectroModifierComponent)GetComponent(CoreComponentsLookup.DamageWeaknessEffectElectroModifier); } }
+    public bool hasDamageWeaknessEffectElectroModifier { get { return HasComponent(CoreComponentsLookup.DamageWeaknessEffectElectroModifier); } }
 
     public void AddDamageWeaknessEffectElectroModifier(float newValue) {
-        var index = 97;
+        var index = CoreComponentsLookup.DamageWeaknessEffectElectroModifier;
         var component = (DamageWeaknessEffectElectroModifierComponent)CreateComponent(index, typeof(DamageWeaknessEffectElectroModifierComponent));
         component.value = newValue;
         // This throws if index 97 already has an electro modifier.
@@ -328,22 +328,22 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDamageWeaknessEffectElectroModifier(float newValue) {
-        var index = 97;
+        var index = CoreComponentsLookup.DamageWeaknessEffectElectroModifier;
         var component = (DamageWeaknessEffectElectroModifierComponent)CreateComponent(index, typeof(DamageWeaknessEffectElectroModifierComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDamageWeaknessEffectElectroModifier() {
-        RemoveComponent(97);
+        RemoveComponent(CoreComponentsLookup.DamageWeaknessEffectElectroModifier);
     }
 
     //Core.DamageWeaknessEffectExplosiveModifierComponent
-    public DamageWeaknessEffectExplosiveModifierComponent damageWeaknessEffectExplosiveModifier { get { return (DamageWeaknessEffectExplosiveModifierComponent)GetComponent(98); } }
-    public bool hasDamageWeaknessEffectExplosiveModifier { get { return HasComponent(98); } }
+    public DamageWeaknessEffectExplosiveModifierComponent damageWeaknessEffectExplosiveModifier { get { return (DamageWeaknessEffectExplosiveModifierComponent)GetComponent(CoreComponentsLookup.DamageWeaknessEffectExplosiveModifier); } }
+    public bool hasDamageWeaknessEffectExplosiveModifier { get { return HasComponent(CoreComponentsLookup.DamageWeaknessEffectExplosiveModifier); } }
 
     public void AddDamageWeaknessEffectExplosiveModifier(float newValue) {
-        var index = 98;
+        var index = CoreComponentsLookup.DamageWeaknessEffectExplosiveModifier;
         var component = (DamageWeaknessEffectExplosiveModifierComponent)CreateComponent(index, typeof(DamageWeaknessEffectExplosiveModifierComponent));
         component.value = newValue;
         // This throws if index 98 already has an explosive modifier.
@@ -351,22 +351,22 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDamageWeaknessEffectExplosiveModifier(float newValue) {
-        var index = 98;
+        var index = CoreComponentsLookup.DamageWeaknessEffectExplosiveModifier;
         var component = (DamageWeaknessEffectExplosiveModifierComponent)CreateComponent(index, typeof(DamageWeaknessEffectExplosiveModifierComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDamageWeaknessEffectExplosiveModifier() {
-        RemoveComponent(98);
+        RemoveComponent(CoreComponentsLookup.DamageWeaknessEffectExplosiveModifier);
     }
 
     //Core.DamageWeaknessEffectFireModifierComponent
-    public DamageWeaknessEffectFireModifierComponent damageWeaknessEffectFireModifier { get { return (DamageWeaknessEffectFireModifierComponent)GetComponent(99); } }
-    public bool hasDamageWeaknessEffectFireModifier { get { return HasComponent(99); } }
+    public DamageWeaknessEffectFireModifierComponent damageWeaknessEffectFireModifier { get { return (DamageWeaknessEffectFireModifierComponent)GetComponent(CoreComponentsLookup.DamageWeaknessEffectFireModifier); } }
+    public bool hasDamageWeaknessEffectFireModifier { get { return HasComponent(CoreComponentsLookup.DamageWeaknessEffectFireModifier); } }
 
     public void AddDamageWeaknessEffectFireModifier(float newValue) {
-        var index = 99;
+        var index = CoreComponentsLookup.DamageWeaknessEffectFireModifier;
         var component = (DamageWeaknessEffectFireModifierComponent)CreateComponent(index, typeof(DamageWeaknessEffectFireModifierComponent));
         component.value = newValue;
         // This throws if index 99 already has a fire modifier.
@@ -374,22 +374,22 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDamageWeaknessEffectFireModifier(float newValue) {
-        var index = 99;
+        var index = CoreComponentsLookup.DamageWeaknessEffectFireModifier;
         var component = (DamageWeaknessEffectFireModifierComponent)CreateComponent(index, typeof(DamageWeaknessEffectFireModifierComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDamageWeaknessEffectFireModifier() {
-        RemoveComponent(99);
+        RemoveComponent(CoreComponentsLookup.DamageWeaknessEffectFireModifier);
     }
 
     //Core.DamageWeaknessEffectHailModifierComponent
-    public DamageWeaknessEffectHailModifierComponent damageWeaknessEffectHailModifier { get { return (DamageWeaknessEffectHailModifierComponent)GetComponent(100); } }
-    public bool hasDamageWeaknessEffectHailModifier { get { return HasComponent(100); } }
+    public DamageWeaknessEffectHailModifierComponent damageWeaknessEffectHailModifier { get { return (DamageWeaknessEffectHailModifierComponent)GetComponent(CoreComponentsLookup.DamageWeaknessEffectHailModifier); } }
+    public bool hasDamageWeaknessEffectHailModifier { get { return HasComponent(CoreComponentsLookup.DamageWeaknessEffectHailModifier); } }
 
     public void AddDamageWeaknessEffectHailModifier(float newValue) {
-        var index = 100;
+        var index = CoreComponentsLookup.DamageWeaknessEffectHailModifier;
         var component = (DamageWeaknessEffectHailModifierComponent)CreateComponent(index, typeof(DamageWeaknessEffectHailModifierComponent));
         component.value = newValue;
         // This throws if index 100 already has a hail modifier.
@@ -397,22 +397,22 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDamageWeaknessEffectHailModifier(float newValue) {
-        var index = 100;
+        var index = CoreComponentsLookup.DamageWeaknessEffectHailModifier;
         var component = (DamageWeaknessEffectHailModifierComponent)CreateComponent(index, typeof(DamageWeaknessEffectHailModifierComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDamageWeaknessEffectHailModifier() {
-        RemoveComponent(100);
+        RemoveComponent(CoreComponentsLookup.DamageWeaknessEffectHailModifier);
     }
 
     //Core.DamageWeaknessEffectNormalModifierComponent
-    public DamageWeaknessEffectNormalModifierComponent damageWeaknessEffectNormalModifier { get { return (DamageWeaknessEffectNormalModifierComponent)GetComponent(101); } }
-    public bool hasDamageWeaknessEffectNormalModifier { get { return HasComponent(101); } }
+    public DamageWeaknessEffectNormalModifierComponent damageWeaknessEffectNormalModifier { get { return (DamageWeaknessEffectNormalModifierComponent)GetComponent(CoreComponentsLookup.DamageWeaknessEffectNormalModifier); } }
+    public bool hasDamageWeaknessEffectNormalModifier { get { return HasComponent(CoreComponentsLookup.DamageWeaknessEffectNormalModifier); } }
 
     public void AddDamageWeaknessEffectNormalModifier(float newValue) {
-        var index = 101;
+        var index = CoreComponentsLookup.DamageWeaknessEffectNormalModifier;
         var component = (DamageWeaknessEffectNormalModifierComponent)CreateComponent(index, typeof(DamageWeaknessEffectNormalModifierComponent));
         component.value = newValue;
         // This throws if index 101 already has a normal modifier.
@@ -420,22 +420,22 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDamageWeaknessEffectNormalModifier(float newValue) {
-        var index = 101;
+        var index = CoreComponentsLookup.DamageWeaknessEffectNormalModifier;
         var component = (DamageWeaknessEffectNormalModifierComponent)CreateComponent(index, typeof(DamageWeaknessEffectNormalModifierComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDamageWeaknessEffectNormalModifier() {
-        RemoveComponent(101);
+        RemoveComponent(CoreComponentsLookup.DamageWeaknessEffectNormalModifier);
     }
 
     //Core.DamageWeaknessElectroComponent
-    public DamageWeaknessElectroComponent damageWeaknessElectro { get { return (DamageWeaknessElectroComponent)GetComponent(102); } }
-    public bool hasDamageWeaknessElectro { get { return HasComponent(102); } }
+    public DamageWeaknessElectroComponent damageWeaknessElectro { get { return (DamageWeaknessElectroComponent)GetComponent(CoreComponentsLookup.DamageWeaknessElectro); } }
+    public bool hasDamageWeaknessElectro { get { return HasComponent(CoreComponentsLookup.DamageWeaknessElectro); } }
 
     public void AddDamageWeaknessElectro(float newMultiplier) {
-        var index = 102;
+        var index = CoreComponentsLookup.DamageWeaknessElectro;
         var component = (DamageWeaknessElectroComponent)CreateComponent(index, typeof(DamageWeaknessElectroComponent));
         component.multiplier = newMultiplier;
         // This throws if an electro weakness is already attached at index 102.
@@ -443,22 +443,22 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDamageWeaknessElectro(float newMultiplier) {
-        var index = 102;
+        var index = CoreComponentsLookup.DamageWeaknessElectro;
         var component = (DamageWeaknessElectroComponent)CreateComponent(index, typeof(DamageWeaknessElectroComponent));
         component.multiplier = newMultiplier;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDamageWeaknessElectro() {
-        RemoveComponent(102);
+        RemoveComponent(CoreComponentsLookup.DamageWeaknessElectro);
     }
 
     //Core.DamageWeaknessExplosiveComponent
-    public DamageWeaknessExplosiveComponent damageWeaknessExplosive { get { return (DamageWeaknessExplosiveComponent)GetComponent(103); } }
-    public bool hasDamageWeaknessExplosive { get { return HasComponent(103); } }
+    public DamageWeaknessExplosiveComponent damageWeaknessExplosive { get { return (DamageWeaknessExplosiveComponent)GetComponent(CoreComponentsLookup.DamageWeaknessExplosive); } }
+    public bool hasDamageWeaknessExplosive { get { return HasComponent(CoreComponentsLookup.DamageWeaknessExplosive); } }
 
     public void AddDamageWeaknessExplosive(float newMultiplier) {
-        var index = 103;
+        var index = CoreComponentsLookup.DamageWeaknessExplosive;
         var component = (DamageWeaknessExplosiveComponent)CreateComponent(index, typeof(DamageWeaknessExplosiveComponent));
         component.multiplier = newMultiplier;
         // This throws if an explosive weakness is already attached at index 103.
@@ -466,22 +466,22 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDamageWeaknessExplosive(float newMultiplier) {
-        var index = 103;
+        var index = CoreComponentsLookup.DamageWeaknessExplosive;
         var component = (DamageWeaknessExplosiveComponent)CreateComponent(index, typeof(DamageWeaknessExplosiveComponent));
         component.multiplier = newMultiplier;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDamageWeaknessExplosive() {
-        RemoveComponent(103);
+        RemoveComponent(CoreComponentsLookup.DamageWeaknessExplosive);
     }
 
     //Core.DamageWeaknessFireComponent
-    public DamageWeaknessFireComponent damageWeaknessFire { get { return (DamageWeaknessFireComponent)GetComponent(104); } }
-    public bool hasDamageWeaknessFire { get { return HasComponent(104); } }
+    public DamageWeaknessFireComponent damageWeaknessFire { get { return (DamageWeaknessFireComponent)GetComponent(CoreComponentsLookup.DamageWeaknessFire); } }
+    public bool hasDamageWeaknessFire { get { return HasComponent(CoreComponentsLookup.DamageWeaknessFire); } }
 
     public void AddDamageWeaknessFire(float newMultiplier) {
-        var index = 104;
+        var index = CoreComponentsLookup.DamageWeaknessFire;
         var component = (DamageWeaknessFireComponent)CreateComponent(index, typeof(DamageWeaknessFireComponent));
         component.multiplier = newMultiplier;
         // This throws if a fire weakness is already attached at index 104.
@@ -489,22 +489,22 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDamageWeaknessFire(float newMultiplier) {
-        var index = 104;
+        var index = CoreComponentsLookup.DamageWeaknessFire;
         var component = (DamageWeaknessFireComponent)CreateComponent(index, typeof(DamageWeaknessFireComponent));
         component.multiplier = newMultiplier;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDamageWeaknessFire() {
-        RemoveComponent(104);
+        RemoveComponent(CoreComponentsLookup.DamageWeaknessFire);
     }
 
     //Core.DamageWeaknessHailComponent
-    public DamageWeaknessHailComponent damageWeaknessHail { get { return (DamageWeaknessHailComponent)GetComponent(105); } }
-    public bool hasDamageWeaknessHail { get { return HasComponent(105); } }
+    public DamageWeaknessHailComponent damageWeaknessHail { get { return (DamageWeaknessHailComponent)GetComponent(CoreComponentsLookup.DamageWeaknessHail); } }
+    public bool hasDamageWeaknessHail { get { return HasComponent(CoreComponentsLookup.DamageWeaknessHail); } }
 
     public void AddDamageWeaknessHail(float newMultiplier) {
-        var index = 105;
+        var index = CoreComponentsLookup.DamageWeaknessHail;
         var component = (DamageWeaknessHailComponent)CreateComponent(index, typeof(DamageWeaknessHailComponent));
         component.multiplier = newMultiplier;
         // This throws if a hail weakness is already attached at index 105.
@@ -512,22 +512,22 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDamageWeaknessHail(float newMultiplier) {
-        var index = 105;
+        var index = CoreComponentsLookup.DamageWeaknessHail;
         var component = (DamageWeaknessHailComponent)CreateComponent(index, typeof(DamageWeaknessHailComponent));
         component.multiplier = newMultiplier;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDamageWeaknessHail() {
-        RemoveComponent(105);
+        RemoveComponent(CoreComponentsLookup.DamageWeaknessHail);
     }
 
     //Core.DamageWeaknessNormalComponent
-    public DamageWeaknessNormalComponent damageWeaknessNormal { get { return (DamageWeaknessNormalComponent)GetComponent(106); } }
-    public bool hasDamageWeaknessNormal { get { return HasComponent(106); } }
+    public DamageWeaknessNormalComponent damageWeaknessNormal { get { return (DamageWeaknessNormalComponent)GetComponent(CoreComponentsLookup.DamageWeaknessNormal); } }
+    public bool hasDamageWeaknessNormal { get { return HasComponent(CoreComponentsLookup.DamageWeaknessNormal); } }
 
     public void AddDamageWeaknessNormal(float newMultiplier) {
-        var index = 106;
+        var index = CoreComponentsLookup.DamageWeaknessNormal;
         var component = (DamageWeaknessNormalComponent)CreateComponent(index, typeof(DamageWeaknessNormalComponent));
         component.multiplier = newMultiplier;
         // This throws if a normal weakness is already attached at index 106.
@@ -535,22 +535,22 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDamageWeaknessNormal(float newMultiplier) {
-        var index = 106;
+        var index = CoreComponentsLookup.DamageWeaknessNormal;
         var component = (DamageWeaknessNormalComponent)CreateComponent(index, typeof(DamageWeaknessNormalComponent));
         component.multiplier = newMultiplier;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDamageWeaknessNormal() {
-        RemoveComponent(106);
+        RemoveComponent(CoreComponentsLookup.DamageWeaknessNormal);
     }
 
     //Core.DateComponent
-    public DateComponent date { get { return (DateComponent)GetComponent(107); } }
-    public bool hasDate { get { return HasComponent(107); } }
+    public DateComponent date { get { return (DateComponent)GetComponent(CoreComponentsLookup.Date); } }
+    public bool hasDate { get { return HasComponent(CoreComponentsLookup.Date); } }
 
     public void AddDate(int newDay, long newStartUtcSeconds) {
-        var index = 107;
+        var index = CoreComponentsLookup.Date;
         var component = (DateComponent)CreateComponent(index, typeof(DateComponent));
         // The day and startUtcSeconds are written as one component, so readers never see a day
         // paired with a start time from a different update.
@@ -562,7 +562,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDate(int newDay, long newStartUtcSeconds) {
-        var index = 107;
+        var index = CoreComponentsLookup.Date;
         var component = (DateComponent)CreateComponent(index, typeof(DateComponent));
         component.day = newDay;
         component.startUtcSeconds = newStartUtcSeconds;
@@ -572,55 +572,55 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void RemoveDate() {
-        RemoveComponent(107);
+        RemoveComponent(CoreComponentsLookup.Date);
     }
 
     public bool isDay {
-        get { return HasComponent(108); }
+        get { return HasComponent(CoreComponentsLookup.Day); }
         set {
             // Setting the flag to its current state does nothing. This avoids the exception
             // AddComponent or RemoveComponent would raise on a repeat.
             if (value != isDay) {
                 if (value) {
                     // The shared dayComponent instance is reused each time the flag is turned on.
-                    AddComponent(108, dayComponent);
+                    AddComponent(CoreComponentsLookup.Day, dayComponent);
                 } else {
-                    RemoveComponent(108);
+                    RemoveComponent(CoreComponentsLookup.Day);
                 }
             }
         }
     }
 
     public bool isDayGridMovable {
-        get { return HasComponent(109); }
+        get { return HasComponent(CoreComponentsLookup.DayGridMovable); }
         set {
             // As with the other flags, the check keeps repeated sets from throwing.
             if (value != isDayGridMovable) {
                 if (value) {
-                    AddComponent(109, dayGridMovableComponent);
+                    AddComponent(CoreComponentsLookup.DayGridMovable, dayGridMovableComponent);
                 } else {
-                    RemoveComponent(109);
+                    RemoveComponent(CoreComponentsLookup.DayGridMovable);
                 }
             }
         }
     }
 
     public bool isDayWeather {
-        get { return HasComponent(110); }
+        get { return HasComponent(CoreComponentsLookup.DayWeather); }
         set {
             // As with the other flags, the check keeps repeated sets from throwing.
             if (value != isDayWeather) {
                 if (value) {
-                    AddComponent(110, dayWeatherComponent);
+                    AddComponent(CoreComponentsLookup.DayWeather, dayWeatherComponent);
                 } else {
-                    RemoveComponent(110);
+                    RemoveComponent(CoreComponentsLookup.DayWeather);
                 }
             }
         }
     }
 
     public bool isDead {
-        get { return HasComponent(111); }
+        get { return HasComponent(CoreComponentsLookup.Dead); }
         set {
             // Setting isDead true on an entity that is already dead does nothing. No second add
             // event fires for it.
@@ -628,38 +628,38 @@ public sealed partial class CoreEntity : Entitas.Entity {
                 if (value) {
                     // The shared deadComponent instance is attached. It holds no data, so sharing
                     // it between entities is harmless.
-                    AddComponent(111, deadComponent);
+                    AddComponent(CoreComponentsLookup.Dead, deadComponent);
                 } else {
-                    RemoveComponent(111);
+                    RemoveComponent(CoreComponentsLookup.Dead);
                 }
             }
         }
     }
 
     public bool isDefaultWeapon {
-        get { return HasComponent(112); }
+        get { return HasComponent(CoreComponentsLookup.DefaultWeapon); }
         set {
             // As with the other flags, the check keeps repeated sets from throwing.
             if (value != isDefaultWeapon) {
                 if (value) {
-                    AddComponent(112, defaultWeaponComponent);
+                    AddComponent(CoreComponentsLookup.DefaultWeapon, defaultWeaponComponent);
                 } else {
-                    RemoveComponent(112);
+                    RemoveComponent(CoreComponentsLookup.DefaultWeapon);
                 }
             }
         }
     }
 
     //Core.DefeatComponent
-    public DefeatComponent defeat { get { return (DefeatComponent)GetComponent(113); } }
-    public bool hasDefeat { get { return HasComponent(113); } }
+    public DefeatComponent defeat { get { return (DefeatComponent)GetComponent(CoreComponentsLookup.Defeat); } }
+    public bool hasDefeat { get { return HasComponent(CoreComponentsLookup.Defeat); } }
 
     /// <summary>
     /// Defeat carries the night restart costs, so they are fixed at the moment the defeat component
     /// is added.
     /// </summary>
     public void AddDefeat(Costs newNightRestartCosts) {
-        var index = 113;
+        var index = CoreComponentsLookup.Defeat;
         var component = (DefeatComponent)CreateComponent(index, typeof(DefeatComponent));
         component.nightRestartCosts = newNightRestartCosts;
         // This throws if the entity is already defeated. Use ReplaceDefeat to change the costs of
@@ -668,7 +668,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceDefeat(Costs newNightRestartCosts) {
-        var index = 113;
+        var index = CoreComponentsLookup.Defeat;
         var component = (DefeatComponent)CreateComponent(index, typeof(DefeatComponent));
         component.nightRestartCosts = newNightRestartCosts;
         // This adds or overwrites the defeat along with its restart costs, with no exception if
@@ -678,6 +678,6 @@ public sealed partial class CoreEntity : Entitas.Entity {
 
     public void RemoveDefeat() {
         // This throws if no defeat is attached, so callers check hasDefeat before clearing it.
-        RemoveComponent(113);
+        RemoveComponent(CoreComponentsLookup.Defeat);
     }
 }

@@ -12,11 +12,11 @@ public sealed partial class CoreEntity : Entity {
     /// hasDefendAIIdlePositionSwitchMoveDelay is true, because Entitas throws when asked for a
     /// component the entity lacks.
     /// </summary>
-    public DefendAIIdlePositionSwitchMoveDelayComponent defendAIIdlePositionSwitchMoveDelay { get { return (DefendAIIdlePositionSwitchMoveDelayComponent)GetComponent(114); } }
-    public bool hasDefendAIIdlePositionSwitchMoveDelay { get { return HasComponent(114); } }
+    public DefendAIIdlePositionSwitchMoveDelayComponent defendAIIdlePositionSwitchMoveDelay { get { return (DefendAIIdlePositionSwitchMoveDelayComponent)GetComponent(CoreComponentsLookup.DefendAIIdlePositionSwitchMoveDelay); } }
+    public bool hasDefendAIIdlePositionSwitchMoveDelay { get { return HasComponent(CoreComponentsLookup.DefendAIIdlePositionSwitchMoveDelay); } }
 
     public void AddDefendAIIdlePositionSwitchMoveDelay(int newValue) {
-        var index = 114;
+        var index = CoreComponentsLookup.DefendAIIdlePositionSwitchMoveDelay;
         // CreateComponent can return a pooled instance that still holds a previous owner's values.
         // Every field must be assigned before the component is attached, or old data carries over.
         var component = CreateComponent<DefendAIIdlePositionSwitchMoveDelayComponent>(index);
@@ -27,7 +27,7 @@ public sealed partial class CoreEntity : Entity {
     }
 
     public void ReplaceDefendAIIdlePositionSwitchMoveDelay(int newValue) {
-        var index = 114;
+        var index = CoreComponentsLookup.DefendAIIdlePositionSwitchMoveDelay;
         // Replace builds a fresh component rather than editing the current one. The old instance
         // goes back to the pool, so a reference taken from the getter before this call must not be
         // used after it.
@@ -42,43 +42,43 @@ public sealed partial class CoreEntity : Entity {
     public void RemoveDefendAIIdlePositionSwitchMoveDelay() {
         // RemoveComponent throws when the index is absent, so check
         // hasDefendAIIdlePositionSwitchMoveDelay first if it might not be there.
-        RemoveComponent(114);
+        RemoveComponent(CoreComponentsLookup.DefendAIIdlePositionSwitchMoveDelay);
     }
 
-    public DefendAIIdlePositionSwitchMoveDelayModifierComponent defendAIIdlePositionSwitchMoveDelayModifier { get { return (DefendAIIdlePositionSwitchMoveDelayModifierComponent)GetComponent(115); } }
-    public bool hasDefendAIIdlePositionSwitchMoveDelayModifier { get { return HasComponent(115); } }
+    public DefendAIIdlePositionSwitchMoveDelayModifierComponent defendAIIdlePositionSwitchMoveDelayModifier { get { return (DefendAIIdlePositionSwitchMoveDelayModifierComponent)GetComponent(CoreComponentsLookup.DefendAIIdlePositionSwitchMoveDelayModifier); } }
+    public bool hasDefendAIIdlePositionSwitchMoveDelayModifier { get { return HasComponent(CoreComponentsLookup.DefendAIIdlePositionSwitchMoveDelayModifier); } }
 
     /// <summary>
     /// Same add, replace and remove rules as index 114, but the stored value is a float rather than
     /// an int.
     /// </summary>
     public void AddDefendAIIdlePositionSwitchMoveDelayModifier(float newValue) {
-        var index = 115;
+        var index = CoreComponentsLookup.DefendAIIdlePositionSwitchMoveDelayModifier;
         var component = CreateComponent<DefendAIIdlePositionSwitchMoveDelayModifierComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceDefendAIIdlePositionSwitchMoveDelayModifier(float newValue) {
-        var index = 115;
+        var index = CoreComponentsLookup.DefendAIIdlePositionSwitchMoveDelayModifier;
         var component = CreateComponent<DefendAIIdlePositionSwitchMoveDelayModifierComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDefendAIIdlePositionSwitchMoveDelayModifier() {
-        RemoveComponent(115);
+        RemoveComponent(CoreComponentsLookup.DefendAIIdlePositionSwitchMoveDelayModifier);
     }
 
-    public DelayedProjectileHitComponent delayedProjectileHit { get { return (DelayedProjectileHitComponent)GetComponent(116); } }
-    public bool hasDelayedProjectileHit { get { return HasComponent(116); } }
+    public DelayedProjectileHitComponent delayedProjectileHit { get { return (DelayedProjectileHitComponent)GetComponent(CoreComponentsLookup.DelayedProjectileHit); } }
+    public bool hasDelayedProjectileHit { get { return HasComponent(CoreComponentsLookup.DelayedProjectileHit); } }
 
     /// <summary>
     /// All six fields are written on every call, even on a reused pooled instance. No earlier hit's
     /// ticks, targets or target types can leak into this one.
     /// </summary>
     public void AddDelayedProjectileHit(ProjectileInfo newProjectileInfo, int newStartTick, int newEndTick, CoreEntityId newTargetEntityId, CoreEntityId newInstigatorEntityId, DamageTargetType newPossibleTargets) {
-        var index = 116;
+        var index = CoreComponentsLookup.DelayedProjectileHit;
         var component = CreateComponent<DelayedProjectileHitComponent>(index);
         component.projectileInfo = newProjectileInfo;
         component.startTick = newStartTick;
@@ -96,7 +96,7 @@ public sealed partial class CoreEntity : Entity {
     /// a pooled instance, not from the current values.
     /// </summary>
     public void ReplaceDelayedProjectileHit(ProjectileInfo newProjectileInfo, int newStartTick, int newEndTick, CoreEntityId newTargetEntityId, CoreEntityId newInstigatorEntityId, DamageTargetType newPossibleTargets) {
-        var index = 116;
+        var index = CoreComponentsLookup.DelayedProjectileHit;
         var component = CreateComponent<DelayedProjectileHitComponent>(index);
         component.projectileInfo = newProjectileInfo;
         component.startTick = newStartTick;
@@ -108,18 +108,18 @@ public sealed partial class CoreEntity : Entity {
     }
 
     public void RemoveDelayedProjectileHit() {
-        RemoveComponent(116);
+        RemoveComponent(CoreComponentsLookup.DelayedProjectileHit);
     }
 
-    public DelayedShotFiredComponent delayedShotFired { get { return (DelayedShotFiredComponent)GetComponent(117); } }
-    public bool hasDelayedShotFired { get { return HasComponent(117); } }
+    public DelayedShotFiredComponent delayedShotFired { get { return (DelayedShotFiredComponent)GetComponent(CoreComponentsLookup.DelayedShotFired); } }
+    public bool hasDelayedShotFired { get { return HasComponent(CoreComponentsLookup.DelayedShotFired); } }
 
     /// <summary>
     /// The four fields match the first four tick and id fields of DelayedProjectileHit, without the
     /// projectile info or target types.
     /// </summary>
     public void AddDelayedShotFired(int newStartTick, int newEndTick, CoreEntityId newTargetEntityId, CoreEntityId newInstigatorEntityId) {
-        var index = 117;
+        var index = CoreComponentsLookup.DelayedShotFired;
         var component = CreateComponent<DelayedShotFiredComponent>(index);
         component.startTick = newStartTick;
         component.endTick = newEndTick;
@@ -129,7 +129,7 @@ public sealed partial class CoreEntity : Entity {
     }
 
     public void ReplaceDelayedShotFired(int newStartTick, int newEndTick, CoreEntityId newTargetEntityId, CoreEntityId newInstigatorEntityId) {
-        var index = 117;
+        var index = CoreComponentsLookup.DelayedShotFired;
         var component = CreateComponent<DelayedShotFiredComponent>(index);
         component.startTick = newStartTick;
         component.endTick = newEndTick;
@@ -139,39 +139,39 @@ public sealed partial class CoreEntity : Entity {
     }
 
     public void RemoveDelayedShotFired() {
-        RemoveComponent(117);
+        RemoveComponent(CoreComponentsLookup.DelayedShotFired);
     }
 
-    public DelayedSpawnComponent delayedSpawn { get { return (DelayedSpawnComponent)GetComponent(118); } }
-    public bool hasDelayedSpawn { get { return HasComponent(118); } }
+    public DelayedSpawnComponent delayedSpawn { get { return (DelayedSpawnComponent)GetComponent(CoreComponentsLookup.DelayedSpawn); } }
+    public bool hasDelayedSpawn { get { return HasComponent(CoreComponentsLookup.DelayedSpawn); } }
 
     public void AddDelayedSpawn(SpawnTimingInfo newSpawnTimingInfo) {
-        var index = 118;
+        var index = CoreComponentsLookup.DelayedSpawn;
         var component = CreateComponent<DelayedSpawnComponent>(index);
         component.spawnTimingInfo = newSpawnTimingInfo;
         AddComponent(index, component);
     }
 
     public void ReplaceDelayedSpawn(SpawnTimingInfo newSpawnTimingInfo) {
-        var index = 118;
+        var index = CoreComponentsLookup.DelayedSpawn;
         var component = CreateComponent<DelayedSpawnComponent>(index);
         component.spawnTimingInfo = newSpawnTimingInfo;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDelayedSpawn() {
-        RemoveComponent(118);
+        RemoveComponent(CoreComponentsLookup.DelayedSpawn);
     }
 
-    public DelayedUnitGroupComponent delayedUnitGroup { get { return (DelayedUnitGroupComponent)GetComponent(119); } }
-    public bool hasDelayedUnitGroup { get { return HasComponent(119); } }
+    public DelayedUnitGroupComponent delayedUnitGroup { get { return (DelayedUnitGroupComponent)GetComponent(CoreComponentsLookup.DelayedUnitGroup); } }
+    public bool hasDelayedUnitGroup { get { return HasComponent(CoreComponentsLookup.DelayedUnitGroup); } }
 
     /// <summary>
     /// spawnDelay is a long here but an int in DelayedWaveSpawn. A value moved from this one into
     /// that one must fit the int range, e.g. 3,000,000,000 does not.
     /// </summary>
     public void AddDelayedUnitGroup(UnitGroupId newId, SpawnAreaId newSpawnAreaId, long newSpawnDelay) {
-        var index = 119;
+        var index = CoreComponentsLookup.DelayedUnitGroup;
         var component = CreateComponent<DelayedUnitGroupComponent>(index);
         component.id = newId;
         component.spawnAreaId = newSpawnAreaId;
@@ -180,7 +180,7 @@ public sealed partial class CoreEntity : Entity {
     }
 
     public void ReplaceDelayedUnitGroup(UnitGroupId newId, SpawnAreaId newSpawnAreaId, long newSpawnDelay) {
-        var index = 119;
+        var index = CoreComponentsLookup.DelayedUnitGroup;
         var component = CreateComponent<DelayedUnitGroupComponent>(index);
         component.id = newId;
         component.spawnAreaId = newSpawnAreaId;
@@ -189,14 +189,14 @@ public sealed partial class CoreEntity : Entity {
     }
 
     public void RemoveDelayedUnitGroup() {
-        RemoveComponent(119);
+        RemoveComponent(CoreComponentsLookup.DelayedUnitGroup);
     }
 
-    public DelayedWaveSpawnComponent delayedWaveSpawn { get { return (DelayedWaveSpawnComponent)GetComponent(120); } }
-    public bool hasDelayedWaveSpawn { get { return HasComponent(120); } }
+    public DelayedWaveSpawnComponent delayedWaveSpawn { get { return (DelayedWaveSpawnComponent)GetComponent(CoreComponentsLookup.DelayedWaveSpawn); } }
+    public bool hasDelayedWaveSpawn { get { return HasComponent(CoreComponentsLookup.DelayedWaveSpawn); } }
 
     public void AddDelayedWaveSpawn(WaveId newId, int newSpawnDelay) {
-        var index = 120;
+        var index = CoreComponentsLookup.DelayedWaveSpawn;
         var component = CreateComponent<DelayedWaveSpawnComponent>(index);
         component.id = newId;
         component.spawnDelay = newSpawnDelay;
@@ -204,7 +204,7 @@ public sealed partial class CoreEntity : Entity {
     }
 
     public void ReplaceDelayedWaveSpawn(WaveId newId, int newSpawnDelay) {
-        var index = 120;
+        var index = CoreComponentsLookup.DelayedWaveSpawn;
         var component = CreateComponent<DelayedWaveSpawnComponent>(index);
         component.id = newId;
         component.spawnDelay = newSpawnDelay;
@@ -212,56 +212,56 @@ public sealed partial class CoreEntity : Entity {
     }
 
     public void RemoveDelayedWaveSpawn() {
-        RemoveComponent(120);
+        RemoveComponent(CoreComponentsLookup.DelayedWaveSpawn);
     }
 
-    public DependencyComponent dependency { get { return (DependencyComponent)GetComponent(121); } }
-    public bool hasDependency { get { return HasComponent(121); } }
+    public DependencyComponent dependency { get { return (DependencyComponent)GetComponent(CoreComponentsLookup.Dependency); } }
+    public bool hasDependency { get { return HasComponent(CoreComponentsLookup.Dependency); } }
 
     /// <summary>
     /// Only the parent's id is stored. This method does not check that the parent exists, or that
     /// it is not this entity.
     /// </summary>
     public void AddDependency(CoreEntityId newParentEntityId) {
-        var index = 121;
+        var index = CoreComponentsLookup.Dependency;
         var component = CreateComponent<DependencyComponent>(index);
         component.parentEntityId = newParentEntityId;
         AddComponent(index, component);
     }
 
     public void ReplaceDependency(CoreEntityId newParentEntityId) {
-        var index = 121;
+        var index = CoreComponentsLookup.Dependency;
         var component = CreateComponent<DependencyComponent>(index);
         component.parentEntityId = newParentEntityId;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDependency() {
-        RemoveComponent(121);
+        RemoveComponent(CoreComponentsLookup.Dependency);
     }
 
-    public DependencyOnWaveComponent dependencyOnWave { get { return (DependencyOnWaveComponent)GetComponent(122); } }
-    public bool hasDependencyOnWave { get { return HasComponent(122); } }
+    public DependencyOnWaveComponent dependencyOnWave { get { return (DependencyOnWaveComponent)GetComponent(CoreComponentsLookup.DependencyOnWave); } }
+    public bool hasDependencyOnWave { get { return HasComponent(CoreComponentsLookup.DependencyOnWave); } }
 
     /// <summary>
     /// The id is stored as given, and this method does not check that it names a live entity.
     /// </summary>
     public void AddDependencyOnWave(CoreEntityId newValue) {
-        var index = 122;
+        var index = CoreComponentsLookup.DependencyOnWave;
         var component = CreateComponent<DependencyOnWaveComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceDependencyOnWave(CoreEntityId newValue) {
-        var index = 122;
+        var index = CoreComponentsLookup.DependencyOnWave;
         var component = CreateComponent<DependencyOnWaveComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDependencyOnWave() {
-        RemoveComponent(122);
+        RemoveComponent(CoreComponentsLookup.DependencyOnWave);
     }
 
     /// <summary>
@@ -269,16 +269,16 @@ public sealed partial class CoreEntity : Entity {
     /// per entity.
     /// </summary>
     public bool isDespawn {
-        get { return HasComponent(123); }
+        get { return HasComponent(CoreComponentsLookup.Despawn); }
         set {
             // This comparison makes the setter idempotent. Setting true twice would otherwise call
             // AddComponent on a present index and throw. Setting false on an absent index would
             // make RemoveComponent throw.
             if (value != isDespawn) {
                 if (value) {
-                    AddComponent(123, despawnComponent);
+                    AddComponent(CoreComponentsLookup.Despawn, despawnComponent);
                 } else {
-                    RemoveComponent(123);
+                    RemoveComponent(CoreComponentsLookup.Despawn);
                 }
             }
         }
@@ -288,41 +288,41 @@ public sealed partial class CoreEntity : Entity {
     /// Same flag pattern as isDespawn on index 124: assigning the current value does nothing.
     /// </summary>
     public bool isDespawnOnDeath {
-        get { return HasComponent(124); }
+        get { return HasComponent(CoreComponentsLookup.DespawnOnDeath); }
         set {
             if (value != isDespawnOnDeath) {
                 if (value) {
-                    AddComponent(124, despawnOnDeathComponent);
+                    AddComponent(CoreComponentsLookup.DespawnOnDeath, despawnOnDeathComponent);
                 } else {
-                    RemoveComponent(124);
+                    RemoveComponent(CoreComponentsLookup.DespawnOnDeath);
                 }
             }
         }
     }
 
-    public DespawnTimeComponent despawnTime { get { return (DespawnTimeComponent)GetComponent(125); } }
-    public bool hasDespawnTime { get { return HasComponent(125); } }
+    public DespawnTimeComponent despawnTime { get { return (DespawnTimeComponent)GetComponent(CoreComponentsLookup.DespawnTime); } }
+    public bool hasDespawnTime { get { return HasComponent(CoreComponentsLookup.DespawnTime); } }
 
     /// <summary>
     /// The value is stored as given, with no range check, so zero or negative numbers are accepted
     /// here.
     /// </summary>
     public void AddDespawnTime(int newValue) {
-        var index = 125;
+        var index = CoreComponentsLookup.DespawnTime;
         var component = CreateComponent<DespawnTimeComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceDespawnTime(int newValue) {
-        var index = 125;
+        var index = CoreComponentsLookup.DespawnTime;
         var component = CreateComponent<DespawnTimeComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDespawnTime() {
-        RemoveComponent(125);
+        RemoveComponent(CoreComponentsLookup.DespawnTime);
     }
 
     /// <summary>
@@ -330,136 +330,136 @@ public sealed partial class CoreEntity : Entity {
     /// whether the flag is present.
     /// </summary>
     public bool isDestroy {
-        get { return HasComponent(126); }
+        get { return HasComponent(CoreComponentsLookup.Destroy); }
         set {
             if (value != isDestroy) {
                 if (value) {
-                    AddComponent(126, destroyComponent);
+                    AddComponent(CoreComponentsLookup.Destroy, destroyComponent);
                 } else {
-                    RemoveComponent(126);
+                    RemoveComponent(CoreComponentsLookup.Destroy);
                 }
             }
         }
     }
 
     public bool isDestroyOnTimerFinished {
-        get { return HasComponent(127); }
+        get { return HasComponent(CoreComponentsLookup.DestroyOnTimerFinished); }
         set {
             if (value != isDestroyOnTimerFinished) {
                 if (value) {
-                    AddComponent(127, destroyOnTimerFinishedComponent);
+                    AddComponent(CoreComponentsLookup.DestroyOnTimerFinished, destroyOnTimerFinishedComponent);
                 } else {
-                    RemoveComponent(127);
+                    RemoveComponent(CoreComponentsLookup.DestroyOnTimerFinished);
                 }
             }
         }
     }
 
     public bool isDestroyWhenProjectileHitRemoved {
-        get { return HasComponent(128); }
+        get { return HasComponent(CoreComponentsLookup.DestroyWhenProjectileHitRemoved); }
         set {
             if (value != isDestroyWhenProjectileHitRemoved) {
                 if (value) {
-                    AddComponent(128, destroyWhenProjectileHitRemovedComponent);
+                    AddComponent(CoreComponentsLookup.DestroyWhenProjectileHitRemoved, destroyWhenProjectileHitRemovedComponent);
                 } else {
-                    RemoveComponent(128);
+                    RemoveComponent(CoreComponentsLookup.DestroyWhenProjectileHitRemoved);
                 }
             }
         }
     }
 
-    public DetectedUnitComponent detectedUnit { get { return (DetectedUnitComponent)GetComponent(129); } }
-    public bool hasDetectedUnit { get { return HasComponent(129); } }
+    public DetectedUnitComponent detectedUnit { get { return (DetectedUnitComponent)GetComponent(CoreComponentsLookup.DetectedUnit); } }
+    public bool hasDetectedUnit { get { return HasComponent(CoreComponentsLookup.DetectedUnit); } }
 
     /// <summary>
     /// Only one detected unit id can be held at a time. Adding a second throws, so use Replace to
     /// switch to another unit.
     /// </summary>
     public void AddDetectedUnit(CoreEntityId newDetectedUnitId) {
-        var index = 129;
+        var index = CoreComponentsLookup.DetectedUnit;
         var component = CreateComponent<DetectedUnitComponent>(index);
         component.detectedUnitId = newDetectedUnitId;
         AddComponent(index, component);
     }
 
     public void ReplaceDetectedUnit(CoreEntityId newDetectedUnitId) {
-        var index = 129;
+        var index = CoreComponentsLookup.DetectedUnit;
         var component = CreateComponent<DetectedUnitComponent>(index);
         component.detectedUnitId = newDetectedUnitId;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDetectedUnit() {
-        RemoveComponent(129);
+        RemoveComponent(CoreComponentsLookup.DetectedUnit);
     }
 
-    public DetectionRangeComponent detectionRange { get { return (DetectionRangeComponent)GetComponent(130); } }
-    public bool hasDetectionRange { get { return HasComponent(130); } }
+    public DetectionRangeComponent detectionRange { get { return (DetectionRangeComponent)GetComponent(CoreComponentsLookup.DetectionRange); } }
+    public bool hasDetectionRange { get { return HasComponent(CoreComponentsLookup.DetectionRange); } }
 
     /// <summary>
     /// The shape is assigned as passed, and this method makes no separate copy of it.
     /// </summary>
     public void AddDetectionRange(Shape2D newShape) {
-        var index = 130;
+        var index = CoreComponentsLookup.DetectionRange;
         var component = CreateComponent<DetectionRangeComponent>(index);
         component.shape = newShape;
         AddComponent(index, component);
     }
 
     public void ReplaceDetectionRange(Shape2D newShape) {
-        var index = 130;
+        var index = CoreComponentsLookup.DetectionRange;
         var component = CreateComponent<DetectionRangeComponent>(index);
         component.shape = newShape;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDetectionRange() {
-        RemoveComponent(130);
+        RemoveComponent(CoreComponentsLookup.DetectionRange);
     }
 
     public bool isDog {
-        get { return HasComponent(131); }
+        get { return HasComponent(CoreComponentsLookup.Dog); }
         set {
             if (value != isDog) {
                 if (value) {
-                    AddComponent(131, dogComponent);
+                    AddComponent(CoreComponentsLookup.Dog, dogComponent);
                 } else {
-                    RemoveComponent(131);
+                    RemoveComponent(CoreComponentsLookup.Dog);
                 }
             }
         }
     }
 
-    public DragComponent drag { get { return (DragComponent)GetComponent(132); } }
-    public bool hasDrag { get { return HasComponent(132); } }
+    public DragComponent drag { get { return (DragComponent)GetComponent(CoreComponentsLookup.Drag); } }
+    public bool hasDrag { get { return HasComponent(CoreComponentsLookup.Drag); } }
 
     public void AddDrag(float newValue) {
-        var index = 132;
+        var index = CoreComponentsLookup.Drag;
         var component = CreateComponent<DragComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceDrag(float newValue) {
-        var index = 132;
+        var index = CoreComponentsLookup.Drag;
         var component = CreateComponent<DragComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDrag() {
-        RemoveComponent(132);
+        RemoveComponent(CoreComponentsLookup.Drag);
     }
 
-    public EffectCreatesUIMessageComponent effectCreatesUIMessage { get { return (EffectCreatesUIMessageComponent)GetComponent(133); } }
-    public bool hasEffectCreatesUIMessage { get { return HasComponent(133); } }
+    public EffectCreatesUIMessageComponent effectCreatesUIMessage { get { return (EffectCreatesUIMessageComponent)GetComponent(CoreComponentsLookup.EffectCreatesUIMessage); } }
+    public bool hasEffectCreatesUIMessage { get { return HasComponent(CoreComponentsLookup.EffectCreatesUIMessage); } }
 
     /// <summary>
     /// Both fields are always written, so a reused instance never keeps an old effect id with a new
     /// position or the reverse.
     /// </summary>
     public void AddEffectCreatesUIMessage(TemplateId newEffectId, Vector2 newPosition) {
-        var index = 133;
+        var index = CoreComponentsLookup.EffectCreatesUIMessage;
         var component = CreateComponent<EffectCreatesUIMessageComponent>(index);
         component.effectId = newEffectId;
         component.position = newPosition;
@@ -467,7 +467,7 @@ public sealed partial class CoreEntity : Entity {
     }
 
     public void ReplaceEffectCreatesUIMessage(TemplateId newEffectId, Vector2 newPosition) {
-        var index = 133;
+        var index = CoreComponentsLookup.EffectCreatesUIMessage;
         var component = CreateComponent<EffectCreatesUIMessageComponent>(index);
         component.effectId = newEffectId;
         component.position = newPosition;
@@ -475,74 +475,74 @@ public sealed partial class CoreEntity : Entity {
     }
 
     public void RemoveEffectCreatesUIMessage() {
-        RemoveComponent(133);
+        RemoveComponent(CoreComponentsLookup.EffectCreatesUIMessage);
     }
 
-    public EffectDelayEndTickComponent effectDelayEndTick { get { return (EffectDelayEndTickComponent)GetComponent(134); } }
-    public bool hasEffectDelayEndTick { get { return HasComponent(134); } }
+    public EffectDelayEndTickComponent effectDelayEndTick { get { return (EffectDelayEndTickComponent)GetComponent(CoreComponentsLookup.EffectDelayEndTick); } }
+    public bool hasEffectDelayEndTick { get { return HasComponent(CoreComponentsLookup.EffectDelayEndTick); } }
 
     /// <summary>
     /// This tick value is a long. The trigger cooldown also uses long, while the shot and
     /// projectile ticks use int.
     /// </summary>
     public void AddEffectDelayEndTick(long newValue) {
-        var index = 134;
+        var index = CoreComponentsLookup.EffectDelayEndTick;
         var component = CreateComponent<EffectDelayEndTickComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceEffectDelayEndTick(long newValue) {
-        var index = 134;
+        var index = CoreComponentsLookup.EffectDelayEndTick;
         var component = CreateComponent<EffectDelayEndTickComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveEffectDelayEndTick() {
-        RemoveComponent(134);
+        RemoveComponent(CoreComponentsLookup.EffectDelayEndTick);
     }
 
-    public EffectInstigatedByComponent effectInstigatedBy { get { return (EffectInstigatedByComponent)GetComponent(135); } }
-    public bool hasEffectInstigatedBy { get { return HasComponent(135); } }
+    public EffectInstigatedByComponent effectInstigatedBy { get { return (EffectInstigatedByComponent)GetComponent(CoreComponentsLookup.EffectInstigatedBy); } }
+    public bool hasEffectInstigatedBy { get { return HasComponent(CoreComponentsLookup.EffectInstigatedBy); } }
 
     public void AddEffectInstigatedBy(CoreEntityId newInstigatorEntityId) {
-        var index = 135;
+        var index = CoreComponentsLookup.EffectInstigatedBy;
         var component = CreateComponent<EffectInstigatedByComponent>(index);
         component.instigatorEntityId = newInstigatorEntityId;
         AddComponent(index, component);
     }
 
     public void ReplaceEffectInstigatedBy(CoreEntityId newInstigatorEntityId) {
-        var index = 135;
+        var index = CoreComponentsLookup.EffectInstigatedBy;
         var component = CreateComponent<EffectInstigatedByComponent>(index);
         component.instigatorEntityId = newInstigatorEntityId;
         ReplaceComponent(index, component);
     }
 
     public void RemoveEffectInstigatedBy() {
-        RemoveComponent(135);
+        RemoveComponent(CoreComponentsLookup.EffectInstigatedBy);
     }
 
-    public EffectPositionComponent effectPosition { get { return (EffectPositionComponent)GetComponent(136); } }
-    public bool hasEffectPosition { get { return HasComponent(136); } }
+    public EffectPositionComponent effectPosition { get { return (EffectPositionComponent)GetComponent(CoreComponentsLookup.EffectPosition); } }
+    public bool hasEffectPosition { get { return HasComponent(CoreComponentsLookup.EffectPosition); } }
 
     public void AddEffectPosition(Transform2D newValue) {
-        var index = 136;
+        var index = CoreComponentsLookup.EffectPosition;
         var component = CreateComponent<EffectPositionComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceEffectPosition(Transform2D newValue) {
-        var index = 136;
+        var index = CoreComponentsLookup.EffectPosition;
         var component = CreateComponent<EffectPositionComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveEffectPosition() {
-        RemoveComponent(136);
+        RemoveComponent(CoreComponentsLookup.EffectPosition);
     }
 
     /// <summary>
@@ -550,50 +550,50 @@ public sealed partial class CoreEntity : Entity {
     /// one neither sets nor clears the other.
     /// </summary>
     public bool isEffectReady {
-        get { return HasComponent(137); }
+        get { return HasComponent(CoreComponentsLookup.EffectReady); }
         set {
             if (value != isEffectReady) {
                 if (value) {
-                    AddComponent(137, effectReadyComponent);
+                    AddComponent(CoreComponentsLookup.EffectReady, effectReadyComponent);
                 } else {
-                    RemoveComponent(137);
+                    RemoveComponent(CoreComponentsLookup.EffectReady);
                 }
             }
         }
     }
 
     public bool isEffectReleased {
-        get { return HasComponent(138); }
+        get { return HasComponent(CoreComponentsLookup.EffectReleased); }
         set {
             if (value != isEffectReleased) {
                 if (value) {
-                    AddComponent(138, effectReleasedComponent);
+                    AddComponent(CoreComponentsLookup.EffectReleased, effectReleasedComponent);
                 } else {
-                    RemoveComponent(138);
+                    RemoveComponent(CoreComponentsLookup.EffectReleased);
                 }
             }
         }
     }
 
-    public EffectTemplateComponent effectTemplate { get { return (EffectTemplateComponent)GetComponent(139); } }
-    public bool hasEffectTemplate { get { return HasComponent(139); } }
+    public EffectTemplateComponent effectTemplate { get { return (EffectTemplateComponent)GetComponent(CoreComponentsLookup.EffectTemplate); } }
+    public bool hasEffectTemplate { get { return HasComponent(CoreComponentsLookup.EffectTemplate); } }
 
     public void AddEffectTemplate(TemplateId newValue) {
-        var index = 139;
+        var index = CoreComponentsLookup.EffectTemplate;
         var component = CreateComponent<EffectTemplateComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceEffectTemplate(TemplateId newValue) {
-        var index = 139;
+        var index = CoreComponentsLookup.EffectTemplate;
         var component = CreateComponent<EffectTemplateComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveEffectTemplate() {
-        RemoveComponent(139);
+        RemoveComponent(CoreComponentsLookup.EffectTemplate);
     }
 
     /// <summary>
@@ -601,77 +601,77 @@ public sealed partial class CoreEntity : Entity {
     /// components, so either can be present without the other.
     /// </summary>
     public bool isEffectTriggerActive {
-        get { return HasComponent(140); }
+        get { return HasComponent(CoreComponentsLookup.EffectTriggerActive); }
         set {
             if (value != isEffectTriggerActive) {
                 if (value) {
-                    AddComponent(140, effectTriggerActiveComponent);
+                    AddComponent(CoreComponentsLookup.EffectTriggerActive, effectTriggerActiveComponent);
                 } else {
-                    RemoveComponent(140);
+                    RemoveComponent(CoreComponentsLookup.EffectTriggerActive);
                 }
             }
         }
     }
 
     public bool isEffectTrigger {
-        get { return HasComponent(141); }
+        get { return HasComponent(CoreComponentsLookup.EffectTrigger); }
         set {
             if (value != isEffectTrigger) {
                 if (value) {
-                    AddComponent(141, effectTriggerComponent);
+                    AddComponent(CoreComponentsLookup.EffectTrigger, effectTriggerComponent);
                 } else {
-                    RemoveComponent(141);
+                    RemoveComponent(CoreComponentsLookup.EffectTrigger);
                 }
             }
         }
     }
 
-    public EffectTriggerCooldownComponent effectTriggerCooldown { get { return (EffectTriggerCooldownComponent)GetComponent(142); } }
-    public bool hasEffectTriggerCooldown { get { return HasComponent(142); } }
+    public EffectTriggerCooldownComponent effectTriggerCooldown { get { return (EffectTriggerCooldownComponent)GetComponent(CoreComponentsLookup.EffectTriggerCooldown); } }
+    public bool hasEffectTriggerCooldown { get { return HasComponent(CoreComponentsLookup.EffectTriggerCooldown); } }
 
     /// <summary>
     /// The cooldown is stored as given. A zero or negative value is not rejected by this method.
     /// </summary>
     public void AddEffectTriggerCooldown(long newValue) {
-        var index = 142;
+        var index = CoreComponentsLookup.EffectTriggerCooldown;
         var component = CreateComponent<EffectTriggerCooldownComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceEffectTriggerCooldown(long newValue) {
-        var index = 142;
+        var index = CoreComponentsLookup.EffectTriggerCooldown;
         var component = CreateComponent<EffectTriggerCooldownComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveEffectTriggerCooldown() {
-        RemoveComponent(142);
+        RemoveComponent(CoreComponentsLookup.EffectTriggerCooldown);
     }
 
-    public EffectTriggeredByComponent effectTriggeredBy { get { return (EffectTriggeredByComponent)GetComponent(143); } }
-    public bool hasEffectTriggeredBy { get { return HasComponent(143); } }
+    public EffectTriggeredByComponent effectTriggeredBy { get { return (EffectTriggeredByComponent)GetComponent(CoreComponentsLookup.EffectTriggeredBy); } }
+    public bool hasEffectTriggeredBy { get { return HasComponent(CoreComponentsLookup.EffectTriggeredBy); } }
 
     /// <summary>
     /// This id is kept apart from effectInstigatedBy on index 135. An effect can carry both, either
     /// or neither.
     /// </summary>
     public void AddEffectTriggeredBy(CoreEntityId newTriggerEntityId) {
-        var index = 143;
+        var index = CoreComponentsLookup.EffectTriggeredBy;
         var component = CreateComponent<EffectTriggeredByComponent>(index);
         component.triggerEntityId = newTriggerEntityId;
         AddComponent(index, component);
     }
 
     public void ReplaceEffectTriggeredBy(CoreEntityId newTriggerEntityId) {
-        var index = 143;
+        var index = CoreComponentsLookup.EffectTriggeredBy;
         var component = CreateComponent<EffectTriggeredByComponent>(index);
         component.triggerEntityId = newTriggerEntityId;
         ReplaceComponent(index, component);
     }
 
     public void RemoveEffectTriggeredBy() {
-        RemoveComponent(143);
+        RemoveComponent(CoreComponentsLookup.EffectTriggeredBy);
     }
 }

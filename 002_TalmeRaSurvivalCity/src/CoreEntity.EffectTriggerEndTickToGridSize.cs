@@ -6,15 +6,15 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// cast throws InvalidCastException. Entitas GetComponent throws when the slot is empty, so
     /// check hasEffectTriggerEndTick before reading.
     /// </summary>
-    public TalmeRa.SurvivalCity.SVShared.Core.EffectTriggerEndTickComponent effectTriggerEndTick { get { return (TalmeRa.SurvivalCity.SVShared.Core.EffectTriggerEndTickComponent)GetComponent(144); } }
-    public bool hasEffectTriggerEndTick { get { return HasComponent(144); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.EffectTriggerEndTickComponent effectTriggerEndTick { get { return (TalmeRa.SurvivalCity.SVShared.Core.EffectTriggerEndTickComponent)GetComponent(CoreComponentsLookup.EffectTriggerEndTick); } }
+    public bool hasEffectTriggerEndTick { get { return HasComponent(CoreComponentsLookup.EffectTriggerEndTick); } }
 
     /// <summary>
     /// Entitas AddComponent throws if index 144 is already present on this entity. Use
     /// ReplaceEffectTriggerEndTick when the entity may already hold the component.
     /// </summary>
     public void AddEffectTriggerEndTick(long newValue) {
-        var index = 144;
+        var index = CoreComponentsLookup.EffectTriggerEndTick;
         // CreateComponent may hand back a pooled instance that still holds a previous entity's
         // value. Every field must be written before the component is attached.
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.EffectTriggerEndTickComponent>(index);
@@ -27,7 +27,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// the instance and returns the old one to the pool, so keep no reference to the old component.
     /// </summary>
     public void ReplaceEffectTriggerEndTick(long newValue) {
-        var index = 144;
+        var index = CoreComponentsLookup.EffectTriggerEndTick;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.EffectTriggerEndTickComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
@@ -38,7 +38,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// unsure. The removed instance goes back to the pool and must not be read afterwards.
     /// </summary>
     public void RemoveEffectTriggerEndTick() {
-        RemoveComponent(144);
+        RemoveComponent(CoreComponentsLookup.EffectTriggerEndTick);
     }
 
     /// <summary>
@@ -46,14 +46,14 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// writing adds or removes the component.
     /// </summary>
     public bool isEffectTriggerReady {
-        get { return HasComponent(145); }
+        get { return HasComponent(CoreComponentsLookup.EffectTriggerReady); }
         set {
             // This equality guard makes redundant writes no-ops. Without it, setting true twice
             // would throw on the second AddComponent, and setting false on an entity without the
             // flag would throw in RemoveComponent. Example: isEffectTriggerReady = true while
             // already true fires no added event.
             if (value != isEffectTriggerReady) {
-                var index = 145;
+                var index = CoreComponentsLookup.EffectTriggerReady;
                 if (value) {
                     // The same effectTriggerReadyComponent instance is attached to every entity
                     // that gets this flag, rather than a pooled one from CreateComponent. It has
@@ -67,10 +67,10 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public bool isEffectTriggerReleased {
-        get { return HasComponent(146); }
+        get { return HasComponent(CoreComponentsLookup.EffectTriggerReleased); }
         set {
             if (value != isEffectTriggerReleased) {
-                var index = 146;
+                var index = CoreComponentsLookup.EffectTriggerReleased;
                 if (value) {
                     AddComponent(index, effectTriggerReleasedComponent);
                 } else {
@@ -84,10 +84,10 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// Same flag pattern at index 147; the guard keeps repeated sets from throwing.
     /// </summary>
     public bool isEngage {
-        get { return HasComponent(147); }
+        get { return HasComponent(CoreComponentsLookup.Engage); }
         set {
             if (value != isEngage) {
-                var index = 147;
+                var index = CoreComponentsLookup.Engage;
                 if (value) {
                     AddComponent(index, engageComponent);
                 } else {
@@ -101,15 +101,15 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// Index 148 is distinct from EnragedComponent at 149, and the two are separate components with
     /// different fields. An entity can hold either, both or neither.
     /// </summary>
-    public TalmeRa.SurvivalCity.SVShared.Core.EnrageComponent enrage { get { return (TalmeRa.SurvivalCity.SVShared.Core.EnrageComponent)GetComponent(148); } }
-    public bool hasEnrage { get { return HasComponent(148); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.EnrageComponent enrage { get { return (TalmeRa.SurvivalCity.SVShared.Core.EnrageComponent)GetComponent(CoreComponentsLookup.Enrage); } }
+    public bool hasEnrage { get { return HasComponent(CoreComponentsLookup.Enrage); } }
 
     /// <summary>
     /// All three fields are assigned because the pooled instance may carry a previous entity's
     /// enrageTick and multipliers.
     /// </summary>
     public void AddEnrage(long newEnrageTick, float newWalkSpeedMultiplier, float newAttackCooldownMultiplier) {
-        var index = 148;
+        var index = CoreComponentsLookup.Enrage;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.EnrageComponent>(index);
         component.enrageTick = newEnrageTick;
         component.walkSpeedMultiplier = newWalkSpeedMultiplier;
@@ -118,7 +118,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceEnrage(long newEnrageTick, float newWalkSpeedMultiplier, float newAttackCooldownMultiplier) {
-        var index = 148;
+        var index = CoreComponentsLookup.Enrage;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.EnrageComponent>(index);
         component.enrageTick = newEnrageTick;
         component.walkSpeedMultiplier = newWalkSpeedMultiplier;
@@ -127,18 +127,18 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void RemoveEnrage() {
-        RemoveComponent(148);
+        RemoveComponent(CoreComponentsLookup.Enrage);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.EnragedComponent enraged { get { return (TalmeRa.SurvivalCity.SVShared.Core.EnragedComponent)GetComponent(149); } }
-    public bool hasEnraged { get { return HasComponent(149); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.EnragedComponent enraged { get { return (TalmeRa.SurvivalCity.SVShared.Core.EnragedComponent)GetComponent(CoreComponentsLookup.Enraged); } }
+    public bool hasEnraged { get { return HasComponent(CoreComponentsLookup.Enraged); } }
 
     /// <summary>
     /// Uses the field name weaponCooldownMultiplier, unlike attackCooldownMultiplier on the
     /// component at 148. Callers must use the name of the component they read.
     /// </summary>
     public void AddEnraged(float newWalkSpeedMultiplier, float newWeaponCooldownMultiplier) {
-        var index = 149;
+        var index = CoreComponentsLookup.Enraged;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.EnragedComponent>(index);
         component.walkSpeedMultiplier = newWalkSpeedMultiplier;
         component.weaponCooldownMultiplier = newWeaponCooldownMultiplier;
@@ -146,7 +146,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceEnraged(float newWalkSpeedMultiplier, float newWeaponCooldownMultiplier) {
-        var index = 149;
+        var index = CoreComponentsLookup.Enraged;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.EnragedComponent>(index);
         component.walkSpeedMultiplier = newWalkSpeedMultiplier;
         component.weaponCooldownMultiplier = newWeaponCooldownMultiplier;
@@ -154,11 +154,11 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void RemoveEnraged() {
-        RemoveComponent(149);
+        RemoveComponent(CoreComponentsLookup.Enraged);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.EntitiesAffectedByEffectComponent entitiesAffectedByEffect { get { return (TalmeRa.SurvivalCity.SVShared.Core.EntitiesAffectedByEffectComponent)GetComponent(150); } }
-    public bool hasEntitiesAffectedByEffect { get { return HasComponent(150); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.EntitiesAffectedByEffectComponent entitiesAffectedByEffect { get { return (TalmeRa.SurvivalCity.SVShared.Core.EntitiesAffectedByEffectComponent)GetComponent(CoreComponentsLookup.EntitiesAffectedByEffect); } }
+    public bool hasEntitiesAffectedByEffect { get { return HasComponent(CoreComponentsLookup.EntitiesAffectedByEffect); } }
 
     /// <summary>
     /// The list reference itself is stored, not a copy. Adding or removing ids in the list later
@@ -166,7 +166,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// ReplaceEntitiesAffectedByEffect so groups and reactive systems see the change.
     /// </summary>
     public void AddEntitiesAffectedByEffect(System.Collections.Generic.List<TalmeRa.SurvivalCity.SVShared.CoreEntityId> newValues) {
-        var index = 150;
+        var index = CoreComponentsLookup.EntitiesAffectedByEffect;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.EntitiesAffectedByEffectComponent>(index);
         component.values = newValues;
         AddComponent(index, component);
@@ -177,70 +177,70 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// pooled component from CreateComponent is a different object, so a replaced event fires.
     /// </summary>
     public void ReplaceEntitiesAffectedByEffect(System.Collections.Generic.List<TalmeRa.SurvivalCity.SVShared.CoreEntityId> newValues) {
-        var index = 150;
+        var index = CoreComponentsLookup.EntitiesAffectedByEffect;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.EntitiesAffectedByEffectComponent>(index);
         component.values = newValues;
         ReplaceComponent(index, component);
     }
 
     public void RemoveEntitiesAffectedByEffect() {
-        RemoveComponent(150);
+        RemoveComponent(CoreComponentsLookup.EntitiesAffectedByEffect);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.EquippableWeaponTypeComponent equippableWeaponType { get { return (TalmeRa.SurvivalCity.SVShared.Core.EquippableWeaponTypeComponent)GetComponent(151); } }
-    public bool hasEquippableWeaponType { get { return HasComponent(151); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.EquippableWeaponTypeComponent equippableWeaponType { get { return (TalmeRa.SurvivalCity.SVShared.Core.EquippableWeaponTypeComponent)GetComponent(CoreComponentsLookup.EquippableWeaponType); } }
+    public bool hasEquippableWeaponType { get { return HasComponent(CoreComponentsLookup.EquippableWeaponType); } }
 
     public void AddEquippableWeaponType(TalmeRa.SurvivalCity.SVShared.WeaponType newValue) {
-        var index = 151;
+        var index = CoreComponentsLookup.EquippableWeaponType;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.EquippableWeaponTypeComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceEquippableWeaponType(TalmeRa.SurvivalCity.SVShared.WeaponType newValue) {
-        var index = 151;
+        var index = CoreComponentsLookup.EquippableWeaponType;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.EquippableWeaponTypeComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveEquippableWeaponType() {
-        RemoveComponent(151);
+        RemoveComponent(CoreComponentsLookup.EquippableWeaponType);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.EquippedByComponent equippedBy { get { return (TalmeRa.SurvivalCity.SVShared.Core.EquippedByComponent)GetComponent(152); } }
-    public bool hasEquippedBy { get { return HasComponent(152); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.EquippedByComponent equippedBy { get { return (TalmeRa.SurvivalCity.SVShared.Core.EquippedByComponent)GetComponent(CoreComponentsLookup.EquippedBy); } }
+    public bool hasEquippedBy { get { return HasComponent(CoreComponentsLookup.EquippedBy); } }
 
     /// <summary>
     /// Only an entity id is stored here, not an entity reference. The equipping entity can be
     /// destroyed while this id remains, so resolve the id before use.
     /// </summary>
     public void AddEquippedBy(TalmeRa.SurvivalCity.SVShared.CoreEntityId newEntityId) {
-        var index = 152;
+        var index = CoreComponentsLookup.EquippedBy;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.EquippedByComponent>(index);
         component.entityId = newEntityId;
         AddComponent(index, component);
     }
 
     public void ReplaceEquippedBy(TalmeRa.SurvivalCity.SVShared.CoreEntityId newEntityId) {
-        var index = 152;
+        var index = CoreComponentsLookup.EquippedBy;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.EquippedByComponent>(index);
         component.entityId = newEntityId;
         ReplaceComponent(index, component);
     }
 
     public void RemoveEquippedBy() {
-        RemoveComponent(152);
+        RemoveComponent(CoreComponentsLookup.EquippedBy);
     }
 
     /// <summary>
     /// Same flag pattern at index 153.
     /// </summary>
     public bool isEvening {
-        get { return HasComponent(153); }
+        get { return HasComponent(CoreComponentsLookup.Evening); }
         set {
             if (value != isEvening) {
-                var index = 153;
+                var index = CoreComponentsLookup.Evening;
                 if (value) {
                     AddComponent(index, eveningComponent);
                 } else {
@@ -250,77 +250,77 @@ public sealed partial class CoreEntity : Entitas.Entity {
         }
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.ExperienceComponent experience { get { return (TalmeRa.SurvivalCity.SVShared.Core.ExperienceComponent)GetComponent(154); } }
-    public bool hasExperience { get { return HasComponent(154); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.ExperienceComponent experience { get { return (TalmeRa.SurvivalCity.SVShared.Core.ExperienceComponent)GetComponent(CoreComponentsLookup.Experience); } }
+    public bool hasExperience { get { return HasComponent(CoreComponentsLookup.Experience); } }
 
     public void AddExperience(float newValue) {
-        var index = 154;
+        var index = CoreComponentsLookup.Experience;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.ExperienceComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceExperience(float newValue) {
-        var index = 154;
+        var index = CoreComponentsLookup.Experience;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.ExperienceComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveExperience() {
-        RemoveComponent(154);
+        RemoveComponent(CoreComponentsLookup.Experience);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.ExperienceForFinishBuildingComponent experienceForFinishBuilding { get { return (TalmeRa.SurvivalCity.SVShared.Core.ExperienceForFinishBuildingComponent)GetComponent(155); } }
-    public bool hasExperienceForFinishBuilding { get { return HasComponent(155); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.ExperienceForFinishBuildingComponent experienceForFinishBuilding { get { return (TalmeRa.SurvivalCity.SVShared.Core.ExperienceForFinishBuildingComponent)GetComponent(CoreComponentsLookup.ExperienceForFinishBuilding); } }
+    public bool hasExperienceForFinishBuilding { get { return HasComponent(CoreComponentsLookup.ExperienceForFinishBuilding); } }
 
     public void AddExperienceForFinishBuilding(float newValue) {
-        var index = 155;
+        var index = CoreComponentsLookup.ExperienceForFinishBuilding;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.ExperienceForFinishBuildingComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceExperienceForFinishBuilding(float newValue) {
-        var index = 155;
+        var index = CoreComponentsLookup.ExperienceForFinishBuilding;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.ExperienceForFinishBuildingComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveExperienceForFinishBuilding() {
-        RemoveComponent(155);
+        RemoveComponent(CoreComponentsLookup.ExperienceForFinishBuilding);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.ExperienceOnDeathComponent experienceOnDeath { get { return (TalmeRa.SurvivalCity.SVShared.Core.ExperienceOnDeathComponent)GetComponent(156); } }
-    public bool hasExperienceOnDeath { get { return HasComponent(156); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.ExperienceOnDeathComponent experienceOnDeath { get { return (TalmeRa.SurvivalCity.SVShared.Core.ExperienceOnDeathComponent)GetComponent(CoreComponentsLookup.ExperienceOnDeath); } }
+    public bool hasExperienceOnDeath { get { return HasComponent(CoreComponentsLookup.ExperienceOnDeath); } }
 
     /// <summary>
     /// The value here is an int, while the experience components at 154 and 155 take float.
     /// </summary>
     public void AddExperienceOnDeath(int newExperience) {
-        var index = 156;
+        var index = CoreComponentsLookup.ExperienceOnDeath;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.ExperienceOnDeathComponent>(index);
         component.experience = newExperience;
         AddComponent(index, component);
     }
 
     public void ReplaceExperienceOnDeath(int newExperience) {
-        var index = 156;
+        var index = CoreComponentsLookup.ExperienceOnDeath;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.ExperienceOnDeathComponent>(index);
         component.experience = newExperience;
         ReplaceComponent(index, component);
     }
 
     public void RemoveExperienceOnDeath() {
-        RemoveComponent(156);
+        RemoveComponent(CoreComponentsLookup.ExperienceOnDeath);
     }
 
     public bool isExploder {
-        get { return HasComponent(157); }
+        get { return HasComponent(CoreComponentsLookup.Exploder); }
         set {
             if (value != isExploder) {
-                var index = 157;
+                var index = CoreComponentsLookup.Exploder;
                 if (value) {
                     AddComponent(index, exploderComponent);
                 } else {
@@ -330,35 +330,35 @@ public sealed partial class CoreEntity : Entitas.Entity {
         }
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.EyesightStatEffectComponent eyesightStatEffect { get { return (TalmeRa.SurvivalCity.SVShared.Core.EyesightStatEffectComponent)GetComponent(158); } }
-    public bool hasEyesightStatEffect { get { return HasComponent(158); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.EyesightStatEffectComponent eyesightStatEffect { get { return (TalmeRa.SurvivalCity.SVShared.Core.EyesightStatEffectComponent)GetComponent(CoreComponentsLookup.EyesightStatEffect); } }
+    public bool hasEyesightStatEffect { get { return HasComponent(CoreComponentsLookup.EyesightStatEffect); } }
 
     /// <summary>
     /// Stores only the target's id; the target entity is not touched by adding this component.
     /// </summary>
     public void AddEyesightStatEffect(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTarget) {
-        var index = 158;
+        var index = CoreComponentsLookup.EyesightStatEffect;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.EyesightStatEffectComponent>(index);
         component.target = newTarget;
         AddComponent(index, component);
     }
 
     public void ReplaceEyesightStatEffect(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTarget) {
-        var index = 158;
+        var index = CoreComponentsLookup.EyesightStatEffect;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.EyesightStatEffectComponent>(index);
         component.target = newTarget;
         ReplaceComponent(index, component);
     }
 
     public void RemoveEyesightStatEffect() {
-        RemoveComponent(158);
+        RemoveComponent(CoreComponentsLookup.EyesightStatEffect);
     }
 
     public bool isFanatic {
-        get { return HasComponent(159); }
+        get { return HasComponent(CoreComponentsLookup.Fanatic); }
         set {
             if (value != isFanatic) {
-                var index = 159;
+                var index = CoreComponentsLookup.Fanatic;
                 if (value) {
                     AddComponent(index, fanaticComponent);
                 } else {
@@ -369,10 +369,10 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public bool isFinishedTime {
-        get { return HasComponent(160); }
+        get { return HasComponent(CoreComponentsLookup.FinishedTime); }
         set {
             if (value != isFinishedTime) {
-                var index = 160;
+                var index = CoreComponentsLookup.FinishedTime;
                 if (value) {
                     AddComponent(index, finishedTimeComponent);
                 } else {
@@ -386,10 +386,10 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// Setting this flag adds or removes the component; this member does not destroy the entity.
     /// </summary>
     public bool isFlaggedToBeRemoved {
-        get { return HasComponent(161); }
+        get { return HasComponent(CoreComponentsLookup.FlaggedToBeRemoved); }
         set {
             if (value != isFlaggedToBeRemoved) {
-                var index = 161;
+                var index = CoreComponentsLookup.FlaggedToBeRemoved;
                 if (value) {
                     AddComponent(index, flaggedToBeRemovedComponent);
                 } else {
@@ -399,29 +399,29 @@ public sealed partial class CoreEntity : Entitas.Entity {
         }
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.FlowFieldComponent flowField { get { return (TalmeRa.SurvivalCity.SVShared.Core.FlowFieldComponent)GetComponent(162); } }
-    public bool hasFlowField { get { return HasComponent(162); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.FlowFieldComponent flowField { get { return (TalmeRa.SurvivalCity.SVShared.Core.FlowFieldComponent)GetComponent(CoreComponentsLookup.FlowField); } }
+    public bool hasFlowField { get { return HasComponent(CoreComponentsLookup.FlowField); } }
 
     /// <summary>
     /// The FlowField value is assigned as given. If FlowField is a reference type, mutating it
     /// after adding fires no event; replace the component to notify groups.
     /// </summary>
     public void AddFlowField(TalmeRa.SurvivalCity.SVShared.Core.FlowField newValue) {
-        var index = 162;
+        var index = CoreComponentsLookup.FlowField;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.FlowFieldComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceFlowField(TalmeRa.SurvivalCity.SVShared.Core.FlowField newValue) {
-        var index = 162;
+        var index = CoreComponentsLookup.FlowField;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.FlowFieldComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveFlowField() {
-        RemoveComponent(162);
+        RemoveComponent(CoreComponentsLookup.FlowField);
     }
 
     /// <summary>
@@ -429,10 +429,10 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// no second added event.
     /// </summary>
     public bool isFlowFieldDirty {
-        get { return HasComponent(163); }
+        get { return HasComponent(CoreComponentsLookup.FlowFieldDirty); }
         set {
             if (value != isFlowFieldDirty) {
-                var index = 163;
+                var index = CoreComponentsLookup.FlowFieldDirty;
                 if (value) {
                     AddComponent(index, flowFieldDirtyComponent);
                 } else {
@@ -443,10 +443,10 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public bool isFlying {
-        get { return HasComponent(164); }
+        get { return HasComponent(CoreComponentsLookup.Flying); }
         set {
             if (value != isFlying) {
-                var index = 164;
+                var index = CoreComponentsLookup.Flying;
                 if (value) {
                     AddComponent(index, flyingComponent);
                 } else {
@@ -457,10 +457,10 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public bool isFocus {
-        get { return HasComponent(165); }
+        get { return HasComponent(CoreComponentsLookup.Focus); }
         set {
             if (value != isFocus) {
-                var index = 165;
+                var index = CoreComponentsLookup.Focus;
                 if (value) {
                     AddComponent(index, focusComponent);
                 } else {
@@ -471,10 +471,10 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public bool isFollowVectorField {
-        get { return HasComponent(166); }
+        get { return HasComponent(CoreComponentsLookup.FollowVectorField); }
         set {
             if (value != isFollowVectorField) {
-                var index = 166;
+                var index = CoreComponentsLookup.FollowVectorField;
                 if (value) {
                     AddComponent(index, followVectorFieldComponent);
                 } else {
@@ -484,101 +484,101 @@ public sealed partial class CoreEntity : Entitas.Entity {
         }
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.FoodComponent food { get { return (TalmeRa.SurvivalCity.SVShared.Core.FoodComponent)GetComponent(167); } }
-    public bool hasFood { get { return HasComponent(167); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.FoodComponent food { get { return (TalmeRa.SurvivalCity.SVShared.Core.FoodComponent)GetComponent(CoreComponentsLookup.Food); } }
+    public bool hasFood { get { return HasComponent(CoreComponentsLookup.Food); } }
 
     public void AddFood(int newAmount) {
-        var index = 167;
+        var index = CoreComponentsLookup.Food;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.FoodComponent>(index);
         component.amount = newAmount;
         AddComponent(index, component);
     }
 
     public void ReplaceFood(int newAmount) {
-        var index = 167;
+        var index = CoreComponentsLookup.Food;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.FoodComponent>(index);
         component.amount = newAmount;
         ReplaceComponent(index, component);
     }
 
     public void RemoveFood() {
-        RemoveComponent(167);
+        RemoveComponent(CoreComponentsLookup.Food);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.FoodConsumptionComponent foodConsumption { get { return (TalmeRa.SurvivalCity.SVShared.Core.FoodConsumptionComponent)GetComponent(168); } }
-    public bool hasFoodConsumption { get { return HasComponent(168); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.FoodConsumptionComponent foodConsumption { get { return (TalmeRa.SurvivalCity.SVShared.Core.FoodConsumptionComponent)GetComponent(CoreComponentsLookup.FoodConsumption); } }
+    public bool hasFoodConsumption { get { return HasComponent(CoreComponentsLookup.FoodConsumption); } }
 
     public void AddFoodConsumption(int newValue) {
-        var index = 168;
+        var index = CoreComponentsLookup.FoodConsumption;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.FoodConsumptionComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceFoodConsumption(int newValue) {
-        var index = 168;
+        var index = CoreComponentsLookup.FoodConsumption;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.FoodConsumptionComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveFoodConsumption() {
-        RemoveComponent(168);
+        RemoveComponent(CoreComponentsLookup.FoodConsumption);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.FoodStatEffectComponent foodStatEffect { get { return (TalmeRa.SurvivalCity.SVShared.Core.FoodStatEffectComponent)GetComponent(169); } }
-    public bool hasFoodStatEffect { get { return HasComponent(169); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.FoodStatEffectComponent foodStatEffect { get { return (TalmeRa.SurvivalCity.SVShared.Core.FoodStatEffectComponent)GetComponent(CoreComponentsLookup.FoodStatEffect); } }
+    public bool hasFoodStatEffect { get { return HasComponent(CoreComponentsLookup.FoodStatEffect); } }
 
     /// <summary>
     /// Stores only a target id, same as the component at 158.
     /// </summary>
     public void AddFoodStatEffect(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTarget) {
-        var index = 169;
+        var index = CoreComponentsLookup.FoodStatEffect;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.FoodStatEffectComponent>(index);
         component.target = newTarget;
         AddComponent(index, component);
     }
 
     public void ReplaceFoodStatEffect(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTarget) {
-        var index = 169;
+        var index = CoreComponentsLookup.FoodStatEffect;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.FoodStatEffectComponent>(index);
         component.target = newTarget;
         ReplaceComponent(index, component);
     }
 
     public void RemoveFoodStatEffect() {
-        RemoveComponent(169);
+        RemoveComponent(CoreComponentsLookup.FoodStatEffect);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.ForceComponent force { get { return (TalmeRa.SurvivalCity.SVShared.Core.ForceComponent)GetComponent(170); } }
-    public bool hasForce { get { return HasComponent(170); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.ForceComponent force { get { return (TalmeRa.SurvivalCity.SVShared.Core.ForceComponent)GetComponent(CoreComponentsLookup.Force); } }
+    public bool hasForce { get { return HasComponent(CoreComponentsLookup.Force); } }
 
     /// <summary>
     /// Vector2 is a value type, so the component keeps its own copy of the force.
     /// </summary>
     public void AddForce(System.Numerics.Vector2 newValue) {
-        var index = 170;
+        var index = CoreComponentsLookup.Force;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.ForceComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceForce(System.Numerics.Vector2 newValue) {
-        var index = 170;
+        var index = CoreComponentsLookup.Force;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.ForceComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveForce() {
-        RemoveComponent(170);
+        RemoveComponent(CoreComponentsLookup.Force);
     }
 
     public bool isForecastWeather {
-        get { return HasComponent(171); }
+        get { return HasComponent(CoreComponentsLookup.ForecastWeather); }
         set {
             if (value != isForecastWeather) {
-                var index = 171;
+                var index = CoreComponentsLookup.ForecastWeather;
                 if (value) {
                     AddComponent(index, forecastWeatherComponent);
                 } else {
@@ -589,10 +589,10 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public bool isFreezeTime {
-        get { return HasComponent(172); }
+        get { return HasComponent(CoreComponentsLookup.FreezeTime); }
         set {
             if (value != isFreezeTime) {
-                var index = 172;
+                var index = CoreComponentsLookup.FreezeTime;
                 if (value) {
                     AddComponent(index, freezeTimeComponent);
                 } else {
@@ -602,15 +602,15 @@ public sealed partial class CoreEntity : Entitas.Entity {
         }
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.GameBoardComponent gameBoard { get { return (TalmeRa.SurvivalCity.SVShared.Core.GameBoardComponent)GetComponent(173); } }
-    public bool hasGameBoard { get { return HasComponent(173); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.GameBoardComponent gameBoard { get { return (TalmeRa.SurvivalCity.SVShared.Core.GameBoardComponent)GetComponent(CoreComponentsLookup.GameBoard); } }
+    public bool hasGameBoard { get { return HasComponent(CoreComponentsLookup.GameBoard); } }
 
     /// <summary>
     /// Transform and grid size are set together because a pooled instance could otherwise keep a
     /// stale gridSize next to a new transform.
     /// </summary>
     public void AddGameBoard(System.Numerics.Matrix4x4 newTransform, Int2 newGridSize) {
-        var index = 173;
+        var index = CoreComponentsLookup.GameBoard;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.GameBoardComponent>(index);
         component.transform = newTransform;
         component.gridSize = newGridSize;
@@ -622,7 +622,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// other, for example gameBoard.gridSize.
     /// </summary>
     public void ReplaceGameBoard(System.Numerics.Matrix4x4 newTransform, Int2 newGridSize) {
-        var index = 173;
+        var index = CoreComponentsLookup.GameBoard;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.GameBoardComponent>(index);
         component.transform = newTransform;
         component.gridSize = newGridSize;
@@ -630,14 +630,14 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void RemoveGameBoard() {
-        RemoveComponent(173);
+        RemoveComponent(CoreComponentsLookup.GameBoard);
     }
 
     public bool isGameOver {
-        get { return HasComponent(174); }
+        get { return HasComponent(CoreComponentsLookup.GameOver); }
         set {
             if (value != isGameOver) {
-                var index = 174;
+                var index = CoreComponentsLookup.GameOver;
                 if (value) {
                     AddComponent(index, gameOverComponent);
                 } else {
@@ -647,36 +647,36 @@ public sealed partial class CoreEntity : Entitas.Entity {
         }
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.GameTimeComponent gameTime { get { return (TalmeRa.SurvivalCity.SVShared.Core.GameTimeComponent)GetComponent(175); } }
-    public bool hasGameTime { get { return HasComponent(175); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.GameTimeComponent gameTime { get { return (TalmeRa.SurvivalCity.SVShared.Core.GameTimeComponent)GetComponent(CoreComponentsLookup.GameTime); } }
+    public bool hasGameTime { get { return HasComponent(CoreComponentsLookup.GameTime); } }
 
     /// <summary>
     /// Assigned as given. If GameTime is a reference type, later changes to it are not reported
     /// unless the component is replaced.
     /// </summary>
     public void AddGameTime(TalmeRa.SurvivalCity.GameTime newValue) {
-        var index = 175;
+        var index = CoreComponentsLookup.GameTime;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.GameTimeComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceGameTime(TalmeRa.SurvivalCity.GameTime newValue) {
-        var index = 175;
+        var index = CoreComponentsLookup.GameTime;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.GameTimeComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGameTime() {
-        RemoveComponent(175);
+        RemoveComponent(CoreComponentsLookup.GameTime);
     }
 
     public bool isGatherableRequirementFulfilled {
-        get { return HasComponent(176); }
+        get { return HasComponent(CoreComponentsLookup.GatherableRequirementFulfilled); }
         set {
             if (value != isGatherableRequirementFulfilled) {
-                var index = 176;
+                var index = CoreComponentsLookup.GatherableRequirementFulfilled;
                 if (value) {
                     AddComponent(index, gatherableRequirementFulfilledComponent);
                 } else {
@@ -687,10 +687,10 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public bool isGatherableResource {
-        get { return HasComponent(177); }
+        get { return HasComponent(CoreComponentsLookup.GatherableResource); }
         set {
             if (value != isGatherableResource) {
-                var index = 177;
+                var index = CoreComponentsLookup.GatherableResource;
                 if (value) {
                     AddComponent(index, gatherableResourceComponent);
                 } else {
@@ -701,10 +701,10 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public bool isGatherResourceFinished {
-        get { return HasComponent(178); }
+        get { return HasComponent(CoreComponentsLookup.GatherResourceFinished); }
         set {
             if (value != isGatherResourceFinished) {
-                var index = 178;
+                var index = CoreComponentsLookup.GatherResourceFinished;
                 if (value) {
                     AddComponent(index, gatherResourceFinishedComponent);
                 } else {
@@ -718,10 +718,10 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// Same flag pattern at index 179.
     /// </summary>
     public bool isGatherResourcePaused {
-        get { return HasComponent(179); }
+        get { return HasComponent(CoreComponentsLookup.GatherResourcePaused); }
         set {
             if (value != isGatherResourcePaused) {
-                var index = 179;
+                var index = CoreComponentsLookup.GatherResourcePaused;
                 if (value) {
                     AddComponent(index, gatherResourcePausedComponent);
                 } else {
@@ -731,63 +731,63 @@ public sealed partial class CoreEntity : Entitas.Entity {
         }
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.GemComponent gem { get { return (TalmeRa.SurvivalCity.SVShared.Core.GemComponent)GetComponent(180); } }
-    public bool hasGem { get { return HasComponent(180); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.GemComponent gem { get { return (TalmeRa.SurvivalCity.SVShared.Core.GemComponent)GetComponent(CoreComponentsLookup.Gem); } }
+    public bool hasGem { get { return HasComponent(CoreComponentsLookup.Gem); } }
 
     /// <summary>
     /// The amount is stored as an int, and no range is checked here. A negative amount is accepted
     /// as given.
     /// </summary>
     public void AddGem(int newAmount) {
-        var index = 180;
+        var index = CoreComponentsLookup.Gem;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.GemComponent>(index);
         component.amount = newAmount;
         AddComponent(index, component);
     }
 
     public void ReplaceGem(int newAmount) {
-        var index = 180;
+        var index = CoreComponentsLookup.Gem;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.GemComponent>(index);
         component.amount = newAmount;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGem() {
-        RemoveComponent(180);
+        RemoveComponent(CoreComponentsLookup.Gem);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.GoldComponent gold { get { return (TalmeRa.SurvivalCity.SVShared.Core.GoldComponent)GetComponent(181); } }
-    public bool hasGold { get { return HasComponent(181); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.GoldComponent gold { get { return (TalmeRa.SurvivalCity.SVShared.Core.GoldComponent)GetComponent(CoreComponentsLookup.Gold); } }
+    public bool hasGold { get { return HasComponent(CoreComponentsLookup.Gold); } }
 
     /// <summary>
     /// Same as gem at 180: no range check here, so any int, including a negative one, is stored.
     /// </summary>
     public void AddGold(int newAmount) {
-        var index = 181;
+        var index = CoreComponentsLookup.Gold;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.GoldComponent>(index);
         component.amount = newAmount;
         AddComponent(index, component);
     }
 
     public void ReplaceGold(int newAmount) {
-        var index = 181;
+        var index = CoreComponentsLookup.Gold;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.GoldComponent>(index);
         component.amount = newAmount;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGold() {
-        RemoveComponent(181);
+        RemoveComponent(CoreComponentsLookup.Gold);
     }
 
     /// <summary>
     /// Same flag pattern at index 182.
     /// </summary>
     public bool isGridLocked {
-        get { return HasComponent(182); }
+        get { return HasComponent(CoreComponentsLookup.GridLocked); }
         set {
             if (value != isGridLocked) {
-                var index = 182;
+                var index = CoreComponentsLookup.GridLocked;
                 if (value) {
                     AddComponent(index, gridLockedComponent);
                 } else {
@@ -798,10 +798,10 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public bool isGridMovable {
-        get { return HasComponent(183); }
+        get { return HasComponent(CoreComponentsLookup.GridMovable); }
         set {
             if (value != isGridMovable) {
-                var index = 183;
+                var index = CoreComponentsLookup.GridMovable;
                 if (value) {
                     AddComponent(index, gridMovableComponent);
                 } else {
@@ -811,36 +811,36 @@ public sealed partial class CoreEntity : Entitas.Entity {
         }
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.GridPositionComponent gridPosition { get { return (TalmeRa.SurvivalCity.SVShared.Core.GridPositionComponent)GetComponent(184); } }
-    public bool hasGridPosition { get { return HasComponent(184); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.GridPositionComponent gridPosition { get { return (TalmeRa.SurvivalCity.SVShared.Core.GridPositionComponent)GetComponent(CoreComponentsLookup.GridPosition); } }
+    public bool hasGridPosition { get { return HasComponent(CoreComponentsLookup.GridPosition); } }
 
     /// <summary>
     /// Int2 is passed by value and assigned directly; no bounds check against the game board grid
     /// size happens here.
     /// </summary>
     public void AddGridPosition(Int2 newValue) {
-        var index = 184;
+        var index = CoreComponentsLookup.GridPosition;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.GridPositionComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceGridPosition(Int2 newValue) {
-        var index = 184;
+        var index = CoreComponentsLookup.GridPosition;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.GridPositionComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGridPosition() {
-        RemoveComponent(184);
+        RemoveComponent(CoreComponentsLookup.GridPosition);
     }
 
     public bool isGridRotatable {
-        get { return HasComponent(185); }
+        get { return HasComponent(CoreComponentsLookup.GridRotatable); }
         set {
             if (value != isGridRotatable) {
-                var index = 185;
+                var index = CoreComponentsLookup.GridRotatable;
                 if (value) {
                     AddComponent(index, gridRotatableComponent);
                 } else {
@@ -850,14 +850,14 @@ public sealed partial class CoreEntity : Entitas.Entity {
         }
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.GridSizeComponent gridSize { get { return (TalmeRa.SurvivalCity.SVShared.Core.GridSizeComponent)GetComponent(186); } }
-    public bool hasGridSize { get { return HasComponent(186); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.GridSizeComponent gridSize { get { return (TalmeRa.SurvivalCity.SVShared.Core.GridSizeComponent)GetComponent(CoreComponentsLookup.GridSize); } }
+    public bool hasGridSize { get { return HasComponent(CoreComponentsLookup.GridSize); } }
 
     /// <summary>
     /// Add throws if index 186 is already present on this entity.
     /// </summary>
     public void AddGridSize(Int2 newValue) {
-        var index = 186;
+        var index = CoreComponentsLookup.GridSize;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.GridSizeComponent>(index);
         component.value = newValue;
         AddComponent(index, component);

@@ -5,7 +5,7 @@
         /// the pool for index 186.
         /// </summary>
         public void ReplaceGridSize(Int2 newValue) {
-            var index = 186;
+            var index = CoreComponentsLookup.GridSize;
             // CreateComponent can hand back a pooled instance of index 186 that still carries
             // values from its last use. Every field is therefore assigned before the component is
             // attached. A new field added to a component must be set here too, or stale data leaks
@@ -20,7 +20,7 @@
         /// know grid size is present.
         /// </summary>
         public void RemoveGridSize() {
-            RemoveComponent(186);
+            RemoveComponent(CoreComponentsLookup.GridSize);
         }
 
         /// <summary>
@@ -29,15 +29,15 @@
         /// without this check a repeated set would throw.
         /// </summary>
         public bool isGrowingFinished {
-            get { return HasComponent(187); }
+            get { return HasComponent(CoreComponentsLookup.GrowingFinished); }
             set {
                 if (value != isGrowingFinished) {
                     if (value) {
                         // The growingFinishedComponent instance is attached as is, without
                         // CreateComponent, because the flag carries no data.
-                        AddComponent(187, growingFinishedComponent);
+                        AddComponent(CoreComponentsLookup.GrowingFinished, growingFinishedComponent);
                     } else {
-                        RemoveComponent(187);
+                        RemoveComponent(CoreComponentsLookup.GrowingFinished);
                     }
                 }
             }
@@ -46,15 +46,15 @@
         /// GetComponent throws when the entity lacks index 188, so check hasGrowingState first. The
         /// cast assumes index 188 always holds a GrowingStateComponent.
         /// </summary>
-        public TalmeRa.SurvivalCity.SVShared.Core.GrowingStateComponent growingState { get { return (TalmeRa.SurvivalCity.SVShared.Core.GrowingStateComponent)GetComponent(188); } }
-        public bool hasGrowingState { get { return HasComponent(188); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.GrowingStateComponent growingState { get { return (TalmeRa.SurvivalCity.SVShared.Core.GrowingStateComponent)GetComponent(CoreComponentsLookup.GrowingState); } }
+        public bool hasGrowingState { get { return HasComponent(CoreComponentsLookup.GrowingState); } }
 
         /// <summary>
         /// Throws if the entity already has a growing state; use ReplaceGrowingState to overwrite
         /// one. Start and end times are stored as given, with no check of one against the other.
         /// </summary>
         public void AddGrowingState(TalmeRa.SurvivalCity.GameTime newStartTime, TalmeRa.SurvivalCity.GameTime newEndTime) {
-            var index = 188;
+            var index = CoreComponentsLookup.GrowingState;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.GrowingStateComponent>(index);
             component.startTime = newStartTime;
             component.endTime = newEndTime;
@@ -66,7 +66,7 @@
         /// other.
         /// </summary>
         public void ReplaceGrowingState(TalmeRa.SurvivalCity.GameTime newStartTime, TalmeRa.SurvivalCity.GameTime newEndTime) {
-            var index = 188;
+            var index = CoreComponentsLookup.GrowingState;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.GrowingStateComponent>(index);
             component.startTime = newStartTime;
             component.endTime = newEndTime;
@@ -74,17 +74,17 @@
         }
 
         public void RemoveGrowingState() {
-            RemoveComponent(188);
+            RemoveComponent(CoreComponentsLookup.GrowingState);
         }
 
         public bool isGrownState {
-            get { return HasComponent(189); }
+            get { return HasComponent(CoreComponentsLookup.GrownState); }
             set {
                 if (value != isGrownState) {
                     if (value) {
-                        AddComponent(189, grownStateComponent);
+                        AddComponent(CoreComponentsLookup.GrownState, grownStateComponent);
                     } else {
-                        RemoveComponent(189);
+                        RemoveComponent(CoreComponentsLookup.GrownState);
                     }
                 }
             }
@@ -95,13 +95,13 @@
         /// changes the others.
         /// </summary>
         public bool isHarvestable {
-            get { return HasComponent(190); }
+            get { return HasComponent(CoreComponentsLookup.Harvestable); }
             set {
                 if (value != isHarvestable) {
                     if (value) {
-                        AddComponent(190, harvestableComponent);
+                        AddComponent(CoreComponentsLookup.Harvestable, harvestableComponent);
                     } else {
-                        RemoveComponent(190);
+                        RemoveComponent(CoreComponentsLookup.Harvestable);
                     }
                 }
             }
@@ -112,13 +112,13 @@
         /// the same entity.
         /// </summary>
         public bool isHarvestingPossible {
-            get { return HasComponent(191); }
+            get { return HasComponent(CoreComponentsLookup.HarvestingPossible); }
             set {
                 if (value != isHarvestingPossible) {
                     if (value) {
-                        AddComponent(191, harvestingPossibleComponent);
+                        AddComponent(CoreComponentsLookup.HarvestingPossible, harvestingPossibleComponent);
                     } else {
-                        RemoveComponent(191);
+                        RemoveComponent(CoreComponentsLookup.HarvestingPossible);
                     }
                 }
             }
@@ -126,15 +126,15 @@
         /// <summary>
         /// GetComponent throws if index 192 is absent; check hasHealthBar first.
         /// </summary>
-        public TalmeRa.SurvivalCity.SVShared.Core.HealthBarComponent healthBar { get { return (TalmeRa.SurvivalCity.SVShared.Core.HealthBarComponent)GetComponent(192); } }
-        public bool hasHealthBar { get { return HasComponent(192); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.HealthBarComponent healthBar { get { return (TalmeRa.SurvivalCity.SVShared.Core.HealthBarComponent)GetComponent(CoreComponentsLookup.HealthBar); } }
+        public bool hasHealthBar { get { return HasComponent(CoreComponentsLookup.HealthBar); } }
 
         /// <summary>
         /// The offset is a System.Numerics.Vector2, not a UnityEngine.Vector2, so Unity vectors
         /// must be converted before being passed in.
         /// </summary>
         public void AddHealthBar(TalmeRa.SurvivalCity.SVShared.HealthBarDisplayType newDisplayType, System.Numerics.Vector2 newOffset) {
-            var index = 192;
+            var index = CoreComponentsLookup.HealthBar;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.HealthBarComponent>(index);
             component.displayType = newDisplayType;
             component.offset = newOffset;
@@ -142,7 +142,7 @@
         }
 
         public void ReplaceHealthBar(TalmeRa.SurvivalCity.SVShared.HealthBarDisplayType newDisplayType, System.Numerics.Vector2 newOffset) {
-            var index = 192;
+            var index = CoreComponentsLookup.HealthBar;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.HealthBarComponent>(index);
             component.displayType = newDisplayType;
             component.offset = newOffset;
@@ -150,17 +150,17 @@
         }
 
         public void RemoveHealthBar() {
-            RemoveComponent(192);
+            RemoveComponent(CoreComponentsLookup.HealthBar);
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.HealthComponent health { get { return (TalmeRa.SurvivalCity.SVShared.Core.HealthComponent)GetComponent(193); } }
-        public bool hasHealth { get { return HasComponent(193); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.HealthComponent health { get { return (TalmeRa.SurvivalCity.SVShared.Core.HealthComponent)GetComponent(CoreComponentsLookup.Health); } }
+        public bool hasHealth { get { return HasComponent(CoreComponentsLookup.Health); } }
 
         /// <summary>
         /// Health is stored exactly as given; negative values, zero and NaN are not rejected here.
         /// Throws if the entity already has health.
         /// </summary>
         public void AddHealth(float newValue) {
-            var index = 193;
+            var index = CoreComponentsLookup.Health;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.HealthComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
@@ -173,140 +173,140 @@
         /// health may later be reused for another entity.
         /// </summary>
         public void ReplaceHealth(float newValue) {
-            var index = 193;
+            var index = CoreComponentsLookup.Health;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.HealthComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveHealth() {
-            RemoveComponent(193);
+            RemoveComponent(CoreComponentsLookup.Health);
         }
 
         /// <summary>
         /// Data-less marker at 194; the same add and remove guard applies as for the other flags.
         /// </summary>
         public bool isHeardNoise {
-            get { return HasComponent(194); }
+            get { return HasComponent(CoreComponentsLookup.HeardNoise); }
             set {
                 if (value != isHeardNoise) {
                     if (value) {
-                        AddComponent(194, heardNoiseComponent);
+                        AddComponent(CoreComponentsLookup.HeardNoise, heardNoiseComponent);
                     } else {
-                        RemoveComponent(194);
+                        RemoveComponent(CoreComponentsLookup.HeardNoise);
                     }
                 }
             }
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.HearNoiseShapeComponent hearNoiseShape { get { return (TalmeRa.SurvivalCity.SVShared.Core.HearNoiseShapeComponent)GetComponent(195); } }
-        public bool hasHearNoiseShape { get { return HasComponent(195); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.HearNoiseShapeComponent hearNoiseShape { get { return (TalmeRa.SurvivalCity.SVShared.Core.HearNoiseShapeComponent)GetComponent(CoreComponentsLookup.HearNoiseShape); } }
+        public bool hasHearNoiseShape { get { return HasComponent(CoreComponentsLookup.HearNoiseShape); } }
 
         /// <summary>
         /// Throws if a hear-noise shape is already present.
         /// </summary>
         public void AddHearNoiseShape(TalmeRa.SurvivalCity.SVShared.Shape2D newValue) {
-            var index = 195;
+            var index = CoreComponentsLookup.HearNoiseShape;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.HearNoiseShapeComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceHearNoiseShape(TalmeRa.SurvivalCity.SVShared.Shape2D newValue) {
-            var index = 195;
+            var index = CoreComponentsLookup.HearNoiseShape;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.HearNoiseShapeComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveHearNoiseShape() {
-            RemoveComponent(195);
+            RemoveComponent(CoreComponentsLookup.HearNoiseShape);
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.HeightComponent height { get { return (TalmeRa.SurvivalCity.SVShared.Core.HeightComponent)GetComponent(196); } }
-        public bool hasHeight { get { return HasComponent(196); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.HeightComponent height { get { return (TalmeRa.SurvivalCity.SVShared.Core.HeightComponent)GetComponent(CoreComponentsLookup.Height); } }
+        public bool hasHeight { get { return HasComponent(CoreComponentsLookup.Height); } }
 
         /// <summary>
         /// Height is a plain float stored unchecked. Throws if already present.
         /// </summary>
         public void AddHeight(float newValue) {
-            var index = 196;
+            var index = CoreComponentsLookup.Height;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.HeightComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceHeight(float newValue) {
-            var index = 196;
+            var index = CoreComponentsLookup.Height;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.HeightComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveHeight() {
-            RemoveComponent(196);
+            RemoveComponent(CoreComponentsLookup.Height);
         }
 
         /// <summary>
         /// Hiding only toggles presence of index 197 and leaves other components untouched.
         /// </summary>
         public bool isHidden {
-            get { return HasComponent(197); }
+            get { return HasComponent(CoreComponentsLookup.Hidden); }
             set {
                 if (value != isHidden) {
                     if (value) {
-                        AddComponent(197, hiddenComponent);
+                        AddComponent(CoreComponentsLookup.Hidden, hiddenComponent);
                     } else {
-                        RemoveComponent(197);
+                        RemoveComponent(CoreComponentsLookup.Hidden);
                     }
                 }
             }
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.HitboxComponent hitbox { get { return (TalmeRa.SurvivalCity.SVShared.Core.HitboxComponent)GetComponent(198); } }
-        public bool hasHitbox { get { return HasComponent(198); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.HitboxComponent hitbox { get { return (TalmeRa.SurvivalCity.SVShared.Core.HitboxComponent)GetComponent(CoreComponentsLookup.Hitbox); } }
+        public bool hasHitbox { get { return HasComponent(CoreComponentsLookup.Hitbox); } }
 
         /// <summary>
         /// The hitbox shape is stored without validation. Throws if the entity already has a
         /// hitbox.
         /// </summary>
         public void AddHitbox(TalmeRa.SurvivalCity.SVShared.Shape2D newShape) {
-            var index = 198;
+            var index = CoreComponentsLookup.Hitbox;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.HitboxComponent>(index);
             component.shape = newShape;
             AddComponent(index, component);
         }
 
         public void ReplaceHitbox(TalmeRa.SurvivalCity.SVShared.Shape2D newShape) {
-            var index = 198;
+            var index = CoreComponentsLookup.Hitbox;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.HitboxComponent>(index);
             component.shape = newShape;
             ReplaceComponent(index, component);
         }
 
         public void RemoveHitbox() {
-            RemoveComponent(198);
+            RemoveComponent(CoreComponentsLookup.Hitbox);
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.IdComponent id { get { return (TalmeRa.SurvivalCity.SVShared.Core.IdComponent)GetComponent(199); } }
-        public bool hasId { get { return HasComponent(199); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.IdComponent id { get { return (TalmeRa.SurvivalCity.SVShared.Core.IdComponent)GetComponent(CoreComponentsLookup.Id); } }
+        public bool hasId { get { return HasComponent(CoreComponentsLookup.Id); } }
 
         /// <summary>
         /// Throws if the entity already has an id. To change an id, use ReplaceId, which raises the
         /// replaced event for index 199.
         /// </summary>
         public void AddId(TalmeRa.SurvivalCity.SVShared.CoreEntityId newValue) {
-            var index = 199;
+            var index = CoreComponentsLookup.Id;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.IdComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceId(TalmeRa.SurvivalCity.SVShared.CoreEntityId newValue) {
-            var index = 199;
+            var index = CoreComponentsLookup.Id;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.IdComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveId() {
-            RemoveComponent(199);
+            RemoveComponent(CoreComponentsLookup.Id);
         }
 
         /// <summary>
@@ -314,25 +314,25 @@
         /// attaches the same instance again.
         /// </summary>
         public bool isInDanger {
-            get { return HasComponent(200); }
+            get { return HasComponent(CoreComponentsLookup.InDanger); }
             set {
                 if (value != isInDanger) {
                     if (value) {
-                        AddComponent(200, inDangerComponent);
+                        AddComponent(CoreComponentsLookup.InDanger, inDangerComponent);
                     } else {
-                        RemoveComponent(200);
+                        RemoveComponent(CoreComponentsLookup.InDanger);
                     }
                 }
             }
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.InputColliderComponent inputCollider { get { return (TalmeRa.SurvivalCity.SVShared.Core.InputColliderComponent)GetComponent(201); } }
-        public bool hasInputCollider { get { return HasComponent(201); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.InputColliderComponent inputCollider { get { return (TalmeRa.SurvivalCity.SVShared.Core.InputColliderComponent)GetComponent(CoreComponentsLookup.InputCollider); } }
+        public bool hasInputCollider { get { return HasComponent(CoreComponentsLookup.InputCollider); } }
 
         /// <summary>
         /// The tolerance is stored as given; no range or sign is enforced here.
         /// </summary>
         public void AddInputCollider(TalmeRa.SurvivalCity.SVShared.Shape2D newInputShape, float newTolerance) {
-            var index = 201;
+            var index = CoreComponentsLookup.InputCollider;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.InputColliderComponent>(index);
             component.inputShape = newInputShape;
             component.tolerance = newTolerance;
@@ -340,7 +340,7 @@
         }
 
         public void ReplaceInputCollider(TalmeRa.SurvivalCity.SVShared.Shape2D newInputShape, float newTolerance) {
-            var index = 201;
+            var index = CoreComponentsLookup.InputCollider;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.InputColliderComponent>(index);
             component.inputShape = newInputShape;
             component.tolerance = newTolerance;
@@ -348,31 +348,31 @@
         }
 
         public void RemoveInputCollider() {
-            RemoveComponent(201);
+            RemoveComponent(CoreComponentsLookup.InputCollider);
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.IntegrationFieldComponent integrationField { get { return (TalmeRa.SurvivalCity.SVShared.Core.IntegrationFieldComponent)GetComponent(202); } }
-        public bool hasIntegrationField { get { return HasComponent(202); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.IntegrationFieldComponent integrationField { get { return (TalmeRa.SurvivalCity.SVShared.Core.IntegrationFieldComponent)GetComponent(CoreComponentsLookup.IntegrationField); } }
+        public bool hasIntegrationField { get { return HasComponent(CoreComponentsLookup.IntegrationField); } }
 
         /// <summary>
         /// Only the reference to the field object is stored. Changes made inside that object raise
         /// no component event; only Add, Replace or Remove on index 202 do.
         /// </summary>
         public void AddIntegrationField(TalmeRa.SurvivalCity.SVShared.Core.IIntegrationField newValue) {
-            var index = 202;
+            var index = CoreComponentsLookup.IntegrationField;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.IntegrationFieldComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceIntegrationField(TalmeRa.SurvivalCity.SVShared.Core.IIntegrationField newValue) {
-            var index = 202;
+            var index = CoreComponentsLookup.IntegrationField;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.IntegrationFieldComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveIntegrationField() {
-            RemoveComponent(202);
+            RemoveComponent(CoreComponentsLookup.IntegrationField);
         }
 
         /// <summary>
@@ -381,40 +381,40 @@
         /// reactive system only sees the first transition.
         /// </summary>
         public bool isIntegrationFieldDirty {
-            get { return HasComponent(203); }
+            get { return HasComponent(CoreComponentsLookup.IntegrationFieldDirty); }
             set {
                 if (value != isIntegrationFieldDirty) {
                     if (value) {
-                        AddComponent(203, integrationFieldDirtyComponent);
+                        AddComponent(CoreComponentsLookup.IntegrationFieldDirty, integrationFieldDirtyComponent);
                     } else {
-                        RemoveComponent(203);
+                        RemoveComponent(CoreComponentsLookup.IntegrationFieldDirty);
                     }
                 }
             }
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.IntelligenceStatEffectComponent intelligenceStatEffect { get { return (TalmeRa.SurvivalCity.SVShared.Core.IntelligenceStatEffectComponent)GetComponent(204); } }
-        public bool hasIntelligenceStatEffect { get { return HasComponent(204); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.IntelligenceStatEffectComponent intelligenceStatEffect { get { return (TalmeRa.SurvivalCity.SVShared.Core.IntelligenceStatEffectComponent)GetComponent(CoreComponentsLookup.IntelligenceStatEffect); } }
+        public bool hasIntelligenceStatEffect { get { return HasComponent(CoreComponentsLookup.IntelligenceStatEffect); } }
 
         /// <summary>
         /// Holds the target's id, not an entity reference, so the target has to be looked up by id
         /// wherever it is used.
         /// </summary>
         public void AddIntelligenceStatEffect(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTarget) {
-            var index = 204;
+            var index = CoreComponentsLookup.IntelligenceStatEffect;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.IntelligenceStatEffectComponent>(index);
             component.target = newTarget;
             AddComponent(index, component);
         }
 
         public void ReplaceIntelligenceStatEffect(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTarget) {
-            var index = 204;
+            var index = CoreComponentsLookup.IntelligenceStatEffect;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.IntelligenceStatEffectComponent>(index);
             component.target = newTarget;
             ReplaceComponent(index, component);
         }
 
         public void RemoveIntelligenceStatEffect() {
-            RemoveComponent(204);
+            RemoveComponent(CoreComponentsLookup.IntelligenceStatEffect);
         }
 
         /// <summary>
@@ -422,13 +422,13 @@
         /// in any way.
         /// </summary>
         public bool isInvulnerable {
-            get { return HasComponent(205); }
+            get { return HasComponent(CoreComponentsLookup.Invulnerable); }
             set {
                 if (value != isInvulnerable) {
                     if (value) {
-                        AddComponent(205, invulnerableComponent);
+                        AddComponent(CoreComponentsLookup.Invulnerable, invulnerableComponent);
                     } else {
-                        RemoveComponent(205);
+                        RemoveComponent(CoreComponentsLookup.Invulnerable);
                     }
                 }
             }
@@ -439,139 +439,139 @@
         /// or off does not touch the other.
         /// </summary>
         public bool isJumpAttackAvailable {
-            get { return HasComponent(206); }
+            get { return HasComponent(CoreComponentsLookup.JumpAttackAvailable); }
             set {
                 if (value != isJumpAttackAvailable) {
                     if (value) {
-                        AddComponent(206, jumpAttackAvailableComponent);
+                        AddComponent(CoreComponentsLookup.JumpAttackAvailable, jumpAttackAvailableComponent);
                     } else {
-                        RemoveComponent(206);
+                        RemoveComponent(CoreComponentsLookup.JumpAttackAvailable);
                     }
                 }
             }
         }
 
         public bool isJumpAttack {
-            get { return HasComponent(207); }
+            get { return HasComponent(CoreComponentsLookup.JumpAttack); }
             set {
                 if (value != isJumpAttack) {
                     if (value) {
-                        AddComponent(207, jumpAttackComponent);
+                        AddComponent(CoreComponentsLookup.JumpAttack, jumpAttackComponent);
                     } else {
-                        RemoveComponent(207);
+                        RemoveComponent(CoreComponentsLookup.JumpAttack);
                     }
                 }
             }
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.JumpAttackDependency jumpAttackDependency { get { return (TalmeRa.SurvivalCity.SVShared.Core.JumpAttackDependency)GetComponent(208); } }
-        public bool hasJumpAttackDependency { get { return HasComponent(208); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.JumpAttackDependency jumpAttackDependency { get { return (TalmeRa.SurvivalCity.SVShared.Core.JumpAttackDependency)GetComponent(CoreComponentsLookup.JumpAttackDependency); } }
+        public bool hasJumpAttackDependency { get { return HasComponent(CoreComponentsLookup.JumpAttackDependency); } }
 
         /// <summary>
         /// Stores an entity id, so the dependency is resolved by lookup rather than held as a live
         /// reference.
         /// </summary>
         public void AddJumpAttackDependency(TalmeRa.SurvivalCity.SVShared.CoreEntityId newEntityId) {
-            var index = 208;
+            var index = CoreComponentsLookup.JumpAttackDependency;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.JumpAttackDependency>(index);
             component.entityId = newEntityId;
             AddComponent(index, component);
         }
 
         public void ReplaceJumpAttackDependency(TalmeRa.SurvivalCity.SVShared.CoreEntityId newEntityId) {
-            var index = 208;
+            var index = CoreComponentsLookup.JumpAttackDependency;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.JumpAttackDependency>(index);
             component.entityId = newEntityId;
             ReplaceComponent(index, component);
         }
 
         public void RemoveJumpAttackDependency() {
-            RemoveComponent(208);
+            RemoveComponent(CoreComponentsLookup.JumpAttackDependency);
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.JumpAttackEndTickComponent jumpAttackEndTick { get { return (TalmeRa.SurvivalCity.SVShared.Core.JumpAttackEndTickComponent)GetComponent(209); } }
-        public bool hasJumpAttackEndTick { get { return HasComponent(209); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.JumpAttackEndTickComponent jumpAttackEndTick { get { return (TalmeRa.SurvivalCity.SVShared.Core.JumpAttackEndTickComponent)GetComponent(CoreComponentsLookup.JumpAttackEndTick); } }
+        public bool hasJumpAttackEndTick { get { return HasComponent(CoreComponentsLookup.JumpAttackEndTick); } }
 
         /// <summary>
         /// The end tick is a long and is stored as given; it is not compared with any current tick
         /// here.
         /// </summary>
         public void AddJumpAttackEndTick(long newValue) {
-            var index = 209;
+            var index = CoreComponentsLookup.JumpAttackEndTick;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.JumpAttackEndTickComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceJumpAttackEndTick(long newValue) {
-            var index = 209;
+            var index = CoreComponentsLookup.JumpAttackEndTick;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.JumpAttackEndTickComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveJumpAttackEndTick() {
-            RemoveComponent(209);
+            RemoveComponent(CoreComponentsLookup.JumpAttackEndTick);
         }
 
         /// <summary>
         /// The reset marker at 210 does not remove any other jump attack component by itself.
         /// </summary>
         public bool isJumpAttackReset {
-            get { return HasComponent(210); }
+            get { return HasComponent(CoreComponentsLookup.JumpAttackReset); }
             set {
                 if (value != isJumpAttackReset) {
                     if (value) {
-                        AddComponent(210, jumpAttackResetComponent);
+                        AddComponent(CoreComponentsLookup.JumpAttackReset, jumpAttackResetComponent);
                     } else {
-                        RemoveComponent(210);
+                        RemoveComponent(CoreComponentsLookup.JumpAttackReset);
                     }
                 }
             }
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.JumpAttackTargetComponent jumpAttackTarget { get { return (TalmeRa.SurvivalCity.SVShared.Core.JumpAttackTargetComponent)GetComponent(211); } }
-        public bool hasJumpAttackTarget { get { return HasComponent(211); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.JumpAttackTargetComponent jumpAttackTarget { get { return (TalmeRa.SurvivalCity.SVShared.Core.JumpAttackTargetComponent)GetComponent(CoreComponentsLookup.JumpAttackTarget); } }
+        public bool hasJumpAttackTarget { get { return HasComponent(CoreComponentsLookup.JumpAttackTarget); } }
 
         /// <summary>
         /// Throws if a jump attack target is already set; use ReplaceJumpAttackTarget to retarget.
         /// </summary>
         public void AddJumpAttackTarget(TalmeRa.SurvivalCity.SVShared.CoreEntityId newValue) {
-            var index = 211;
+            var index = CoreComponentsLookup.JumpAttackTarget;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.JumpAttackTargetComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceJumpAttackTarget(TalmeRa.SurvivalCity.SVShared.CoreEntityId newValue) {
-            var index = 211;
+            var index = CoreComponentsLookup.JumpAttackTarget;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.JumpAttackTargetComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveJumpAttackTarget() {
-            RemoveComponent(211);
+            RemoveComponent(CoreComponentsLookup.JumpAttackTarget);
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.KilledByComponent killedBy { get { return (TalmeRa.SurvivalCity.SVShared.Core.KilledByComponent)GetComponent(212); } }
-        public bool hasKilledBy { get { return HasComponent(212); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.KilledByComponent killedBy { get { return (TalmeRa.SurvivalCity.SVShared.Core.KilledByComponent)GetComponent(CoreComponentsLookup.KilledBy); } }
+        public bool hasKilledBy { get { return HasComponent(CoreComponentsLookup.KilledBy); } }
 
         /// <summary>
         /// Records the instigator's id. Throws if a killer has already been recorded.
         /// </summary>
         public void AddKilledBy(TalmeRa.SurvivalCity.SVShared.CoreEntityId newInstigatorId) {
-            var index = 212;
+            var index = CoreComponentsLookup.KilledBy;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.KilledByComponent>(index);
             component.instigatorId = newInstigatorId;
             AddComponent(index, component);
         }
 
         public void ReplaceKilledBy(TalmeRa.SurvivalCity.SVShared.CoreEntityId newInstigatorId) {
-            var index = 212;
+            var index = CoreComponentsLookup.KilledBy;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.KilledByComponent>(index);
             component.instigatorId = newInstigatorId;
             ReplaceComponent(index, component);
         }
 
         public void RemoveKilledBy() {
-            RemoveComponent(212);
+            RemoveComponent(CoreComponentsLookup.KilledBy);
         }
 
         /// <summary>
@@ -579,70 +579,70 @@
         /// the other.
         /// </summary>
         public bool isKilledOnMission {
-            get { return HasComponent(213); }
+            get { return HasComponent(CoreComponentsLookup.KilledOnMission); }
             set {
                 if (value != isKilledOnMission) {
                     if (value) {
-                        AddComponent(213, killedOnMissionComponent);
+                        AddComponent(CoreComponentsLookup.KilledOnMission, killedOnMissionComponent);
                     } else {
-                        RemoveComponent(213);
+                        RemoveComponent(CoreComponentsLookup.KilledOnMission);
                     }
                 }
             }
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.KillGoalLootLevelComponent killGoalLootLevel { get { return (TalmeRa.SurvivalCity.SVShared.Core.KillGoalLootLevelComponent)GetComponent(214); } }
-        public bool hasKillGoalLootLevel { get { return HasComponent(214); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.KillGoalLootLevelComponent killGoalLootLevel { get { return (TalmeRa.SurvivalCity.SVShared.Core.KillGoalLootLevelComponent)GetComponent(CoreComponentsLookup.KillGoalLootLevel); } }
+        public bool hasKillGoalLootLevel { get { return HasComponent(CoreComponentsLookup.KillGoalLootLevel); } }
 
         /// <summary>
         /// The loot level is a plain int with no range check.
         /// </summary>
         public void AddKillGoalLootLevel(int newValue) {
-            var index = 214;
+            var index = CoreComponentsLookup.KillGoalLootLevel;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.KillGoalLootLevelComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceKillGoalLootLevel(int newValue) {
-            var index = 214;
+            var index = CoreComponentsLookup.KillGoalLootLevel;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.KillGoalLootLevelComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveKillGoalLootLevel() {
-            RemoveComponent(214);
+            RemoveComponent(CoreComponentsLookup.KillGoalLootLevel);
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.KnownUnitToPlayerComponent knownUnitToPlayer { get { return (TalmeRa.SurvivalCity.SVShared.Core.KnownUnitToPlayerComponent)GetComponent(215); } }
-        public bool hasKnownUnitToPlayer { get { return HasComponent(215); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.KnownUnitToPlayerComponent knownUnitToPlayer { get { return (TalmeRa.SurvivalCity.SVShared.Core.KnownUnitToPlayerComponent)GetComponent(CoreComponentsLookup.KnownUnitToPlayer); } }
+        public bool hasKnownUnitToPlayer { get { return HasComponent(CoreComponentsLookup.KnownUnitToPlayer); } }
 
         /// <summary>
         /// Stores a TemplateId, not an entity id.
         /// </summary>
         public void AddKnownUnitToPlayer(TalmeRa.SurvivalCity.SVShared.TemplateId newValue) {
-            var index = 215;
+            var index = CoreComponentsLookup.KnownUnitToPlayer;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.KnownUnitToPlayerComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceKnownUnitToPlayer(TalmeRa.SurvivalCity.SVShared.TemplateId newValue) {
-            var index = 215;
+            var index = CoreComponentsLookup.KnownUnitToPlayer;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.KnownUnitToPlayerComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveKnownUnitToPlayer() {
-            RemoveComponent(215);
+            RemoveComponent(CoreComponentsLookup.KnownUnitToPlayer);
         }
         /// <summary>
         /// This component lives at index 476, outside the 186–221 run used by the other members in
         /// this file, and comes from the Unity.Core namespace rather than SVShared.Core. The
         /// getter, has-check, Add, Replace and Remove must all use the same number.
         /// </summary>
-        public TalmeRa.SurvivalCity.Unity.Core.LastClaimedOfferForSlotComponent lastClaimedOfferForSlot { get { return (TalmeRa.SurvivalCity.Unity.Core.LastClaimedOfferForSlotComponent)GetComponent(476); } }
-        public bool hasLastClaimedOfferForSlot { get { return HasComponent(476); } }
+        public TalmeRa.SurvivalCity.Unity.Core.LastClaimedOfferForSlotComponent lastClaimedOfferForSlot { get { return (TalmeRa.SurvivalCity.Unity.Core.LastClaimedOfferForSlotComponent)GetComponent(CoreComponentsLookup.LastClaimedOfferForSlot); } }
+        public bool hasLastClaimedOfferForSlot { get { return HasComponent(CoreComponentsLookup.LastClaimedOfferForSlot); } }
 
         /// <summary>
         /// Slot index and offer number are both stored as given. Negative values are not rejected,
@@ -650,7 +650,7 @@
         /// single pair.
         /// </summary>
         public void AddLastClaimedOfferForSlot(int newSlotIndex, int newLastClaimedOfferNumber) {
-            var index = 476;
+            var index = CoreComponentsLookup.LastClaimedOfferForSlot;
             var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Core.LastClaimedOfferForSlotComponent>(index);
             component.slotIndex = newSlotIndex;
             component.lastClaimedOfferNumber = newLastClaimedOfferNumber;
@@ -658,7 +658,7 @@
         }
 
         public void ReplaceLastClaimedOfferForSlot(int newSlotIndex, int newLastClaimedOfferNumber) {
-            var index = 476;
+            var index = CoreComponentsLookup.LastClaimedOfferForSlot;
             var component = CreateComponent<TalmeRa.SurvivalCity.Unity.Core.LastClaimedOfferForSlotComponent>(index);
             component.slotIndex = newSlotIndex;
             component.lastClaimedOfferNumber = newLastClaimedOfferNumber;
@@ -666,126 +666,126 @@
         }
 
         public void RemoveLastClaimedOfferForSlot() {
-            RemoveComponent(476);
+            RemoveComponent(CoreComponentsLookup.LastClaimedOfferForSlot);
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.LevelComponent level { get { return (TalmeRa.SurvivalCity.SVShared.Core.LevelComponent)GetComponent(216); } }
-        public bool hasLevel { get { return HasComponent(216); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.LevelComponent level { get { return (TalmeRa.SurvivalCity.SVShared.Core.LevelComponent)GetComponent(CoreComponentsLookup.Level); } }
+        public bool hasLevel { get { return HasComponent(CoreComponentsLookup.Level); } }
 
         /// <summary>
         /// Throws if the entity already has a level; use ReplaceLevel to change it.
         /// </summary>
         public void AddLevel(int newValue) {
-            var index = 216;
+            var index = CoreComponentsLookup.Level;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LevelComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceLevel(int newValue) {
-            var index = 216;
+            var index = CoreComponentsLookup.Level;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LevelComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveLevel() {
-            RemoveComponent(216);
+            RemoveComponent(CoreComponentsLookup.Level);
         }
 
         /// <summary>
         /// The lifted state is presence-only at 217.
         /// </summary>
         public bool isLifted {
-            get { return HasComponent(217); }
+            get { return HasComponent(CoreComponentsLookup.Lifted); }
             set {
                 if (value != isLifted) {
                     if (value) {
-                        AddComponent(217, liftedComponent);
+                        AddComponent(CoreComponentsLookup.Lifted, liftedComponent);
                     } else {
-                        RemoveComponent(217);
+                        RemoveComponent(CoreComponentsLookup.Lifted);
                     }
                 }
             }
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.LightAreaComponent lightArea { get { return (TalmeRa.SurvivalCity.SVShared.Core.LightAreaComponent)GetComponent(218); } }
-        public bool hasLightArea { get { return HasComponent(218); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.LightAreaComponent lightArea { get { return (TalmeRa.SurvivalCity.SVShared.Core.LightAreaComponent)GetComponent(CoreComponentsLookup.LightArea); } }
+        public bool hasLightArea { get { return HasComponent(CoreComponentsLookup.LightArea); } }
 
         /// <summary>
         /// The light area shape at 218 and the light field object at 219 are separate components;
         /// adding one does not create the other.
         /// </summary>
         public void AddLightArea(TalmeRa.SurvivalCity.SVShared.Shape2D newShape) {
-            var index = 218;
+            var index = CoreComponentsLookup.LightArea;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LightAreaComponent>(index);
             component.shape = newShape;
             AddComponent(index, component);
         }
 
         public void ReplaceLightArea(TalmeRa.SurvivalCity.SVShared.Shape2D newShape) {
-            var index = 218;
+            var index = CoreComponentsLookup.LightArea;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LightAreaComponent>(index);
             component.shape = newShape;
             ReplaceComponent(index, component);
         }
 
         public void RemoveLightArea() {
-            RemoveComponent(218);
+            RemoveComponent(CoreComponentsLookup.LightArea);
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.LightFieldComponent lightField { get { return (TalmeRa.SurvivalCity.SVShared.Core.LightFieldComponent)GetComponent(219); } }
-        public bool hasLightField { get { return HasComponent(219); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.LightFieldComponent lightField { get { return (TalmeRa.SurvivalCity.SVShared.Core.LightFieldComponent)GetComponent(CoreComponentsLookup.LightField); } }
+        public bool hasLightField { get { return HasComponent(CoreComponentsLookup.LightField); } }
 
         /// <summary>
         /// Only the reference to the light field is kept. Mutating it raises no event on index 219.
         /// </summary>
         public void AddLightField(TalmeRa.SurvivalCity.SVShared.Core.ILightField newValue) {
-            var index = 219;
+            var index = CoreComponentsLookup.LightField;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LightFieldComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceLightField(TalmeRa.SurvivalCity.SVShared.Core.ILightField newValue) {
-            var index = 219;
+            var index = CoreComponentsLookup.LightField;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LightFieldComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveLightField() {
-            RemoveComponent(219);
+            RemoveComponent(CoreComponentsLookup.LightField);
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.LocalAttackRangeComponent localAttackRange { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalAttackRangeComponent)GetComponent(220); } }
-        public bool hasLocalAttackRange { get { return HasComponent(220); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.LocalAttackRangeComponent localAttackRange { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalAttackRangeComponent)GetComponent(CoreComponentsLookup.LocalAttackRange); } }
+        public bool hasLocalAttackRange { get { return HasComponent(CoreComponentsLookup.LocalAttackRange); } }
 
         /// <summary>
         /// Throws if a local attack range is already present.
         /// </summary>
         public void AddLocalAttackRange(TalmeRa.SurvivalCity.SVShared.Shape2D newShape) {
-            var index = 220;
+            var index = CoreComponentsLookup.LocalAttackRange;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalAttackRangeComponent>(index);
             component.shape = newShape;
             AddComponent(index, component);
         }
 
         public void ReplaceLocalAttackRange(TalmeRa.SurvivalCity.SVShared.Shape2D newShape) {
-            var index = 220;
+            var index = CoreComponentsLookup.LocalAttackRange;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalAttackRangeComponent>(index);
             component.shape = newShape;
             ReplaceComponent(index, component);
         }
 
         public void RemoveLocalAttackRange() {
-            RemoveComponent(220);
+            RemoveComponent(CoreComponentsLookup.LocalAttackRange);
         }
-        public TalmeRa.SurvivalCity.SVShared.Core.LocalColliderComponent localCollider { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalColliderComponent)GetComponent(221); } }
-        public bool hasLocalCollider { get { return HasComponent(221); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.LocalColliderComponent localCollider { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalColliderComponent)GetComponent(CoreComponentsLookup.LocalCollider); } }
+        public bool hasLocalCollider { get { return HasComponent(CoreComponentsLookup.LocalCollider); } }
 
         /// <summary>
         /// Throws if a local collider is already present. The shape is stored without validation,
         /// like the other Shape2D components.
         /// </summary>
         public void AddLocalCollider(TalmeRa.SurvivalCity.SVShared.Shape2D newShape) {
-            var index = 221;
+            var index = CoreComponentsLookup.LocalCollider;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalColliderComponent>(index);
             component.shape = newShape;
             AddComponent(index, component);

@@ -9,19 +9,19 @@ public sealed partial class CoreEntity : Entity
 	{
 		// GetComponent throws when index 285 is absent, so test hasPathfindingInstinct before
 		// reading.
-		get { return (PathfindingInstinctComponent)GetComponent(285); }
+		get { return (PathfindingInstinctComponent)GetComponent(CoreComponentsLookup.PathfindingInstinct); }
 	}
 
 	public bool hasPathfindingInstinct
 	{
-		get { return HasComponent(285); }
+		get { return HasComponent(CoreComponentsLookup.PathfindingInstinct); }
 	}
 
 	public void AddPathfindingInstinct(float newRange)
 	{
 		// The getter, has-check, add, replace and remove for this component must all use the same
 		// index. Using 284 in one of them would read or remove a different component.
-		var index = 285;
+		var index = CoreComponentsLookup.PathfindingInstinct;
 		// CreateComponent may hand back a pooled instance that still holds values from an earlier
 		// use. Every field must be assigned here before the component is attached, or a field left
 		// unset carries stale data.
@@ -34,7 +34,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplacePathfindingInstinct(float newRange)
 	{
-		var index = 285;
+		var index = CoreComponentsLookup.PathfindingInstinct;
 		var component = CreateComponent<PathfindingInstinctComponent>(index);
 		component.range = newRange;
 		// ReplaceComponent also adds the component when it is absent. It is the call that lets
@@ -47,12 +47,12 @@ public sealed partial class CoreEntity : Entity
 	{
 		// RemoveComponent throws when the component is absent. Guard with hasPathfindingInstinct
 		// when unsure.
-		RemoveComponent(285);
+		RemoveComponent(CoreComponentsLookup.PathfindingInstinct);
 	}
 
 	public bool isPathfindingMainBuilding
 	{
-		get { return HasComponent(286); }
+		get { return HasComponent(CoreComponentsLookup.PathfindingMainBuilding); }
 		set
 		{
 			// Comparing first makes the setter idempotent. Without it, setting true twice adds
@@ -64,11 +64,11 @@ public sealed partial class CoreEntity : Entity
 				{
 					// The flag holds no data, so one shared instance is attached to every entity
 					// that has it. Per-entity state placed on it would leak to all of them.
-					AddComponent(286, pathfindingMainBuildingComponent);
+					AddComponent(CoreComponentsLookup.PathfindingMainBuilding, pathfindingMainBuildingComponent);
 				}
 				else
 				{
-					RemoveComponent(286);
+					RemoveComponent(CoreComponentsLookup.PathfindingMainBuilding);
 				}
 			}
 		}
@@ -76,17 +76,17 @@ public sealed partial class CoreEntity : Entity
 
 	public PathfindingReactionaryComponent pathfindingReactionary
 	{
-		get { return (PathfindingReactionaryComponent)GetComponent(287); }
+		get { return (PathfindingReactionaryComponent)GetComponent(CoreComponentsLookup.PathfindingReactionary); }
 	}
 
 	public bool hasPathfindingReactionary
 	{
-		get { return HasComponent(287); }
+		get { return HasComponent(CoreComponentsLookup.PathfindingReactionary); }
 	}
 
 	public void AddPathfindingReactionary(float newRange)
 	{
-		var index = 287;
+		var index = CoreComponentsLookup.PathfindingReactionary;
 		var component = CreateComponent<PathfindingReactionaryComponent>(index);
 		component.range = newRange;
 		AddComponent(index, component);
@@ -94,7 +94,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplacePathfindingReactionary(float newRange)
 	{
-		var index = 287;
+		var index = CoreComponentsLookup.PathfindingReactionary;
 		var component = CreateComponent<PathfindingReactionaryComponent>(index);
 		component.range = newRange;
 		ReplaceComponent(index, component);
@@ -102,22 +102,22 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemovePathfindingReactionary()
 	{
-		RemoveComponent(287);
+		RemoveComponent(CoreComponentsLookup.PathfindingReactionary);
 	}
 
 	public PathfindingTargetComponent pathfindingTarget
 	{
-		get { return (PathfindingTargetComponent)GetComponent(288); }
+		get { return (PathfindingTargetComponent)GetComponent(CoreComponentsLookup.PathfindingTarget); }
 	}
 
 	public bool hasPathfindingTarget
 	{
-		get { return HasComponent(288); }
+		get { return HasComponent(CoreComponentsLookup.PathfindingTarget); }
 	}
 
 	public void AddPathfindingTarget(CoreEntityId newTarget)
 	{
-		var index = 288;
+		var index = CoreComponentsLookup.PathfindingTarget;
 		var component = CreateComponent<PathfindingTargetComponent>(index);
 		component.target = newTarget;
 		AddComponent(index, component);
@@ -125,7 +125,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplacePathfindingTarget(CoreEntityId newTarget)
 	{
-		var index = 288;
+		var index = CoreComponentsLookup.PathfindingTarget;
 		var component = CreateComponent<PathfindingTargetComponent>(index);
 		component.target = newTarget;
 		ReplaceComponent(index, component);
@@ -133,12 +133,12 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemovePathfindingTarget()
 	{
-		RemoveComponent(288);
+		RemoveComponent(CoreComponentsLookup.PathfindingTarget);
 	}
 
 	public bool isPause
 	{
-		get { return HasComponent(289); }
+		get { return HasComponent(CoreComponentsLookup.Pause); }
 		set
 		{
 			if (value != isPause)
@@ -147,11 +147,11 @@ public sealed partial class CoreEntity : Entity
 				{
 					// Attaching the shared marker means every paused entity holds the same
 					// instance.
-					AddComponent(289, pauseComponent);
+					AddComponent(CoreComponentsLookup.Pause, pauseComponent);
 				}
 				else
 				{
-					RemoveComponent(289);
+					RemoveComponent(CoreComponentsLookup.Pause);
 				}
 			}
 		}
@@ -159,17 +159,17 @@ public sealed partial class CoreEntity : Entity
 
 	public PendingPlayerLevelRewardComponent pendingPlayerLevelReward
 	{
-		get { return (PendingPlayerLevelRewardComponent)GetComponent(290); }
+		get { return (PendingPlayerLevelRewardComponent)GetComponent(CoreComponentsLookup.PendingPlayerLevelReward); }
 	}
 
 	public bool hasPendingPlayerLevelReward
 	{
-		get { return HasComponent(290); }
+		get { return HasComponent(CoreComponentsLookup.PendingPlayerLevelReward); }
 	}
 
 	public void AddPendingPlayerLevelReward(TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId, int newValue)
 	{
-		var index = 290;
+		var index = CoreComponentsLookup.PendingPlayerLevelReward;
 		var component = CreateComponent<PendingPlayerLevelRewardComponent>(index);
 		component.playerId = newPlayerId;
 		component.value = newValue;
@@ -178,7 +178,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplacePendingPlayerLevelReward(TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId, int newValue)
 	{
-		var index = 290;
+		var index = CoreComponentsLookup.PendingPlayerLevelReward;
 		var component = CreateComponent<PendingPlayerLevelRewardComponent>(index);
 		component.playerId = newPlayerId;
 		component.value = newValue;
@@ -187,17 +187,17 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemovePendingPlayerLevelReward()
 	{
-		RemoveComponent(290);
+		RemoveComponent(CoreComponentsLookup.PendingPlayerLevelReward);
 	}
 
 	public PendingPlayerMilestoneRewardComponent pendingPlayerMilestoneReward
 	{
-		get { return (PendingPlayerMilestoneRewardComponent)GetComponent(291); }
+		get { return (PendingPlayerMilestoneRewardComponent)GetComponent(CoreComponentsLookup.PendingPlayerMilestoneReward); }
 	}
 
 	public bool hasPendingPlayerMilestoneReward
 	{
-		get { return HasComponent(291); }
+		get { return HasComponent(CoreComponentsLookup.PendingPlayerMilestoneReward); }
 	}
 
 	/// <summary>
@@ -206,7 +206,7 @@ public sealed partial class CoreEntity : Entity
 	/// </summary>
 	public void AddPendingPlayerMilestoneReward(int newDayNumber, TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId)
 	{
-		var index = 291;
+		var index = CoreComponentsLookup.PendingPlayerMilestoneReward;
 		var component = CreateComponent<PendingPlayerMilestoneRewardComponent>(index);
 		component.dayNumber = newDayNumber;
 		component.playerId = newPlayerId;
@@ -215,7 +215,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplacePendingPlayerMilestoneReward(int newDayNumber, TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId)
 	{
-		var index = 291;
+		var index = CoreComponentsLookup.PendingPlayerMilestoneReward;
 		var component = CreateComponent<PendingPlayerMilestoneRewardComponent>(index);
 		component.dayNumber = newDayNumber;
 		component.playerId = newPlayerId;
@@ -224,23 +224,23 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemovePendingPlayerMilestoneReward()
 	{
-		RemoveComponent(291);
+		RemoveComponent(CoreComponentsLookup.PendingPlayerMilestoneReward);
 	}
 
 	public bool isPerishedVillage
 	{
-		get { return HasComponent(292); }
+		get { return HasComponent(CoreComponentsLookup.PerishedVillage); }
 		set
 		{
 			if (value != isPerishedVillage)
 			{
 				if (value)
 				{
-					AddComponent(292, perishedVillageComponent);
+					AddComponent(CoreComponentsLookup.PerishedVillage, perishedVillageComponent);
 				}
 				else
 				{
-					RemoveComponent(292);
+					RemoveComponent(CoreComponentsLookup.PerishedVillage);
 				}
 			}
 		}
@@ -248,12 +248,12 @@ public sealed partial class CoreEntity : Entity
 
 	public PerShotBuildingTargetComponent perShotBuildingTarget
 	{
-		get { return (PerShotBuildingTargetComponent)GetComponent(293); }
+		get { return (PerShotBuildingTargetComponent)GetComponent(CoreComponentsLookup.PerShotBuildingTarget); }
 	}
 
 	public bool hasPerShotBuildingTarget
 	{
-		get { return HasComponent(293); }
+		get { return HasComponent(CoreComponentsLookup.PerShotBuildingTarget); }
 	}
 
 	/// <summary>
@@ -261,7 +261,7 @@ public sealed partial class CoreEntity : Entity
 	/// </summary>
 	public void AddPerShotBuildingTarget(List<BuildingClass> newBuildingTargets)
 	{
-		var index = 293;
+		var index = CoreComponentsLookup.PerShotBuildingTarget;
 		var component = CreateComponent<PerShotBuildingTargetComponent>(index);
 		// The list is stored by reference, not copied. Later edits the caller makes to it show up
 		// on this entity without a Replace, so no reactive system hears of them. Pass a fresh list
@@ -272,7 +272,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplacePerShotBuildingTarget(List<BuildingClass> newBuildingTargets)
 	{
-		var index = 293;
+		var index = CoreComponentsLookup.PerShotBuildingTarget;
 		var component = CreateComponent<PerShotBuildingTargetComponent>(index);
 		component.buildingTargets = newBuildingTargets;
 		ReplaceComponent(index, component);
@@ -280,22 +280,22 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemovePerShotBuildingTarget()
 	{
-		RemoveComponent(293);
+		RemoveComponent(CoreComponentsLookup.PerShotBuildingTarget);
 	}
 
 	public PerShotTotalCooldownRangeComponent perShotTotalCooldownRange
 	{
-		get { return (PerShotTotalCooldownRangeComponent)GetComponent(294); }
+		get { return (PerShotTotalCooldownRangeComponent)GetComponent(CoreComponentsLookup.PerShotTotalCooldownRange); }
 	}
 
 	public bool hasPerShotTotalCooldownRange
 	{
-		get { return HasComponent(294); }
+		get { return HasComponent(CoreComponentsLookup.PerShotTotalCooldownRange); }
 	}
 
 	public void AddPerShotTotalCooldownRange(int newMin, int newMax)
 	{
-		var index = 294;
+		var index = CoreComponentsLookup.PerShotTotalCooldownRange;
 		var component = CreateComponent<PerShotTotalCooldownRangeComponent>(index);
 		// Both bounds are stored exactly as passed, for example min 200 and max 500. Nothing here
 		// swaps or clamps them.
@@ -306,7 +306,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplacePerShotTotalCooldownRange(int newMin, int newMax)
 	{
-		var index = 294;
+		var index = CoreComponentsLookup.PerShotTotalCooldownRange;
 		var component = CreateComponent<PerShotTotalCooldownRangeComponent>(index);
 		component.min = newMin;
 		component.max = newMax;
@@ -315,12 +315,12 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemovePerShotTotalCooldownRange()
 	{
-		RemoveComponent(294);
+		RemoveComponent(CoreComponentsLookup.PerShotTotalCooldownRange);
 	}
 
 	public bool isPlantCollected
 	{
-		get { return HasComponent(295); }
+		get { return HasComponent(CoreComponentsLookup.PlantCollected); }
 		set
 		{
 			// Same guard as isPathfindingMainBuilding: without it, a repeated true or false throws
@@ -329,11 +329,11 @@ public sealed partial class CoreEntity : Entity
 			{
 				if (value)
 				{
-					AddComponent(295, plantCollectedComponent);
+					AddComponent(CoreComponentsLookup.PlantCollected, plantCollectedComponent);
 				}
 				else
 				{
-					RemoveComponent(295);
+					RemoveComponent(CoreComponentsLookup.PlantCollected);
 				}
 			}
 		}
@@ -341,17 +341,17 @@ public sealed partial class CoreEntity : Entity
 
 	public PlayerComponent player
 	{
-		get { return (PlayerComponent)GetComponent(296); }
+		get { return (PlayerComponent)GetComponent(CoreComponentsLookup.Player); }
 	}
 
 	public bool hasPlayer
 	{
-		get { return HasComponent(296); }
+		get { return HasComponent(CoreComponentsLookup.Player); }
 	}
 
 	public void AddPlayer(TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId)
 	{
-		var index = 296;
+		var index = CoreComponentsLookup.Player;
 		var component = CreateComponent<PlayerComponent>(index);
 		component.playerId = newPlayerId;
 		AddComponent(index, component);
@@ -359,7 +359,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplacePlayer(TalmeRa.SurvivalCity.SVShared.PlayerId newPlayerId)
 	{
-		var index = 296;
+		var index = CoreComponentsLookup.Player;
 		var component = CreateComponent<PlayerComponent>(index);
 		component.playerId = newPlayerId;
 		ReplaceComponent(index, component);
@@ -367,23 +367,23 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemovePlayer()
 	{
-		RemoveComponent(296);
+		RemoveComponent(CoreComponentsLookup.Player);
 	}
 
 	public bool isPlayerCurrencies
 	{
-		get { return HasComponent(297); }
+		get { return HasComponent(CoreComponentsLookup.PlayerCurrencies); }
 		set
 		{
 			if (value != isPlayerCurrencies)
 			{
 				if (value)
 				{
-					AddComponent(297, playerCurrenciesComponent);
+					AddComponent(CoreComponentsLookup.PlayerCurrencies, playerCurrenciesComponent);
 				}
 				else
 				{
-					RemoveComponent(297);
+					RemoveComponent(CoreComponentsLookup.PlayerCurrencies);
 				}
 			}
 		}
@@ -391,17 +391,17 @@ public sealed partial class CoreEntity : Entity
 
 	public PlayerLevelComponent playerLevel
 	{
-		get { return (PlayerLevelComponent)GetComponent(298); }
+		get { return (PlayerLevelComponent)GetComponent(CoreComponentsLookup.PlayerLevel); }
 	}
 
 	public bool hasPlayerLevel
 	{
-		get { return HasComponent(298); }
+		get { return HasComponent(CoreComponentsLookup.PlayerLevel); }
 	}
 
 	public void AddPlayerLevel(int newValue)
 	{
-		var index = 298;
+		var index = CoreComponentsLookup.PlayerLevel;
 		var component = CreateComponent<PlayerLevelComponent>(index);
 		component.value = newValue;
 		AddComponent(index, component);
@@ -409,7 +409,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplacePlayerLevel(int newValue)
 	{
-		var index = 298;
+		var index = CoreComponentsLookup.PlayerLevel;
 		var component = CreateComponent<PlayerLevelComponent>(index);
 		component.value = newValue;
 		ReplaceComponent(index, component);
@@ -417,22 +417,22 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemovePlayerLevel()
 	{
-		RemoveComponent(298);
+		RemoveComponent(CoreComponentsLookup.PlayerLevel);
 	}
 
 	public PlayerLongestStreakComponent playerLongestStreak
 	{
-		get { return (PlayerLongestStreakComponent)GetComponent(299); }
+		get { return (PlayerLongestStreakComponent)GetComponent(CoreComponentsLookup.PlayerLongestStreak); }
 	}
 
 	public bool hasPlayerLongestStreak
 	{
-		get { return HasComponent(299); }
+		get { return HasComponent(CoreComponentsLookup.PlayerLongestStreak); }
 	}
 
 	public void AddPlayerLongestStreak(int newDay)
 	{
-		var index = 299;
+		var index = CoreComponentsLookup.PlayerLongestStreak;
 		var component = CreateComponent<PlayerLongestStreakComponent>(index);
 		component.day = newDay;
 		AddComponent(index, component);
@@ -440,7 +440,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplacePlayerLongestStreak(int newDay)
 	{
-		var index = 299;
+		var index = CoreComponentsLookup.PlayerLongestStreak;
 		var component = CreateComponent<PlayerLongestStreakComponent>(index);
 		component.day = newDay;
 		ReplaceComponent(index, component);
@@ -448,22 +448,22 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemovePlayerLongestStreak()
 	{
-		RemoveComponent(299);
+		RemoveComponent(CoreComponentsLookup.PlayerLongestStreak);
 	}
 
 	public PlayerNameComponent playerName
 	{
-		get { return (PlayerNameComponent)GetComponent(300); }
+		get { return (PlayerNameComponent)GetComponent(CoreComponentsLookup.PlayerName); }
 	}
 
 	public bool hasPlayerName
 	{
-		get { return HasComponent(300); }
+		get { return HasComponent(CoreComponentsLookup.PlayerName); }
 	}
 
 	public void AddPlayerName(string newUserName, string newDisplayName, bool newClaimedDisplayName)
 	{
-		var index = 300;
+		var index = CoreComponentsLookup.PlayerName;
 		var component = CreateComponent<PlayerNameComponent>(index);
 		// Any of the three strings may be null or empty; they are stored as passed, with no check
 		// made here.
@@ -479,7 +479,7 @@ public sealed partial class CoreEntity : Entity
 	/// </summary>
 	public void ReplacePlayerName(string newUserName, string newDisplayName, bool newClaimedDisplayName)
 	{
-		var index = 300;
+		var index = CoreComponentsLookup.PlayerName;
 		var component = CreateComponent<PlayerNameComponent>(index);
 		component.userName = newUserName;
 		component.displayName = newDisplayName;
@@ -489,22 +489,22 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemovePlayerName()
 	{
-		RemoveComponent(300);
+		RemoveComponent(CoreComponentsLookup.PlayerName);
 	}
 
 	public PlayerRunComponent playerRun
 	{
-		get { return (PlayerRunComponent)GetComponent(301); }
+		get { return (PlayerRunComponent)GetComponent(CoreComponentsLookup.PlayerRun); }
 	}
 
 	public bool hasPlayerRun
 	{
-		get { return HasComponent(301); }
+		get { return HasComponent(CoreComponentsLookup.PlayerRun); }
 	}
 
 	public void AddPlayerRun(int newRun)
 	{
-		var index = 301;
+		var index = CoreComponentsLookup.PlayerRun;
 		var component = CreateComponent<PlayerRunComponent>(index);
 		component.run = newRun;
 		AddComponent(index, component);
@@ -512,7 +512,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplacePlayerRun(int newRun)
 	{
-		var index = 301;
+		var index = CoreComponentsLookup.PlayerRun;
 		var component = CreateComponent<PlayerRunComponent>(index);
 		component.run = newRun;
 		ReplaceComponent(index, component);
@@ -520,22 +520,22 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemovePlayerRun()
 	{
-		RemoveComponent(301);
+		RemoveComponent(CoreComponentsLookup.PlayerRun);
 	}
 
 	public PlayerWeaponComponent playerWeapon
 	{
-		get { return (PlayerWeaponComponent)GetComponent(302); }
+		get { return (PlayerWeaponComponent)GetComponent(CoreComponentsLookup.PlayerWeapon); }
 	}
 
 	public bool hasPlayerWeapon
 	{
-		get { return HasComponent(302); }
+		get { return HasComponent(CoreComponentsLookup.PlayerWeapon); }
 	}
 
 	public void AddPlayerWeapon(WeaponId newWeaponId)
 	{
-		var index = 302;
+		var index = CoreComponentsLookup.PlayerWeapon;
 		var component = CreateComponent<PlayerWeaponComponent>(index);
 		component.weaponId = newWeaponId;
 		AddComponent(index, component);
@@ -543,7 +543,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplacePlayerWeapon(WeaponId newWeaponId)
 	{
-		var index = 302;
+		var index = CoreComponentsLookup.PlayerWeapon;
 		var component = CreateComponent<PlayerWeaponComponent>(index);
 		component.weaponId = newWeaponId;
 		ReplaceComponent(index, component);
@@ -551,22 +551,22 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemovePlayerWeapon()
 	{
-		RemoveComponent(302);
+		RemoveComponent(CoreComponentsLookup.PlayerWeapon);
 	}
 
 	public PriorityIndexComponent priorityIndex
 	{
-		get { return (PriorityIndexComponent)GetComponent(303); }
+		get { return (PriorityIndexComponent)GetComponent(CoreComponentsLookup.PriorityIndex); }
 	}
 
 	public bool hasPriorityIndex
 	{
-		get { return HasComponent(303); }
+		get { return HasComponent(CoreComponentsLookup.PriorityIndex); }
 	}
 
 	public void AddPriorityIndex(int newValue)
 	{
-		var index = 303;
+		var index = CoreComponentsLookup.PriorityIndex;
 		var component = CreateComponent<PriorityIndexComponent>(index);
 		component.value = newValue;
 		AddComponent(index, component);
@@ -574,7 +574,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplacePriorityIndex(int newValue)
 	{
-		var index = 303;
+		var index = CoreComponentsLookup.PriorityIndex;
 		var component = CreateComponent<PriorityIndexComponent>(index);
 		component.value = newValue;
 		ReplaceComponent(index, component);
@@ -582,17 +582,17 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemovePriorityIndex()
 	{
-		RemoveComponent(303);
+		RemoveComponent(CoreComponentsLookup.PriorityIndex);
 	}
 
 	public ProjectileComponent projectile
 	{
-		get { return (ProjectileComponent)GetComponent(304); }
+		get { return (ProjectileComponent)GetComponent(CoreComponentsLookup.Projectile); }
 	}
 
 	public bool hasProjectile
 	{
-		get { return HasComponent(304); }
+		get { return HasComponent(CoreComponentsLookup.Projectile); }
 	}
 
 	/// <summary>
@@ -601,7 +601,7 @@ public sealed partial class CoreEntity : Entity
 	/// </summary>
 	public void AddProjectile(ProjectileInfo newProjectileInfo, float newRange, float newEffectAngle, bool newSnipeTarget, DamageTargetType newPossibleTargets, CoreEntityId newInstigatorEntityId, CoreEntityId newWeaponId)
 	{
-		var index = 304;
+		var index = CoreComponentsLookup.Projectile;
 		var component = CreateComponent<ProjectileComponent>(index);
 		component.projectileInfo = newProjectileInfo;
 		component.range = newRange;
@@ -619,7 +619,7 @@ public sealed partial class CoreEntity : Entity
 	/// </summary>
 	public void ReplaceProjectile(ProjectileInfo newProjectileInfo, float newRange, float newEffectAngle, bool newSnipeTarget, DamageTargetType newPossibleTargets, CoreEntityId newInstigatorEntityId, CoreEntityId newWeaponId)
 	{
-		var index = 304;
+		var index = CoreComponentsLookup.Projectile;
 		var component = CreateComponent<ProjectileComponent>(index);
 		component.projectileInfo = newProjectileInfo;
 		component.range = newRange;
@@ -633,17 +633,17 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemoveProjectile()
 	{
-		RemoveComponent(304);
+		RemoveComponent(CoreComponentsLookup.Projectile);
 	}
 
 	public ProjectileHitComponent projectileHit
 	{
-		get { return (ProjectileHitComponent)GetComponent(305); }
+		get { return (ProjectileHitComponent)GetComponent(CoreComponentsLookup.ProjectileHit); }
 	}
 
 	public bool hasProjectileHit
 	{
-		get { return HasComponent(305); }
+		get { return HasComponent(CoreComponentsLookup.ProjectileHit); }
 	}
 
 	/// <summary>
@@ -652,7 +652,7 @@ public sealed partial class CoreEntity : Entity
 	/// </summary>
 	public void AddProjectileHit(float newAreaOfEffect, CoreEntityId newTargetEntityId, CoreEntityId newInstigatorEntityId, DamageInfo newDamage, DamageTargetType newPossibleTargets, TemplateId newProjectileTemplateId)
 	{
-		var index = 305;
+		var index = CoreComponentsLookup.ProjectileHit;
 		var component = CreateComponent<ProjectileHitComponent>(index);
 		component.areaOfEffect = newAreaOfEffect;
 		component.targetEntityId = newTargetEntityId;
@@ -665,7 +665,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplaceProjectileHit(float newAreaOfEffect, CoreEntityId newTargetEntityId, CoreEntityId newInstigatorEntityId, DamageInfo newDamage, DamageTargetType newPossibleTargets, TemplateId newProjectileTemplateId)
 	{
-		var index = 305;
+		var index = CoreComponentsLookup.ProjectileHit;
 		var component = CreateComponent<ProjectileHitComponent>(index);
 		component.areaOfEffect = newAreaOfEffect;
 		component.targetEntityId = newTargetEntityId;
@@ -678,22 +678,22 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemoveProjectileHit()
 	{
-		RemoveComponent(305);
+		RemoveComponent(CoreComponentsLookup.ProjectileHit);
 	}
 
 	public ProjectileHitHeightComponent projectileHitHeight
 	{
-		get { return (ProjectileHitHeightComponent)GetComponent(306); }
+		get { return (ProjectileHitHeightComponent)GetComponent(CoreComponentsLookup.ProjectileHitHeight); }
 	}
 
 	public bool hasProjectileHitHeight
 	{
-		get { return HasComponent(306); }
+		get { return HasComponent(CoreComponentsLookup.ProjectileHitHeight); }
 	}
 
 	public void AddProjectileHitHeight(float newValue)
 	{
-		var index = 306;
+		var index = CoreComponentsLookup.ProjectileHitHeight;
 		var component = CreateComponent<ProjectileHitHeightComponent>(index);
 		component.value = newValue;
 		AddComponent(index, component);
@@ -701,7 +701,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplaceProjectileHitHeight(float newValue)
 	{
-		var index = 306;
+		var index = CoreComponentsLookup.ProjectileHitHeight;
 		var component = CreateComponent<ProjectileHitHeightComponent>(index);
 		component.value = newValue;
 		ReplaceComponent(index, component);
@@ -709,22 +709,22 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemoveProjectileHitHeight()
 	{
-		RemoveComponent(306);
+		RemoveComponent(CoreComponentsLookup.ProjectileHitHeight);
 	}
 
 	public PulledWeaponTriggerByComponent pulledWeaponTriggerBy
 	{
-		get { return (PulledWeaponTriggerByComponent)GetComponent(307); }
+		get { return (PulledWeaponTriggerByComponent)GetComponent(CoreComponentsLookup.PulledWeaponTriggerBy); }
 	}
 
 	public bool hasPulledWeaponTriggerBy
 	{
-		get { return HasComponent(307); }
+		get { return HasComponent(CoreComponentsLookup.PulledWeaponTriggerBy); }
 	}
 
 	public void AddPulledWeaponTriggerBy(CoreEntityId newEntityId)
 	{
-		var index = 307;
+		var index = CoreComponentsLookup.PulledWeaponTriggerBy;
 		var component = CreateComponent<PulledWeaponTriggerByComponent>(index);
 		component.entityId = newEntityId;
 		AddComponent(index, component);
@@ -732,7 +732,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplacePulledWeaponTriggerBy(CoreEntityId newEntityId)
 	{
-		var index = 307;
+		var index = CoreComponentsLookup.PulledWeaponTriggerBy;
 		var component = CreateComponent<PulledWeaponTriggerByComponent>(index);
 		component.entityId = newEntityId;
 		ReplaceComponent(index, component);
@@ -740,12 +740,12 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemovePulledWeaponTriggerBy()
 	{
-		RemoveComponent(307);
+		RemoveComponent(CoreComponentsLookup.PulledWeaponTriggerBy);
 	}
 
 	public bool isPurchasable
 	{
-		get { return HasComponent(308); }
+		get { return HasComponent(CoreComponentsLookup.Purchasable); }
 		set
 		{
 			if (value != isPurchasable)
@@ -754,11 +754,11 @@ public sealed partial class CoreEntity : Entity
 				{
 					// Setting false removes index 308, and a later true attaches the same shared
 					// instance again.
-					AddComponent(308, purchasableComponent);
+					AddComponent(CoreComponentsLookup.Purchasable, purchasableComponent);
 				}
 				else
 				{
-					RemoveComponent(308);
+					RemoveComponent(CoreComponentsLookup.Purchasable);
 				}
 			}
 		}
@@ -766,12 +766,12 @@ public sealed partial class CoreEntity : Entity
 
 	public RedirectAggroTargetComponent redirectAggroTarget
 	{
-		get { return (RedirectAggroTargetComponent)GetComponent(309); }
+		get { return (RedirectAggroTargetComponent)GetComponent(CoreComponentsLookup.RedirectAggroTarget); }
 	}
 
 	public bool hasRedirectAggroTarget
 	{
-		get { return HasComponent(309); }
+		get { return HasComponent(CoreComponentsLookup.RedirectAggroTarget); }
 	}
 
 	/// <summary>
@@ -780,7 +780,7 @@ public sealed partial class CoreEntity : Entity
 	/// </summary>
 	public void AddRedirectAggroTarget(CoreEntityId newNewTarget)
 	{
-		var index = 309;
+		var index = CoreComponentsLookup.RedirectAggroTarget;
 		var component = CreateComponent<RedirectAggroTargetComponent>(index);
 		component.newTarget = newNewTarget;
 		AddComponent(index, component);
@@ -788,7 +788,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplaceRedirectAggroTarget(CoreEntityId newNewTarget)
 	{
-		var index = 309;
+		var index = CoreComponentsLookup.RedirectAggroTarget;
 		var component = CreateComponent<RedirectAggroTargetComponent>(index);
 		component.newTarget = newNewTarget;
 		ReplaceComponent(index, component);
@@ -796,17 +796,17 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemoveRedirectAggroTarget()
 	{
-		RemoveComponent(309);
+		RemoveComponent(CoreComponentsLookup.RedirectAggroTarget);
 	}
 
 	public RemainingAccelerationToMaxSpeedTimeComponent remainingAccelerationToMaxSpeedTime
 	{
-		get { return (RemainingAccelerationToMaxSpeedTimeComponent)GetComponent(310); }
+		get { return (RemainingAccelerationToMaxSpeedTimeComponent)GetComponent(CoreComponentsLookup.RemainingAccelerationToMaxSpeedTime); }
 	}
 
 	public bool hasRemainingAccelerationToMaxSpeedTime
 	{
-		get { return HasComponent(310); }
+		get { return HasComponent(CoreComponentsLookup.RemainingAccelerationToMaxSpeedTime); }
 	}
 
 	/// <summary>
@@ -815,7 +815,7 @@ public sealed partial class CoreEntity : Entity
 	/// </summary>
 	public void AddRemainingAccelerationToMaxSpeedTime(long newValue)
 	{
-		var index = 310;
+		var index = CoreComponentsLookup.RemainingAccelerationToMaxSpeedTime;
 		var component = CreateComponent<RemainingAccelerationToMaxSpeedTimeComponent>(index);
 		component.value = newValue;
 		AddComponent(index, component);
@@ -823,7 +823,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplaceRemainingAccelerationToMaxSpeedTime(long newValue)
 	{
-		var index = 310;
+		var index = CoreComponentsLookup.RemainingAccelerationToMaxSpeedTime;
 		var component = CreateComponent<RemainingAccelerationToMaxSpeedTimeComponent>(index);
 		component.value = newValue;
 		ReplaceComponent(index, component);
@@ -831,22 +831,22 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemoveRemainingAccelerationToMaxSpeedTime()
 	{
-		RemoveComponent(310);
+		RemoveComponent(CoreComponentsLookup.RemainingAccelerationToMaxSpeedTime);
 	}
 
 	public RemainingChargeTimeComponent remainingChargeTime
 	{
-		get { return (RemainingChargeTimeComponent)GetComponent(311); }
+		get { return (RemainingChargeTimeComponent)GetComponent(CoreComponentsLookup.RemainingChargeTime); }
 	}
 
 	public bool hasRemainingChargeTime
 	{
-		get { return HasComponent(311); }
+		get { return HasComponent(CoreComponentsLookup.RemainingChargeTime); }
 	}
 
 	public void AddRemainingChargeTime(long newValue)
 	{
-		var index = 311;
+		var index = CoreComponentsLookup.RemainingChargeTime;
 		var component = CreateComponent<RemainingChargeTimeComponent>(index);
 		component.value = newValue;
 		AddComponent(index, component);
@@ -854,7 +854,7 @@ public sealed partial class CoreEntity : Entity
 
 	public void ReplaceRemainingChargeTime(long newValue)
 	{
-		var index = 311;
+		var index = CoreComponentsLookup.RemainingChargeTime;
 		var component = CreateComponent<RemainingChargeTimeComponent>(index);
 		component.value = newValue;
 		ReplaceComponent(index, component);
@@ -862,11 +862,11 @@ public sealed partial class CoreEntity : Entity
 
 	public void RemoveRemainingChargeTime()
 	{
-		RemoveComponent(311);
+		RemoveComponent(CoreComponentsLookup.RemainingChargeTime);
 	}
 
 	public RemainingConstructionTimeComponent remainingConstructionTime
 	{
-		get { return (RemainingConstructionTimeComponent)GetComponent(312); }
+		get { return (RemainingConstructionTimeComponent)GetComponent(CoreComponentsLookup.RemainingConstructionTime); }
 	}
 }

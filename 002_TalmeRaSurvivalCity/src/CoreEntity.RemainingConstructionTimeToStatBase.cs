@@ -20,7 +20,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(312);
+            return HasComponent(CoreComponentsLookup.RemainingConstructionTime);
         }
     }
 
@@ -31,7 +31,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddRemainingConstructionTime(TalmeRa.SurvivalCity.GameTime newValue)
     {
-        var index = 312;
+        var index = CoreComponentsLookup.RemainingConstructionTime;
         // CreateComponent can return a pooled instance that was earlier removed from another
         // entity. Every field has to be written before the add, or it keeps that entity's old
         // value.
@@ -50,7 +50,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceRemainingConstructionTime(TalmeRa.SurvivalCity.GameTime newValue)
     {
-        var index = 312;
+        var index = CoreComponentsLookup.RemainingConstructionTime;
         // A new instance is built instead of editing the current one, so observers see a change.
         // Writing to the object returned by a getter changes the value without raising any event.
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.RemainingConstructionTimeComponent>(index);
@@ -64,7 +64,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveRemainingConstructionTime()
     {
-        RemoveComponent(312);
+        RemoveComponent(CoreComponentsLookup.RemainingConstructionTime);
     }
 }
 
@@ -88,7 +88,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return (TalmeRa.SurvivalCity.SVShared.Core.RemainingGatherResourceTimeComponent)GetComponent(313);
+            return (TalmeRa.SurvivalCity.SVShared.Core.RemainingGatherResourceTimeComponent)GetComponent(CoreComponentsLookup.RemainingGatherResourceTime);
         }
     }
 
@@ -96,7 +96,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(313);
+            return HasComponent(CoreComponentsLookup.RemainingGatherResourceTime);
         }
     }
 
@@ -106,7 +106,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddRemainingGatherResourceTime(TalmeRa.SurvivalCity.GameTime newValue)
     {
-        var index = 313;
+        var index = CoreComponentsLookup.RemainingGatherResourceTime;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.RemainingGatherResourceTimeComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
@@ -119,7 +119,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceRemainingGatherResourceTime(TalmeRa.SurvivalCity.GameTime newValue)
     {
-        var index = 313;
+        var index = CoreComponentsLookup.RemainingGatherResourceTime;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.RemainingGatherResourceTimeComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
@@ -130,7 +130,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveRemainingGatherResourceTime()
     {
-        RemoveComponent(313);
+        RemoveComponent(CoreComponentsLookup.RemainingGatherResourceTime);
     }
 }
 
@@ -154,7 +154,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return (TalmeRa.SurvivalCity.SVShared.Core.RemainingMissionTimeComponent)GetComponent(314);
+            return (TalmeRa.SurvivalCity.SVShared.Core.RemainingMissionTimeComponent)GetComponent(CoreComponentsLookup.RemainingMissionTime);
         }
     }
 
@@ -162,7 +162,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(314);
+            return HasComponent(CoreComponentsLookup.RemainingMissionTime);
         }
     }
 
@@ -172,7 +172,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddRemainingMissionTime(TalmeRa.SurvivalCity.GameTime newValue)
     {
-        var index = 314;
+        var index = CoreComponentsLookup.RemainingMissionTime;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.RemainingMissionTimeComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
@@ -185,7 +185,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceRemainingMissionTime(TalmeRa.SurvivalCity.GameTime newValue)
     {
-        var index = 314;
+        var index = CoreComponentsLookup.RemainingMissionTime;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.RemainingMissionTimeComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
@@ -196,7 +196,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveRemainingMissionTime()
     {
-        RemoveComponent(314);
+        RemoveComponent(CoreComponentsLookup.RemainingMissionTime);
     }
 }
 
@@ -219,7 +219,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return (TalmeRa.SurvivalCity.SVShared.Core.RemainingUpgradeTimeComponent)GetComponent(315);
+            return (TalmeRa.SurvivalCity.SVShared.Core.RemainingUpgradeTimeComponent)GetComponent(CoreComponentsLookup.RemainingUpgradeTime);
         }
     }
 
@@ -227,7 +227,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(315);
+            return HasComponent(CoreComponentsLookup.RemainingUpgradeTime);
         }
     }
 
@@ -236,7 +236,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddRemainingUpgradeTime(TalmeRa.SurvivalCity.GameTime newValue)
     {
-        var index = 315;
+        var index = CoreComponentsLookup.RemainingUpgradeTime;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.RemainingUpgradeTimeComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
@@ -248,7 +248,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceRemainingUpgradeTime(TalmeRa.SurvivalCity.GameTime newValue)
     {
-        var index = 315;
+        var index = CoreComponentsLookup.RemainingUpgradeTime;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.RemainingUpgradeTimeComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
@@ -259,7 +259,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveRemainingUpgradeTime()
     {
-        RemoveComponent(315);
+        RemoveComponent(CoreComponentsLookup.RemainingUpgradeTime);
     }
 }
 
@@ -279,7 +279,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(316);
+            return HasComponent(CoreComponentsLookup.Repairable);
         }
         set
         {
@@ -292,13 +292,13 @@ sealed public partial class CoreEntity : Entitas.Entity
                 {
                     // The flag carries no data, so the instance held in repairableComponent is
                     // added as is rather than built through CreateComponent.
-                    AddComponent(316, repairableComponent);
+                    AddComponent(CoreComponentsLookup.Repairable, repairableComponent);
                 }
                 else
                 {
                     // This is reached only when the flag is present, so RemoveComponent cannot
                     // throw here for a missing component.
-                    RemoveComponent(316);
+                    RemoveComponent(CoreComponentsLookup.Repairable);
                 }
             }
         }
@@ -321,7 +321,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(317);
+            return HasComponent(CoreComponentsLookup.Repair);
         }
         set
         {
@@ -331,11 +331,11 @@ sealed public partial class CoreEntity : Entitas.Entity
                 if (value)
                 {
                     // The instance in repairComponent is added directly; the pool is not involved.
-                    AddComponent(317, repairComponent);
+                    AddComponent(CoreComponentsLookup.Repair, repairComponent);
                 }
                 else
                 {
-                    RemoveComponent(317);
+                    RemoveComponent(CoreComponentsLookup.Repair);
                 }
             }
         }
@@ -361,7 +361,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return (TalmeRa.SurvivalCity.SVShared.Core.RepetitiveProjectileHitComponent)GetComponent(318);
+            return (TalmeRa.SurvivalCity.SVShared.Core.RepetitiveProjectileHitComponent)GetComponent(CoreComponentsLookup.RepetitiveProjectileHit);
         }
     }
 
@@ -369,7 +369,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(318);
+            return HasComponent(CoreComponentsLookup.RepetitiveProjectileHit);
         }
     }
 
@@ -380,7 +380,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddRepetitiveProjectileHit(TalmeRa.SurvivalCity.SVShared.ProjectileInfo newProjectileInfo, int newDelay, TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.SVShared.CoreEntityId newInstigatorEntityId, TalmeRa.SurvivalCity.SVShared.DamageTargetType newPossibleTargets)
     {
-        var index = 318;
+        var index = CoreComponentsLookup.RepetitiveProjectileHit;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.RepetitiveProjectileHitComponent>(index);
         component.projectileInfo = newProjectileInfo;
         component.delay = newDelay;
@@ -399,7 +399,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceRepetitiveProjectileHit(TalmeRa.SurvivalCity.SVShared.ProjectileInfo newProjectileInfo, int newDelay, TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.SVShared.CoreEntityId newInstigatorEntityId, TalmeRa.SurvivalCity.SVShared.DamageTargetType newPossibleTargets)
     {
-        var index = 318;
+        var index = CoreComponentsLookup.RepetitiveProjectileHit;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.RepetitiveProjectileHitComponent>(index);
         component.projectileInfo = newProjectileInfo;
         component.delay = newDelay;
@@ -416,7 +416,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveRepetitiveProjectileHit()
     {
-        RemoveComponent(318);
+        RemoveComponent(CoreComponentsLookup.RepetitiveProjectileHit);
     }
 }
 
@@ -436,7 +436,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(319);
+            return HasComponent(CoreComponentsLookup.ResetCharger);
         }
         set
         {
@@ -446,11 +446,11 @@ sealed public partial class CoreEntity : Entitas.Entity
             {
                 if (value)
                 {
-                    AddComponent(319, resetChargerComponent);
+                    AddComponent(CoreComponentsLookup.ResetCharger, resetChargerComponent);
                 }
                 else
                 {
-                    RemoveComponent(319);
+                    RemoveComponent(CoreComponentsLookup.ResetCharger);
                 }
             }
         }
@@ -474,7 +474,7 @@ sealed public partial class CoreEntity : Entitas.Entity
         get
         {
             // The getter throws if slot 320 is empty.
-            return (TalmeRa.SurvivalCity.SVShared.Core.ResourceComponent)GetComponent(320);
+            return (TalmeRa.SurvivalCity.SVShared.Core.ResourceComponent)GetComponent(CoreComponentsLookup.Resource);
         }
     }
 
@@ -482,7 +482,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(320);
+            return HasComponent(CoreComponentsLookup.Resource);
         }
     }
 
@@ -491,7 +491,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddResource(string newPath)
     {
-        var index = 320;
+        var index = CoreComponentsLookup.Resource;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.ResourceComponent>(index);
         component.path = newPath;
         AddComponent(index, component);
@@ -503,7 +503,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceResource(string newPath)
     {
-        var index = 320;
+        var index = CoreComponentsLookup.Resource;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.ResourceComponent>(index);
         component.path = newPath;
         ReplaceComponent(index, component);
@@ -514,7 +514,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveResource()
     {
-        RemoveComponent(320);
+        RemoveComponent(CoreComponentsLookup.Resource);
     }
 }
 
@@ -534,7 +534,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(321);
+            return HasComponent(CoreComponentsLookup.RestartingNight);
         }
         set
         {
@@ -543,11 +543,11 @@ sealed public partial class CoreEntity : Entitas.Entity
             {
                 if (value)
                 {
-                    AddComponent(321, restartingNightComponent);
+                    AddComponent(CoreComponentsLookup.RestartingNight, restartingNightComponent);
                 }
                 else
                 {
-                    RemoveComponent(321);
+                    RemoveComponent(CoreComponentsLookup.RestartingNight);
                 }
             }
         }
@@ -571,7 +571,7 @@ sealed public partial class CoreEntity : Entitas.Entity
         get
         {
             // The getter throws unless hasRoll is true.
-            return (TalmeRa.SurvivalCity.SVShared.Core.RollComponent)GetComponent(322);
+            return (TalmeRa.SurvivalCity.SVShared.Core.RollComponent)GetComponent(CoreComponentsLookup.Roll);
         }
     }
 
@@ -579,7 +579,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(322);
+            return HasComponent(CoreComponentsLookup.Roll);
         }
     }
 
@@ -589,7 +589,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddRoll(float newWalkSpeedMultiplier)
     {
-        var index = 322;
+        var index = CoreComponentsLookup.Roll;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.RollComponent>(index);
         component.walkSpeedMultiplier = newWalkSpeedMultiplier;
         AddComponent(index, component);
@@ -602,7 +602,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceRoll(float newWalkSpeedMultiplier)
     {
-        var index = 322;
+        var index = CoreComponentsLookup.Roll;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.RollComponent>(index);
         component.walkSpeedMultiplier = newWalkSpeedMultiplier;
         ReplaceComponent(index, component);
@@ -613,7 +613,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveRoll()
     {
-        RemoveComponent(322);
+        RemoveComponent(CoreComponentsLookup.Roll);
     }
 }
 
@@ -633,7 +633,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(323);
+            return HasComponent(CoreComponentsLookup.Rotated);
         }
         set
         {
@@ -642,11 +642,11 @@ sealed public partial class CoreEntity : Entitas.Entity
             {
                 if (value)
                 {
-                    AddComponent(323, rotatedComponent);
+                    AddComponent(CoreComponentsLookup.Rotated, rotatedComponent);
                 }
                 else
                 {
-                    RemoveComponent(323);
+                    RemoveComponent(CoreComponentsLookup.Rotated);
                 }
             }
         }
@@ -670,7 +670,7 @@ sealed public partial class CoreEntity : Entitas.Entity
         get
         {
             // The getter throws if slot 324 is empty.
-            return (TalmeRa.SurvivalCity.SVShared.Core.RuinComponent)GetComponent(324);
+            return (TalmeRa.SurvivalCity.SVShared.Core.RuinComponent)GetComponent(CoreComponentsLookup.Ruin);
         }
     }
 
@@ -678,7 +678,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(324);
+            return HasComponent(CoreComponentsLookup.Ruin);
         }
     }
 
@@ -688,7 +688,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddRuin(TalmeRa.SurvivalCity.SVShared.BuildingId newBuildingId, TalmeRa.SurvivalCity.SVShared.BuildingClass newBuildingClass)
     {
-        var index = 324;
+        var index = CoreComponentsLookup.Ruin;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.RuinComponent>(index);
         component.buildingId = newBuildingId;
         component.buildingClass = newBuildingClass;
@@ -702,7 +702,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceRuin(TalmeRa.SurvivalCity.SVShared.BuildingId newBuildingId, TalmeRa.SurvivalCity.SVShared.BuildingClass newBuildingClass)
     {
-        var index = 324;
+        var index = CoreComponentsLookup.Ruin;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.RuinComponent>(index);
         component.buildingId = newBuildingId;
         component.buildingClass = newBuildingClass;
@@ -714,7 +714,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveRuin()
     {
-        RemoveComponent(324);
+        RemoveComponent(CoreComponentsLookup.Ruin);
     }
 }
 
@@ -734,7 +734,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(325);
+            return HasComponent(CoreComponentsLookup.RunAutoDefendAI);
         }
         set
         {
@@ -744,11 +744,11 @@ sealed public partial class CoreEntity : Entitas.Entity
             {
                 if (value)
                 {
-                    AddComponent(325, runAutoDefendAIComponent);
+                    AddComponent(CoreComponentsLookup.RunAutoDefendAI, runAutoDefendAIComponent);
                 }
                 else
                 {
-                    RemoveComponent(325);
+                    RemoveComponent(CoreComponentsLookup.RunAutoDefendAI);
                 }
             }
         }
@@ -771,7 +771,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(326);
+            return HasComponent(CoreComponentsLookup.RunningState);
         }
         set
         {
@@ -780,11 +780,11 @@ sealed public partial class CoreEntity : Entitas.Entity
             {
                 if (value)
                 {
-                    AddComponent(326, runningStateComponent);
+                    AddComponent(CoreComponentsLookup.RunningState, runningStateComponent);
                 }
                 else
                 {
-                    RemoveComponent(326);
+                    RemoveComponent(CoreComponentsLookup.RunningState);
                 }
             }
         }
@@ -808,7 +808,7 @@ sealed public partial class CoreEntity : Entitas.Entity
         get
         {
             // The getter throws if slot 327 is empty.
-            return (TalmeRa.SurvivalCity.SVShared.Core.RunSpeedDependencyComponent)GetComponent(327);
+            return (TalmeRa.SurvivalCity.SVShared.Core.RunSpeedDependencyComponent)GetComponent(CoreComponentsLookup.RunSpeedDependency);
         }
     }
 
@@ -816,7 +816,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(327);
+            return HasComponent(CoreComponentsLookup.RunSpeedDependency);
         }
     }
 
@@ -826,7 +826,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddRunSpeedDependency(TalmeRa.SurvivalCity.SVShared.CoreEntityId newEntityId)
     {
-        var index = 327;
+        var index = CoreComponentsLookup.RunSpeedDependency;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.RunSpeedDependencyComponent>(index);
         component.entityId = newEntityId;
         AddComponent(index, component);
@@ -838,7 +838,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceRunSpeedDependency(TalmeRa.SurvivalCity.SVShared.CoreEntityId newEntityId)
     {
-        var index = 327;
+        var index = CoreComponentsLookup.RunSpeedDependency;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.RunSpeedDependencyComponent>(index);
         component.entityId = newEntityId;
         ReplaceComponent(index, component);
@@ -849,7 +849,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveRunSpeedDependency()
     {
-        RemoveComponent(327);
+        RemoveComponent(CoreComponentsLookup.RunSpeedDependency);
     }
 }
 
@@ -869,7 +869,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(328);
+            return HasComponent(CoreComponentsLookup.SaveOnDefeat);
         }
         set
         {
@@ -879,11 +879,11 @@ sealed public partial class CoreEntity : Entitas.Entity
             {
                 if (value)
                 {
-                    AddComponent(328, saveOnDefeatComponent);
+                    AddComponent(CoreComponentsLookup.SaveOnDefeat, saveOnDefeatComponent);
                 }
                 else
                 {
-                    RemoveComponent(328);
+                    RemoveComponent(CoreComponentsLookup.SaveOnDefeat);
                 }
             }
         }
@@ -906,7 +906,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(329);
+            return HasComponent(CoreComponentsLookup.SaveSurvivorOnDefeat);
         }
         set
         {
@@ -915,11 +915,11 @@ sealed public partial class CoreEntity : Entitas.Entity
             {
                 if (value)
                 {
-                    AddComponent(329, saveSurvivorOnDefeatComponent);
+                    AddComponent(CoreComponentsLookup.SaveSurvivorOnDefeat, saveSurvivorOnDefeatComponent);
                 }
                 else
                 {
-                    RemoveComponent(329);
+                    RemoveComponent(CoreComponentsLookup.SaveSurvivorOnDefeat);
                 }
             }
         }
@@ -942,7 +942,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(330);
+            return HasComponent(CoreComponentsLookup.SaveSurvivorSpot);
         }
         set
         {
@@ -951,11 +951,11 @@ sealed public partial class CoreEntity : Entitas.Entity
             {
                 if (value)
                 {
-                    AddComponent(330, saveSurvivorSpotComponent);
+                    AddComponent(CoreComponentsLookup.SaveSurvivorSpot, saveSurvivorSpotComponent);
                 }
                 else
                 {
-                    RemoveComponent(330);
+                    RemoveComponent(CoreComponentsLookup.SaveSurvivorSpot);
                 }
             }
         }
@@ -979,7 +979,7 @@ sealed public partial class CoreEntity : Entitas.Entity
         get
         {
             // The getter throws if slot 331 is empty.
-            return (TalmeRa.SurvivalCity.SVShared.Core.SeasonComponent)GetComponent(331);
+            return (TalmeRa.SurvivalCity.SVShared.Core.SeasonComponent)GetComponent(CoreComponentsLookup.Season);
         }
     }
 
@@ -987,7 +987,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(331);
+            return HasComponent(CoreComponentsLookup.Season);
         }
     }
 
@@ -996,7 +996,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddSeason(TalmeRa.SurvivalCity.SVShared.TemplateId newSeasonTemplateId)
     {
-        var index = 331;
+        var index = CoreComponentsLookup.Season;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SeasonComponent>(index);
         component.seasonTemplateId = newSeasonTemplateId;
         AddComponent(index, component);
@@ -1008,7 +1008,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceSeason(TalmeRa.SurvivalCity.SVShared.TemplateId newSeasonTemplateId)
     {
-        var index = 331;
+        var index = CoreComponentsLookup.Season;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SeasonComponent>(index);
         component.seasonTemplateId = newSeasonTemplateId;
         ReplaceComponent(index, component);
@@ -1019,7 +1019,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveSeason()
     {
-        RemoveComponent(331);
+        RemoveComponent(CoreComponentsLookup.Season);
     }
 }
 
@@ -1039,7 +1039,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(332);
+            return HasComponent(CoreComponentsLookup.SelectableAtDay);
         }
         set
         {
@@ -1048,11 +1048,11 @@ sealed public partial class CoreEntity : Entitas.Entity
             {
                 if (value)
                 {
-                    AddComponent(332, selectableAtDayComponent);
+                    AddComponent(CoreComponentsLookup.SelectableAtDay, selectableAtDayComponent);
                 }
                 else
                 {
-                    RemoveComponent(332);
+                    RemoveComponent(CoreComponentsLookup.SelectableAtDay);
                 }
             }
         }
@@ -1075,7 +1075,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(333);
+            return HasComponent(CoreComponentsLookup.SelectableAtNight);
         }
         set
         {
@@ -1084,11 +1084,11 @@ sealed public partial class CoreEntity : Entitas.Entity
             {
                 if (value)
                 {
-                    AddComponent(333, selectableAtNightComponent);
+                    AddComponent(CoreComponentsLookup.SelectableAtNight, selectableAtNightComponent);
                 }
                 else
                 {
-                    RemoveComponent(333);
+                    RemoveComponent(CoreComponentsLookup.SelectableAtNight);
                 }
             }
         }
@@ -1111,7 +1111,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(334);
+            return HasComponent(CoreComponentsLookup.Selectable);
         }
         set
         {
@@ -1120,11 +1120,11 @@ sealed public partial class CoreEntity : Entitas.Entity
             {
                 if (value)
                 {
-                    AddComponent(334, selectableComponent);
+                    AddComponent(CoreComponentsLookup.Selectable, selectableComponent);
                 }
                 else
                 {
-                    RemoveComponent(334);
+                    RemoveComponent(CoreComponentsLookup.Selectable);
                 }
             }
         }
@@ -1147,7 +1147,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(335);
+            return HasComponent(CoreComponentsLookup.Selected);
         }
         set
         {
@@ -1157,11 +1157,11 @@ sealed public partial class CoreEntity : Entitas.Entity
             {
                 if (value)
                 {
-                    AddComponent(335, selectedComponent);
+                    AddComponent(CoreComponentsLookup.Selected, selectedComponent);
                 }
                 else
                 {
-                    RemoveComponent(335);
+                    RemoveComponent(CoreComponentsLookup.Selected);
                 }
             }
         }
@@ -1185,7 +1185,7 @@ sealed public partial class CoreEntity : Entitas.Entity
         get
         {
             // The getter throws if slot 336 is empty.
-            return (TalmeRa.SurvivalCity.SVShared.Core.SelectedLayerComponent)GetComponent(336);
+            return (TalmeRa.SurvivalCity.SVShared.Core.SelectedLayerComponent)GetComponent(CoreComponentsLookup.SelectedLayer);
         }
     }
 
@@ -1193,7 +1193,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(336);
+            return HasComponent(CoreComponentsLookup.SelectedLayer);
         }
     }
 
@@ -1202,7 +1202,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddSelectedLayer(TalmeRa.SurvivalCity.SVShared.SelectedLayerType newValue)
     {
-        var index = 336;
+        var index = CoreComponentsLookup.SelectedLayer;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SelectedLayerComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
@@ -1213,7 +1213,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceSelectedLayer(TalmeRa.SurvivalCity.SVShared.SelectedLayerType newValue)
     {
-        var index = 336;
+        var index = CoreComponentsLookup.SelectedLayer;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SelectedLayerComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
@@ -1224,7 +1224,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveSelectedLayer()
     {
-        RemoveComponent(336);
+        RemoveComponent(CoreComponentsLookup.SelectedLayer);
     }
 }
 
@@ -1245,7 +1245,7 @@ sealed public partial class CoreEntity : Entitas.Entity
         get
         {
             // The getter throws if slot 337 is empty.
-            return (TalmeRa.SurvivalCity.SVShared.Core.SetupDefeatStateComponent)GetComponent(337);
+            return (TalmeRa.SurvivalCity.SVShared.Core.SetupDefeatStateComponent)GetComponent(CoreComponentsLookup.SetupDefeatState);
         }
     }
 
@@ -1253,7 +1253,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(337);
+            return HasComponent(CoreComponentsLookup.SetupDefeatState);
         }
     }
 
@@ -1263,7 +1263,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddSetupDefeatState(TalmeRa.SurvivalCity.SVShared.DefeatResultConfig newDefeatResult, int newNightRetryCount)
     {
-        var index = 337;
+        var index = CoreComponentsLookup.SetupDefeatState;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SetupDefeatStateComponent>(index);
         component.defeatResult = newDefeatResult;
         component.nightRetryCount = newNightRetryCount;
@@ -1277,7 +1277,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceSetupDefeatState(TalmeRa.SurvivalCity.SVShared.DefeatResultConfig newDefeatResult, int newNightRetryCount)
     {
-        var index = 337;
+        var index = CoreComponentsLookup.SetupDefeatState;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SetupDefeatStateComponent>(index);
         component.defeatResult = newDefeatResult;
         component.nightRetryCount = newNightRetryCount;
@@ -1289,7 +1289,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveSetupDefeatState()
     {
-        RemoveComponent(337);
+        RemoveComponent(CoreComponentsLookup.SetupDefeatState);
     }
 }
 
@@ -1310,7 +1310,7 @@ sealed public partial class CoreEntity : Entitas.Entity
         get
         {
             // The getter throws if slot 338 is empty.
-            return (TalmeRa.SurvivalCity.SVShared.Core.ShapeEffectTriggerComponent)GetComponent(338);
+            return (TalmeRa.SurvivalCity.SVShared.Core.ShapeEffectTriggerComponent)GetComponent(CoreComponentsLookup.ShapeEffectTrigger);
         }
     }
 
@@ -1318,7 +1318,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(338);
+            return HasComponent(CoreComponentsLookup.ShapeEffectTrigger);
         }
     }
 
@@ -1328,7 +1328,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddShapeEffectTrigger(TalmeRa.SurvivalCity.SVShared.Shape2D newShape)
     {
-        var index = 338;
+        var index = CoreComponentsLookup.ShapeEffectTrigger;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.ShapeEffectTriggerComponent>(index);
         component.shape = newShape;
         AddComponent(index, component);
@@ -1340,7 +1340,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceShapeEffectTrigger(TalmeRa.SurvivalCity.SVShared.Shape2D newShape)
     {
-        var index = 338;
+        var index = CoreComponentsLookup.ShapeEffectTrigger;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.ShapeEffectTriggerComponent>(index);
         component.shape = newShape;
         ReplaceComponent(index, component);
@@ -1351,7 +1351,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveShapeEffectTrigger()
     {
-        RemoveComponent(338);
+        RemoveComponent(CoreComponentsLookup.ShapeEffectTrigger);
     }
 }
 
@@ -1372,7 +1372,7 @@ sealed public partial class CoreEntity : Entitas.Entity
         get
         {
             // The getter throws if slot 339 is empty.
-            return (TalmeRa.SurvivalCity.SVShared.Core.ShotFiredComponent)GetComponent(339);
+            return (TalmeRa.SurvivalCity.SVShared.Core.ShotFiredComponent)GetComponent(CoreComponentsLookup.ShotFired);
         }
     }
 
@@ -1380,7 +1380,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(339);
+            return HasComponent(CoreComponentsLookup.ShotFired);
         }
     }
 
@@ -1389,7 +1389,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddShotFired(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.SVShared.CoreEntityId newInstigatorEntityId)
     {
-        var index = 339;
+        var index = CoreComponentsLookup.ShotFired;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.ShotFiredComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.instigatorEntityId = newInstigatorEntityId;
@@ -1402,7 +1402,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceShotFired(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.SVShared.CoreEntityId newInstigatorEntityId)
     {
-        var index = 339;
+        var index = CoreComponentsLookup.ShotFired;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.ShotFiredComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.instigatorEntityId = newInstigatorEntityId;
@@ -1414,7 +1414,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveShotFired()
     {
-        RemoveComponent(339);
+        RemoveComponent(CoreComponentsLookup.ShotFired);
     }
 }
 
@@ -1434,7 +1434,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(340);
+            return HasComponent(CoreComponentsLookup.SpawnAfterDeathOfWave);
         }
         set
         {
@@ -1443,11 +1443,11 @@ sealed public partial class CoreEntity : Entitas.Entity
             {
                 if (value)
                 {
-                    AddComponent(340, spawnAfterDeathOfWaveComponent);
+                    AddComponent(CoreComponentsLookup.SpawnAfterDeathOfWave, spawnAfterDeathOfWaveComponent);
                 }
                 else
                 {
-                    RemoveComponent(340);
+                    RemoveComponent(CoreComponentsLookup.SpawnAfterDeathOfWave);
                 }
             }
         }
@@ -1471,7 +1471,7 @@ sealed public partial class CoreEntity : Entitas.Entity
         get
         {
             // The getter throws if slot 341 is empty.
-            return (TalmeRa.SurvivalCity.SVShared.Core.SpawnComponent)GetComponent(341);
+            return (TalmeRa.SurvivalCity.SVShared.Core.SpawnComponent)GetComponent(CoreComponentsLookup.Spawn);
         }
     }
 
@@ -1479,7 +1479,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(341);
+            return HasComponent(CoreComponentsLookup.Spawn);
         }
     }
 
@@ -1488,7 +1488,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddSpawn(TalmeRa.SurvivalCity.SVShared.Core.SpawnInfo newSpawnInfo)
     {
-        var index = 341;
+        var index = CoreComponentsLookup.Spawn;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SpawnComponent>(index);
         component.SpawnInfo = newSpawnInfo;
         AddComponent(index, component);
@@ -1500,7 +1500,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceSpawn(TalmeRa.SurvivalCity.SVShared.Core.SpawnInfo newSpawnInfo)
     {
-        var index = 341;
+        var index = CoreComponentsLookup.Spawn;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SpawnComponent>(index);
         component.SpawnInfo = newSpawnInfo;
         ReplaceComponent(index, component);
@@ -1511,7 +1511,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveSpawn()
     {
-        RemoveComponent(341);
+        RemoveComponent(CoreComponentsLookup.Spawn);
     }
 }
 
@@ -1532,7 +1532,7 @@ sealed public partial class CoreEntity : Entitas.Entity
         get
         {
             // The getter throws if slot 342 is empty.
-            return (TalmeRa.SurvivalCity.SVShared.Core.SpawnNodeComponent)GetComponent(342);
+            return (TalmeRa.SurvivalCity.SVShared.Core.SpawnNodeComponent)GetComponent(CoreComponentsLookup.SpawnNode);
         }
     }
 
@@ -1540,7 +1540,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(342);
+            return HasComponent(CoreComponentsLookup.SpawnNode);
         }
     }
 
@@ -1550,7 +1550,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddSpawnNode(System.Numerics.Vector2 newPosition, float newAngle, float newDistanceToCenter)
     {
-        var index = 342;
+        var index = CoreComponentsLookup.SpawnNode;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SpawnNodeComponent>(index);
         component.position = newPosition;
         component.angle = newAngle;
@@ -1564,7 +1564,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceSpawnNode(System.Numerics.Vector2 newPosition, float newAngle, float newDistanceToCenter)
     {
-        var index = 342;
+        var index = CoreComponentsLookup.SpawnNode;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SpawnNodeComponent>(index);
         component.position = newPosition;
         component.angle = newAngle;
@@ -1577,7 +1577,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveSpawnNode()
     {
-        RemoveComponent(342);
+        RemoveComponent(CoreComponentsLookup.SpawnNode);
     }
 }
 
@@ -1598,7 +1598,7 @@ sealed public partial class CoreEntity : Entitas.Entity
         get
         {
             // The getter throws if slot 343 is empty.
-            return (TalmeRa.SurvivalCity.SVShared.Core.SpawnNodeIndexComponent)GetComponent(343);
+            return (TalmeRa.SurvivalCity.SVShared.Core.SpawnNodeIndexComponent)GetComponent(CoreComponentsLookup.SpawnNodeIndex);
         }
     }
 
@@ -1606,7 +1606,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(343);
+            return HasComponent(CoreComponentsLookup.SpawnNodeIndex);
         }
     }
 
@@ -1615,7 +1615,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddSpawnNodeIndex(int newValue)
     {
-        var index = 343;
+        var index = CoreComponentsLookup.SpawnNodeIndex;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SpawnNodeIndexComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
@@ -1627,7 +1627,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceSpawnNodeIndex(int newValue)
     {
-        var index = 343;
+        var index = CoreComponentsLookup.SpawnNodeIndex;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SpawnNodeIndexComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
@@ -1638,7 +1638,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveSpawnNodeIndex()
     {
-        RemoveComponent(343);
+        RemoveComponent(CoreComponentsLookup.SpawnNodeIndex);
     }
 }
 
@@ -1658,7 +1658,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(344);
+            return HasComponent(CoreComponentsLookup.SpawnWithWave);
         }
         set
         {
@@ -1667,11 +1667,11 @@ sealed public partial class CoreEntity : Entitas.Entity
             {
                 if (value)
                 {
-                    AddComponent(344, spawnWithWaveComponent);
+                    AddComponent(CoreComponentsLookup.SpawnWithWave, spawnWithWaveComponent);
                 }
                 else
                 {
-                    RemoveComponent(344);
+                    RemoveComponent(CoreComponentsLookup.SpawnWithWave);
                 }
             }
         }
@@ -1695,7 +1695,7 @@ sealed public partial class CoreEntity : Entitas.Entity
         get
         {
             // The getter throws if slot 345 is empty.
-            return (TalmeRa.SurvivalCity.SVShared.Core.SpeedStatEffectComponent)GetComponent(345);
+            return (TalmeRa.SurvivalCity.SVShared.Core.SpeedStatEffectComponent)GetComponent(CoreComponentsLookup.SpeedStatEffect);
         }
     }
 
@@ -1703,7 +1703,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(345);
+            return HasComponent(CoreComponentsLookup.SpeedStatEffect);
         }
     }
 
@@ -1712,7 +1712,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddSpeedStatEffect(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTarget)
     {
-        var index = 345;
+        var index = CoreComponentsLookup.SpeedStatEffect;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SpeedStatEffectComponent>(index);
         component.target = newTarget;
         AddComponent(index, component);
@@ -1724,7 +1724,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceSpeedStatEffect(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTarget)
     {
-        var index = 345;
+        var index = CoreComponentsLookup.SpeedStatEffect;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SpeedStatEffectComponent>(index);
         component.target = newTarget;
         ReplaceComponent(index, component);
@@ -1735,7 +1735,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveSpeedStatEffect()
     {
-        RemoveComponent(345);
+        RemoveComponent(CoreComponentsLookup.SpeedStatEffect);
     }
 }
 
@@ -1755,7 +1755,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(346);
+            return HasComponent(CoreComponentsLookup.Spitter);
         }
         set
         {
@@ -1764,11 +1764,11 @@ sealed public partial class CoreEntity : Entitas.Entity
             {
                 if (value)
                 {
-                    AddComponent(346, spitterComponent);
+                    AddComponent(CoreComponentsLookup.Spitter, spitterComponent);
                 }
                 else
                 {
-                    RemoveComponent(346);
+                    RemoveComponent(CoreComponentsLookup.Spitter);
                 }
             }
         }
@@ -1792,7 +1792,7 @@ sealed public partial class CoreEntity : Entitas.Entity
         get
         {
             // The getter throws if slot 347 is empty.
-            return (TalmeRa.SurvivalCity.SVShared.Core.StartEndTimeComponent)GetComponent(347);
+            return (TalmeRa.SurvivalCity.SVShared.Core.StartEndTimeComponent)GetComponent(CoreComponentsLookup.StartEndTime);
         }
     }
 
@@ -1800,7 +1800,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(347);
+            return HasComponent(CoreComponentsLookup.StartEndTime);
         }
     }
 
@@ -1810,7 +1810,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddStartEndTime(long newStartTick, long newEndTick)
     {
-        var index = 347;
+        var index = CoreComponentsLookup.StartEndTime;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.StartEndTimeComponent>(index);
         component.startTick = newStartTick;
         component.endTick = newEndTick;
@@ -1823,7 +1823,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void ReplaceStartEndTime(long newStartTick, long newEndTick)
     {
-        var index = 347;
+        var index = CoreComponentsLookup.StartEndTime;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.StartEndTimeComponent>(index);
         component.startTick = newStartTick;
         component.endTick = newEndTick;
@@ -1835,7 +1835,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void RemoveStartEndTime()
     {
-        RemoveComponent(347);
+        RemoveComponent(CoreComponentsLookup.StartEndTime);
     }
 }
 
@@ -1856,7 +1856,7 @@ sealed public partial class CoreEntity : Entitas.Entity
         get
         {
             // The getter throws if slot 348 is empty.
-            return (TalmeRa.SurvivalCity.SVShared.Core.StatBaseComponent)GetComponent(348);
+            return (TalmeRa.SurvivalCity.SVShared.Core.StatBaseComponent)GetComponent(CoreComponentsLookup.StatBase);
         }
     }
 
@@ -1864,7 +1864,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     {
         get
         {
-            return HasComponent(348);
+            return HasComponent(CoreComponentsLookup.StatBase);
         }
     }
 
@@ -1873,7 +1873,7 @@ sealed public partial class CoreEntity : Entitas.Entity
     /// </summary>
     public void AddStatBase(float newValue)
     {
-        var index = 348;
+        var index = CoreComponentsLookup.StatBase;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.StatBaseComponent>(index);
         component.value = newValue;
         AddComponent(index, component);

@@ -1,6 +1,6 @@
 public sealed partial class CoreEntity : Entitas.Entity {
 
-    public bool hasSurvivorSpot { get { return HasComponent(406); } }
+    public bool hasSurvivorSpot { get { return HasComponent(CoreComponentsLookup.SurvivorSpot); } }
 
     /// <summary>
     /// All four spot fields are set together; a spot cannot be added with only some of them.
@@ -8,7 +8,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     public void AddSurvivorSpot(TalmeRa.SurvivalCity.SVShared.SurvivorSpotId newSpotId, float newViewDirection, float newViewAngle, System.Numerics.Vector2 newViewOffset) {
         // The same index has to appear in the has, add, replace and remove members for this
         // component. A mismatch would silently touch a different component type.
-        var index = 406;
+        var index = CoreComponentsLookup.SurvivorSpot;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotComponent>(index);
         component.spotId = newSpotId;
         component.viewDirection = newViewDirection;
@@ -20,7 +20,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceSurvivorSpot(TalmeRa.SurvivalCity.SVShared.SurvivorSpotId newSpotId, float newViewDirection, float newViewAngle, System.Numerics.Vector2 newViewOffset) {
-        var index = 406;
+        var index = CoreComponentsLookup.SurvivorSpot;
         // CreateComponent can hand back a pooled instance from an earlier use. Every field is
         // assigned below so that no stale value survives, and a new field on the component must be
         // assigned here too.
@@ -38,7 +38,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     public void RemoveSurvivorSpot() {
         // RemoveComponent throws if index 406 is absent, so check hasSurvivorSpot first when
         // unsure.
-        RemoveComponent(406);
+        RemoveComponent(CoreComponentsLookup.SurvivorSpot);
     }
 
     /// <summary>
@@ -46,12 +46,12 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// event, so reactive systems miss the change. Go through ReplaceSurvivorSpotContainer instead.
     /// GetComponent throws when index 407 is absent.
     /// </summary>
-    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotContainerComponent survivorSpotContainer { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotContainerComponent)GetComponent(407); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotContainerComponent survivorSpotContainer { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotContainerComponent)GetComponent(CoreComponentsLookup.SurvivorSpotContainer); } }
 
-    public bool hasSurvivorSpotContainer { get { return HasComponent(407); } }
+    public bool hasSurvivorSpotContainer { get { return HasComponent(CoreComponentsLookup.SurvivorSpotContainer); } }
 
     public void AddSurvivorSpotContainer(System.Collections.Generic.List<System.Guid> newSurvivorSpotEntityIds) {
-        var index = 407;
+        var index = CoreComponentsLookup.SurvivorSpotContainer;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotContainerComponent>(index);
         // The list is stored by reference, not copied. Later edits to the caller's list show up
         // here without any replace event, and entities given the same list share it.
@@ -60,7 +60,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceSurvivorSpotContainer(System.Collections.Generic.List<System.Guid> newSurvivorSpotEntityIds) {
-        var index = 407;
+        var index = CoreComponentsLookup.SurvivorSpotContainer;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotContainerComponent>(index);
         // Passing the list that is already stored still fires the replaced event, because the
         // component object itself is new.
@@ -69,19 +69,19 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void RemoveSurvivorSpotContainer() {
-        RemoveComponent(407);
+        RemoveComponent(CoreComponentsLookup.SurvivorSpotContainer);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotPrototypeComponent survivorSpotPrototype { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotPrototypeComponent)GetComponent(408); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotPrototypeComponent survivorSpotPrototype { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotPrototypeComponent)GetComponent(CoreComponentsLookup.SurvivorSpotPrototype); } }
 
-    public bool hasSurvivorSpotPrototype { get { return HasComponent(408); } }
+    public bool hasSurvivorSpotPrototype { get { return HasComponent(CoreComponentsLookup.SurvivorSpotPrototype); } }
 
     /// <summary>
     /// Same view fields as the spot, plus a range multiplier. Both components are keyed separately,
     /// 406 and 408, and neither add touches the other.
     /// </summary>
     public void AddSurvivorSpotPrototype(float newRangeMultiplier, float newViewDirection, float newViewAngle, System.Numerics.Vector2 newViewOffset) {
-        var index = 408;
+        var index = CoreComponentsLookup.SurvivorSpotPrototype;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotPrototypeComponent>(index);
         component.rangeMultiplier = newRangeMultiplier;
         component.viewDirection = newViewDirection;
@@ -91,7 +91,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceSurvivorSpotPrototype(float newRangeMultiplier, float newViewDirection, float newViewAngle, System.Numerics.Vector2 newViewOffset) {
-        var index = 408;
+        var index = CoreComponentsLookup.SurvivorSpotPrototype;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotPrototypeComponent>(index);
         component.rangeMultiplier = newRangeMultiplier;
         component.viewDirection = newViewDirection;
@@ -101,109 +101,109 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void RemoveSurvivorSpotPrototype() {
-        RemoveComponent(408);
+        RemoveComponent(CoreComponentsLookup.SurvivorSpotPrototype);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotStateComponent survivorSpotState { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotStateComponent)GetComponent(409); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotStateComponent survivorSpotState { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotStateComponent)GetComponent(CoreComponentsLookup.SurvivorSpotState); } }
 
-    public bool hasSurvivorSpotState { get { return HasComponent(409); } }
+    public bool hasSurvivorSpotState { get { return HasComponent(CoreComponentsLookup.SurvivorSpotState); } }
 
     public void AddSurvivorSpotState(TalmeRa.SurvivalCity.SVShared.SurvivorSpotStates newValue) {
-        var index = 409;
+        var index = CoreComponentsLookup.SurvivorSpotState;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotStateComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceSurvivorSpotState(TalmeRa.SurvivalCity.SVShared.SurvivorSpotStates newValue) {
-        var index = 409;
+        var index = CoreComponentsLookup.SurvivorSpotState;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorSpotStateComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveSurvivorSpotState() {
-        RemoveComponent(409);
+        RemoveComponent(CoreComponentsLookup.SurvivorSpotState);
     }
 
     /// <summary>
     /// Throws when the entity has no survivor state, so guard with hasSurvivorState.
     /// </summary>
-    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorStateComponent survivorState { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorStateComponent)GetComponent(410); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorStateComponent survivorState { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorStateComponent)GetComponent(CoreComponentsLookup.SurvivorState); } }
 
-    public bool hasSurvivorState { get { return HasComponent(410); } }
+    public bool hasSurvivorState { get { return HasComponent(CoreComponentsLookup.SurvivorState); } }
 
     /// <summary>
     /// Spot state at 409 and survivor state at 410 are separate components with separate enum
     /// types. Adding one does not set the other.
     /// </summary>
     public void AddSurvivorState(TalmeRa.SurvivalCity.SVShared.SurvivorStates newValue) {
-        var index = 410;
+        var index = CoreComponentsLookup.SurvivorState;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorStateComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceSurvivorState(TalmeRa.SurvivalCity.SVShared.SurvivorStates newValue) {
-        var index = 410;
+        var index = CoreComponentsLookup.SurvivorState;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorStateComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveSurvivorState() {
-        RemoveComponent(410);
+        RemoveComponent(CoreComponentsLookup.SurvivorState);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorStatEffectModifierValueComponent survivorStatEffectModifierValue { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorStatEffectModifierValueComponent)GetComponent(411); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorStatEffectModifierValueComponent survivorStatEffectModifierValue { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorStatEffectModifierValueComponent)GetComponent(CoreComponentsLookup.SurvivorStatEffectModifierValue); } }
 
-    public bool hasSurvivorStatEffectModifierValue { get { return HasComponent(411); } }
+    public bool hasSurvivorStatEffectModifierValue { get { return HasComponent(CoreComponentsLookup.SurvivorStatEffectModifierValue); } }
 
     /// <summary>
     /// The modifier is an int, so fractional modifiers cannot be stored here.
     /// </summary>
     public void AddSurvivorStatEffectModifierValue(int newValue) {
-        var index = 411;
+        var index = CoreComponentsLookup.SurvivorStatEffectModifierValue;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorStatEffectModifierValueComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceSurvivorStatEffectModifierValue(int newValue) {
-        var index = 411;
+        var index = CoreComponentsLookup.SurvivorStatEffectModifierValue;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorStatEffectModifierValueComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveSurvivorStatEffectModifierValue() {
-        RemoveComponent(411);
+        RemoveComponent(CoreComponentsLookup.SurvivorStatEffectModifierValue);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorStatusComponent survivorStatus { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorStatusComponent)GetComponent(412); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorStatusComponent survivorStatus { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorStatusComponent)GetComponent(CoreComponentsLookup.SurvivorStatus); } }
 
-    public bool hasSurvivorStatus { get { return HasComponent(412); } }
+    public bool hasSurvivorStatus { get { return HasComponent(CoreComponentsLookup.SurvivorStatus); } }
 
     public void AddSurvivorStatus(TalmeRa.SurvivalCity.SurvivorStatusType newValue) {
-        var index = 412;
+        var index = CoreComponentsLookup.SurvivorStatus;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorStatusComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceSurvivorStatus(TalmeRa.SurvivalCity.SurvivorStatusType newValue) {
-        var index = 412;
+        var index = CoreComponentsLookup.SurvivorStatus;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorStatusComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveSurvivorStatus() {
-        RemoveComponent(412);
+        RemoveComponent(CoreComponentsLookup.SurvivorStatus);
     }
 
     public bool isSurvivorStunEffect {
-        get { return HasComponent(413); }
+        get { return HasComponent(CoreComponentsLookup.SurvivorStunEffect); }
         set {
             // The comparison makes this setter idempotent. Setting true while the flag is already
             // present, or false while it is absent, does nothing, so AddComponent and
@@ -212,56 +212,56 @@ public sealed partial class CoreEntity : Entitas.Entity {
                 if (value) {
                     // Flag components carry no fields, so their presence is the whole value. The
                     // object is added as it is, without CreateComponent.
-                    AddComponent(413, survivorStunEffectComponent);
+                    AddComponent(CoreComponentsLookup.SurvivorStunEffect, survivorStunEffectComponent);
                 } else {
-                    RemoveComponent(413);
+                    RemoveComponent(CoreComponentsLookup.SurvivorStunEffect);
                 }
             }
         }
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorTemplateComponent survivorTemplate { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorTemplateComponent)GetComponent(414); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorTemplateComponent survivorTemplate { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorTemplateComponent)GetComponent(CoreComponentsLookup.SurvivorTemplate); } }
 
-    public bool hasSurvivorTemplate { get { return HasComponent(414); } }
+    public bool hasSurvivorTemplate { get { return HasComponent(CoreComponentsLookup.SurvivorTemplate); } }
 
     public void AddSurvivorTemplate(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
-        var index = 414;
+        var index = CoreComponentsLookup.SurvivorTemplate;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorTemplateComponent>(index);
         component.templateId = newTemplateId;
         AddComponent(index, component);
     }
 
     public void ReplaceSurvivorTemplate(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
-        var index = 414;
+        var index = CoreComponentsLookup.SurvivorTemplate;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorTemplateComponent>(index);
         component.templateId = newTemplateId;
         ReplaceComponent(index, component);
     }
 
     public void RemoveSurvivorTemplate() {
-        RemoveComponent(414);
+        RemoveComponent(CoreComponentsLookup.SurvivorTemplate);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorTotalSkillDurationComponent survivorTotalSkillDuration { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorTotalSkillDurationComponent)GetComponent(415); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorTotalSkillDurationComponent survivorTotalSkillDuration { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorTotalSkillDurationComponent)GetComponent(CoreComponentsLookup.SurvivorTotalSkillDuration); } }
 
-    public bool hasSurvivorTotalSkillDuration { get { return HasComponent(415); } }
+    public bool hasSurvivorTotalSkillDuration { get { return HasComponent(CoreComponentsLookup.SurvivorTotalSkillDuration); } }
 
     public void AddSurvivorTotalSkillDuration(int newValue) {
-        var index = 415;
+        var index = CoreComponentsLookup.SurvivorTotalSkillDuration;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorTotalSkillDurationComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceSurvivorTotalSkillDuration(int newValue) {
-        var index = 415;
+        var index = CoreComponentsLookup.SurvivorTotalSkillDuration;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorTotalSkillDurationComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveSurvivorTotalSkillDuration() {
-        RemoveComponent(415);
+        RemoveComponent(CoreComponentsLookup.SurvivorTotalSkillDuration);
     }
 
     /// <summary>
@@ -269,81 +269,81 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// place.
     /// </summary>
     public bool isSurvivorUnlocked {
-        get { return HasComponent(416); }
+        get { return HasComponent(CoreComponentsLookup.SurvivorUnlocked); }
         set {
             if (value != isSurvivorUnlocked) {
                 if (value) {
                     // The same add-only-on-change rule as the stun flag applies, so repeated
                     // unlocks are harmless.
-                    AddComponent(416, survivorUnlockedComponent);
+                    AddComponent(CoreComponentsLookup.SurvivorUnlocked, survivorUnlockedComponent);
                 } else {
-                    RemoveComponent(416);
+                    RemoveComponent(CoreComponentsLookup.SurvivorUnlocked);
                 }
             }
         }
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorWalkSpeedComponent survivorWalkSpeed { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorWalkSpeedComponent)GetComponent(417); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorWalkSpeedComponent survivorWalkSpeed { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorWalkSpeedComponent)GetComponent(CoreComponentsLookup.SurvivorWalkSpeed); } }
 
-    public bool hasSurvivorWalkSpeed { get { return HasComponent(417); } }
+    public bool hasSurvivorWalkSpeed { get { return HasComponent(CoreComponentsLookup.SurvivorWalkSpeed); } }
 
     /// <summary>
     /// Walk speed is a float, while the delays and durations in this class are ints.
     /// </summary>
     public void AddSurvivorWalkSpeed(float newValue) {
-        var index = 417;
+        var index = CoreComponentsLookup.SurvivorWalkSpeed;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorWalkSpeedComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceSurvivorWalkSpeed(float newValue) {
-        var index = 417;
+        var index = CoreComponentsLookup.SurvivorWalkSpeed;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorWalkSpeedComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveSurvivorWalkSpeed() {
-        RemoveComponent(417);
+        RemoveComponent(CoreComponentsLookup.SurvivorWalkSpeed);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorWalkSpeedStatComponent survivorWalkSpeedStat { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorWalkSpeedStatComponent)GetComponent(418); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorWalkSpeedStatComponent survivorWalkSpeedStat { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorWalkSpeedStatComponent)GetComponent(CoreComponentsLookup.SurvivorWalkSpeedStat); } }
 
-    public bool hasSurvivorWalkSpeedStat { get { return HasComponent(418); } }
+    public bool hasSurvivorWalkSpeedStat { get { return HasComponent(CoreComponentsLookup.SurvivorWalkSpeedStat); } }
 
     /// <summary>
     /// Holds a CoreEntityId, not an entity reference. A reader has to look the entity up and handle
     /// the case where it no longer exists.
     /// </summary>
     public void AddSurvivorWalkSpeedStat(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTarget) {
-        var index = 418;
+        var index = CoreComponentsLookup.SurvivorWalkSpeedStat;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorWalkSpeedStatComponent>(index);
         component.target = newTarget;
         AddComponent(index, component);
     }
 
     public void ReplaceSurvivorWalkSpeedStat(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTarget) {
-        var index = 418;
+        var index = CoreComponentsLookup.SurvivorWalkSpeedStat;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorWalkSpeedStatComponent>(index);
         component.target = newTarget;
         ReplaceComponent(index, component);
     }
 
     public void RemoveSurvivorWalkSpeedStat() {
-        RemoveComponent(418);
+        RemoveComponent(CoreComponentsLookup.SurvivorWalkSpeedStat);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponComponent survivorWeapon { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponComponent)GetComponent(419); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponComponent survivorWeapon { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponComponent)GetComponent(CoreComponentsLookup.SurvivorWeapon); } }
 
-    public bool hasSurvivorWeapon { get { return HasComponent(419); } }
+    public bool hasSurvivorWeapon { get { return HasComponent(CoreComponentsLookup.SurvivorWeapon); } }
 
     /// <summary>
     /// Weapon id and template id are replaced together. Changing only one still needs both passed
     /// in, with the other one's current value.
     /// </summary>
     public void AddSurvivorWeapon(TalmeRa.SurvivalCity.SVShared.WeaponId newWeaponId, TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
-        var index = 419;
+        var index = CoreComponentsLookup.SurvivorWeapon;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponComponent>(index);
         component.weaponId = newWeaponId;
         component.templateId = newTemplateId;
@@ -351,7 +351,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceSurvivorWeapon(TalmeRa.SurvivalCity.SVShared.WeaponId newWeaponId, TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
-        var index = 419;
+        var index = CoreComponentsLookup.SurvivorWeapon;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponComponent>(index);
         component.weaponId = newWeaponId;
         component.templateId = newTemplateId;
@@ -359,19 +359,19 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void RemoveSurvivorWeapon() {
-        RemoveComponent(419);
+        RemoveComponent(CoreComponentsLookup.SurvivorWeapon);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponPrototypeComponent survivorWeaponPrototype { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponPrototypeComponent)GetComponent(420); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponPrototypeComponent survivorWeaponPrototype { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponPrototypeComponent)GetComponent(CoreComponentsLookup.SurvivorWeaponPrototype); } }
 
-    public bool hasSurvivorWeaponPrototype { get { return HasComponent(420); } }
+    public bool hasSurvivorWeaponPrototype { get { return HasComponent(CoreComponentsLookup.SurvivorWeaponPrototype); } }
 
     /// <summary>
     /// The prototype field is named weaponTemplateId where SurvivorWeapon uses templateId. Both are
     /// TemplateId values.
     /// </summary>
     public void AddSurvivorWeaponPrototype(TalmeRa.SurvivalCity.SVShared.WeaponId newWeaponId, TalmeRa.SurvivalCity.SVShared.TemplateId newWeaponTemplateId) {
-        var index = 420;
+        var index = CoreComponentsLookup.SurvivorWeaponPrototype;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponPrototypeComponent>(index);
         component.weaponId = newWeaponId;
         component.weaponTemplateId = newWeaponTemplateId;
@@ -379,7 +379,7 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void ReplaceSurvivorWeaponPrototype(TalmeRa.SurvivalCity.SVShared.WeaponId newWeaponId, TalmeRa.SurvivalCity.SVShared.TemplateId newWeaponTemplateId) {
-        var index = 420;
+        var index = CoreComponentsLookup.SurvivorWeaponPrototype;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponPrototypeComponent>(index);
         component.weaponId = newWeaponId;
         component.weaponTemplateId = newWeaponTemplateId;
@@ -387,76 +387,76 @@ public sealed partial class CoreEntity : Entitas.Entity {
     }
 
     public void RemoveSurvivorWeaponPrototype() {
-        RemoveComponent(420);
+        RemoveComponent(CoreComponentsLookup.SurvivorWeaponPrototype);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponsStatComponent survivorWeaponsStat { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponsStatComponent)GetComponent(421); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponsStatComponent survivorWeaponsStat { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponsStatComponent)GetComponent(CoreComponentsLookup.SurvivorWeaponsStat); } }
 
-    public bool hasSurvivorWeaponsStat { get { return HasComponent(421); } }
+    public bool hasSurvivorWeaponsStat { get { return HasComponent(CoreComponentsLookup.SurvivorWeaponsStat); } }
 
     public void AddSurvivorWeaponsStat(int newValue) {
-        var index = 421;
+        var index = CoreComponentsLookup.SurvivorWeaponsStat;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponsStatComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceSurvivorWeaponsStat(int newValue) {
-        var index = 421;
+        var index = CoreComponentsLookup.SurvivorWeaponsStat;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponsStatComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveSurvivorWeaponsStat() {
-        RemoveComponent(421);
+        RemoveComponent(CoreComponentsLookup.SurvivorWeaponsStat);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponStatEffectComponent survivorWeaponStatEffect { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponStatEffectComponent)GetComponent(422); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponStatEffectComponent survivorWeaponStatEffect { get { return (TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponStatEffectComponent)GetComponent(CoreComponentsLookup.SurvivorWeaponStatEffect); } }
 
-    public bool hasSurvivorWeaponStatEffect { get { return HasComponent(422); } }
+    public bool hasSurvivorWeaponStatEffect { get { return HasComponent(CoreComponentsLookup.SurvivorWeaponStatEffect); } }
 
     public void AddSurvivorWeaponStatEffect(int newValue) {
-        var index = 422;
+        var index = CoreComponentsLookup.SurvivorWeaponStatEffect;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponStatEffectComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceSurvivorWeaponStatEffect(int newValue) {
-        var index = 422;
+        var index = CoreComponentsLookup.SurvivorWeaponStatEffect;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.SurvivorWeaponStatEffectComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveSurvivorWeaponStatEffect() {
-        RemoveComponent(422);
+        RemoveComponent(CoreComponentsLookup.SurvivorWeaponStatEffect);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.TargetComponent target { get { return (TalmeRa.SurvivalCity.SVShared.Core.TargetComponent)GetComponent(423); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.TargetComponent target { get { return (TalmeRa.SurvivalCity.SVShared.Core.TargetComponent)GetComponent(CoreComponentsLookup.Target); } }
 
-    public bool hasTarget { get { return HasComponent(423); } }
+    public bool hasTarget { get { return HasComponent(CoreComponentsLookup.Target); } }
 
     /// <summary>
     /// Like the stat targets, this stores only an id.
     /// </summary>
     public void AddTarget(TalmeRa.SurvivalCity.SVShared.CoreEntityId newEntityId) {
-        var index = 423;
+        var index = CoreComponentsLookup.Target;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.TargetComponent>(index);
         component.entityId = newEntityId;
         AddComponent(index, component);
     }
 
     public void ReplaceTarget(TalmeRa.SurvivalCity.SVShared.CoreEntityId newEntityId) {
-        var index = 423;
+        var index = CoreComponentsLookup.Target;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.TargetComponent>(index);
         component.entityId = newEntityId;
         ReplaceComponent(index, component);
     }
 
     public void RemoveTarget() {
-        RemoveComponent(423);
+        RemoveComponent(CoreComponentsLookup.Target);
     }
 
     /// <summary>
@@ -464,27 +464,27 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// and clearing the flag leaves the target.
     /// </summary>
     public bool isTargetLocked {
-        get { return HasComponent(424); }
+        get { return HasComponent(CoreComponentsLookup.TargetLocked); }
         set {
             if (value != isTargetLocked) {
                 if (value) {
-                    AddComponent(424, targetLockedComponent);
+                    AddComponent(CoreComponentsLookup.TargetLocked, targetLockedComponent);
                 } else {
-                    RemoveComponent(424);
+                    RemoveComponent(CoreComponentsLookup.TargetLocked);
                 }
             }
         }
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.TickComponent tick { get { return (TalmeRa.SurvivalCity.SVShared.Core.TickComponent)GetComponent(425); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.TickComponent tick { get { return (TalmeRa.SurvivalCity.SVShared.Core.TickComponent)GetComponent(CoreComponentsLookup.Tick); } }
 
-    public bool hasTick { get { return HasComponent(425); } }
+    public bool hasTick { get { return HasComponent(CoreComponentsLookup.Tick); } }
 
     /// <summary>
     /// The tick is a long, so counts beyond the int range are kept.
     /// </summary>
     public void AddTick(long newCurrentTick) {
-        var index = 425;
+        var index = CoreComponentsLookup.Tick;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.TickComponent>(index);
         component.CurrentTick = newCurrentTick;
         AddComponent(index, component);
@@ -495,14 +495,14 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// run once per replace.
     /// </summary>
     public void ReplaceTick(long newCurrentTick) {
-        var index = 425;
+        var index = CoreComponentsLookup.Tick;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.TickComponent>(index);
         component.CurrentTick = newCurrentTick;
         ReplaceComponent(index, component);
     }
 
     public void RemoveTick() {
-        RemoveComponent(425);
+        RemoveComponent(CoreComponentsLookup.Tick);
     }
 
     /// <summary>
@@ -510,143 +510,143 @@ public sealed partial class CoreEntity : Entitas.Entity {
     /// being entered.
     /// </summary>
     public bool isToGrowingState {
-        get { return HasComponent(426); }
+        get { return HasComponent(CoreComponentsLookup.ToGrowingState); }
         set {
             if (value != isToGrowingState) {
                 if (value) {
-                    AddComponent(426, toGrowingStateComponent);
+                    AddComponent(CoreComponentsLookup.ToGrowingState, toGrowingStateComponent);
                 } else {
-                    RemoveComponent(426);
+                    RemoveComponent(CoreComponentsLookup.ToGrowingState);
                 }
             }
         }
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.TotalCooldownComponent totalCooldown { get { return (TalmeRa.SurvivalCity.SVShared.Core.TotalCooldownComponent)GetComponent(427); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.TotalCooldownComponent totalCooldown { get { return (TalmeRa.SurvivalCity.SVShared.Core.TotalCooldownComponent)GetComponent(CoreComponentsLookup.TotalCooldown); } }
 
-    public bool hasTotalCooldown { get { return HasComponent(427); } }
+    public bool hasTotalCooldown { get { return HasComponent(CoreComponentsLookup.TotalCooldown); } }
 
     /// <summary>
     /// Stored as a plain int with no range check, so zero or negative values are accepted as given.
     /// </summary>
     public void AddTotalCooldown(int newValue) {
-        var index = 427;
+        var index = CoreComponentsLookup.TotalCooldown;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.TotalCooldownComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceTotalCooldown(int newValue) {
-        var index = 427;
+        var index = CoreComponentsLookup.TotalCooldown;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.TotalCooldownComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveTotalCooldown() {
-        RemoveComponent(427);
+        RemoveComponent(CoreComponentsLookup.TotalCooldown);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.TotalCooldownStatComponent totalCooldownStat { get { return (TalmeRa.SurvivalCity.SVShared.Core.TotalCooldownStatComponent)GetComponent(428); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.TotalCooldownStatComponent totalCooldownStat { get { return (TalmeRa.SurvivalCity.SVShared.Core.TotalCooldownStatComponent)GetComponent(CoreComponentsLookup.TotalCooldownStat); } }
 
-    public bool hasTotalCooldownStat { get { return HasComponent(428); } }
+    public bool hasTotalCooldownStat { get { return HasComponent(CoreComponentsLookup.TotalCooldownStat); } }
 
     /// <summary>
     /// Cooldown at 427 holds a value, while its stat at 428 holds only a target id. Updating one
     /// does not update the other.
     /// </summary>
     public void AddTotalCooldownStat(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTarget) {
-        var index = 428;
+        var index = CoreComponentsLookup.TotalCooldownStat;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.TotalCooldownStatComponent>(index);
         component.target = newTarget;
         AddComponent(index, component);
     }
 
     public void ReplaceTotalCooldownStat(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTarget) {
-        var index = 428;
+        var index = CoreComponentsLookup.TotalCooldownStat;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.TotalCooldownStatComponent>(index);
         component.target = newTarget;
         ReplaceComponent(index, component);
     }
 
     public void RemoveTotalCooldownStat() {
-        RemoveComponent(428);
+        RemoveComponent(CoreComponentsLookup.TotalCooldownStat);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.TotalDefendAIIdlePositionSwitchMoveDelayComponent totalDefendAIIdlePositionSwitchMoveDelay { get { return (TalmeRa.SurvivalCity.SVShared.Core.TotalDefendAIIdlePositionSwitchMoveDelayComponent)GetComponent(429); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.TotalDefendAIIdlePositionSwitchMoveDelayComponent totalDefendAIIdlePositionSwitchMoveDelay { get { return (TalmeRa.SurvivalCity.SVShared.Core.TotalDefendAIIdlePositionSwitchMoveDelayComponent)GetComponent(CoreComponentsLookup.TotalDefendAIIdlePositionSwitchMoveDelay); } }
 
-    public bool hasTotalDefendAIIdlePositionSwitchMoveDelay { get { return HasComponent(429); } }
+    public bool hasTotalDefendAIIdlePositionSwitchMoveDelay { get { return HasComponent(CoreComponentsLookup.TotalDefendAIIdlePositionSwitchMoveDelay); } }
 
     /// <summary>
     /// No clamping here either; whatever int is passed becomes the delay.
     /// </summary>
     public void AddTotalDefendAIIdlePositionSwitchMoveDelay(int newValue) {
-        var index = 429;
+        var index = CoreComponentsLookup.TotalDefendAIIdlePositionSwitchMoveDelay;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.TotalDefendAIIdlePositionSwitchMoveDelayComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceTotalDefendAIIdlePositionSwitchMoveDelay(int newValue) {
-        var index = 429;
+        var index = CoreComponentsLookup.TotalDefendAIIdlePositionSwitchMoveDelay;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.TotalDefendAIIdlePositionSwitchMoveDelayComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveTotalDefendAIIdlePositionSwitchMoveDelay() {
-        RemoveComponent(429);
+        RemoveComponent(CoreComponentsLookup.TotalDefendAIIdlePositionSwitchMoveDelay);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Core.TotalMoveDelayComponent totalMoveDelay { get { return (TalmeRa.SurvivalCity.SVShared.Core.TotalMoveDelayComponent)GetComponent(430); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.TotalMoveDelayComponent totalMoveDelay { get { return (TalmeRa.SurvivalCity.SVShared.Core.TotalMoveDelayComponent)GetComponent(CoreComponentsLookup.TotalMoveDelay); } }
 
-    public bool hasTotalMoveDelay { get { return HasComponent(430); } }
+    public bool hasTotalMoveDelay { get { return HasComponent(CoreComponentsLookup.TotalMoveDelay); } }
 
     public void AddTotalMoveDelay(int newValue) {
-        var index = 430;
+        var index = CoreComponentsLookup.TotalMoveDelay;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.TotalMoveDelayComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceTotalMoveDelay(int newValue) {
-        var index = 430;
+        var index = CoreComponentsLookup.TotalMoveDelay;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.TotalMoveDelayComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveTotalMoveDelay() {
-        RemoveComponent(430);
+        RemoveComponent(CoreComponentsLookup.TotalMoveDelay);
     }
 
     /// <summary>
     /// Throws when index 431 is absent. Check hasTotalMoveOutOfBadlyDamagedBuildingDelay first.
     /// </summary>
-    public TalmeRa.SurvivalCity.SVShared.Core.TotalMoveOutOfBadlyDamagedBuildingDelayComponent totalMoveOutOfBadlyDamagedBuildingDelay { get { return (TalmeRa.SurvivalCity.SVShared.Core.TotalMoveOutOfBadlyDamagedBuildingDelayComponent)GetComponent(431); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.TotalMoveOutOfBadlyDamagedBuildingDelayComponent totalMoveOutOfBadlyDamagedBuildingDelay { get { return (TalmeRa.SurvivalCity.SVShared.Core.TotalMoveOutOfBadlyDamagedBuildingDelayComponent)GetComponent(CoreComponentsLookup.TotalMoveOutOfBadlyDamagedBuildingDelay); } }
 
-    public bool hasTotalMoveOutOfBadlyDamagedBuildingDelay { get { return HasComponent(431); } }
+    public bool hasTotalMoveOutOfBadlyDamagedBuildingDelay { get { return HasComponent(CoreComponentsLookup.TotalMoveOutOfBadlyDamagedBuildingDelay); } }
 
     public void AddTotalMoveOutOfBadlyDamagedBuildingDelay(int newValue) {
-        var index = 431;
+        var index = CoreComponentsLookup.TotalMoveOutOfBadlyDamagedBuildingDelay;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.TotalMoveOutOfBadlyDamagedBuildingDelayComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceTotalMoveOutOfBadlyDamagedBuildingDelay(int newValue) {
-        var index = 431;
+        var index = CoreComponentsLookup.TotalMoveOutOfBadlyDamagedBuildingDelay;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.TotalMoveOutOfBadlyDamagedBuildingDelayComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveTotalMoveOutOfBadlyDamagedBuildingDelay() {
-        RemoveComponent(431);
+        RemoveComponent(CoreComponentsLookup.TotalMoveOutOfBadlyDamagedBuildingDelay);
     }
 
     /// <summary>
     /// Throws when index 432 is absent. The cast expects TotalWavesSpawnedComponent at that index.
     /// </summary>
-    public TalmeRa.SurvivalCity.SVShared.Core.TotalWavesSpawnedComponent totalWavesSpawned { get { return (TalmeRa.SurvivalCity.SVShared.Core.TotalWavesSpawnedComponent)GetComponent(432); } }
+    public TalmeRa.SurvivalCity.SVShared.Core.TotalWavesSpawnedComponent totalWavesSpawned { get { return (TalmeRa.SurvivalCity.SVShared.Core.TotalWavesSpawnedComponent)GetComponent(CoreComponentsLookup.TotalWavesSpawned); } }
 }

@@ -27,7 +27,7 @@ using Entitas;
             // 221 is this component's slot in the entity's component array. Every accessor of this
             // component must use the same number. A mismatch reads or writes another component's
             // slot, and the cast in the getter then fails at run time.
-            var index = 221;
+            var index = CoreComponentsLookup.LocalCollider;
             // CreateComponent reuses a free instance from this index's pool when there is one, so
             // it may still hold values from an earlier owner. Every field must be assigned before
             // the instance is attached, as done on the next line.
@@ -43,7 +43,7 @@ using Entitas;
             // Throws when the entity has no component at 221, so check the has-property first when
             // absence is possible. The removed instance goes back to the pool and must not be used
             // afterwards.
-            RemoveComponent(221);
+            RemoveComponent(CoreComponentsLookup.LocalCollider);
         }
 
         /// <summary>
@@ -51,15 +51,15 @@ using Entitas;
         /// Writing to fields of the returned instance fires no event. Use
         /// ReplaceLocalDetectionRange so groups and reactive systems see the change.
         /// </summary>
-        public TalmeRa.SurvivalCity.SVShared.Core.LocalDetectionRangeComponent localDetectionRange { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalDetectionRangeComponent)GetComponent(222); } }
-        public bool hasLocalDetectionRange { get { return HasComponent(222); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.LocalDetectionRangeComponent localDetectionRange { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalDetectionRangeComponent)GetComponent(CoreComponentsLookup.LocalDetectionRange); } }
+        public bool hasLocalDetectionRange { get { return HasComponent(CoreComponentsLookup.LocalDetectionRange); } }
 
         /// <summary>
         /// Like every add, replace and remove in this class, this fails on an entity that is no
         /// longer enabled, for example one already destroyed.
         /// </summary>
         public void AddLocalDetectionRange(TalmeRa.SurvivalCity.SVShared.Shape2D newShape) {
-            var index = 222;
+            var index = CoreComponentsLookup.LocalDetectionRange;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalDetectionRangeComponent>(index);
             component.shape = newShape;
             // Throws if the entity already has this component; use the Replace method for
@@ -69,66 +69,66 @@ using Entitas;
         }
 
         public void ReplaceLocalDetectionRange(TalmeRa.SurvivalCity.SVShared.Shape2D newShape) {
-            var index = 222;
+            var index = CoreComponentsLookup.LocalDetectionRange;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalDetectionRangeComponent>(index);
             component.shape = newShape;
             ReplaceComponent(index, component);
         }
 
         public void RemoveLocalDetectionRange() {
-            RemoveComponent(222);
+            RemoveComponent(CoreComponentsLookup.LocalDetectionRange);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.LocalHeight localHeight { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalHeight)GetComponent(223); } }
-        public bool hasLocalHeight { get { return HasComponent(223); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.LocalHeight localHeight { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalHeight)GetComponent(CoreComponentsLookup.LocalHeight); } }
+        public bool hasLocalHeight { get { return HasComponent(CoreComponentsLookup.LocalHeight); } }
 
         public void AddLocalHeight(float newValue) {
-            var index = 223;
+            var index = CoreComponentsLookup.LocalHeight;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalHeight>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceLocalHeight(float newValue) {
-            var index = 223;
+            var index = CoreComponentsLookup.LocalHeight;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalHeight>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveLocalHeight() {
-            RemoveComponent(223);
+            RemoveComponent(CoreComponentsLookup.LocalHeight);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.LocalHitboxComponent localHitbox { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalHitboxComponent)GetComponent(224); } }
-        public bool hasLocalHitbox { get { return HasComponent(224); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.LocalHitboxComponent localHitbox { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalHitboxComponent)GetComponent(CoreComponentsLookup.LocalHitbox); } }
+        public bool hasLocalHitbox { get { return HasComponent(CoreComponentsLookup.LocalHitbox); } }
 
         public void AddLocalHitbox(TalmeRa.SurvivalCity.SVShared.Shape2D newShape) {
-            var index = 224;
+            var index = CoreComponentsLookup.LocalHitbox;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalHitboxComponent>(index);
             component.shape = newShape;
             AddComponent(index, component);
         }
 
         public void ReplaceLocalHitbox(TalmeRa.SurvivalCity.SVShared.Shape2D newShape) {
-            var index = 224;
+            var index = CoreComponentsLookup.LocalHitbox;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalHitboxComponent>(index);
             component.shape = newShape;
             ReplaceComponent(index, component);
         }
 
         public void RemoveLocalHitbox() {
-            RemoveComponent(224);
+            RemoveComponent(CoreComponentsLookup.LocalHitbox);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.LocalInputColliderComponent localInputCollider { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalInputColliderComponent)GetComponent(225); } }
-        public bool hasLocalInputCollider { get { return HasComponent(225); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.LocalInputColliderComponent localInputCollider { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalInputColliderComponent)GetComponent(CoreComponentsLookup.LocalInputCollider); } }
+        public bool hasLocalInputCollider { get { return HasComponent(CoreComponentsLookup.LocalInputCollider); } }
 
         /// <summary>
         /// The tolerance is stored as given, with no check for negative or zero values.
         /// </summary>
         public void AddLocalInputCollider(TalmeRa.SurvivalCity.SVShared.Shape2D newInputShape, float newTolerance) {
-            var index = 225;
+            var index = CoreComponentsLookup.LocalInputCollider;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalInputColliderComponent>(index);
             component.inputShape = newInputShape;
             component.tolerance = newTolerance;
@@ -140,7 +140,7 @@ using Entitas;
         /// must still pass the current input shape, or the shape is overwritten.
         /// </summary>
         public void ReplaceLocalInputCollider(TalmeRa.SurvivalCity.SVShared.Shape2D newInputShape, float newTolerance) {
-            var index = 225;
+            var index = CoreComponentsLookup.LocalInputCollider;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalInputColliderComponent>(index);
             component.inputShape = newInputShape;
             component.tolerance = newTolerance;
@@ -148,85 +148,85 @@ using Entitas;
         }
 
         public void RemoveLocalInputCollider() {
-            RemoveComponent(225);
+            RemoveComponent(CoreComponentsLookup.LocalInputCollider);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.LocalLightAreaComponent localLightArea { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalLightAreaComponent)GetComponent(226); } }
-        public bool hasLocalLightArea { get { return HasComponent(226); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.LocalLightAreaComponent localLightArea { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalLightAreaComponent)GetComponent(CoreComponentsLookup.LocalLightArea); } }
+        public bool hasLocalLightArea { get { return HasComponent(CoreComponentsLookup.LocalLightArea); } }
 
         public void AddLocalLightArea(TalmeRa.SurvivalCity.SVShared.Shape2D newShape) {
-            var index = 226;
+            var index = CoreComponentsLookup.LocalLightArea;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalLightAreaComponent>(index);
             component.shape = newShape;
             AddComponent(index, component);
         }
 
         public void ReplaceLocalLightArea(TalmeRa.SurvivalCity.SVShared.Shape2D newShape) {
-            var index = 226;
+            var index = CoreComponentsLookup.LocalLightArea;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalLightAreaComponent>(index);
             component.shape = newShape;
             ReplaceComponent(index, component);
         }
 
         public void RemoveLocalLightArea() {
-            RemoveComponent(226);
+            RemoveComponent(CoreComponentsLookup.LocalLightArea);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.LocalShapeEffectTriggerComponent localShapeEffectTrigger { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalShapeEffectTriggerComponent)GetComponent(227); } }
-        public bool hasLocalShapeEffectTrigger { get { return HasComponent(227); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.LocalShapeEffectTriggerComponent localShapeEffectTrigger { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalShapeEffectTriggerComponent)GetComponent(CoreComponentsLookup.LocalShapeEffectTrigger); } }
+        public bool hasLocalShapeEffectTrigger { get { return HasComponent(CoreComponentsLookup.LocalShapeEffectTrigger); } }
 
         public void AddLocalShapeEffectTrigger(TalmeRa.SurvivalCity.SVShared.Shape2D newShape) {
-            var index = 227;
+            var index = CoreComponentsLookup.LocalShapeEffectTrigger;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalShapeEffectTriggerComponent>(index);
             component.shape = newShape;
             AddComponent(index, component);
         }
 
         public void ReplaceLocalShapeEffectTrigger(TalmeRa.SurvivalCity.SVShared.Shape2D newShape) {
-            var index = 227;
+            var index = CoreComponentsLookup.LocalShapeEffectTrigger;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalShapeEffectTriggerComponent>(index);
             component.shape = newShape;
             ReplaceComponent(index, component);
         }
 
         public void RemoveLocalShapeEffectTrigger() {
-            RemoveComponent(227);
+            RemoveComponent(CoreComponentsLookup.LocalShapeEffectTrigger);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.LocalTransformComponent localTransform { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalTransformComponent)GetComponent(228); } }
-        public bool hasLocalTransform { get { return HasComponent(228); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.LocalTransformComponent localTransform { get { return (TalmeRa.SurvivalCity.SVShared.Core.LocalTransformComponent)GetComponent(CoreComponentsLookup.LocalTransform); } }
+        public bool hasLocalTransform { get { return HasComponent(CoreComponentsLookup.LocalTransform); } }
 
         /// <summary>
         /// The transform is stored as passed. A replace swaps in a new component instance rather
         /// than updating the stored value in place, so observers see a replace event.
         /// </summary>
         public void AddLocalTransform(System.Numerics.Transform2D newValue) {
-            var index = 228;
+            var index = CoreComponentsLookup.LocalTransform;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalTransformComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceLocalTransform(System.Numerics.Transform2D newValue) {
-            var index = 228;
+            var index = CoreComponentsLookup.LocalTransform;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.LocalTransformComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveLocalTransform() {
-            RemoveComponent(228);
+            RemoveComponent(CoreComponentsLookup.LocalTransform);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.MagazineComponent magazine { get { return (TalmeRa.SurvivalCity.SVShared.Core.MagazineComponent)GetComponent(229); } }
-        public bool hasMagazine { get { return HasComponent(229); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MagazineComponent magazine { get { return (TalmeRa.SurvivalCity.SVShared.Core.MagazineComponent)GetComponent(CoreComponentsLookup.Magazine); } }
+        public bool hasMagazine { get { return HasComponent(CoreComponentsLookup.Magazine); } }
 
         /// <summary>
         /// Capacity, ammo and reload time are stored exactly as passed, with no range check. Any
         /// relation between ammo and capacity has to be kept by the caller.
         /// </summary>
         public void AddMagazine(int newCapacity, int newAmmo, int newReloadTime) {
-            var index = 229;
+            var index = CoreComponentsLookup.Magazine;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MagazineComponent>(index);
             component.capacity = newCapacity;
             component.ammo = newAmmo;
@@ -239,7 +239,7 @@ using Entitas;
         /// values from magazine first and pass them back unchanged.
         /// </summary>
         public void ReplaceMagazine(int newCapacity, int newAmmo, int newReloadTime) {
-            var index = 229;
+            var index = CoreComponentsLookup.Magazine;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MagazineComponent>(index);
             component.capacity = newCapacity;
             component.ammo = newAmmo;
@@ -248,7 +248,7 @@ using Entitas;
         }
 
         public void RemoveMagazine() {
-            RemoveComponent(229);
+            RemoveComponent(CoreComponentsLookup.Magazine);
         }
 
         /// <summary>
@@ -256,7 +256,7 @@ using Entitas;
         /// removes that component.
         /// </summary>
         public bool isMainBuildingDestroyed {
-            get { return HasComponent(230); }
+            get { return HasComponent(CoreComponentsLookup.MainBuildingDestroyed); }
             set {
                 // Compare with the current state first. Entitas throws when adding a component the
                 // entity already has, or when removing one it lacks. This guard makes setting the
@@ -265,65 +265,65 @@ using Entitas;
                     if (value) {
                         // The instance comes from the member rather than from CreateComponent, so
                         // no field is set on it before it is attached.
-                        AddComponent(230, mainBuildingDestroyedComponent);
+                        AddComponent(CoreComponentsLookup.MainBuildingDestroyed, mainBuildingDestroyedComponent);
                     } else {
                         // The guard above ensures the component is present, so this removal cannot
                         // throw for a missing component. Removing it notifies groups and listeners
                         // just like an add does.
-                        RemoveComponent(230);
+                        RemoveComponent(CoreComponentsLookup.MainBuildingDestroyed);
                     }
                 }
             }
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.MainBuildingListenerComponent mainBuildingListener { get { return (TalmeRa.SurvivalCity.SVShared.Core.MainBuildingListenerComponent)GetComponent(231); } }
-        public bool hasMainBuildingListener { get { return HasComponent(231); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MainBuildingListenerComponent mainBuildingListener { get { return (TalmeRa.SurvivalCity.SVShared.Core.MainBuildingListenerComponent)GetComponent(CoreComponentsLookup.MainBuildingListener); } }
+        public bool hasMainBuildingListener { get { return HasComponent(CoreComponentsLookup.MainBuildingListener); } }
 
         /// <summary>
         /// The listener is held by reference. Replacing or removing this component drops the
         /// entity's reference to the previous listener, without any call on it here.
         /// </summary>
         public void AddMainBuildingListener(TalmeRa.SurvivalCity.SVShared.Core.IMainBuildingListener newValue) {
-            var index = 231;
+            var index = CoreComponentsLookup.MainBuildingListener;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MainBuildingListenerComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceMainBuildingListener(TalmeRa.SurvivalCity.SVShared.Core.IMainBuildingListener newValue) {
-            var index = 231;
+            var index = CoreComponentsLookup.MainBuildingListener;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MainBuildingListenerComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveMainBuildingListener() {
-            RemoveComponent(231);
+            RemoveComponent(CoreComponentsLookup.MainBuildingListener);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.MainTargetComponent mainTarget { get { return (TalmeRa.SurvivalCity.SVShared.Core.MainTargetComponent)GetComponent(232); } }
-        public bool hasMainTarget { get { return HasComponent(232); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MainTargetComponent mainTarget { get { return (TalmeRa.SurvivalCity.SVShared.Core.MainTargetComponent)GetComponent(CoreComponentsLookup.MainTarget); } }
+        public bool hasMainTarget { get { return HasComponent(CoreComponentsLookup.MainTarget); } }
 
         /// <summary>
         /// Holds an id value, not an entity reference. Nothing here clears or updates it when the
         /// entity with that id changes or goes away.
         /// </summary>
         public void AddMainTarget(TalmeRa.SurvivalCity.SVShared.CoreEntityId newEntityId) {
-            var index = 232;
+            var index = CoreComponentsLookup.MainTarget;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MainTargetComponent>(index);
             component.entityId = newEntityId;
             AddComponent(index, component);
         }
 
         public void ReplaceMainTarget(TalmeRa.SurvivalCity.SVShared.CoreEntityId newEntityId) {
-            var index = 232;
+            var index = CoreComponentsLookup.MainTarget;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MainTargetComponent>(index);
             component.entityId = newEntityId;
             ReplaceComponent(index, component);
         }
 
         public void RemoveMainTarget() {
-            RemoveComponent(232);
+            RemoveComponent(CoreComponentsLookup.MainTarget);
         }
 
         /// <summary>
@@ -331,255 +331,255 @@ using Entitas;
         /// shape, and removing the shape does not clear the flag.
         /// </summary>
         public bool isMakeNoise {
-            get { return HasComponent(233); }
+            get { return HasComponent(CoreComponentsLookup.MakeNoise); }
             set {
                 if (value != isMakeNoise) {
                     if (value) {
-                        AddComponent(233, makeNoiseComponent);
+                        AddComponent(CoreComponentsLookup.MakeNoise, makeNoiseComponent);
                     } else {
-                        RemoveComponent(233);
+                        RemoveComponent(CoreComponentsLookup.MakeNoise);
                     }
                 }
             }
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.MakeNoiseShapeComponent makeNoiseShape { get { return (TalmeRa.SurvivalCity.SVShared.Core.MakeNoiseShapeComponent)GetComponent(234); } }
-        public bool hasMakeNoiseShape { get { return HasComponent(234); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MakeNoiseShapeComponent makeNoiseShape { get { return (TalmeRa.SurvivalCity.SVShared.Core.MakeNoiseShapeComponent)GetComponent(CoreComponentsLookup.MakeNoiseShape); } }
+        public bool hasMakeNoiseShape { get { return HasComponent(CoreComponentsLookup.MakeNoiseShape); } }
 
         public void AddMakeNoiseShape(TalmeRa.SurvivalCity.SVShared.Shape2D newValue) {
-            var index = 234;
+            var index = CoreComponentsLookup.MakeNoiseShape;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MakeNoiseShapeComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceMakeNoiseShape(TalmeRa.SurvivalCity.SVShared.Shape2D newValue) {
-            var index = 234;
+            var index = CoreComponentsLookup.MakeNoiseShape;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MakeNoiseShapeComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveMakeNoiseShape() {
-            RemoveComponent(234);
+            RemoveComponent(CoreComponentsLookup.MakeNoiseShape);
         }
 
         /// <summary>
         /// The caps at 235 to 244 are separate components. Adding one never adds the others, so
         /// check each has-property on its own before reading.
         /// </summary>
-        public TalmeRa.SurvivalCity.SVShared.Core.MaxAmmoComponent maxAmmo { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxAmmoComponent)GetComponent(235); } }
-        public bool hasMaxAmmo { get { return HasComponent(235); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MaxAmmoComponent maxAmmo { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxAmmoComponent)GetComponent(CoreComponentsLookup.MaxAmmo); } }
+        public bool hasMaxAmmo { get { return HasComponent(CoreComponentsLookup.MaxAmmo); } }
 
         public void AddMaxAmmo(int newAmount) {
-            var index = 235;
+            var index = CoreComponentsLookup.MaxAmmo;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxAmmoComponent>(index);
             component.amount = newAmount;
             AddComponent(index, component);
         }
 
         public void ReplaceMaxAmmo(int newAmount) {
-            var index = 235;
+            var index = CoreComponentsLookup.MaxAmmo;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxAmmoComponent>(index);
             component.amount = newAmount;
             ReplaceComponent(index, component);
         }
 
         public void RemoveMaxAmmo() {
-            RemoveComponent(235);
+            RemoveComponent(CoreComponentsLookup.MaxAmmo);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.MaxExperienceComponent maxExperience { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxExperienceComponent)GetComponent(236); } }
-        public bool hasMaxExperience { get { return HasComponent(236); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MaxExperienceComponent maxExperience { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxExperienceComponent)GetComponent(CoreComponentsLookup.MaxExperience); } }
+        public bool hasMaxExperience { get { return HasComponent(CoreComponentsLookup.MaxExperience); } }
 
         /// <summary>
         /// Experience and health caps take floats, while the resource caps take ints. Keep that
         /// difference in mind when comparing caps with current amounts.
         /// </summary>
         public void AddMaxExperience(float newValue) {
-            var index = 236;
+            var index = CoreComponentsLookup.MaxExperience;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxExperienceComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceMaxExperience(float newValue) {
-            var index = 236;
+            var index = CoreComponentsLookup.MaxExperience;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxExperienceComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveMaxExperience() {
-            RemoveComponent(236);
+            RemoveComponent(CoreComponentsLookup.MaxExperience);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.MaxFoodComponent maxFood { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxFoodComponent)GetComponent(237); } }
-        public bool hasMaxFood { get { return HasComponent(237); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MaxFoodComponent maxFood { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxFoodComponent)GetComponent(CoreComponentsLookup.MaxFood); } }
+        public bool hasMaxFood { get { return HasComponent(CoreComponentsLookup.MaxFood); } }
 
         public void AddMaxFood(int newAmount) {
-            var index = 237;
+            var index = CoreComponentsLookup.MaxFood;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxFoodComponent>(index);
             component.amount = newAmount;
             AddComponent(index, component);
         }
 
         public void ReplaceMaxFood(int newAmount) {
-            var index = 237;
+            var index = CoreComponentsLookup.MaxFood;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxFoodComponent>(index);
             component.amount = newAmount;
             ReplaceComponent(index, component);
         }
 
         public void RemoveMaxFood() {
-            RemoveComponent(237);
+            RemoveComponent(CoreComponentsLookup.MaxFood);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.MaxHealthComponent maxHealth { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxHealthComponent)GetComponent(238); } }
-        public bool hasMaxHealth { get { return HasComponent(238); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MaxHealthComponent maxHealth { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxHealthComponent)GetComponent(CoreComponentsLookup.MaxHealth); } }
+        public bool hasMaxHealth { get { return HasComponent(CoreComponentsLookup.MaxHealth); } }
 
         public void AddMaxHealth(float newValue) {
-            var index = 238;
+            var index = CoreComponentsLookup.MaxHealth;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxHealthComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceMaxHealth(float newValue) {
-            var index = 238;
+            var index = CoreComponentsLookup.MaxHealth;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxHealthComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveMaxHealth() {
-            RemoveComponent(238);
+            RemoveComponent(CoreComponentsLookup.MaxHealth);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.MaxMetalComponent maxMetal { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxMetalComponent)GetComponent(239); } }
-        public bool hasMaxMetal { get { return HasComponent(239); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MaxMetalComponent maxMetal { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxMetalComponent)GetComponent(CoreComponentsLookup.MaxMetal); } }
+        public bool hasMaxMetal { get { return HasComponent(CoreComponentsLookup.MaxMetal); } }
 
         public void AddMaxMetal(int newAmount) {
-            var index = 239;
+            var index = CoreComponentsLookup.MaxMetal;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxMetalComponent>(index);
             component.amount = newAmount;
             AddComponent(index, component);
         }
 
         public void ReplaceMaxMetal(int newAmount) {
-            var index = 239;
+            var index = CoreComponentsLookup.MaxMetal;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxMetalComponent>(index);
             component.amount = newAmount;
             ReplaceComponent(index, component);
         }
 
         public void RemoveMaxMetal() {
-            RemoveComponent(239);
+            RemoveComponent(CoreComponentsLookup.MaxMetal);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.MaxStoneComponent maxStone { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxStoneComponent)GetComponent(240); } }
-        public bool hasMaxStone { get { return HasComponent(240); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MaxStoneComponent maxStone { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxStoneComponent)GetComponent(CoreComponentsLookup.MaxStone); } }
+        public bool hasMaxStone { get { return HasComponent(CoreComponentsLookup.MaxStone); } }
 
         public void AddMaxStone(int newAmount) {
-            var index = 240;
+            var index = CoreComponentsLookup.MaxStone;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxStoneComponent>(index);
             component.amount = newAmount;
             AddComponent(index, component);
         }
 
         public void ReplaceMaxStone(int newAmount) {
-            var index = 240;
+            var index = CoreComponentsLookup.MaxStone;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxStoneComponent>(index);
             component.amount = newAmount;
             ReplaceComponent(index, component);
         }
 
         public void RemoveMaxStone() {
-            RemoveComponent(240);
+            RemoveComponent(CoreComponentsLookup.MaxStone);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.MaxWeaponPartsComponent maxWeaponParts { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxWeaponPartsComponent)GetComponent(241); } }
-        public bool hasMaxWeaponParts { get { return HasComponent(241); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MaxWeaponPartsComponent maxWeaponParts { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxWeaponPartsComponent)GetComponent(CoreComponentsLookup.MaxWeaponParts); } }
+        public bool hasMaxWeaponParts { get { return HasComponent(CoreComponentsLookup.MaxWeaponParts); } }
 
         public void AddMaxWeaponParts(int newAmount) {
-            var index = 241;
+            var index = CoreComponentsLookup.MaxWeaponParts;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxWeaponPartsComponent>(index);
             component.amount = newAmount;
             AddComponent(index, component);
         }
 
         public void ReplaceMaxWeaponParts(int newAmount) {
-            var index = 241;
+            var index = CoreComponentsLookup.MaxWeaponParts;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxWeaponPartsComponent>(index);
             component.amount = newAmount;
             ReplaceComponent(index, component);
         }
 
         public void RemoveMaxWeaponParts() {
-            RemoveComponent(241);
+            RemoveComponent(CoreComponentsLookup.MaxWeaponParts);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.MaxWeaponUpgradeLevelComponent maxWeaponUpgradeLevel { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxWeaponUpgradeLevelComponent)GetComponent(242); } }
-        public bool hasMaxWeaponUpgradeLevel { get { return HasComponent(242); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MaxWeaponUpgradeLevelComponent maxWeaponUpgradeLevel { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxWeaponUpgradeLevelComponent)GetComponent(CoreComponentsLookup.MaxWeaponUpgradeLevel); } }
+        public bool hasMaxWeaponUpgradeLevel { get { return HasComponent(CoreComponentsLookup.MaxWeaponUpgradeLevel); } }
 
         public void AddMaxWeaponUpgradeLevel(int newValue) {
-            var index = 242;
+            var index = CoreComponentsLookup.MaxWeaponUpgradeLevel;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxWeaponUpgradeLevelComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
         }
 
         public void ReplaceMaxWeaponUpgradeLevel(int newValue) {
-            var index = 242;
+            var index = CoreComponentsLookup.MaxWeaponUpgradeLevel;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxWeaponUpgradeLevelComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveMaxWeaponUpgradeLevel() {
-            RemoveComponent(242);
+            RemoveComponent(CoreComponentsLookup.MaxWeaponUpgradeLevel);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.MaxWireComponent maxWire { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxWireComponent)GetComponent(243); } }
-        public bool hasMaxWire { get { return HasComponent(243); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MaxWireComponent maxWire { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxWireComponent)GetComponent(CoreComponentsLookup.MaxWire); } }
+        public bool hasMaxWire { get { return HasComponent(CoreComponentsLookup.MaxWire); } }
 
         public void AddMaxWire(int newAmount) {
-            var index = 243;
+            var index = CoreComponentsLookup.MaxWire;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxWireComponent>(index);
             component.amount = newAmount;
             AddComponent(index, component);
         }
 
         public void ReplaceMaxWire(int newAmount) {
-            var index = 243;
+            var index = CoreComponentsLookup.MaxWire;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxWireComponent>(index);
             component.amount = newAmount;
             ReplaceComponent(index, component);
         }
 
         public void RemoveMaxWire() {
-            RemoveComponent(243);
+            RemoveComponent(CoreComponentsLookup.MaxWire);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.MaxWoodComponent maxWood { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxWoodComponent)GetComponent(244); } }
-        public bool hasMaxWood { get { return HasComponent(244); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MaxWoodComponent maxWood { get { return (TalmeRa.SurvivalCity.SVShared.Core.MaxWoodComponent)GetComponent(CoreComponentsLookup.MaxWood); } }
+        public bool hasMaxWood { get { return HasComponent(CoreComponentsLookup.MaxWood); } }
 
         public void AddMaxWood(int newAmount) {
-            var index = 244;
+            var index = CoreComponentsLookup.MaxWood;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxWoodComponent>(index);
             component.amount = newAmount;
             AddComponent(index, component);
         }
 
         public void ReplaceMaxWood(int newAmount) {
-            var index = 244;
+            var index = CoreComponentsLookup.MaxWood;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MaxWoodComponent>(index);
             component.amount = newAmount;
             ReplaceComponent(index, component);
         }
 
         public void RemoveMaxWood() {
-            RemoveComponent(244);
+            RemoveComponent(CoreComponentsLookup.MaxWood);
         }
 
         /// <summary>
@@ -587,13 +587,13 @@ using Entitas;
         /// one never sets or clears the other.
         /// </summary>
         public bool isMercenary {
-            get { return HasComponent(245); }
+            get { return HasComponent(CoreComponentsLookup.Mercenary); }
             set {
                 if (value != isMercenary) {
                     if (value) {
-                        AddComponent(245, mercenaryComponent);
+                        AddComponent(CoreComponentsLookup.Mercenary, mercenaryComponent);
                     } else {
-                        RemoveComponent(245);
+                        RemoveComponent(CoreComponentsLookup.Mercenary);
                     }
                 }
             }
@@ -603,41 +603,41 @@ using Entitas;
         /// Setting this flag does not set isMercenary. Any code that needs both must set both.
         /// </summary>
         public bool isMercenaryHired {
-            get { return HasComponent(246); }
+            get { return HasComponent(CoreComponentsLookup.MercenaryHired); }
             set {
                 if (value != isMercenaryHired) {
                     if (value) {
-                        AddComponent(246, mercenaryHiredComponent);
+                        AddComponent(CoreComponentsLookup.MercenaryHired, mercenaryHiredComponent);
                     } else {
-                        RemoveComponent(246);
+                        RemoveComponent(CoreComponentsLookup.MercenaryHired);
                     }
                 }
             }
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.MetalComponent metal { get { return (TalmeRa.SurvivalCity.SVShared.Core.MetalComponent)GetComponent(247); } }
-        public bool hasMetal { get { return HasComponent(247); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MetalComponent metal { get { return (TalmeRa.SurvivalCity.SVShared.Core.MetalComponent)GetComponent(CoreComponentsLookup.Metal); } }
+        public bool hasMetal { get { return HasComponent(CoreComponentsLookup.Metal); } }
 
         /// <summary>
         /// The current amount at 247 and the cap at 239 are independent components. Nothing here
         /// clamps amount to maxMetal.
         /// </summary>
         public void AddMetal(int newAmount) {
-            var index = 247;
+            var index = CoreComponentsLookup.Metal;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MetalComponent>(index);
             component.amount = newAmount;
             AddComponent(index, component);
         }
 
         public void ReplaceMetal(int newAmount) {
-            var index = 247;
+            var index = CoreComponentsLookup.Metal;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MetalComponent>(index);
             component.amount = newAmount;
             ReplaceComponent(index, component);
         }
 
         public void RemoveMetal() {
-            RemoveComponent(247);
+            RemoveComponent(CoreComponentsLookup.Metal);
         }
 
         /// <summary>
@@ -645,20 +645,20 @@ using Entitas;
         /// the guard below.
         /// </summary>
         public bool isMiss {
-            get { return HasComponent(248); }
+            get { return HasComponent(CoreComponentsLookup.Miss); }
             set {
                 if (value != isMiss) {
                     if (value) {
-                        AddComponent(248, missComponent);
+                        AddComponent(CoreComponentsLookup.Miss, missComponent);
                     } else {
-                        RemoveComponent(248);
+                        RemoveComponent(CoreComponentsLookup.Miss);
                     }
                 }
             }
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.MissionBonusRewardComponent missionBonusReward { get { return (TalmeRa.SurvivalCity.SVShared.Core.MissionBonusRewardComponent)GetComponent(249); } }
-        public bool hasMissionBonusReward { get { return HasComponent(249); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MissionBonusRewardComponent missionBonusReward { get { return (TalmeRa.SurvivalCity.SVShared.Core.MissionBonusRewardComponent)GetComponent(CoreComponentsLookup.MissionBonusReward); } }
+        public bool hasMissionBonusReward { get { return HasComponent(CoreComponentsLookup.MissionBonusReward); } }
 
         /// <summary>
         /// The array is stored by reference, not copied. Later writes to the caller's array change
@@ -666,7 +666,7 @@ using Entitas;
         /// chance is not range-checked here.
         /// </summary>
         public void AddMissionBonusReward(string[] newRewardLootIds, float newChance) {
-            var index = 249;
+            var index = CoreComponentsLookup.MissionBonusReward;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MissionBonusRewardComponent>(index);
             component.rewardLootIds = newRewardLootIds;
             component.chance = newChance;
@@ -678,7 +678,7 @@ using Entitas;
         /// so the current loot ids must be passed again to keep them.
         /// </summary>
         public void ReplaceMissionBonusReward(string[] newRewardLootIds, float newChance) {
-            var index = 249;
+            var index = CoreComponentsLookup.MissionBonusReward;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MissionBonusRewardComponent>(index);
             component.rewardLootIds = newRewardLootIds;
             component.chance = newChance;
@@ -686,18 +686,18 @@ using Entitas;
         }
 
         public void RemoveMissionBonusReward() {
-            RemoveComponent(249);
+            RemoveComponent(CoreComponentsLookup.MissionBonusReward);
         }
 
-        public TalmeRa.SurvivalCity.SVShared.Core.MissionComponent mission { get { return (TalmeRa.SurvivalCity.SVShared.Core.MissionComponent)GetComponent(250); } }
-        public bool hasMission { get { return HasComponent(250); } }
+        public TalmeRa.SurvivalCity.SVShared.Core.MissionComponent mission { get { return (TalmeRa.SurvivalCity.SVShared.Core.MissionComponent)GetComponent(CoreComponentsLookup.Mission); } }
+        public bool hasMission { get { return HasComponent(CoreComponentsLookup.Mission); } }
 
         /// <summary>
         /// All three fields are written on every add and replace. Updating only the difficulty
         /// means calling ReplaceMission with the current missionId and missionTemplateId.
         /// </summary>
         public void AddMission(TalmeRa.SurvivalCity.SVShared.MissionId newMissionId, TalmeRa.SurvivalCity.SVShared.TemplateId newMissionTemplateId, TalmeRa.SurvivalCity.SVShared.TemplateId newDifficulty) {
-            var index = 250;
+            var index = CoreComponentsLookup.Mission;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MissionComponent>(index);
             component.missionId = newMissionId;
             component.missionTemplateId = newMissionTemplateId;
@@ -710,7 +710,7 @@ using Entitas;
         /// Listeners reacting to mission changes must tolerate repeats.
         /// </summary>
         public void ReplaceMission(TalmeRa.SurvivalCity.SVShared.MissionId newMissionId, TalmeRa.SurvivalCity.SVShared.TemplateId newMissionTemplateId, TalmeRa.SurvivalCity.SVShared.TemplateId newDifficulty) {
-            var index = 250;
+            var index = CoreComponentsLookup.Mission;
             var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Core.MissionComponent>(index);
             component.missionId = newMissionId;
             component.missionTemplateId = newMissionTemplateId;
@@ -719,6 +719,6 @@ using Entitas;
         }
 
         public void RemoveMission() {
-            RemoveComponent(250);
+            RemoveComponent(CoreComponentsLookup.Mission);
         }
     }
