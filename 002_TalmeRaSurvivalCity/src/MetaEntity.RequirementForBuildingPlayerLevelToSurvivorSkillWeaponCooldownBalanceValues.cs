@@ -6,7 +6,7 @@ public sealed partial class MetaEntity {
         // Index 84 has to stay the same as the one used by
         // RemoveRequirementForBuildingPlayerLevel. Changing it in one place only would make
         // replace and remove act on different components.
-        var index = 84;
+        var index = MetaComponentsLookup.RequirementForBuildingPlayerLevel;
         // CreateComponent can hand back a pooled instance of this type. Every field is therefore
         // assigned below before the component is attached; a field left out would keep whatever
         // the reused instance last held.
@@ -23,11 +23,11 @@ public sealed partial class MetaEntity {
     public void RemoveRequirementForBuildingPlayerLevel() {
         // Call this only while the entity holds index 84, because Entitas rejects removal of a
         // component the entity does not have.
-        RemoveComponent(84);
+        RemoveComponent(MetaComponentsLookup.RequirementForBuildingPlayerLevel);
     }
 
     public bool isRequirementFulfilled {
-        get { return HasComponent(85); }
+        get { return HasComponent(MetaComponentsLookup.RequirementFulfilled); }
         set {
             // The state is changed only when it differs from the current one. Setting true twice
             // never adds index 85 a second time, and setting false on an entity without it never
@@ -38,9 +38,9 @@ public sealed partial class MetaEntity {
                     // A flag carries no data, so the requirementFulfilledComponent field is
                     // attached as it is. Nothing is taken from CreateComponent, and no fields need
                     // to be filled first.
-                    AddComponent(85, requirementFulfilledComponent);
+                    AddComponent(MetaComponentsLookup.RequirementFulfilled, requirementFulfilledComponent);
                 } else {
-                    RemoveComponent(85);
+                    RemoveComponent(MetaComponentsLookup.RequirementFulfilled);
                 }
             }
         }
@@ -50,15 +50,15 @@ public sealed partial class MetaEntity {
     /// The getter casts whatever sits at index 86, so read it only while hasRequirementId is true.
     /// On an entity without the component, Entitas throws instead of returning null.
     /// </summary>
-    public TalmeRa.SurvivalCity.SVShared.Meta.RequirementIdComponent requirementId { get { return (TalmeRa.SurvivalCity.SVShared.Meta.RequirementIdComponent)GetComponent(86); } }
-    public bool hasRequirementId { get { return HasComponent(86); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.RequirementIdComponent requirementId { get { return (TalmeRa.SurvivalCity.SVShared.Meta.RequirementIdComponent)GetComponent(MetaComponentsLookup.RequirementId); } }
+    public bool hasRequirementId { get { return HasComponent(MetaComponentsLookup.RequirementId); } }
 
     /// <summary>
     /// This is for an entity that does not yet hold index 86, since Entitas rejects a second add.
     /// ReplaceRequirementId covers the case where a value may already be present.
     /// </summary>
     public void AddRequirementId(TalmeRa.SurvivalCity.SVShared.RequirementId newValue) {
-        var index = 86;
+        var index = MetaComponentsLookup.RequirementId;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.RequirementIdComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.RequirementIdComponent));
         // The value is written before AddComponent because adding raises the entity's change
         // events, and listeners must see the final value, not a pooled leftover.
@@ -67,7 +67,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceRequirementId(TalmeRa.SurvivalCity.SVShared.RequirementId newValue) {
-        var index = 86;
+        var index = MetaComponentsLookup.RequirementId;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.RequirementIdComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.RequirementIdComponent));
         component.value = newValue;
         // Entitas hands the previous component back to its pool on replace. A reference obtained
@@ -78,14 +78,14 @@ public sealed partial class MetaEntity {
     public void RemoveRequirementId() {
         // This throws when index 86 is absent, so guard the call with hasRequirementId when
         // presence is uncertain.
-        RemoveComponent(86);
+        RemoveComponent(MetaComponentsLookup.RequirementId);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.RewardBagBalanceValuesComponent rewardBagBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.RewardBagBalanceValuesComponent)GetComponent(87); } }
-    public bool hasRewardBagBalanceValues { get { return HasComponent(87); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.RewardBagBalanceValuesComponent rewardBagBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.RewardBagBalanceValuesComponent)GetComponent(MetaComponentsLookup.RewardBagBalanceValues); } }
+    public bool hasRewardBagBalanceValues { get { return HasComponent(MetaComponentsLookup.RewardBagBalanceValues); } }
 
     public void AddRewardBagBalanceValues(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, TalmeRa.SurvivalCity.SVShared.RewardBagBalanceData newValue) {
-        var index = 87;
+        var index = MetaComponentsLookup.RewardBagBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.RewardBagBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.RewardBagBalanceValuesComponent));
         // templateId and value are written together so the component always pairs one template
         // with its data. Changing only one of them still means calling Replace with both.
@@ -95,7 +95,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceRewardBagBalanceValues(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, TalmeRa.SurvivalCity.SVShared.RewardBagBalanceData newValue) {
-        var index = 87;
+        var index = MetaComponentsLookup.RewardBagBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.RewardBagBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.RewardBagBalanceValuesComponent));
         // Both fields are refilled because the instance from CreateComponent may be reused;
         // leaving templateId unset would keep a stale template.
@@ -105,14 +105,14 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveRewardBagBalanceValues() {
-        RemoveComponent(87);
+        RemoveComponent(MetaComponentsLookup.RewardBagBalanceValues);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.RewardLootBalanceValuesComponent rewardLootBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.RewardLootBalanceValuesComponent)GetComponent(88); } }
-    public bool hasRewardLootBalanceValues { get { return HasComponent(88); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.RewardLootBalanceValuesComponent rewardLootBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.RewardLootBalanceValuesComponent)GetComponent(MetaComponentsLookup.RewardLootBalanceValues); } }
+    public bool hasRewardLootBalanceValues { get { return HasComponent(MetaComponentsLookup.RewardLootBalanceValues); } }
 
     public void AddRewardLootBalanceValues(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, TalmeRa.SurvivalCity.SVShared.RewardLootBalanceData newValue) {
-        var index = 88;
+        var index = MetaComponentsLookup.RewardLootBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.RewardLootBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.RewardLootBalanceValuesComponent));
         // The loot data is keyed by templateId in the same way as the reward bag at index 87. The
         // two use separate indices, so one entity can hold both without one replacing the other.
@@ -122,7 +122,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceRewardLootBalanceValues(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, TalmeRa.SurvivalCity.SVShared.RewardLootBalanceData newValue) {
-        var index = 88;
+        var index = MetaComponentsLookup.RewardLootBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.RewardLootBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.RewardLootBalanceValuesComponent));
         component.templateId = newTemplateId;
         component.value = newValue;
@@ -130,18 +130,18 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveRewardLootBalanceValues() {
-        RemoveComponent(88);
+        RemoveComponent(MetaComponentsLookup.RewardLootBalanceValues);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.RollBalanceValuesComponent rollBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.RollBalanceValuesComponent)GetComponent(89); } }
-    public bool hasRollBalanceValues { get { return HasComponent(89); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.RollBalanceValuesComponent rollBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.RollBalanceValuesComponent)GetComponent(MetaComponentsLookup.RollBalanceValues); } }
+    public bool hasRollBalanceValues { get { return HasComponent(MetaComponentsLookup.RollBalanceValues); } }
 
     /// <summary>
     /// The two floats are stored unchecked, so a zero or negative distance or multiplier passes
     /// straight through to whatever reads rollBalanceValues.
     /// </summary>
     public void AddRollBalanceValues(float newDistanceForStartRoll, float newWalkSpeedMultiplier) {
-        var index = 89;
+        var index = MetaComponentsLookup.RollBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.RollBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.RollBalanceValuesComponent));
         component.distanceForStartRoll = newDistanceForStartRoll;
         component.walkSpeedMultiplier = newWalkSpeedMultiplier;
@@ -149,7 +149,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceRollBalanceValues(float newDistanceForStartRoll, float newWalkSpeedMultiplier) {
-        var index = 89;
+        var index = MetaComponentsLookup.RollBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.RollBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.RollBalanceValuesComponent));
         component.distanceForStartRoll = newDistanceForStartRoll;
         component.walkSpeedMultiplier = newWalkSpeedMultiplier;
@@ -157,7 +157,7 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveRollBalanceValues() {
-        RemoveComponent(89);
+        RemoveComponent(MetaComponentsLookup.RollBalanceValues);
     }
 
     /// <summary>
@@ -165,11 +165,11 @@ public sealed partial class MetaEntity {
     /// are ordered by component name, not by index, so find an index by its component type rather
     /// than by its position in the file.
     /// </summary>
-    public TalmeRa.SurvivalCity.SVShared.RushBuildingBalanceValuesComponent rushBuildingBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.RushBuildingBalanceValuesComponent)GetComponent(122); } }
-    public bool hasRushBuildingBalanceValues { get { return HasComponent(122); } }
+    public TalmeRa.SurvivalCity.SVShared.RushBuildingBalanceValuesComponent rushBuildingBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.RushBuildingBalanceValuesComponent)GetComponent(MetaComponentsLookup.RushBuildingBalanceValues); } }
+    public bool hasRushBuildingBalanceValues { get { return HasComponent(MetaComponentsLookup.RushBuildingBalanceValues); } }
 
     public void AddRushBuildingBalanceValues(TalmeRa.SurvivalCity.SVShared.RushBuildingBalanceValues newValues) {
-        var index = 122;
+        var index = MetaComponentsLookup.RushBuildingBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.RushBuildingBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.RushBuildingBalanceValuesComponent));
         // The whole values object is stored as one field, so replacing any part of it means
         // passing a complete new object to ReplaceRushBuildingBalanceValues.
@@ -178,21 +178,21 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceRushBuildingBalanceValues(TalmeRa.SurvivalCity.SVShared.RushBuildingBalanceValues newValues) {
-        var index = 122;
+        var index = MetaComponentsLookup.RushBuildingBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.RushBuildingBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.RushBuildingBalanceValuesComponent));
         component.values = newValues;
         ReplaceComponent(index, component);
     }
 
     public void RemoveRushBuildingBalanceValues() {
-        RemoveComponent(122);
+        RemoveComponent(MetaComponentsLookup.RushBuildingBalanceValues);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.SeasonBalanceValuesComponent seasonBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.SeasonBalanceValuesComponent)GetComponent(123); } }
-    public bool hasSeasonBalanceValues { get { return HasComponent(123); } }
+    public TalmeRa.SurvivalCity.SVShared.SeasonBalanceValuesComponent seasonBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.SeasonBalanceValuesComponent)GetComponent(MetaComponentsLookup.SeasonBalanceValues); } }
+    public bool hasSeasonBalanceValues { get { return HasComponent(MetaComponentsLookup.SeasonBalanceValues); } }
 
     public void AddSeasonBalanceValues(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, TalmeRa.SurvivalCity.SVShared.SeasonBalanceValues newValues) {
-        var index = 123;
+        var index = MetaComponentsLookup.SeasonBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.SeasonBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.SeasonBalanceValuesComponent));
         // The season data is tied to templateId just as the reward components are. Both must be
         // supplied on every Add or Replace.
@@ -202,7 +202,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceSeasonBalanceValues(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, TalmeRa.SurvivalCity.SVShared.SeasonBalanceValues newValues) {
-        var index = 123;
+        var index = MetaComponentsLookup.SeasonBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.SeasonBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.SeasonBalanceValuesComponent));
         component.templateId = newTemplateId;
         component.values = newValues;
@@ -210,39 +210,39 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveSeasonBalanceValues() {
-        RemoveComponent(123);
+        RemoveComponent(MetaComponentsLookup.SeasonBalanceValues);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.ShopItemComponent shopItem { get { return (TalmeRa.SurvivalCity.SVShared.Meta.ShopItemComponent)GetComponent(90); } }
-    public bool hasShopItem { get { return HasComponent(90); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.ShopItemComponent shopItem { get { return (TalmeRa.SurvivalCity.SVShared.Meta.ShopItemComponent)GetComponent(MetaComponentsLookup.ShopItem); } }
+    public bool hasShopItem { get { return HasComponent(MetaComponentsLookup.ShopItem); } }
 
     /// <summary>
     /// order is stored as given. Nothing here keeps it unique or sorted across shop entities, so
     /// duplicate orders are possible.
     /// </summary>
     public void AddShopItem(int newOrder) {
-        var index = 90;
+        var index = MetaComponentsLookup.ShopItem;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.ShopItemComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.ShopItemComponent));
         component.order = newOrder;
         AddComponent(index, component);
     }
 
     public void ReplaceShopItem(int newOrder) {
-        var index = 90;
+        var index = MetaComponentsLookup.ShopItem;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.ShopItemComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.ShopItemComponent));
         component.order = newOrder;
         ReplaceComponent(index, component);
     }
 
     public void RemoveShopItem() {
-        RemoveComponent(90);
+        RemoveComponent(MetaComponentsLookup.ShopItem);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.ShopLootCrateBalanceValueComponent shopLootCrateBalanceValue { get { return (TalmeRa.SurvivalCity.SVShared.Meta.ShopLootCrateBalanceValueComponent)GetComponent(91); } }
-    public bool hasShopLootCrateBalanceValue { get { return HasComponent(91); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.ShopLootCrateBalanceValueComponent shopLootCrateBalanceValue { get { return (TalmeRa.SurvivalCity.SVShared.Meta.ShopLootCrateBalanceValueComponent)GetComponent(MetaComponentsLookup.ShopLootCrateBalanceValue); } }
+    public bool hasShopLootCrateBalanceValue { get { return HasComponent(MetaComponentsLookup.ShopLootCrateBalanceValue); } }
 
     public void AddShopLootCrateBalanceValue(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, TalmeRa.SurvivalCity.SVShared.ShopLootCrateBalanceValues newShopLootCrateBalanceValues) {
-        var index = 91;
+        var index = MetaComponentsLookup.ShopLootCrateBalanceValue;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.ShopLootCrateBalanceValueComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.ShopLootCrateBalanceValueComponent));
         // templateId and the crate values are written as a pair before AddComponent, so listeners
         // never see a crate without its template.
@@ -252,7 +252,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceShopLootCrateBalanceValue(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, TalmeRa.SurvivalCity.SVShared.ShopLootCrateBalanceValues newShopLootCrateBalanceValues) {
-        var index = 91;
+        var index = MetaComponentsLookup.ShopLootCrateBalanceValue;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.ShopLootCrateBalanceValueComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.ShopLootCrateBalanceValueComponent));
         component.templateId = newTemplateId;
         component.shopLootCrateBalanceValues = newShopLootCrateBalanceValues;
@@ -260,14 +260,14 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveShopLootCrateBalanceValue() {
-        RemoveComponent(91);
+        RemoveComponent(MetaComponentsLookup.ShopLootCrateBalanceValue);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.ShopLootCratesLevelBalanceValueComponent shopLootCratesLevelBalanceValue { get { return (TalmeRa.SurvivalCity.SVShared.Meta.ShopLootCratesLevelBalanceValueComponent)GetComponent(92); } }
-    public bool hasShopLootCratesLevelBalanceValue { get { return HasComponent(92); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.ShopLootCratesLevelBalanceValueComponent shopLootCratesLevelBalanceValue { get { return (TalmeRa.SurvivalCity.SVShared.Meta.ShopLootCratesLevelBalanceValueComponent)GetComponent(MetaComponentsLookup.ShopLootCratesLevelBalanceValue); } }
+    public bool hasShopLootCratesLevelBalanceValue { get { return HasComponent(MetaComponentsLookup.ShopLootCratesLevelBalanceValue); } }
 
     public void AddShopLootCratesLevelBalanceValue(int newLevel, TalmeRa.SurvivalCity.SVShared.ShopLootCrateLevel newShopLootCrateLevel) {
-        var index = 92;
+        var index = MetaComponentsLookup.ShopLootCratesLevelBalanceValue;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.ShopLootCratesLevelBalanceValueComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.ShopLootCratesLevelBalanceValueComponent));
         // level is a plain int beside its crate level data. No range is enforced here, so zero or
         // negative levels are stored as passed.
@@ -277,7 +277,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceShopLootCratesLevelBalanceValue(int newLevel, TalmeRa.SurvivalCity.SVShared.ShopLootCrateLevel newShopLootCrateLevel) {
-        var index = 92;
+        var index = MetaComponentsLookup.ShopLootCratesLevelBalanceValue;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.ShopLootCratesLevelBalanceValueComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.ShopLootCratesLevelBalanceValueComponent));
         component.level = newLevel;
         component.shopLootCrateLevel = newShopLootCrateLevel;
@@ -285,14 +285,14 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveShopLootCratesLevelBalanceValue() {
-        RemoveComponent(92);
+        RemoveComponent(MetaComponentsLookup.ShopLootCratesLevelBalanceValue);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.SocialConnectAskAttempsBalanceValuesComponent socialConnectAskAttempsBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.SocialConnectAskAttempsBalanceValuesComponent)GetComponent(93); } }
-    public bool hasSocialConnectAskAttempsBalanceValues { get { return HasComponent(93); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.SocialConnectAskAttempsBalanceValuesComponent socialConnectAskAttempsBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.SocialConnectAskAttempsBalanceValuesComponent)GetComponent(MetaComponentsLookup.SocialConnectAskAttempsBalanceValues); } }
+    public bool hasSocialConnectAskAttempsBalanceValues { get { return HasComponent(MetaComponentsLookup.SocialConnectAskAttempsBalanceValues); } }
 
     public void AddSocialConnectAskAttempsBalanceValues(int newValue) {
-        var index = 93;
+        var index = MetaComponentsLookup.SocialConnectAskAttempsBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.SocialConnectAskAttempsBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.SocialConnectAskAttempsBalanceValuesComponent));
         // The single int value is kept as passed; a zero or negative count is not rejected here.
         component.value = newValue;
@@ -300,21 +300,21 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceSocialConnectAskAttempsBalanceValues(int newValue) {
-        var index = 93;
+        var index = MetaComponentsLookup.SocialConnectAskAttempsBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.SocialConnectAskAttempsBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.SocialConnectAskAttempsBalanceValuesComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveSocialConnectAskAttempsBalanceValues() {
-        RemoveComponent(93);
+        RemoveComponent(MetaComponentsLookup.SocialConnectAskAttempsBalanceValues);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.SpawnAreaBalanceValuesComponent spawnAreaBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.SpawnAreaBalanceValuesComponent)GetComponent(94); } }
-    public bool hasSpawnAreaBalanceValues { get { return HasComponent(94); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.SpawnAreaBalanceValuesComponent spawnAreaBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.SpawnAreaBalanceValuesComponent)GetComponent(MetaComponentsLookup.SpawnAreaBalanceValues); } }
+    public bool hasSpawnAreaBalanceValues { get { return HasComponent(MetaComponentsLookup.SpawnAreaBalanceValues); } }
 
     public void AddSpawnAreaBalanceValues(TalmeRa.SurvivalCity.SVShared.SpawnAreaId newSpawnAreaId, float newFromAngle, float newAngleRange) {
-        var index = 94;
+        var index = MetaComponentsLookup.SpawnAreaBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.SpawnAreaBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.SpawnAreaBalanceValuesComponent));
         // fromAngle and angleRange are stored without normalising, so the unit and range are
         // whatever the caller supplies. A negative range or an angle beyond a full turn stays as
@@ -326,7 +326,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceSpawnAreaBalanceValues(TalmeRa.SurvivalCity.SVShared.SpawnAreaId newSpawnAreaId, float newFromAngle, float newAngleRange) {
-        var index = 94;
+        var index = MetaComponentsLookup.SpawnAreaBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.SpawnAreaBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.SpawnAreaBalanceValuesComponent));
         component.spawnAreaId = newSpawnAreaId;
         component.fromAngle = newFromAngle;
@@ -335,14 +335,14 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveSpawnAreaBalanceValues() {
-        RemoveComponent(94);
+        RemoveComponent(MetaComponentsLookup.SpawnAreaBalanceValues);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.SurvivorAvailableConfigComponent survivorAvailableConfig { get { return (TalmeRa.SurvivalCity.SVShared.Meta.SurvivorAvailableConfigComponent)GetComponent(95); } }
-    public bool hasSurvivorAvailableConfig { get { return HasComponent(95); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.SurvivorAvailableConfigComponent survivorAvailableConfig { get { return (TalmeRa.SurvivalCity.SVShared.Meta.SurvivorAvailableConfigComponent)GetComponent(MetaComponentsLookup.SurvivorAvailableConfig); } }
+    public bool hasSurvivorAvailableConfig { get { return HasComponent(MetaComponentsLookup.SurvivorAvailableConfig); } }
 
     public void AddSurvivorAvailableConfig(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, TalmeRa.SurvivalCity.SVShared.LevelConfig newLevel) {
-        var index = 95;
+        var index = MetaComponentsLookup.SurvivorAvailableConfig;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.SurvivorAvailableConfigComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.SurvivorAvailableConfigComponent));
         // templateId and level are set together; level is a LevelConfig reference assigned
         // directly, not built here.
@@ -352,7 +352,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceSurvivorAvailableConfig(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, TalmeRa.SurvivalCity.SVShared.LevelConfig newLevel) {
-        var index = 95;
+        var index = MetaComponentsLookup.SurvivorAvailableConfig;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.SurvivorAvailableConfigComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.SurvivorAvailableConfigComponent));
         component.templateId = newTemplateId;
         component.level = newLevel;
@@ -360,14 +360,14 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveSurvivorAvailableConfig() {
-        RemoveComponent(95);
+        RemoveComponent(MetaComponentsLookup.SurvivorAvailableConfig);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.SurvivorAvailableMaxExperienceConfigComponent survivorAvailableMaxExperienceConfig { get { return (TalmeRa.SurvivalCity.SVShared.SurvivorAvailableMaxExperienceConfigComponent)GetComponent(124); } }
-    public bool hasSurvivorAvailableMaxExperienceConfig { get { return HasComponent(124); } }
+    public TalmeRa.SurvivalCity.SVShared.SurvivorAvailableMaxExperienceConfigComponent survivorAvailableMaxExperienceConfig { get { return (TalmeRa.SurvivalCity.SVShared.SurvivorAvailableMaxExperienceConfigComponent)GetComponent(MetaComponentsLookup.SurvivorAvailableMaxExperienceConfig); } }
+    public bool hasSurvivorAvailableMaxExperienceConfig { get { return HasComponent(MetaComponentsLookup.SurvivorAvailableMaxExperienceConfig); } }
 
     public void AddSurvivorAvailableMaxExperienceConfig(float newValue) {
-        var index = 124;
+        var index = MetaComponentsLookup.SurvivorAvailableMaxExperienceConfig;
         var component = (TalmeRa.SurvivalCity.SVShared.SurvivorAvailableMaxExperienceConfigComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.SurvivorAvailableMaxExperienceConfigComponent));
         // value is a float stored unchecked; the name says max experience, but no bound is applied
         // at this point.
@@ -376,37 +376,37 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceSurvivorAvailableMaxExperienceConfig(float newValue) {
-        var index = 124;
+        var index = MetaComponentsLookup.SurvivorAvailableMaxExperienceConfig;
         var component = (TalmeRa.SurvivalCity.SVShared.SurvivorAvailableMaxExperienceConfigComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.SurvivorAvailableMaxExperienceConfigComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveSurvivorAvailableMaxExperienceConfig() {
-        RemoveComponent(124);
+        RemoveComponent(MetaComponentsLookup.SurvivorAvailableMaxExperienceConfig);
     }
 
     public bool isSurvivorAvailableMaxLevelConfig {
-        get { return HasComponent(125); }
+        get { return HasComponent(MetaComponentsLookup.SurvivorAvailableMaxLevelConfig); }
         set {
             // This uses the same guard as isRequirementFulfilled, at index 125. Only a real change
             // of state calls AddComponent or RemoveComponent, so repeated assignments of the same
             // value do nothing.
             if (value != isSurvivorAvailableMaxLevelConfig) {
                 if (value) {
-                    AddComponent(125, survivorAvailableMaxLevelConfigComponent);
+                    AddComponent(MetaComponentsLookup.SurvivorAvailableMaxLevelConfig, survivorAvailableMaxLevelConfigComponent);
                 } else {
-                    RemoveComponent(125);
+                    RemoveComponent(MetaComponentsLookup.SurvivorAvailableMaxLevelConfig);
                 }
             }
         }
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.SurvivorBalanceValuesComponent survivorBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.SurvivorBalanceValuesComponent)GetComponent(96); } }
-    public bool hasSurvivorBalanceValues { get { return HasComponent(96); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.SurvivorBalanceValuesComponent survivorBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.SurvivorBalanceValuesComponent)GetComponent(MetaComponentsLookup.SurvivorBalanceValues); } }
+    public bool hasSurvivorBalanceValues { get { return HasComponent(MetaComponentsLookup.SurvivorBalanceValues); } }
 
     public void AddSurvivorBalanceValues(TalmeRa.SurvivalCity.SVShared.TemplateId newSurvivorTemplateId, TalmeRa.SurvivalCity.SVShared.SurvivorBalanceValues newValue) {
-        var index = 96;
+        var index = MetaComponentsLookup.SurvivorBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.SurvivorBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.SurvivorBalanceValuesComponent));
         // The template field here is named survivorTemplateId, not templateId, so code copying
         // between components must map it by name.
@@ -416,7 +416,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceSurvivorBalanceValues(TalmeRa.SurvivalCity.SVShared.TemplateId newSurvivorTemplateId, TalmeRa.SurvivalCity.SVShared.SurvivorBalanceValues newValue) {
-        var index = 96;
+        var index = MetaComponentsLookup.SurvivorBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.SurvivorBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.SurvivorBalanceValuesComponent));
         component.survivorTemplateId = newSurvivorTemplateId;
         component.value = newValue;
@@ -424,14 +424,14 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveSurvivorBalanceValues() {
-        RemoveComponent(96);
+        RemoveComponent(MetaComponentsLookup.SurvivorBalanceValues);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.SurvivorDangerBalanceValuesComponent survivorDangerBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.SurvivorDangerBalanceValuesComponent)GetComponent(97); } }
-    public bool hasSurvivorDangerBalanceValues { get { return HasComponent(97); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.SurvivorDangerBalanceValuesComponent survivorDangerBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.SurvivorDangerBalanceValuesComponent)GetComponent(MetaComponentsLookup.SurvivorDangerBalanceValues); } }
+    public bool hasSurvivorDangerBalanceValues { get { return HasComponent(MetaComponentsLookup.SurvivorDangerBalanceValues); } }
 
     public void AddSurvivorDangerBalanceValues(float newHealthRatioLimit) {
-        var index = 97;
+        var index = MetaComponentsLookup.SurvivorDangerBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.SurvivorDangerBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.SurvivorDangerBalanceValuesComponent));
         // healthRatioLimit is stored as given, with no clamp to a zero-to-one ratio here.
         component.healthRatioLimit = newHealthRatioLimit;
@@ -439,21 +439,21 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceSurvivorDangerBalanceValues(float newHealthRatioLimit) {
-        var index = 97;
+        var index = MetaComponentsLookup.SurvivorDangerBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.SurvivorDangerBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.SurvivorDangerBalanceValuesComponent));
         component.healthRatioLimit = newHealthRatioLimit;
         ReplaceComponent(index, component);
     }
 
     public void RemoveSurvivorDangerBalanceValues() {
-        RemoveComponent(97);
+        RemoveComponent(MetaComponentsLookup.SurvivorDangerBalanceValues);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.SurvivorLevelBalanceValuesComponent survivorLevelBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.SurvivorLevelBalanceValuesComponent)GetComponent(98); } }
-    public bool hasSurvivorLevelBalanceValues { get { return HasComponent(98); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.SurvivorLevelBalanceValuesComponent survivorLevelBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.SurvivorLevelBalanceValuesComponent)GetComponent(MetaComponentsLookup.SurvivorLevelBalanceValues); } }
+    public bool hasSurvivorLevelBalanceValues { get { return HasComponent(MetaComponentsLookup.SurvivorLevelBalanceValues); } }
 
     public void AddSurvivorLevelBalanceValues(int newSurvivorLevelId, float newExpForNextLevel, TalmeRa.SurvivalCity.SVShared.Costs newCostsForNextLevel) {
-        var index = 98;
+        var index = MetaComponentsLookup.SurvivorLevelBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.SurvivorLevelBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.SurvivorLevelBalanceValuesComponent));
         // The level id, the experience for the next level and the costs for the next level are
         // written together. An entity always carries all three for one level, never a partial set.
@@ -464,7 +464,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceSurvivorLevelBalanceValues(int newSurvivorLevelId, float newExpForNextLevel, TalmeRa.SurvivalCity.SVShared.Costs newCostsForNextLevel) {
-        var index = 98;
+        var index = MetaComponentsLookup.SurvivorLevelBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.Meta.SurvivorLevelBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.Meta.SurvivorLevelBalanceValuesComponent));
         component.survivorLevelId = newSurvivorLevelId;
         component.expForNextLevel = newExpForNextLevel;
@@ -473,29 +473,29 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveSurvivorLevelBalanceValues() {
-        RemoveComponent(98);
+        RemoveComponent(MetaComponentsLookup.SurvivorLevelBalanceValues);
     }
 
     public bool isSurvivorMercenary {
-        get { return HasComponent(126); }
+        get { return HasComponent(MetaComponentsLookup.SurvivorMercenary); }
         set {
             // This is the same guarded toggle at index 126. Assigning the current value again
             // leaves the entity and its listeners untouched.
             if (value != isSurvivorMercenary) {
                 if (value) {
-                    AddComponent(126, survivorMercenaryComponent);
+                    AddComponent(MetaComponentsLookup.SurvivorMercenary, survivorMercenaryComponent);
                 } else {
-                    RemoveComponent(126);
+                    RemoveComponent(MetaComponentsLookup.SurvivorMercenary);
                 }
             }
         }
     }
 
-    public TalmeRa.SurvivalCity.SVShared.SurvivorSkillBalanceValuesComponent survivorSkillBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.SurvivorSkillBalanceValuesComponent)GetComponent(127); } }
-    public bool hasSurvivorSkillBalanceValues { get { return HasComponent(127); } }
+    public TalmeRa.SurvivalCity.SVShared.SurvivorSkillBalanceValuesComponent survivorSkillBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.SurvivorSkillBalanceValuesComponent)GetComponent(MetaComponentsLookup.SurvivorSkillBalanceValues); } }
+    public bool hasSurvivorSkillBalanceValues { get { return HasComponent(MetaComponentsLookup.SurvivorSkillBalanceValues); } }
 
     public void AddSurvivorSkillBalanceValues(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, TalmeRa.SurvivalCity.SVShared.SurvivorSkillBalanceValues newValues) {
-        var index = 127;
+        var index = MetaComponentsLookup.SurvivorSkillBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.SurvivorSkillBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.SurvivorSkillBalanceValuesComponent));
         // The skill values are keyed by templateId, like the other template-bound components, and
         // both are replaced together.
@@ -505,7 +505,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceSurvivorSkillBalanceValues(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, TalmeRa.SurvivalCity.SVShared.SurvivorSkillBalanceValues newValues) {
-        var index = 127;
+        var index = MetaComponentsLookup.SurvivorSkillBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.SurvivorSkillBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.SurvivorSkillBalanceValuesComponent));
         component.templateId = newTemplateId;
         component.values = newValues;
@@ -513,14 +513,14 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveSurvivorSkillBalanceValues() {
-        RemoveComponent(127);
+        RemoveComponent(MetaComponentsLookup.SurvivorSkillBalanceValues);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.SurvivorSkillLevelUnlockBalanceValuesComponent survivorSkillLevelUnlockBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.SurvivorSkillLevelUnlockBalanceValuesComponent)GetComponent(128); } }
-    public bool hasSurvivorSkillLevelUnlockBalanceValues { get { return HasComponent(128); } }
+    public TalmeRa.SurvivalCity.SVShared.SurvivorSkillLevelUnlockBalanceValuesComponent survivorSkillLevelUnlockBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.SurvivorSkillLevelUnlockBalanceValuesComponent)GetComponent(MetaComponentsLookup.SurvivorSkillLevelUnlockBalanceValues); } }
+    public bool hasSurvivorSkillLevelUnlockBalanceValues { get { return HasComponent(MetaComponentsLookup.SurvivorSkillLevelUnlockBalanceValues); } }
 
     public void AddSurvivorSkillLevelUnlockBalanceValues(TalmeRa.SurvivalCity.SVShared.SurvivorSkillLevelUnlockBalanceValues newValues) {
-        var index = 128;
+        var index = MetaComponentsLookup.SurvivorSkillLevelUnlockBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.SurvivorSkillLevelUnlockBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.SurvivorSkillLevelUnlockBalanceValuesComponent));
         // Only a values object is stored, with no template key, unlike the skill balance at index
         // 127.
@@ -529,21 +529,21 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceSurvivorSkillLevelUnlockBalanceValues(TalmeRa.SurvivalCity.SVShared.SurvivorSkillLevelUnlockBalanceValues newValues) {
-        var index = 128;
+        var index = MetaComponentsLookup.SurvivorSkillLevelUnlockBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.SurvivorSkillLevelUnlockBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.SurvivorSkillLevelUnlockBalanceValuesComponent));
         component.values = newValues;
         ReplaceComponent(index, component);
     }
 
     public void RemoveSurvivorSkillLevelUnlockBalanceValues() {
-        RemoveComponent(128);
+        RemoveComponent(MetaComponentsLookup.SurvivorSkillLevelUnlockBalanceValues);
     }
 
-    public TalmeRa.SurvivalCity.SVShared.SurvivorSkillWeaponCooldownBalanceValuesComponent survivorSkillWeaponCooldownBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.SurvivorSkillWeaponCooldownBalanceValuesComponent)GetComponent(129); } }
-    public bool hasSurvivorSkillWeaponCooldownBalanceValues { get { return HasComponent(129); } }
+    public TalmeRa.SurvivalCity.SVShared.SurvivorSkillWeaponCooldownBalanceValuesComponent survivorSkillWeaponCooldownBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.SurvivorSkillWeaponCooldownBalanceValuesComponent)GetComponent(MetaComponentsLookup.SurvivorSkillWeaponCooldownBalanceValues); } }
+    public bool hasSurvivorSkillWeaponCooldownBalanceValues { get { return HasComponent(MetaComponentsLookup.SurvivorSkillWeaponCooldownBalanceValues); } }
 
     public void AddSurvivorSkillWeaponCooldownBalanceValues(TalmeRa.SurvivalCity.SVShared.SurvivorSkillWeaponCooldownBalanceValues newValues) {
-        var index = 129;
+        var index = MetaComponentsLookup.SurvivorSkillWeaponCooldownBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.SurvivorSkillWeaponCooldownBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.SurvivorSkillWeaponCooldownBalanceValuesComponent));
         // The cooldown data is a single values object at index 129. Replacing it swaps the whole
         // object; it does not merge with the old one.
@@ -552,7 +552,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceSurvivorSkillWeaponCooldownBalanceValues(TalmeRa.SurvivalCity.SVShared.SurvivorSkillWeaponCooldownBalanceValues newValues) {
-        var index = 129;
+        var index = MetaComponentsLookup.SurvivorSkillWeaponCooldownBalanceValues;
         var component = (TalmeRa.SurvivalCity.SVShared.SurvivorSkillWeaponCooldownBalanceValuesComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.SVShared.SurvivorSkillWeaponCooldownBalanceValuesComponent));
         component.values = newValues;
         ReplaceComponent(index, component);
@@ -561,6 +561,6 @@ public sealed partial class MetaEntity {
     public void RemoveSurvivorSkillWeaponCooldownBalanceValues() {
         // Like every Remove here, this throws when index 129 is absent, so check
         // hasSurvivorSkillWeaponCooldownBalanceValues first when unsure.
-        RemoveComponent(129);
+        RemoveComponent(MetaComponentsLookup.SurvivorSkillWeaponCooldownBalanceValues);
     }
 }

@@ -18,18 +18,18 @@ public sealed partial class MetaEntity : Entitas.Entity
 	public void RemoveWeatherBalanceValues()
 	{
 		// Removal throws when the entity has no weather balance values.
-		RemoveComponent(134);
+		RemoveComponent(MetaComponentsLookup.WeatherBalanceValues);
 	}
 
 	public TalmeRa.SurvivalCity.SVShared.WinnerOfMapComponent winnerOfMap
 	{
 		// GetComponent throws when the component is absent; check hasWinnerOfMap first.
-		get { return (TalmeRa.SurvivalCity.SVShared.WinnerOfMapComponent)GetComponent(135); }
+		get { return (TalmeRa.SurvivalCity.SVShared.WinnerOfMapComponent)GetComponent(MetaComponentsLookup.WinnerOfMap); }
 	}
 
 	public bool hasWinnerOfMap
 	{
-		get { return HasComponent(135); }
+		get { return HasComponent(MetaComponentsLookup.WinnerOfMap); }
 	}
 
 	public void AddWinnerOfMap(TalmeRa.SurvivalCity.SVShared.MetaEntityId newMapEntityId)
@@ -53,7 +53,7 @@ public sealed partial class MetaEntity : Entitas.Entity
 
 	public void RemoveWinnerOfMap()
 	{
-		RemoveComponent(135);
+		RemoveComponent(MetaComponentsLookup.WinnerOfMap);
 	}
 
 	/// <summary>

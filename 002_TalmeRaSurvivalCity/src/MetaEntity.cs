@@ -4,7 +4,7 @@ public sealed partial class MetaEntity {
         // 36 is this component's slot on MetaEntity. The getter, has check, add, replace and
         // remove for one component must all use the same number. Other parts of this class use 6
         // to 14 for components in the SVShared namespace and 36 upward for those in SVShared.Meta.
-        var index = 36;
+        var index = MetaComponentsLookup.EffectBalanceValues;
         // CreateComponent can return a pooled instance that still holds values from an earlier
         // use. That is why every field is assigned here, even when a caller means to keep the old
         // value.
@@ -24,7 +24,7 @@ public sealed partial class MetaEntity {
     /// the component may be missing.
     /// </summary>
     public void RemoveEffectBalanceValues() {
-        RemoveComponent(36);
+        RemoveComponent(MetaComponentsLookup.EffectBalanceValues);
     }
 }
 
@@ -34,15 +34,15 @@ public sealed partial class MetaEntity {
     /// GetComponent throws in Entitas when the slot is empty and does not return null. Check
     /// hasEffectTriggerBalanceValues first when the component may be absent.
     /// </summary>
-    public TalmeRa.SurvivalCity.SVShared.Meta.EffectTriggerBalanceValuesComponent effectTriggerBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.EffectTriggerBalanceValuesComponent)GetComponent(37); } }
-    public bool hasEffectTriggerBalanceValues { get { return HasComponent(37); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.EffectTriggerBalanceValuesComponent effectTriggerBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.EffectTriggerBalanceValuesComponent)GetComponent(MetaComponentsLookup.EffectTriggerBalanceValues); } }
+    public bool hasEffectTriggerBalanceValues { get { return HasComponent(MetaComponentsLookup.EffectTriggerBalanceValues); } }
 
     /// <summary>
     /// Adding when slot 37 is already filled throws. Use ReplaceEffectTriggerBalanceValues to
     /// overwrite, or when it is unknown whether the component exists.
     /// </summary>
     public void AddEffectTriggerBalanceValues(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, TalmeRa.SurvivalCity.SVShared.EffectTriggerBalanceValues newValue) {
-        var index = 37;
+        var index = MetaComponentsLookup.EffectTriggerBalanceValues;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.EffectTriggerBalanceValuesComponent>(index);
         component.templateId = newTemplateId;
         component.value = newValue;
@@ -52,7 +52,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceEffectTriggerBalanceValues(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, TalmeRa.SurvivalCity.SVShared.EffectTriggerBalanceValues newValue) {
-        var index = 37;
+        var index = MetaComponentsLookup.EffectTriggerBalanceValues;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.EffectTriggerBalanceValuesComponent>(index);
         component.templateId = newTemplateId;
         component.value = newValue;
@@ -60,21 +60,21 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveEffectTriggerBalanceValues() {
-        RemoveComponent(37);
+        RemoveComponent(MetaComponentsLookup.EffectTriggerBalanceValues);
     }
 }
 
 public sealed partial class MetaEntity {
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.EnrageBalanceValuesComponent enrageBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.EnrageBalanceValuesComponent)GetComponent(38); } }
-    public bool hasEnrageBalanceValues { get { return HasComponent(38); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.EnrageBalanceValuesComponent enrageBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.EnrageBalanceValuesComponent)GetComponent(MetaComponentsLookup.EnrageBalanceValues); } }
+    public bool hasEnrageBalanceValues { get { return HasComponent(MetaComponentsLookup.EnrageBalanceValues); } }
 
     /// <summary>
     /// The values are stored exactly as given. Nothing here checks that delayTicks is non-negative
     /// or that the multipliers are positive.
     /// </summary>
     public void AddEnrageBalanceValues(int newDelayTicks, float newWalkSpeedMultiplier, float newWeaponCooldownMultiplier) {
-        var index = 38;
+        var index = MetaComponentsLookup.EnrageBalanceValues;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.EnrageBalanceValuesComponent>(index);
         component.delayTicks = newDelayTicks;
         component.walkSpeedMultiplier = newWalkSpeedMultiplier;
@@ -83,7 +83,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceEnrageBalanceValues(int newDelayTicks, float newWalkSpeedMultiplier, float newWeaponCooldownMultiplier) {
-        var index = 38;
+        var index = MetaComponentsLookup.EnrageBalanceValues;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.EnrageBalanceValuesComponent>(index);
         component.delayTicks = newDelayTicks;
         component.walkSpeedMultiplier = newWalkSpeedMultiplier;
@@ -92,7 +92,7 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveEnrageBalanceValues() {
-        RemoveComponent(38);
+        RemoveComponent(MetaComponentsLookup.EnrageBalanceValues);
     }
 }
 
@@ -102,11 +102,11 @@ public sealed partial class MetaEntity {
     /// This component lives in the SVShared namespace rather than SVShared.Meta and uses the lower
     /// slot 6. Its index must still agree with the slot the context assigns to it.
     /// </summary>
-    public TalmeRa.SurvivalCity.SVShared.FanaticBalanceValuesComponent fanaticBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.FanaticBalanceValuesComponent)GetComponent(6); } }
-    public bool hasFanaticBalanceValues { get { return HasComponent(6); } }
+    public TalmeRa.SurvivalCity.SVShared.FanaticBalanceValuesComponent fanaticBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.FanaticBalanceValuesComponent)GetComponent(MetaComponentsLookup.FanaticBalanceValues); } }
+    public bool hasFanaticBalanceValues { get { return HasComponent(MetaComponentsLookup.FanaticBalanceValues); } }
 
     public void AddFanaticBalanceValues(float newSpecialAttackDamageMultiplier, float newDistanceForJumpAttack, int newDelayForJumpAttackHitTicks) {
-        var index = 6;
+        var index = MetaComponentsLookup.FanaticBalanceValues;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.FanaticBalanceValuesComponent>(index);
         component.specialAttackDamageMultiplier = newSpecialAttackDamageMultiplier;
         component.distanceForJumpAttack = newDistanceForJumpAttack;
@@ -115,7 +115,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceFanaticBalanceValues(float newSpecialAttackDamageMultiplier, float newDistanceForJumpAttack, int newDelayForJumpAttackHitTicks) {
-        var index = 6;
+        var index = MetaComponentsLookup.FanaticBalanceValues;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.FanaticBalanceValuesComponent>(index);
         component.specialAttackDamageMultiplier = newSpecialAttackDamageMultiplier;
         component.distanceForJumpAttack = newDistanceForJumpAttack;
@@ -124,45 +124,45 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveFanaticBalanceValues() {
-        RemoveComponent(6);
+        RemoveComponent(MetaComponentsLookup.FanaticBalanceValues);
     }
 }
 
 public sealed partial class MetaEntity {
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.GemPurchaseProductComponent gemPurchaseProduct { get { return (TalmeRa.SurvivalCity.SVShared.Meta.GemPurchaseProductComponent)GetComponent(39); } }
-    public bool hasGemPurchaseProduct { get { return HasComponent(39); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.GemPurchaseProductComponent gemPurchaseProduct { get { return (TalmeRa.SurvivalCity.SVShared.Meta.GemPurchaseProductComponent)GetComponent(MetaComponentsLookup.GemPurchaseProduct); } }
+    public bool hasGemPurchaseProduct { get { return HasComponent(MetaComponentsLookup.GemPurchaseProduct); } }
 
     public void AddGemPurchaseProduct(int newGemAmount) {
-        var index = 39;
+        var index = MetaComponentsLookup.GemPurchaseProduct;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.GemPurchaseProductComponent>(index);
         component.gemAmount = newGemAmount;
         AddComponent(index, component);
     }
 
     public void ReplaceGemPurchaseProduct(int newGemAmount) {
-        var index = 39;
+        var index = MetaComponentsLookup.GemPurchaseProduct;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.GemPurchaseProductComponent>(index);
         component.gemAmount = newGemAmount;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGemPurchaseProduct() {
-        RemoveComponent(39);
+        RemoveComponent(MetaComponentsLookup.GemPurchaseProduct);
     }
 }
 
 public sealed partial class MetaEntity {
 
-    public TalmeRa.SurvivalCity.SVShared.GoldPackageBalanceValuesComponent goldPackageBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.GoldPackageBalanceValuesComponent)GetComponent(7); } }
-    public bool hasGoldPackageBalanceValues { get { return HasComponent(7); } }
+    public TalmeRa.SurvivalCity.SVShared.GoldPackageBalanceValuesComponent goldPackageBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.GoldPackageBalanceValuesComponent)GetComponent(MetaComponentsLookup.GoldPackageBalanceValues); } }
+    public bool hasGoldPackageBalanceValues { get { return HasComponent(MetaComponentsLookup.GoldPackageBalanceValues); } }
 
     /// <summary>
     /// The template id field is spelled GoldPackageTemplateId with a capital letter. Other
     /// components here use templateId, so keep the spelling if code searches by field name.
     /// </summary>
     public void AddGoldPackageBalanceValues(TalmeRa.SurvivalCity.SVShared.TemplateId newGoldPackageTemplateId, TalmeRa.SurvivalCity.SVShared.GoldPackageBalanceValues newValue) {
-        var index = 7;
+        var index = MetaComponentsLookup.GoldPackageBalanceValues;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.GoldPackageBalanceValuesComponent>(index);
         component.GoldPackageTemplateId = newGoldPackageTemplateId;
         component.value = newValue;
@@ -170,7 +170,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceGoldPackageBalanceValues(TalmeRa.SurvivalCity.SVShared.TemplateId newGoldPackageTemplateId, TalmeRa.SurvivalCity.SVShared.GoldPackageBalanceValues newValue) {
-        var index = 7;
+        var index = MetaComponentsLookup.GoldPackageBalanceValues;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.GoldPackageBalanceValuesComponent>(index);
         component.GoldPackageTemplateId = newGoldPackageTemplateId;
         component.value = newValue;
@@ -178,45 +178,45 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveGoldPackageBalanceValues() {
-        RemoveComponent(7);
+        RemoveComponent(MetaComponentsLookup.GoldPackageBalanceValues);
     }
 }
 
 public sealed partial class MetaEntity {
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.GoldPurchaseProductComponent goldPurchaseProduct { get { return (TalmeRa.SurvivalCity.SVShared.Meta.GoldPurchaseProductComponent)GetComponent(40); } }
-    public bool hasGoldPurchaseProduct { get { return HasComponent(40); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.GoldPurchaseProductComponent goldPurchaseProduct { get { return (TalmeRa.SurvivalCity.SVShared.Meta.GoldPurchaseProductComponent)GetComponent(MetaComponentsLookup.GoldPurchaseProduct); } }
+    public bool hasGoldPurchaseProduct { get { return HasComponent(MetaComponentsLookup.GoldPurchaseProduct); } }
 
     public void AddGoldPurchaseProduct(int newGoldAmount) {
-        var index = 40;
+        var index = MetaComponentsLookup.GoldPurchaseProduct;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.GoldPurchaseProductComponent>(index);
         component.goldAmount = newGoldAmount;
         AddComponent(index, component);
     }
 
     public void ReplaceGoldPurchaseProduct(int newGoldAmount) {
-        var index = 40;
+        var index = MetaComponentsLookup.GoldPurchaseProduct;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.GoldPurchaseProductComponent>(index);
         component.goldAmount = newGoldAmount;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGoldPurchaseProduct() {
-        RemoveComponent(40);
+        RemoveComponent(MetaComponentsLookup.GoldPurchaseProduct);
     }
 }
 
 public sealed partial class MetaEntity {
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.GridBalanceValuesComponent gridBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.GridBalanceValuesComponent)GetComponent(41); } }
-    public bool hasGridBalanceValues { get { return HasComponent(41); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.GridBalanceValuesComponent gridBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.GridBalanceValuesComponent)GetComponent(MetaComponentsLookup.GridBalanceValues); } }
+    public bool hasGridBalanceValues { get { return HasComponent(MetaComponentsLookup.GridBalanceValues); } }
 
     /// <summary>
     /// The offset is a float System.Numerics.Vector2, while the three sizes and the buildable
     /// offset are Int2. Nothing here checks that the buildable area lies within the grid size.
     /// </summary>
     public void AddGridBalanceValues(System.Numerics.Vector2 newOffset, Int2 newSize, Int2 newBuildableOffset, Int2 newBuildableSize) {
-        var index = 41;
+        var index = MetaComponentsLookup.GridBalanceValues;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.GridBalanceValuesComponent>(index);
         component.offset = newOffset;
         component.size = newSize;
@@ -226,7 +226,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceGridBalanceValues(System.Numerics.Vector2 newOffset, Int2 newSize, Int2 newBuildableOffset, Int2 newBuildableSize) {
-        var index = 41;
+        var index = MetaComponentsLookup.GridBalanceValues;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.GridBalanceValuesComponent>(index);
         component.offset = newOffset;
         component.size = newSize;
@@ -236,76 +236,76 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveGridBalanceValues() {
-        RemoveComponent(41);
+        RemoveComponent(MetaComponentsLookup.GridBalanceValues);
     }
 }
 
 public sealed partial class MetaEntity {
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.IdComponent id { get { return (TalmeRa.SurvivalCity.SVShared.Meta.IdComponent)GetComponent(42); } }
-    public bool hasId { get { return HasComponent(42); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.IdComponent id { get { return (TalmeRa.SurvivalCity.SVShared.Meta.IdComponent)GetComponent(MetaComponentsLookup.Id); } }
+    public bool hasId { get { return HasComponent(MetaComponentsLookup.Id); } }
 
     /// <summary>
     /// Calling AddId on an entity that already has an id throws. Use ReplaceId to change it, which
     /// also tells listeners about the new value.
     /// </summary>
     public void AddId(TalmeRa.SurvivalCity.SVShared.MetaEntityId newValue) {
-        var index = 42;
+        var index = MetaComponentsLookup.Id;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.IdComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceId(TalmeRa.SurvivalCity.SVShared.MetaEntityId newValue) {
-        var index = 42;
+        var index = MetaComponentsLookup.Id;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.IdComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveId() {
-        RemoveComponent(42);
+        RemoveComponent(MetaComponentsLookup.Id);
     }
 }
 
 public sealed partial class MetaEntity {
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.InAppPurchaseProductComponent inAppPurchaseProduct { get { return (TalmeRa.SurvivalCity.SVShared.Meta.InAppPurchaseProductComponent)GetComponent(43); } }
-    public bool hasInAppPurchaseProduct { get { return HasComponent(43); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.InAppPurchaseProductComponent inAppPurchaseProduct { get { return (TalmeRa.SurvivalCity.SVShared.Meta.InAppPurchaseProductComponent)GetComponent(MetaComponentsLookup.InAppPurchaseProduct); } }
+    public bool hasInAppPurchaseProduct { get { return HasComponent(MetaComponentsLookup.InAppPurchaseProduct); } }
 
     /// <summary>
     /// No null or empty check is made. Whatever string is passed is stored as the product id.
     /// </summary>
     public void AddInAppPurchaseProduct(string newId) {
-        var index = 43;
+        var index = MetaComponentsLookup.InAppPurchaseProduct;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.InAppPurchaseProductComponent>(index);
         component.id = newId;
         AddComponent(index, component);
     }
 
     public void ReplaceInAppPurchaseProduct(string newId) {
-        var index = 43;
+        var index = MetaComponentsLookup.InAppPurchaseProduct;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.InAppPurchaseProductComponent>(index);
         component.id = newId;
         ReplaceComponent(index, component);
     }
 
     public void RemoveInAppPurchaseProduct() {
-        RemoveComponent(43);
+        RemoveComponent(MetaComponentsLookup.InAppPurchaseProduct);
     }
 }
 
 public sealed partial class MetaEntity {
 
-    public TalmeRa.SurvivalCity.SVShared.InAppPurchaseProductShopDataComponent inAppPurchaseProductShopData { get { return (TalmeRa.SurvivalCity.SVShared.InAppPurchaseProductShopDataComponent)GetComponent(8); } }
-    public bool hasInAppPurchaseProductShopData { get { return HasComponent(8); } }
+    public TalmeRa.SurvivalCity.SVShared.InAppPurchaseProductShopDataComponent inAppPurchaseProductShopData { get { return (TalmeRa.SurvivalCity.SVShared.InAppPurchaseProductShopDataComponent)GetComponent(MetaComponentsLookup.InAppPurchaseProductShopData); } }
+    public bool hasInAppPurchaseProductShopData { get { return HasComponent(MetaComponentsLookup.InAppPurchaseProductShopData); } }
 
     /// <summary>
     /// All three string ids are stored as given, including null. Only the templateId has a
     /// dedicated type.
     /// </summary>
     public void AddInAppPurchaseProductShopData(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, string newVirtualGoodId, string newTitleId, string newVisualizationId) {
-        var index = 8;
+        var index = MetaComponentsLookup.InAppPurchaseProductShopData;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.InAppPurchaseProductShopDataComponent>(index);
         component.templateId = newTemplateId;
         component.virtualGoodId = newVirtualGoodId;
@@ -315,7 +315,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceInAppPurchaseProductShopData(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, string newVirtualGoodId, string newTitleId, string newVisualizationId) {
-        var index = 8;
+        var index = MetaComponentsLookup.InAppPurchaseProductShopData;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.InAppPurchaseProductShopDataComponent>(index);
         component.templateId = newTemplateId;
         component.virtualGoodId = newVirtualGoodId;
@@ -325,21 +325,21 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveInAppPurchaseProductShopData() {
-        RemoveComponent(8);
+        RemoveComponent(MetaComponentsLookup.InAppPurchaseProductShopData);
     }
 }
 
 public sealed partial class MetaEntity {
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.InAppPurchaseStoreDataComponent inAppPurchaseStoreData { get { return (TalmeRa.SurvivalCity.SVShared.Meta.InAppPurchaseStoreDataComponent)GetComponent(44); } }
-    public bool hasInAppPurchaseStoreData { get { return HasComponent(44); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.InAppPurchaseStoreDataComponent inAppPurchaseStoreData { get { return (TalmeRa.SurvivalCity.SVShared.Meta.InAppPurchaseStoreDataComponent)GetComponent(MetaComponentsLookup.InAppPurchaseStoreData); } }
+    public bool hasInAppPurchaseStoreData { get { return HasComponent(MetaComponentsLookup.InAppPurchaseStoreData); } }
 
     /// <summary>
     /// enabled and availableToPurchase are stored as two separate flags. Nothing here derives one
     /// from the other, so callers must set both.
     /// </summary>
     public void AddInAppPurchaseStoreData(string newLocalizedPrizeString, bool newEnabled, bool newAvailableToPurchase) {
-        var index = 44;
+        var index = MetaComponentsLookup.InAppPurchaseStoreData;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.InAppPurchaseStoreDataComponent>(index);
         component.localizedPrizeString = newLocalizedPrizeString;
         component.enabled = newEnabled;
@@ -348,7 +348,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceInAppPurchaseStoreData(string newLocalizedPrizeString, bool newEnabled, bool newAvailableToPurchase) {
-        var index = 44;
+        var index = MetaComponentsLookup.InAppPurchaseStoreData;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.InAppPurchaseStoreDataComponent>(index);
         component.localizedPrizeString = newLocalizedPrizeString;
         component.enabled = newEnabled;
@@ -357,69 +357,69 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveInAppPurchaseStoreData() {
-        RemoveComponent(44);
+        RemoveComponent(MetaComponentsLookup.InAppPurchaseStoreData);
     }
 }
 
 public sealed partial class MetaEntity {
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.KillGoalBalanceValuesComponent killGoalBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.KillGoalBalanceValuesComponent)GetComponent(45); } }
-    public bool hasKillGoalBalanceValues { get { return HasComponent(45); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.KillGoalBalanceValuesComponent killGoalBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.Meta.KillGoalBalanceValuesComponent)GetComponent(MetaComponentsLookup.KillGoalBalanceValues); } }
+    public bool hasKillGoalBalanceValues { get { return HasComponent(MetaComponentsLookup.KillGoalBalanceValues); } }
 
     public void AddKillGoalBalanceValues(TalmeRa.SurvivalCity.SVShared.KillGoalBalanceValues newValue) {
-        var index = 45;
+        var index = MetaComponentsLookup.KillGoalBalanceValues;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.KillGoalBalanceValuesComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceKillGoalBalanceValues(TalmeRa.SurvivalCity.SVShared.KillGoalBalanceValues newValue) {
-        var index = 45;
+        var index = MetaComponentsLookup.KillGoalBalanceValues;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.KillGoalBalanceValuesComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveKillGoalBalanceValues() {
-        RemoveComponent(45);
+        RemoveComponent(MetaComponentsLookup.KillGoalBalanceValues);
     }
 }
 
 public sealed partial class MetaEntity {
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.LastSeenMapConfigComponent lastSeenMapConfig { get { return (TalmeRa.SurvivalCity.SVShared.Meta.LastSeenMapConfigComponent)GetComponent(46); } }
-    public bool hasLastSeenMapConfig { get { return HasComponent(46); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.LastSeenMapConfigComponent lastSeenMapConfig { get { return (TalmeRa.SurvivalCity.SVShared.Meta.LastSeenMapConfigComponent)GetComponent(MetaComponentsLookup.LastSeenMapConfig); } }
+    public bool hasLastSeenMapConfig { get { return HasComponent(MetaComponentsLookup.LastSeenMapConfig); } }
 
     public void AddLastSeenMapConfig(TalmeRa.SurvivalCity.SVShared.MapConfig newValue) {
-        var index = 46;
+        var index = MetaComponentsLookup.LastSeenMapConfig;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.LastSeenMapConfigComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceLastSeenMapConfig(TalmeRa.SurvivalCity.SVShared.MapConfig newValue) {
-        var index = 46;
+        var index = MetaComponentsLookup.LastSeenMapConfig;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.LastSeenMapConfigComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveLastSeenMapConfig() {
-        RemoveComponent(46);
+        RemoveComponent(MetaComponentsLookup.LastSeenMapConfig);
     }
 }
 
 public sealed partial class MetaEntity {
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.LastSeenPublicVillageInfoComponent lastSeenPublicVillageInfo { get { return (TalmeRa.SurvivalCity.SVShared.Meta.LastSeenPublicVillageInfoComponent)GetComponent(47); } }
-    public bool hasLastSeenPublicVillageInfo { get { return HasComponent(47); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.LastSeenPublicVillageInfoComponent lastSeenPublicVillageInfo { get { return (TalmeRa.SurvivalCity.SVShared.Meta.LastSeenPublicVillageInfoComponent)GetComponent(MetaComponentsLookup.LastSeenPublicVillageInfo); } }
+    public bool hasLastSeenPublicVillageInfo { get { return HasComponent(MetaComponentsLookup.LastSeenPublicVillageInfo); } }
 
     /// <summary>
     /// lastWonNightUtcSeconds is a plain int, and dayNumber and mainBuildingLevel get no range
     /// check. Values are copied into the component without conversion.
     /// </summary>
     public void AddLastSeenPublicVillageInfo(int newDayNumber, bool newIsPerished, int newMainBuildingLevel, int newLastWonNightUtcSeconds) {
-        var index = 47;
+        var index = MetaComponentsLookup.LastSeenPublicVillageInfo;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.LastSeenPublicVillageInfoComponent>(index);
         component.dayNumber = newDayNumber;
         component.isPerished = newIsPerished;
@@ -429,7 +429,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceLastSeenPublicVillageInfo(int newDayNumber, bool newIsPerished, int newMainBuildingLevel, int newLastWonNightUtcSeconds) {
-        var index = 47;
+        var index = MetaComponentsLookup.LastSeenPublicVillageInfo;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.LastSeenPublicVillageInfoComponent>(index);
         component.dayNumber = newDayNumber;
         component.isPerished = newIsPerished;
@@ -439,21 +439,21 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveLastSeenPublicVillageInfo() {
-        RemoveComponent(47);
+        RemoveComponent(MetaComponentsLookup.LastSeenPublicVillageInfo);
     }
 }
 
 public sealed partial class MetaEntity {
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardComponent leaderboard { get { return (TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardComponent)GetComponent(48); } }
-    public bool hasLeaderboard { get { return HasComponent(48); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardComponent leaderboard { get { return (TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardComponent)GetComponent(MetaComponentsLookup.Leaderboard); } }
+    public bool hasLeaderboard { get { return HasComponent(MetaComponentsLookup.Leaderboard); } }
 
     /// <summary>
     /// The DateTime is stored unchanged, including its Kind. Any conversion to UTC or local time
     /// must happen before this call.
     /// </summary>
     public void AddLeaderboard(string newId, TalmeRa.SurvivalCity.SVShared.LeaderboardConfig newLeaderboardConfig, System.DateTime newDate) {
-        var index = 48;
+        var index = MetaComponentsLookup.Leaderboard;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardComponent>(index);
         component.id = newId;
         component.leaderboardConfig = newLeaderboardConfig;
@@ -462,7 +462,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceLeaderboard(string newId, TalmeRa.SurvivalCity.SVShared.LeaderboardConfig newLeaderboardConfig, System.DateTime newDate) {
-        var index = 48;
+        var index = MetaComponentsLookup.Leaderboard;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardComponent>(index);
         component.id = newId;
         component.leaderboardConfig = newLeaderboardConfig;
@@ -471,21 +471,21 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveLeaderboard() {
-        RemoveComponent(48);
+        RemoveComponent(MetaComponentsLookup.Leaderboard);
     }
 }
 
 public sealed partial class MetaEntity {
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardEntryComponent leaderboardEntry { get { return (TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardEntryComponent)GetComponent(49); } }
-    public bool hasLeaderboardEntry { get { return HasComponent(49); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardEntryComponent leaderboardEntry { get { return (TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardEntryComponent)GetComponent(MetaComponentsLookup.LeaderboardEntry); } }
+    public bool hasLeaderboardEntry { get { return HasComponent(MetaComponentsLookup.LeaderboardEntry); } }
 
     /// <summary>
     /// rank and score are stored as independent ints. Nothing here keeps rank consistent with
     /// score, or with other entries that share the same leaderboardEntityId.
     /// </summary>
     public void AddLeaderboardEntry(TalmeRa.SurvivalCity.SVShared.MetaEntityId newLeaderboardEntityId, TalmeRa.SurvivalCity.SVShared.MetaEntityId newPlayerEntityId, int newRank, int newScore, string newCountry, string newCity, System.DateTime newDate) {
-        var index = 49;
+        var index = MetaComponentsLookup.LeaderboardEntry;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardEntryComponent>(index);
         component.leaderboardEntityId = newLeaderboardEntityId;
         component.playerEntityId = newPlayerEntityId;
@@ -502,7 +502,7 @@ public sealed partial class MetaEntity {
     /// values of the others. The getter can supply them.
     /// </summary>
     public void ReplaceLeaderboardEntry(TalmeRa.SurvivalCity.SVShared.MetaEntityId newLeaderboardEntityId, TalmeRa.SurvivalCity.SVShared.MetaEntityId newPlayerEntityId, int newRank, int newScore, string newCountry, string newCity, System.DateTime newDate) {
-        var index = 49;
+        var index = MetaComponentsLookup.LeaderboardEntry;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardEntryComponent>(index);
         component.leaderboardEntityId = newLeaderboardEntityId;
         component.playerEntityId = newPlayerEntityId;
@@ -515,21 +515,21 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveLeaderboardEntry() {
-        RemoveComponent(49);
+        RemoveComponent(MetaComponentsLookup.LeaderboardEntry);
     }
 }
 
 public sealed partial class MetaEntity {
 
     public bool isLeaderboardInvalidShortCode {
-        get { return HasComponent(50); }
+        get { return HasComponent(MetaComponentsLookup.LeaderboardInvalidShortCode); }
         set {
             // Without this check, setting the flag to true twice would add a component to a slot
             // that is already filled, and Entitas throws on that. Clearing a flag that is not set
             // would also throw. Setting the current value is a no-op, so no added or removed
             // events fire.
             if (value != isLeaderboardInvalidShortCode) {
-                var index = 50;
+                var index = MetaComponentsLookup.LeaderboardInvalidShortCode;
                 if (value) {
                     // A flag component has no fields, so the same
                     // leaderboardInvalidShortCodeComponent instance is passed on every add instead
@@ -550,10 +550,10 @@ public sealed partial class MetaEntity {
     /// slot 51.
     /// </summary>
     public bool isLeaderboardNotSocial {
-        get { return HasComponent(51); }
+        get { return HasComponent(MetaComponentsLookup.LeaderboardNotSocial); }
         set {
             if (value != isLeaderboardNotSocial) {
-                var index = 51;
+                var index = MetaComponentsLookup.LeaderboardNotSocial;
                 if (value) {
                     AddComponent(index, leaderboardNotSocialComponent);
                 } else {
@@ -566,25 +566,25 @@ public sealed partial class MetaEntity {
 
 public sealed partial class MetaEntity {
 
-    public TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardUpdateDateComponent leaderboardUpdateDate { get { return (TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardUpdateDateComponent)GetComponent(52); } }
-    public bool hasLeaderboardUpdateDate { get { return HasComponent(52); } }
+    public TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardUpdateDateComponent leaderboardUpdateDate { get { return (TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardUpdateDateComponent)GetComponent(MetaComponentsLookup.LeaderboardUpdateDate); } }
+    public bool hasLeaderboardUpdateDate { get { return HasComponent(MetaComponentsLookup.LeaderboardUpdateDate); } }
 
     public void AddLeaderboardUpdateDate(System.DateTime newDate) {
-        var index = 52;
+        var index = MetaComponentsLookup.LeaderboardUpdateDate;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardUpdateDateComponent>(index);
         component.date = newDate;
         AddComponent(index, component);
     }
 
     public void ReplaceLeaderboardUpdateDate(System.DateTime newDate) {
-        var index = 52;
+        var index = MetaComponentsLookup.LeaderboardUpdateDate;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.Meta.LeaderboardUpdateDateComponent>(index);
         component.date = newDate;
         ReplaceComponent(index, component);
     }
 
     public void RemoveLeaderboardUpdateDate() {
-        RemoveComponent(52);
+        RemoveComponent(MetaComponentsLookup.LeaderboardUpdateDate);
     }
 }
 
@@ -595,10 +595,10 @@ public sealed partial class MetaEntity {
     /// events on slot 53 only sees a new request after the flag has been cleared.
     /// </summary>
     public bool isLeaderboardUpdateRequest {
-        get { return HasComponent(53); }
+        get { return HasComponent(MetaComponentsLookup.LeaderboardUpdateRequest); }
         set {
             if (value != isLeaderboardUpdateRequest) {
-                var index = 53;
+                var index = MetaComponentsLookup.LeaderboardUpdateRequest;
                 if (value) {
                     AddComponent(index, leaderboardUpdateRequestComponent);
                 } else {
@@ -616,10 +616,10 @@ public sealed partial class MetaEntity {
     /// Toggling it twice in a row to the same value does nothing.
     /// </summary>
     public bool isLoadedPlayer {
-        get { return HasComponent(9); }
+        get { return HasComponent(MetaComponentsLookup.LoadedPlayer); }
         set {
             if (value != isLoadedPlayer) {
-                var index = 9;
+                var index = MetaComponentsLookup.LoadedPlayer;
                 if (value) {
                     AddComponent(index, loadedPlayerComponent);
                 } else {
@@ -636,11 +636,11 @@ public sealed partial class MetaEntity {
     /// The component's fields are named id and values, not templateId and value as on the other
     /// balance components.
     /// </summary>
-    public TalmeRa.SurvivalCity.SVShared.LocalNotificationBalanceValuesComponent localNotificationBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.LocalNotificationBalanceValuesComponent)GetComponent(10); } }
-    public bool hasLocalNotificationBalanceValues { get { return HasComponent(10); } }
+    public TalmeRa.SurvivalCity.SVShared.LocalNotificationBalanceValuesComponent localNotificationBalanceValues { get { return (TalmeRa.SurvivalCity.SVShared.LocalNotificationBalanceValuesComponent)GetComponent(MetaComponentsLookup.LocalNotificationBalanceValues); } }
+    public bool hasLocalNotificationBalanceValues { get { return HasComponent(MetaComponentsLookup.LocalNotificationBalanceValues); } }
 
     public void AddLocalNotificationBalanceValues(TalmeRa.SurvivalCity.SVShared.TemplateId newId, TalmeRa.SurvivalCity.SVShared.LocalNotificationBalanceValues newValues) {
-        var index = 10;
+        var index = MetaComponentsLookup.LocalNotificationBalanceValues;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.LocalNotificationBalanceValuesComponent>(index);
         component.id = newId;
         component.values = newValues;
@@ -648,7 +648,7 @@ public sealed partial class MetaEntity {
     }
 
     public void ReplaceLocalNotificationBalanceValues(TalmeRa.SurvivalCity.SVShared.TemplateId newId, TalmeRa.SurvivalCity.SVShared.LocalNotificationBalanceValues newValues) {
-        var index = 10;
+        var index = MetaComponentsLookup.LocalNotificationBalanceValues;
         var component = CreateComponent<TalmeRa.SurvivalCity.SVShared.LocalNotificationBalanceValuesComponent>(index);
         component.id = newId;
         component.values = newValues;
@@ -656,7 +656,7 @@ public sealed partial class MetaEntity {
     }
 
     public void RemoveLocalNotificationBalanceValues() {
-        RemoveComponent(10);
+        RemoveComponent(MetaComponentsLookup.LocalNotificationBalanceValues);
     }
 }
 
@@ -667,10 +667,10 @@ public sealed partial class MetaEntity {
     /// Each has its own slot, so setting the flag does not add or remove that component.
     /// </summary>
     public bool isLocalNotificationsBalanceValuesLoaded {
-        get { return HasComponent(11); }
+        get { return HasComponent(MetaComponentsLookup.LocalNotificationsBalanceValuesLoaded); }
         set {
             if (value != isLocalNotificationsBalanceValuesLoaded) {
-                var index = 11;
+                var index = MetaComponentsLookup.LocalNotificationsBalanceValuesLoaded;
                 if (value) {
                     AddComponent(index, localNotificationsBalanceValuesLoadedComponent);
                 } else {
@@ -688,10 +688,10 @@ public sealed partial class MetaEntity {
     /// same time.
     /// </summary>
     public bool isLocalNotificationTriggerAppStart {
-        get { return HasComponent(12); }
+        get { return HasComponent(MetaComponentsLookup.LocalNotificationTriggerAppStart); }
         set {
             if (value != isLocalNotificationTriggerAppStart) {
-                var index = 12;
+                var index = MetaComponentsLookup.LocalNotificationTriggerAppStart;
                 if (value) {
                     AddComponent(index, localNotificationTriggerAppStartComponent);
                 } else {
@@ -705,10 +705,10 @@ public sealed partial class MetaEntity {
 public sealed partial class MetaEntity {
 
     public bool isLocalNotificationTriggerConstructionStart {
-        get { return HasComponent(13); }
+        get { return HasComponent(MetaComponentsLookup.LocalNotificationTriggerConstructionStart); }
         set {
             if (value != isLocalNotificationTriggerConstructionStart) {
-                var index = 13;
+                var index = MetaComponentsLookup.LocalNotificationTriggerConstructionStart;
                 if (value) {
                     AddComponent(index, localNotificationTriggerConstructionStartComponent);
                 } else {
@@ -722,10 +722,10 @@ public sealed partial class MetaEntity {
 public sealed partial class MetaEntity {
 
     public bool isLocalNotificationTriggerDayStart {
-        get { return HasComponent(14); }
+        get { return HasComponent(MetaComponentsLookup.LocalNotificationTriggerDayStart); }
         set {
             if (value != isLocalNotificationTriggerDayStart) {
-                var index = 14;
+                var index = MetaComponentsLookup.LocalNotificationTriggerDayStart;
                 if (value) {
                     AddComponent(index, localNotificationTriggerDayStartComponent);
                 } else {
