@@ -35,15 +35,15 @@ public sealed partial class UIEntity : Entity {
 
     public void RemoveBuyShopLootCaseResponseCommandGroupEventListener() {
         // RemoveComponent throws if index 85 is absent. Check first when removal may be repeated.
-        RemoveComponent(85);
+        RemoveComponent(UIComponentsLookup.BuyShopLootCaseResponseCommandGroupEventListener);
     }
 
     /// <summary>
     /// GetComponent throws if the component is absent. Test hasCanAffordNightRestartStateListener
     /// first when presence is uncertain.
     /// </summary>
-    public CanAffordNightRestartStateListenerComponent canAffordNightRestartStateListener { get { return (CanAffordNightRestartStateListenerComponent)GetComponent(86); } }
-    public bool hasCanAffordNightRestartStateListener { get { return HasComponent(86); } }
+    public CanAffordNightRestartStateListenerComponent canAffordNightRestartStateListener { get { return (CanAffordNightRestartStateListenerComponent)GetComponent(UIComponentsLookup.CanAffordNightRestartStateListener); } }
+    public bool hasCanAffordNightRestartStateListener { get { return HasComponent(UIComponentsLookup.CanAffordNightRestartStateListener); } }
 
     /// <summary>
     /// The listener is tied to one target entity through its id. Both values are stored on one
@@ -70,15 +70,15 @@ public sealed partial class UIEntity : Entity {
     }
 
     public void RemoveCanAffordNightRestartStateListener() {
-        RemoveComponent(86);
+        RemoveComponent(UIComponentsLookup.CanAffordNightRestartStateListener);
     }
 
     /// <summary>
     /// This getter and the has-check use index 87, the same index as the Add, Replace and Remove
     /// methods that follow.
     /// </summary>
-    public CancelMissionCommandGroupEventListenerComponent cancelMissionCommandGroupEventListener { get { return (CancelMissionCommandGroupEventListenerComponent)GetComponent(87); } }
-    public bool hasCancelMissionCommandGroupEventListener { get { return HasComponent(87); } }
+    public CancelMissionCommandGroupEventListenerComponent cancelMissionCommandGroupEventListener { get { return (CancelMissionCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.CancelMissionCommandGroupEventListener); } }
+    public bool hasCancelMissionCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.CancelMissionCommandGroupEventListener); } }
 
     public void AddCancelMissionCommandGroupEventListener(ICancelMissionCommandGroupEventListener newListener) {
         const int index = 87;
@@ -95,11 +95,11 @@ public sealed partial class UIEntity : Entity {
     }
 
     public void RemoveCancelMissionCommandGroupEventListener() {
-        RemoveComponent(87);
+        RemoveComponent(UIComponentsLookup.CancelMissionCommandGroupEventListener);
     }
 
-    public CancelMissionInfoComponent cancelMissionInfo { get { return (CancelMissionInfoComponent)GetComponent(88); } }
-    public bool hasCancelMissionInfo { get { return HasComponent(88); } }
+    public CancelMissionInfoComponent cancelMissionInfo { get { return (CancelMissionInfoComponent)GetComponent(UIComponentsLookup.CancelMissionInfo); } }
+    public bool hasCancelMissionInfo { get { return HasComponent(UIComponentsLookup.CancelMissionInfo); } }
 
     /// <summary>
     /// Survivor and mission ids travel together. Replacing one requires passing the other again,
@@ -124,7 +124,7 @@ public sealed partial class UIEntity : Entity {
     }
 
     public void RemoveCancelMissionInfo() {
-        RemoveComponent(88);
+        RemoveComponent(UIComponentsLookup.CancelMissionInfo);
     }
 
     /// <summary>
@@ -137,7 +137,7 @@ public sealed partial class UIEntity : Entity {
     public bool isCancelMissionUI {
         // Index 89 must match the isCancelMissionUI setter below, or reading and toggling the flag
         // would address different components.
-        get { return HasComponent(89); }
+        get { return HasComponent(UIComponentsLookup.CancelMissionUI); }
         set {
             // Entitas throws when adding a component already present or removing one that is
             // absent. This check makes setting the flag to its current value do nothing, so
@@ -147,9 +147,9 @@ public sealed partial class UIEntity : Entity {
                     // The shared static instance is attached here instead of a pooled one from
                     // CreateComponent, so no per-entity allocation or pool traffic happens for
                     // this flag.
-                    AddComponent(89, cancelMissionUIComponent);
+                    AddComponent(UIComponentsLookup.CancelMissionUI, cancelMissionUIComponent);
                 } else {
-                    RemoveComponent(89);
+                    RemoveComponent(UIComponentsLookup.CancelMissionUI);
                 }
             }
         }
@@ -159,8 +159,8 @@ public sealed partial class UIEntity : Entity {
     /// The index here is 90, one past the cancel-mission flag at 89. Each component type keeps its
     /// own slot, so the listener and the flag can be present independently.
     /// </summary>
-    public CancelMissionUIUniqueStateListenerComponent cancelMissionUIUniqueStateListener { get { return (CancelMissionUIUniqueStateListenerComponent)GetComponent(90); } }
-    public bool hasCancelMissionUIUniqueStateListener { get { return HasComponent(90); } }
+    public CancelMissionUIUniqueStateListenerComponent cancelMissionUIUniqueStateListener { get { return (CancelMissionUIUniqueStateListenerComponent)GetComponent(UIComponentsLookup.CancelMissionUIUniqueStateListener); } }
+    public bool hasCancelMissionUIUniqueStateListener { get { return HasComponent(UIComponentsLookup.CancelMissionUIUniqueStateListener); } }
 
     public void AddCancelMissionUIUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.ICancelMissionUIUniqueStateListener newListener) {
         const int index = 90;
@@ -177,11 +177,11 @@ public sealed partial class UIEntity : Entity {
     }
 
     public void RemoveCancelMissionUIUniqueStateListener() {
-        RemoveComponent(90);
+        RemoveComponent(UIComponentsLookup.CancelMissionUIUniqueStateListener);
     }
 
-    public ChargedAttackStateListenerComponent chargedAttackStateListener { get { return (ChargedAttackStateListenerComponent)GetComponent(91); } }
-    public bool hasChargedAttackStateListener { get { return HasComponent(91); } }
+    public ChargedAttackStateListenerComponent chargedAttackStateListener { get { return (ChargedAttackStateListenerComponent)GetComponent(UIComponentsLookup.ChargedAttackStateListener); } }
+    public bool hasChargedAttackStateListener { get { return HasComponent(UIComponentsLookup.ChargedAttackStateListener); } }
 
     /// <summary>
     /// The target id and listener pair follows the same rule as the night-restart listener. One
@@ -204,11 +204,11 @@ public sealed partial class UIEntity : Entity {
     }
 
     public void RemoveChargedAttackStateListener() {
-        RemoveComponent(91);
+        RemoveComponent(UIComponentsLookup.ChargedAttackStateListener);
     }
 
-    public ChargedStateStateListenerComponent chargedStateStateListener { get { return (ChargedStateStateListenerComponent)GetComponent(92); } }
-    public bool hasChargedStateStateListener { get { return HasComponent(92); } }
+    public ChargedStateStateListenerComponent chargedStateStateListener { get { return (ChargedStateStateListenerComponent)GetComponent(UIComponentsLookup.ChargedStateStateListener); } }
+    public bool hasChargedStateStateListener { get { return HasComponent(UIComponentsLookup.ChargedStateStateListener); } }
 
     /// <summary>
     /// This state listener and the charging one at index 93 are separate components with separate
@@ -231,11 +231,11 @@ public sealed partial class UIEntity : Entity {
     }
 
     public void RemoveChargedStateStateListener() {
-        RemoveComponent(92);
+        RemoveComponent(UIComponentsLookup.ChargedStateStateListener);
     }
 
-    public ChargingStateStateListenerComponent chargingStateStateListener { get { return (ChargingStateStateListenerComponent)GetComponent(93); } }
-    public bool hasChargingStateStateListener { get { return HasComponent(93); } }
+    public ChargingStateStateListenerComponent chargingStateStateListener { get { return (ChargingStateStateListenerComponent)GetComponent(UIComponentsLookup.ChargingStateStateListener); } }
+    public bool hasChargingStateStateListener { get { return HasComponent(UIComponentsLookup.ChargingStateStateListener); } }
 
     public void AddChargingStateStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, IChargingStateStateListener newListener) {
         const int index = 93;
@@ -254,15 +254,15 @@ public sealed partial class UIEntity : Entity {
     }
 
     public void RemoveChargingStateStateListener() {
-        RemoveComponent(93);
+        RemoveComponent(UIComponentsLookup.ChargingStateStateListener);
     }
 
     /// <summary>
     /// The request listener at 94 and the response listener at 95 are distinct components. A view
     /// interested in both must add both.
     /// </summary>
-    public ClaimDailyLoginRewardCommandGroupEventListenerComponent claimDailyLoginRewardCommandGroupEventListener { get { return (ClaimDailyLoginRewardCommandGroupEventListenerComponent)GetComponent(94); } }
-    public bool hasClaimDailyLoginRewardCommandGroupEventListener { get { return HasComponent(94); } }
+    public ClaimDailyLoginRewardCommandGroupEventListenerComponent claimDailyLoginRewardCommandGroupEventListener { get { return (ClaimDailyLoginRewardCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.ClaimDailyLoginRewardCommandGroupEventListener); } }
+    public bool hasClaimDailyLoginRewardCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.ClaimDailyLoginRewardCommandGroupEventListener); } }
 
     public void AddClaimDailyLoginRewardCommandGroupEventListener(IClaimDailyLoginRewardCommandGroupEventListener newListener) {
         const int index = 94;
@@ -279,15 +279,15 @@ public sealed partial class UIEntity : Entity {
     }
 
     public void RemoveClaimDailyLoginRewardCommandGroupEventListener() {
-        RemoveComponent(94);
+        RemoveComponent(UIComponentsLookup.ClaimDailyLoginRewardCommandGroupEventListener);
     }
 
     /// <summary>
     /// The getter casts to the response listener type. A component stored at 95 under a different
     /// type would fail here with an invalid cast.
     /// </summary>
-    public ClaimDailyLoginRewardResponseCommandGroupEventListenerComponent claimDailyLoginRewardResponseCommandGroupEventListener { get { return (ClaimDailyLoginRewardResponseCommandGroupEventListenerComponent)GetComponent(95); } }
-    public bool hasClaimDailyLoginRewardResponseCommandGroupEventListener { get { return HasComponent(95); } }
+    public ClaimDailyLoginRewardResponseCommandGroupEventListenerComponent claimDailyLoginRewardResponseCommandGroupEventListener { get { return (ClaimDailyLoginRewardResponseCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.ClaimDailyLoginRewardResponseCommandGroupEventListener); } }
+    public bool hasClaimDailyLoginRewardResponseCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.ClaimDailyLoginRewardResponseCommandGroupEventListener); } }
 
     public void AddClaimDailyLoginRewardResponseCommandGroupEventListener(IClaimDailyLoginRewardResponseCommandGroupEventListener newListener) {
         const int index = 95;
@@ -304,11 +304,11 @@ public sealed partial class UIEntity : Entity {
     }
 
     public void RemoveClaimDailyLoginRewardResponseCommandGroupEventListener() {
-        RemoveComponent(95);
+        RemoveComponent(UIComponentsLookup.ClaimDailyLoginRewardResponseCommandGroupEventListener);
     }
 
-    public ClaimMapRewardCommandGroupEventListenerComponent claimMapRewardCommandGroupEventListener { get { return (ClaimMapRewardCommandGroupEventListenerComponent)GetComponent(96); } }
-    public bool hasClaimMapRewardCommandGroupEventListener { get { return HasComponent(96); } }
+    public ClaimMapRewardCommandGroupEventListenerComponent claimMapRewardCommandGroupEventListener { get { return (ClaimMapRewardCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.ClaimMapRewardCommandGroupEventListener); } }
+    public bool hasClaimMapRewardCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.ClaimMapRewardCommandGroupEventListener); } }
 
     public void AddClaimMapRewardCommandGroupEventListener(IClaimMapRewardCommandGroupEventListener newListener) {
         const int index = 96;
@@ -325,15 +325,15 @@ public sealed partial class UIEntity : Entity {
     }
 
     public void RemoveClaimMapRewardCommandGroupEventListener() {
-        RemoveComponent(96);
+        RemoveComponent(UIComponentsLookup.ClaimMapRewardCommandGroupEventListener);
     }
 
     /// <summary>
     /// The display-name request at 97 and its response at 98 follow the same request and response
     /// split as the daily-login pair.
     /// </summary>
-    public ClaimPlayerDisplayNameCommandGroupEventListenerComponent claimPlayerDisplayNameCommandGroupEventListener { get { return (ClaimPlayerDisplayNameCommandGroupEventListenerComponent)GetComponent(97); } }
-    public bool hasClaimPlayerDisplayNameCommandGroupEventListener { get { return HasComponent(97); } }
+    public ClaimPlayerDisplayNameCommandGroupEventListenerComponent claimPlayerDisplayNameCommandGroupEventListener { get { return (ClaimPlayerDisplayNameCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.ClaimPlayerDisplayNameCommandGroupEventListener); } }
+    public bool hasClaimPlayerDisplayNameCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.ClaimPlayerDisplayNameCommandGroupEventListener); } }
 
     public void AddClaimPlayerDisplayNameCommandGroupEventListener(IClaimPlayerDisplayNameCommandGroupEventListener newListener) {
         const int index = 97;
@@ -350,11 +350,11 @@ public sealed partial class UIEntity : Entity {
     }
 
     public void RemoveClaimPlayerDisplayNameCommandGroupEventListener() {
-        RemoveComponent(97);
+        RemoveComponent(UIComponentsLookup.ClaimPlayerDisplayNameCommandGroupEventListener);
     }
 
-    public ClaimPlayerDisplayNameResponseCommandGroupEventListenerComponent claimPlayerDisplayNameResponseCommandGroupEventListener { get { return (ClaimPlayerDisplayNameResponseCommandGroupEventListenerComponent)GetComponent(98); } }
-    public bool hasClaimPlayerDisplayNameResponseCommandGroupEventListener { get { return HasComponent(98); } }
+    public ClaimPlayerDisplayNameResponseCommandGroupEventListenerComponent claimPlayerDisplayNameResponseCommandGroupEventListener { get { return (ClaimPlayerDisplayNameResponseCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.ClaimPlayerDisplayNameResponseCommandGroupEventListener); } }
+    public bool hasClaimPlayerDisplayNameResponseCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.ClaimPlayerDisplayNameResponseCommandGroupEventListener); } }
 
     public void AddClaimPlayerDisplayNameResponseCommandGroupEventListener(IClaimPlayerDisplayNameResponseCommandGroupEventListener newListener) {
         const int index = 98;
@@ -371,15 +371,15 @@ public sealed partial class UIEntity : Entity {
     }
 
     public void RemoveClaimPlayerDisplayNameResponseCommandGroupEventListener() {
-        RemoveComponent(98);
+        RemoveComponent(UIComponentsLookup.ClaimPlayerDisplayNameResponseCommandGroupEventListener);
     }
 
     /// <summary>
     /// The level-reward listeners occupy 99 and 100, and the milestone-reward listeners 101 and
     /// 102. Each request and response pair sits on adjacent indices.
     /// </summary>
-    public ClaimPlayerLevelRewardCommandGroupEventListenerComponent claimPlayerLevelRewardCommandGroupEventListener { get { return (ClaimPlayerLevelRewardCommandGroupEventListenerComponent)GetComponent(99); } }
-    public bool hasClaimPlayerLevelRewardCommandGroupEventListener { get { return HasComponent(99); } }
+    public ClaimPlayerLevelRewardCommandGroupEventListenerComponent claimPlayerLevelRewardCommandGroupEventListener { get { return (ClaimPlayerLevelRewardCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.ClaimPlayerLevelRewardCommandGroupEventListener); } }
+    public bool hasClaimPlayerLevelRewardCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.ClaimPlayerLevelRewardCommandGroupEventListener); } }
 
     public void AddClaimPlayerLevelRewardCommandGroupEventListener(IClaimPlayerLevelRewardCommandGroupEventListener newListener) {
         const int index = 99;
@@ -396,11 +396,11 @@ public sealed partial class UIEntity : Entity {
     }
 
     public void RemoveClaimPlayerLevelRewardCommandGroupEventListener() {
-        RemoveComponent(99);
+        RemoveComponent(UIComponentsLookup.ClaimPlayerLevelRewardCommandGroupEventListener);
     }
 
-    public ClaimPlayerLevelRewardResponseCommandGroupEventListenerComponent claimPlayerLevelRewardResponseCommandGroupEventListener { get { return (ClaimPlayerLevelRewardResponseCommandGroupEventListenerComponent)GetComponent(100); } }
-    public bool hasClaimPlayerLevelRewardResponseCommandGroupEventListener { get { return HasComponent(100); } }
+    public ClaimPlayerLevelRewardResponseCommandGroupEventListenerComponent claimPlayerLevelRewardResponseCommandGroupEventListener { get { return (ClaimPlayerLevelRewardResponseCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.ClaimPlayerLevelRewardResponseCommandGroupEventListener); } }
+    public bool hasClaimPlayerLevelRewardResponseCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.ClaimPlayerLevelRewardResponseCommandGroupEventListener); } }
 
     public void AddClaimPlayerLevelRewardResponseCommandGroupEventListener(IClaimPlayerLevelRewardResponseCommandGroupEventListener newListener) {
         const int index = 100;
@@ -417,11 +417,11 @@ public sealed partial class UIEntity : Entity {
     }
 
     public void RemoveClaimPlayerLevelRewardResponseCommandGroupEventListener() {
-        RemoveComponent(100);
+        RemoveComponent(UIComponentsLookup.ClaimPlayerLevelRewardResponseCommandGroupEventListener);
     }
 
-    public ClaimPlayerMilestoneRewardCommandGroupEventListenerComponent claimPlayerMilestoneRewardCommandGroupEventListener { get { return (ClaimPlayerMilestoneRewardCommandGroupEventListenerComponent)GetComponent(101); } }
-    public bool hasClaimPlayerMilestoneRewardCommandGroupEventListener { get { return HasComponent(101); } }
+    public ClaimPlayerMilestoneRewardCommandGroupEventListenerComponent claimPlayerMilestoneRewardCommandGroupEventListener { get { return (ClaimPlayerMilestoneRewardCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.ClaimPlayerMilestoneRewardCommandGroupEventListener); } }
+    public bool hasClaimPlayerMilestoneRewardCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.ClaimPlayerMilestoneRewardCommandGroupEventListener); } }
 
     public void AddClaimPlayerMilestoneRewardCommandGroupEventListener(IClaimPlayerMilestoneRewardCommandGroupEventListener newListener) {
         const int index = 101;
@@ -438,11 +438,11 @@ public sealed partial class UIEntity : Entity {
     }
 
     public void RemoveClaimPlayerMilestoneRewardCommandGroupEventListener() {
-        RemoveComponent(101);
+        RemoveComponent(UIComponentsLookup.ClaimPlayerMilestoneRewardCommandGroupEventListener);
     }
 
-    public ClaimPlayerMilestoneRewardResponseCommandGroupEventListenerComponent claimPlayerMilestoneRewardResponseCommandGroupEventListener { get { return (ClaimPlayerMilestoneRewardResponseCommandGroupEventListenerComponent)GetComponent(102); } }
-    public bool hasClaimPlayerMilestoneRewardResponseCommandGroupEventListener { get { return HasComponent(102); } }
+    public ClaimPlayerMilestoneRewardResponseCommandGroupEventListenerComponent claimPlayerMilestoneRewardResponseCommandGroupEventListener { get { return (ClaimPlayerMilestoneRewardResponseCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.ClaimPlayerMilestoneRewardResponseCommandGroupEventListener); } }
+    public bool hasClaimPlayerMilestoneRewardResponseCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.ClaimPlayerMilestoneRewardResponseCommandGroupEventListener); } }
 
     public void AddClaimPlayerMilestoneRewardResponseCommandGroupEventListener(IClaimPlayerMilestoneRewardResponseCommandGroupEventListener newListener) {
         const int index = 102;
@@ -459,15 +459,15 @@ public sealed partial class UIEntity : Entity {
     }
 
     public void RemoveClaimPlayerMilestoneRewardResponseCommandGroupEventListener() {
-        RemoveComponent(102);
+        RemoveComponent(UIComponentsLookup.ClaimPlayerMilestoneRewardResponseCommandGroupEventListener);
     }
 
     /// <summary>
     /// Type, amount and screen position describe one pop-up. An entity holds at most one at a time,
     /// so showing a second pop-up on the same entity replaces the first.
     /// </summary>
-    public CollectableResourceInfoComponent collectableResourceInfo { get { return (CollectableResourceInfoComponent)GetComponent(103); } }
-    public bool hasCollectableResourceInfo { get { return HasComponent(103); } }
+    public CollectableResourceInfoComponent collectableResourceInfo { get { return (CollectableResourceInfoComponent)GetComponent(UIComponentsLookup.CollectableResourceInfo); } }
+    public bool hasCollectableResourceInfo { get { return HasComponent(UIComponentsLookup.CollectableResourceInfo); } }
 
     /// <summary>
     /// The screen position is a System.Numerics.Vector2, not UnityEngine's Vector2. Callers holding
@@ -497,15 +497,15 @@ public sealed partial class UIEntity : Entity {
 
     public void RemoveCollectableResourceInfo() {
         // This throws if no pop-up info is present, as with every Remove here.
-        RemoveComponent(103);
+        RemoveComponent(UIComponentsLookup.CollectableResourceInfo);
     }
 
     /// <summary>
     /// The group-event listener at 104 is separate from the info at 103. It may sit on a different
     /// entity from the one carrying the pop-up data.
     /// </summary>
-    public CollectableResourceInfoGroupEventListenerComponent collectableResourceInfoGroupEventListener { get { return (CollectableResourceInfoGroupEventListenerComponent)GetComponent(104); } }
-    public bool hasCollectableResourceInfoGroupEventListener { get { return HasComponent(104); } }
+    public CollectableResourceInfoGroupEventListenerComponent collectableResourceInfoGroupEventListener { get { return (CollectableResourceInfoGroupEventListenerComponent)GetComponent(UIComponentsLookup.CollectableResourceInfoGroupEventListener); } }
+    public bool hasCollectableResourceInfoGroupEventListener { get { return HasComponent(UIComponentsLookup.CollectableResourceInfoGroupEventListener); } }
 
     /// <summary>
     /// Only the Add method for this listener appears here. A second call on the same entity throws,

@@ -1,26 +1,26 @@
 public sealed partial class UIEntity : Entitas.Entity {
 
     public void RemoveDroppableElementEventListener() {
-        base.RemoveComponent(236);
+        base.RemoveComponent(UIComponentsLookup.DroppableElementEventListener);
     }
 
     /// <summary>
     /// Index 237 must match the slot this component type holds in the UI context's component lookup
     /// table. A mismatch makes the cast below throw or return another component's data.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.DroppableElementStateListenerComponent droppableElementStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.DroppableElementStateListenerComponent)GetComponent(237); } }
+    public TalmeRa.SurvivalCity.Unity.UI.DroppableElementStateListenerComponent droppableElementStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.DroppableElementStateListenerComponent)GetComponent(UIComponentsLookup.DroppableElementStateListener); } }
     /// <summary>
     /// Check this before reading droppableElementStateListener, since the getter only casts
     /// whatever GetComponent returns for index 237.
     /// </summary>
-    public bool hasDroppableElementStateListener { get { return HasComponent(237); } }
+    public bool hasDroppableElementStateListener { get { return HasComponent(UIComponentsLookup.DroppableElementStateListener); } }
 
     /// <summary>
     /// Entitas throws if the entity already has component 237, so use Replace when a listener may
     /// already be attached.
     /// </summary>
     public void AddDroppableElementStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IDroppableElementStateListener newListener) {
-        var index = 237;
+        var index = UIComponentsLookup.DroppableElementStateListener;
         // CreateComponent may hand back a pooled instance that still carries earlier values, so
         // every field is assigned before the component is attached.
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.DroppableElementStateListenerComponent>(index);
@@ -35,7 +35,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// add.
     /// </summary>
     public void ReplaceDroppableElementStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IDroppableElementStateListener newListener) {
-        var index = 237;
+        var index = UIComponentsLookup.DroppableElementStateListener;
         // Replace builds a fresh component instead of editing the current one in place. Mutating
         // the attached instance would change the data without raising a replace event.
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.DroppableElementStateListenerComponent>(index);
@@ -49,22 +49,22 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// hasDroppableElementStateListener first.
     /// </summary>
     public void RemoveDroppableElementStateListener() {
-        base.RemoveComponent(237);
+        base.RemoveComponent(UIComponentsLookup.DroppableElementStateListener);
     }
 
     /// <summary>
     /// This holds only the UI entity id of the dropped value, so the dragged element's own data has
     /// to be looked up through that id.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueComponent droppableElementValue { get { return (TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueComponent)GetComponent(238); } }
-    public bool hasDroppableElementValue { get { return HasComponent(238); } }
+    public TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueComponent droppableElementValue { get { return (TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueComponent)GetComponent(UIComponentsLookup.DroppableElementValue); } }
+    public bool hasDroppableElementValue { get { return HasComponent(UIComponentsLookup.DroppableElementValue); } }
 
     /// <summary>
     /// Throws if a value is already set. Use ReplaceDroppableElementValue to swap the dropped value
     /// on an element that already holds one.
     /// </summary>
     public void AddDroppableElementValue(TalmeRa.SurvivalCity.SVShared.UIEntityId newUiEntityId) {
-        var index = 238;
+        var index = UIComponentsLookup.DroppableElementValue;
         // Pooled instance: uiEntityId is overwritten here so no stale id from a previous owner
         // survives.
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueComponent>(index);
@@ -77,58 +77,58 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// fire again even when nothing visibly changed.
     /// </summary>
     public void ReplaceDroppableElementValue(TalmeRa.SurvivalCity.SVShared.UIEntityId newUiEntityId) {
-        var index = 238;
+        var index = UIComponentsLookup.DroppableElementValue;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueComponent>(index);
         component.uiEntityId = newUiEntityId;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDroppableElementValue() {
-        base.RemoveComponent(238);
+        base.RemoveComponent(UIComponentsLookup.DroppableElementValue);
     }
 
     /// <summary>
     /// This listener has no target id, unlike the state listener at 240, so it only concerns this
     /// entity's own value changes.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueEventListenerComponent droppableElementValueEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueEventListenerComponent)GetComponent(239); } }
-    public bool hasDroppableElementValueEventListener { get { return HasComponent(239); } }
+    public TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueEventListenerComponent droppableElementValueEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueEventListenerComponent)GetComponent(UIComponentsLookup.DroppableElementValueEventListener); } }
+    public bool hasDroppableElementValueEventListener { get { return HasComponent(UIComponentsLookup.DroppableElementValueEventListener); } }
 
     /// <summary>
     /// Only one listener fits in slot 239. Calling Replace drops the previous listener instead of
     /// adding a second one.
     /// </summary>
     public void AddDroppableElementValueEventListener(TalmeRa.SurvivalCity.Unity.UI.IDroppableElementValueEventListener newListener) {
-        var index = 239;
+        var index = UIComponentsLookup.DroppableElementValueEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceDroppableElementValueEventListener(TalmeRa.SurvivalCity.Unity.UI.IDroppableElementValueEventListener newListener) {
-        var index = 239;
+        var index = UIComponentsLookup.DroppableElementValueEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDroppableElementValueEventListener() {
-        base.RemoveComponent(239);
+        base.RemoveComponent(UIComponentsLookup.DroppableElementValueEventListener);
     }
 
     /// <summary>
     /// The targetEntityId lets this entity follow the dropped value of a different UI entity than
     /// itself.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueStateListenerComponent droppableElementValueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueStateListenerComponent)GetComponent(240); } }
-    public bool hasDroppableElementValueStateListener { get { return HasComponent(240); } }
+    public TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueStateListenerComponent droppableElementValueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueStateListenerComponent)GetComponent(UIComponentsLookup.DroppableElementValueStateListener); } }
+    public bool hasDroppableElementValueStateListener { get { return HasComponent(UIComponentsLookup.DroppableElementValueStateListener); } }
 
     /// <summary>
     /// Adding a second state listener for another target throws, because an entity holds one
     /// component per index.
     /// </summary>
     public void AddDroppableElementValueStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IDroppableElementValueStateListener newListener) {
-        var index = 240;
+        var index = UIComponentsLookup.DroppableElementValueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -136,7 +136,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceDroppableElementValueStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IDroppableElementValueStateListener newListener) {
-        var index = 240;
+        var index = UIComponentsLookup.DroppableElementValueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.DroppableElementValueStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -144,29 +144,29 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveDroppableElementValueStateListener() {
-        base.RemoveComponent(240);
+        base.RemoveComponent(UIComponentsLookup.DroppableElementValueStateListener);
     }
 
     /// <summary>
     /// The field holds the id of the droppable element that received the drop. The entity carrying
     /// this component is the dragged one, not the target.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.DroppedOnDroppableElementComponent droppedOnDroppableElement { get { return (TalmeRa.SurvivalCity.Unity.UI.DroppedOnDroppableElementComponent)GetComponent(241); } }
-    public bool hasDroppedOnDroppableElement { get { return HasComponent(241); } }
+    public TalmeRa.SurvivalCity.Unity.UI.DroppedOnDroppableElementComponent droppedOnDroppableElement { get { return (TalmeRa.SurvivalCity.Unity.UI.DroppedOnDroppableElementComponent)GetComponent(UIComponentsLookup.DroppedOnDroppableElement); } }
+    public bool hasDroppedOnDroppableElement { get { return HasComponent(UIComponentsLookup.DroppedOnDroppableElement); } }
 
     /// <summary>
     /// Throws on a second drop while the first is still attached. A handler that does not remove it
     /// first should use Replace.
     /// </summary>
     public void AddDroppedOnDroppableElement(TalmeRa.SurvivalCity.SVShared.UIEntityId newDroppableElementEntityId) {
-        var index = 241;
+        var index = UIComponentsLookup.DroppedOnDroppableElement;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.DroppedOnDroppableElementComponent>(index);
         component.droppableElementEntityId = newDroppableElementEntityId;
         AddComponent(index, component);
     }
 
     public void ReplaceDroppedOnDroppableElement(TalmeRa.SurvivalCity.SVShared.UIEntityId newDroppableElementEntityId) {
-        var index = 241;
+        var index = UIComponentsLookup.DroppedOnDroppableElement;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.DroppedOnDroppableElementComponent>(index);
         component.droppableElementEntityId = newDroppableElementEntityId;
         ReplaceComponent(index, component);
@@ -176,22 +176,22 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// Remove after the drop is handled. Otherwise a later Add for the next drop throws.
     /// </summary>
     public void RemoveDroppedOnDroppableElement() {
-        base.RemoveComponent(241);
+        base.RemoveComponent(UIComponentsLookup.DroppedOnDroppableElement);
     }
 
     /// <summary>
     /// Both durations are whole seconds. For example, an initial 120 with a calculated 90 lets the
     /// UI show the base time next to the adjusted time.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.DurationForBuildingInfoComponent durationForBuildingInfo { get { return (TalmeRa.SurvivalCity.Unity.UI.DurationForBuildingInfoComponent)GetComponent(242); } }
-    public bool hasDurationForBuildingInfo { get { return HasComponent(242); } }
+    public TalmeRa.SurvivalCity.Unity.UI.DurationForBuildingInfoComponent durationForBuildingInfo { get { return (TalmeRa.SurvivalCity.Unity.UI.DurationForBuildingInfoComponent)GetComponent(UIComponentsLookup.DurationForBuildingInfo); } }
+    public bool hasDurationForBuildingInfo { get { return HasComponent(UIComponentsLookup.DurationForBuildingInfo); } }
 
     /// <summary>
     /// The two values are stored as given, with no check that the calculated value is positive or
     /// no larger than the initial one. Callers must keep them in a range the display can handle.
     /// </summary>
     public void AddDurationForBuildingInfo(int newInitialDurationSeconds, int newCalculatedDurationSeconds) {
-        var index = 242;
+        var index = UIComponentsLookup.DurationForBuildingInfo;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.DurationForBuildingInfoComponent>(index);
         component.initialDurationSeconds = newInitialDurationSeconds;
         component.calculatedDurationSeconds = newCalculatedDurationSeconds;
@@ -203,7 +203,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// an old calculated one.
     /// </summary>
     public void ReplaceDurationForBuildingInfo(int newInitialDurationSeconds, int newCalculatedDurationSeconds) {
-        var index = 242;
+        var index = UIComponentsLookup.DurationForBuildingInfo;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.DurationForBuildingInfoComponent>(index);
         component.initialDurationSeconds = newInitialDurationSeconds;
         component.calculatedDurationSeconds = newCalculatedDurationSeconds;
@@ -211,75 +211,75 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveDurationForBuildingInfo() {
-        base.RemoveComponent(242);
+        base.RemoveComponent(UIComponentsLookup.DurationForBuildingInfo);
     }
 
     /// <summary>
     /// This listener takes no target id and is tied to the unique instance of the building duration
     /// info, so there is only one source to watch.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.DurationForBuildingInfoUniqueStateListenerComponent durationForBuildingInfoUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.DurationForBuildingInfoUniqueStateListenerComponent)GetComponent(243); } }
-    public bool hasDurationForBuildingInfoUniqueStateListener { get { return HasComponent(243); } }
+    public TalmeRa.SurvivalCity.Unity.UI.DurationForBuildingInfoUniqueStateListenerComponent durationForBuildingInfoUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.DurationForBuildingInfoUniqueStateListenerComponent)GetComponent(UIComponentsLookup.DurationForBuildingInfoUniqueStateListener); } }
+    public bool hasDurationForBuildingInfoUniqueStateListener { get { return HasComponent(UIComponentsLookup.DurationForBuildingInfoUniqueStateListener); } }
 
     /// <summary>
     /// Throws if a listener is already attached at index 243.
     /// </summary>
     public void AddDurationForBuildingInfoUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IDurationForBuildingInfoUniqueStateListener newListener) {
-        var index = 243;
+        var index = UIComponentsLookup.DurationForBuildingInfoUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.DurationForBuildingInfoUniqueStateListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceDurationForBuildingInfoUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IDurationForBuildingInfoUniqueStateListener newListener) {
-        var index = 243;
+        var index = UIComponentsLookup.DurationForBuildingInfoUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.DurationForBuildingInfoUniqueStateListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDurationForBuildingInfoUniqueStateListener() {
-        base.RemoveComponent(243);
+        base.RemoveComponent(UIComponentsLookup.DurationForBuildingInfoUniqueStateListener);
     }
 
     /// <summary>
     /// This listener is keyed by the entity it sits on and receives event-group notifications, not
     /// the state of a target.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.EffectCreatesUIMessageGroupEventListenerComponent effectCreatesUIMessageGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EffectCreatesUIMessageGroupEventListenerComponent)GetComponent(244); } }
-    public bool hasEffectCreatesUIMessageGroupEventListener { get { return HasComponent(244); } }
+    public TalmeRa.SurvivalCity.Unity.UI.EffectCreatesUIMessageGroupEventListenerComponent effectCreatesUIMessageGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EffectCreatesUIMessageGroupEventListenerComponent)GetComponent(UIComponentsLookup.EffectCreatesUIMessageGroupEventListener); } }
+    public bool hasEffectCreatesUIMessageGroupEventListener { get { return HasComponent(UIComponentsLookup.EffectCreatesUIMessageGroupEventListener); } }
 
     public void AddEffectCreatesUIMessageGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IEffectCreatesUIMessageGroupEventListener newListener) {
-        var index = 244;
+        var index = UIComponentsLookup.EffectCreatesUIMessageGroupEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EffectCreatesUIMessageGroupEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceEffectCreatesUIMessageGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IEffectCreatesUIMessageGroupEventListener newListener) {
-        var index = 244;
+        var index = UIComponentsLookup.EffectCreatesUIMessageGroupEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EffectCreatesUIMessageGroupEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveEffectCreatesUIMessageGroupEventListener() {
-        base.RemoveComponent(244);
+        base.RemoveComponent(UIComponentsLookup.EffectCreatesUIMessageGroupEventListener);
     }
 
     /// <summary>
     /// Unlike the drop listeners, the effect listeners target a CoreEntityId. They watch entities
     /// from the core game context, not UI entities.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.EffectReadyStateListenerComponent effectReadyStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EffectReadyStateListenerComponent)GetComponent(245); } }
-    public bool hasEffectReadyStateListener { get { return HasComponent(245); } }
+    public TalmeRa.SurvivalCity.Unity.UI.EffectReadyStateListenerComponent effectReadyStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EffectReadyStateListenerComponent)GetComponent(UIComponentsLookup.EffectReadyStateListener); } }
+    public bool hasEffectReadyStateListener { get { return HasComponent(UIComponentsLookup.EffectReadyStateListener); } }
 
     /// <summary>
     /// Throws if this entity already listens for effect readiness. Only one target per entity is
     /// possible at index 245.
     /// </summary>
     public void AddEffectReadyStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IEffectReadyStateListener newListener) {
-        var index = 245;
+        var index = UIComponentsLookup.EffectReadyStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EffectReadyStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -290,7 +290,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// Swapping the target here redirects the single listener. It does not register an extra one.
     /// </summary>
     public void ReplaceEffectReadyStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IEffectReadyStateListener newListener) {
-        var index = 245;
+        var index = UIComponentsLookup.EffectReadyStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EffectReadyStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -298,18 +298,18 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveEffectReadyStateListener() {
-        base.RemoveComponent(245);
+        base.RemoveComponent(UIComponentsLookup.EffectReadyStateListener);
     }
 
     /// <summary>
     /// Indices 246 to 249 each follow a different trigger phase of the same core entity kind. An
     /// element that needs several phases carries several components.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.EffectTriggerActiveStateListenerComponent effectTriggerActiveStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EffectTriggerActiveStateListenerComponent)GetComponent(246); } }
-    public bool hasEffectTriggerActiveStateListener { get { return HasComponent(246); } }
+    public TalmeRa.SurvivalCity.Unity.UI.EffectTriggerActiveStateListenerComponent effectTriggerActiveStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EffectTriggerActiveStateListenerComponent)GetComponent(UIComponentsLookup.EffectTriggerActiveStateListener); } }
+    public bool hasEffectTriggerActiveStateListener { get { return HasComponent(UIComponentsLookup.EffectTriggerActiveStateListener); } }
 
     public void AddEffectTriggerActiveStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IEffectTriggerActiveStateListener newListener) {
-        var index = 246;
+        var index = UIComponentsLookup.EffectTriggerActiveStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EffectTriggerActiveStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -317,7 +317,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceEffectTriggerActiveStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IEffectTriggerActiveStateListener newListener) {
-        var index = 246;
+        var index = UIComponentsLookup.EffectTriggerActiveStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EffectTriggerActiveStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -325,18 +325,18 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveEffectTriggerActiveStateListener() {
-        base.RemoveComponent(246);
+        base.RemoveComponent(UIComponentsLookup.EffectTriggerActiveStateListener);
     }
 
     /// <summary>
     /// The targetEntityId is a core entity, and the listener is told when an effect is triggered by
     /// it.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.EffectTriggeredByTargetListenerComponent effectTriggeredByTargetListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EffectTriggeredByTargetListenerComponent)GetComponent(247); } }
-    public bool hasEffectTriggeredByTargetListener { get { return HasComponent(247); } }
+    public TalmeRa.SurvivalCity.Unity.UI.EffectTriggeredByTargetListenerComponent effectTriggeredByTargetListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EffectTriggeredByTargetListenerComponent)GetComponent(UIComponentsLookup.EffectTriggeredByTargetListener); } }
+    public bool hasEffectTriggeredByTargetListener { get { return HasComponent(UIComponentsLookup.EffectTriggeredByTargetListener); } }
 
     public void AddEffectTriggeredByTargetListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IEffectTriggeredByTargetListener newListener) {
-        var index = 247;
+        var index = UIComponentsLookup.EffectTriggeredByTargetListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EffectTriggeredByTargetListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -344,7 +344,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceEffectTriggeredByTargetListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IEffectTriggeredByTargetListener newListener) {
-        var index = 247;
+        var index = UIComponentsLookup.EffectTriggeredByTargetListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EffectTriggeredByTargetListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -352,18 +352,18 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveEffectTriggeredByTargetListener() {
-        base.RemoveComponent(247);
+        base.RemoveComponent(UIComponentsLookup.EffectTriggeredByTargetListener);
     }
 
     /// <summary>
     /// The ready and released phases use separate slots, 248 and 249, so removing one leaves the
     /// other attached.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.EffectTriggerReadyStateListenerComponent effectTriggerReadyStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EffectTriggerReadyStateListenerComponent)GetComponent(248); } }
-    public bool hasEffectTriggerReadyStateListener { get { return HasComponent(248); } }
+    public TalmeRa.SurvivalCity.Unity.UI.EffectTriggerReadyStateListenerComponent effectTriggerReadyStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EffectTriggerReadyStateListenerComponent)GetComponent(UIComponentsLookup.EffectTriggerReadyStateListener); } }
+    public bool hasEffectTriggerReadyStateListener { get { return HasComponent(UIComponentsLookup.EffectTriggerReadyStateListener); } }
 
     public void AddEffectTriggerReadyStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IEffectTriggerReadyStateListener newListener) {
-        var index = 248;
+        var index = UIComponentsLookup.EffectTriggerReadyStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EffectTriggerReadyStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -371,7 +371,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceEffectTriggerReadyStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IEffectTriggerReadyStateListener newListener) {
-        var index = 248;
+        var index = UIComponentsLookup.EffectTriggerReadyStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EffectTriggerReadyStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -379,18 +379,18 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveEffectTriggerReadyStateListener() {
-        base.RemoveComponent(248);
+        base.RemoveComponent(UIComponentsLookup.EffectTriggerReadyStateListener);
     }
 
     /// <summary>
     /// Remove this when the element stops tracking the trigger. A stale listener keeps receiving
     /// release notifications for the old target.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.EffectTriggerReleasedStateListenerComponent effectTriggerReleasedStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EffectTriggerReleasedStateListenerComponent)GetComponent(249); } }
-    public bool hasEffectTriggerReleasedStateListener { get { return HasComponent(249); } }
+    public TalmeRa.SurvivalCity.Unity.UI.EffectTriggerReleasedStateListenerComponent effectTriggerReleasedStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EffectTriggerReleasedStateListenerComponent)GetComponent(UIComponentsLookup.EffectTriggerReleasedStateListener); } }
+    public bool hasEffectTriggerReleasedStateListener { get { return HasComponent(UIComponentsLookup.EffectTriggerReleasedStateListener); } }
 
     public void AddEffectTriggerReleasedStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IEffectTriggerReleasedStateListener newListener) {
-        var index = 249;
+        var index = UIComponentsLookup.EffectTriggerReleasedStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EffectTriggerReleasedStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -398,7 +398,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceEffectTriggerReleasedStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IEffectTriggerReleasedStateListener newListener) {
-        var index = 249;
+        var index = UIComponentsLookup.EffectTriggerReleasedStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EffectTriggerReleasedStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -406,22 +406,22 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveEffectTriggerReleasedStateListener() {
-        base.RemoveComponent(249);
+        base.RemoveComponent(UIComponentsLookup.EffectTriggerReleasedStateListener);
     }
 
     /// <summary>
     /// The night kill count is a plain int with no lower or upper bound enforced here. Negative
     /// values or wraparound past int.MaxValue are not prevented.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.EnemiesKilledDuringNightComponent enemiesKilledDuringNight { get { return (TalmeRa.SurvivalCity.Unity.UI.EnemiesKilledDuringNightComponent)GetComponent(250); } }
-    public bool hasEnemiesKilledDuringNight { get { return HasComponent(250); } }
+    public TalmeRa.SurvivalCity.Unity.UI.EnemiesKilledDuringNightComponent enemiesKilledDuringNight { get { return (TalmeRa.SurvivalCity.Unity.UI.EnemiesKilledDuringNightComponent)GetComponent(UIComponentsLookup.EnemiesKilledDuringNight); } }
+    public bool hasEnemiesKilledDuringNight { get { return HasComponent(UIComponentsLookup.EnemiesKilledDuringNight); } }
 
     /// <summary>
     /// Throws if a count already exists. Increments should go through
     /// ReplaceEnemiesKilledDuringNight with the new total.
     /// </summary>
     public void AddEnemiesKilledDuringNight(int newValue) {
-        var index = 250;
+        var index = UIComponentsLookup.EnemiesKilledDuringNight;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EnemiesKilledDuringNightComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
@@ -432,25 +432,25 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// passing 5.
     /// </summary>
     public void ReplaceEnemiesKilledDuringNight(int newValue) {
-        var index = 250;
+        var index = UIComponentsLookup.EnemiesKilledDuringNight;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EnemiesKilledDuringNightComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveEnemiesKilledDuringNight() {
-        base.RemoveComponent(250);
+        base.RemoveComponent(UIComponentsLookup.EnemiesKilledDuringNight);
     }
 
     /// <summary>
     /// The target here is a UIEntityId, so this listener follows the kill count held on another UI
     /// entity.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.EnemiesKilledDuringNightStateListenerComponent enemiesKilledDuringNightStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EnemiesKilledDuringNightStateListenerComponent)GetComponent(251); } }
-    public bool hasEnemiesKilledDuringNightStateListener { get { return HasComponent(251); } }
+    public TalmeRa.SurvivalCity.Unity.UI.EnemiesKilledDuringNightStateListenerComponent enemiesKilledDuringNightStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EnemiesKilledDuringNightStateListenerComponent)GetComponent(UIComponentsLookup.EnemiesKilledDuringNightStateListener); } }
+    public bool hasEnemiesKilledDuringNightStateListener { get { return HasComponent(UIComponentsLookup.EnemiesKilledDuringNightStateListener); } }
 
     public void AddEnemiesKilledDuringNightStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IEnemiesKilledDuringNightStateListener newListener) {
-        var index = 251;
+        var index = UIComponentsLookup.EnemiesKilledDuringNightStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EnemiesKilledDuringNightStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -458,7 +458,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceEnemiesKilledDuringNightStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IEnemiesKilledDuringNightStateListener newListener) {
-        var index = 251;
+        var index = UIComponentsLookup.EnemiesKilledDuringNightStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EnemiesKilledDuringNightStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -466,21 +466,21 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveEnemiesKilledDuringNightStateListener() {
-        base.RemoveComponent(251);
+        base.RemoveComponent(UIComponentsLookup.EnemiesKilledDuringNightStateListener);
     }
 
     /// <summary>
     /// Enraged (252) and Enrage (253) are separate components with separate listener types, and
     /// both target core entities.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.EnragedStateListenerComponent enragedStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EnragedStateListenerComponent)GetComponent(252); } }
-    public bool hasEnragedStateListener { get { return HasComponent(252); } }
+    public TalmeRa.SurvivalCity.Unity.UI.EnragedStateListenerComponent enragedStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EnragedStateListenerComponent)GetComponent(UIComponentsLookup.EnragedStateListener); } }
+    public bool hasEnragedStateListener { get { return HasComponent(UIComponentsLookup.EnragedStateListener); } }
 
     /// <summary>
     /// Throws if an enraged listener is already present on this entity.
     /// </summary>
     public void AddEnragedStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IEnragedStateListener newListener) {
-        var index = 252;
+        var index = UIComponentsLookup.EnragedStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EnragedStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -488,7 +488,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceEnragedStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IEnragedStateListener newListener) {
-        var index = 252;
+        var index = UIComponentsLookup.EnragedStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EnragedStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -496,17 +496,17 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveEnragedStateListener() {
-        base.RemoveComponent(252);
+        base.RemoveComponent(UIComponentsLookup.EnragedStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.EnrageStateListenerComponent enrageStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EnrageStateListenerComponent)GetComponent(253); } }
-    public bool hasEnrageStateListener { get { return HasComponent(253); } }
+    public TalmeRa.SurvivalCity.Unity.UI.EnrageStateListenerComponent enrageStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EnrageStateListenerComponent)GetComponent(UIComponentsLookup.EnrageStateListener); } }
+    public bool hasEnrageStateListener { get { return HasComponent(UIComponentsLookup.EnrageStateListener); } }
 
     /// <summary>
     /// Throws if an enrage listener is already present on this entity.
     /// </summary>
     public void AddEnrageStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IEnrageStateListener newListener) {
-        var index = 253;
+        var index = UIComponentsLookup.EnrageStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EnrageStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -514,7 +514,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceEnrageStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IEnrageStateListener newListener) {
-        var index = 253;
+        var index = UIComponentsLookup.EnrageStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EnrageStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -522,66 +522,66 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveEnrageStateListener() {
-        base.RemoveComponent(253);
+        base.RemoveComponent(UIComponentsLookup.EnrageStateListener);
     }
 
     /// <summary>
     /// This listener receives event-group notifications for the command that ensures consumable
     /// slots in the backend. Only one listener fits per entity.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.EnsureConsumableSlotsInBackendCommandGroupEventListenerComponent ensureConsumableSlotsInBackendCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EnsureConsumableSlotsInBackendCommandGroupEventListenerComponent)GetComponent(254); } }
-    public bool hasEnsureConsumableSlotsInBackendCommandGroupEventListener { get { return HasComponent(254); } }
+    public TalmeRa.SurvivalCity.Unity.UI.EnsureConsumableSlotsInBackendCommandGroupEventListenerComponent ensureConsumableSlotsInBackendCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EnsureConsumableSlotsInBackendCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.EnsureConsumableSlotsInBackendCommandGroupEventListener); } }
+    public bool hasEnsureConsumableSlotsInBackendCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.EnsureConsumableSlotsInBackendCommandGroupEventListener); } }
 
     public void AddEnsureConsumableSlotsInBackendCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IEnsureConsumableSlotsInBackendCommandGroupEventListener newListener) {
-        var index = 254;
+        var index = UIComponentsLookup.EnsureConsumableSlotsInBackendCommandGroupEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EnsureConsumableSlotsInBackendCommandGroupEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceEnsureConsumableSlotsInBackendCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IEnsureConsumableSlotsInBackendCommandGroupEventListener newListener) {
-        var index = 254;
+        var index = UIComponentsLookup.EnsureConsumableSlotsInBackendCommandGroupEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EnsureConsumableSlotsInBackendCommandGroupEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveEnsureConsumableSlotsInBackendCommandGroupEventListener() {
-        base.RemoveComponent(254);
+        base.RemoveComponent(UIComponentsLookup.EnsureConsumableSlotsInBackendCommandGroupEventListener);
     }
 
     /// <summary>
     /// The misspelling "Cosumable" is part of the component and interface names, so it must be kept
     /// wherever this member is referenced.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.EquipCosumableInSlotCommandGroupEventListenerComponent equipCosumableInSlotCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EquipCosumableInSlotCommandGroupEventListenerComponent)GetComponent(255); } }
-    public bool hasEquipCosumableInSlotCommandGroupEventListener { get { return HasComponent(255); } }
+    public TalmeRa.SurvivalCity.Unity.UI.EquipCosumableInSlotCommandGroupEventListenerComponent equipCosumableInSlotCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EquipCosumableInSlotCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.EquipCosumableInSlotCommandGroupEventListener); } }
+    public bool hasEquipCosumableInSlotCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.EquipCosumableInSlotCommandGroupEventListener); } }
 
     /// <summary>
     /// Throws if slot 255 is already occupied. Use Replace to switch listeners.
     /// </summary>
     public void AddEquipCosumableInSlotCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IEquipCosumableInSlotCommandGroupEventListener newListener) {
-        var index = 255;
+        var index = UIComponentsLookup.EquipCosumableInSlotCommandGroupEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EquipCosumableInSlotCommandGroupEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceEquipCosumableInSlotCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IEquipCosumableInSlotCommandGroupEventListener newListener) {
-        var index = 255;
+        var index = UIComponentsLookup.EquipCosumableInSlotCommandGroupEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.EquipCosumableInSlotCommandGroupEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveEquipCosumableInSlotCommandGroupEventListener() {
-        base.RemoveComponent(255);
+        base.RemoveComponent(UIComponentsLookup.EquipCosumableInSlotCommandGroupEventListener);
     }
 
     /// <summary>
     /// Index 256 continues the same lookup table. Only the getter and has-check for it are declared
     /// in this part of the class.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.EquippedByStateListenerComponent equippedByStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EquippedByStateListenerComponent)GetComponent(256); } }
-    public bool hasEquippedByStateListener { get { return HasComponent(256); } }
+    public TalmeRa.SurvivalCity.Unity.UI.EquippedByStateListenerComponent equippedByStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.EquippedByStateListenerComponent)GetComponent(UIComponentsLookup.EquippedByStateListener); } }
+    public bool hasEquippedByStateListener { get { return HasComponent(UIComponentsLookup.EquippedByStateListener); } }
 }

@@ -9,7 +9,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// fully filled component.
     /// </summary>
     public void ReplaceGatherResourcesInfo(TalmeRa.SurvivalCity.SVShared.BuildingId newBuildingId, TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId) {
-        var index = 296;
+        var index = UIComponentsLookup.GatherResourcesInfo;
         // CreateComponent takes an instance from the pool kept for index 296, so its fields may
         // still hold values from an earlier use. Every field must be assigned here before the
         // component is attached.
@@ -24,7 +24,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// may happen twice, for example when the screen closes after it was already cleared.
     /// </summary>
     public void RemoveGatherResourcesInfo() {
-        RemoveComponent(296);
+        RemoveComponent(UIComponentsLookup.GatherResourcesInfo);
     }
 
     /// <summary>
@@ -33,15 +33,15 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// indices are renumbered, every literal in this file must move together with the component
     /// lookup.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsActiveSlotComponent gearDetailsActiveSlot { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsActiveSlotComponent)GetComponent(297); } }
-    public bool hasGearDetailsActiveSlot { get { return HasComponent(297); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsActiveSlotComponent gearDetailsActiveSlot { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsActiveSlotComponent)GetComponent(UIComponentsLookup.GearDetailsActiveSlot); } }
+    public bool hasGearDetailsActiveSlot { get { return HasComponent(UIComponentsLookup.GearDetailsActiveSlot); } }
 
     /// <summary>
     /// Add throws if the entity already has a component at index 297. Use
     /// ReplaceGearDetailsActiveSlot when the slot can change while the screen is open.
     /// </summary>
     public void AddGearDetailsActiveSlot(TalmeRa.SurvivalCity.SVShared.CoreEntityId newCoreEntityId) {
-        var index = 297;
+        var index = UIComponentsLookup.GearDetailsActiveSlot;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsActiveSlotComponent>(index);
         component.coreEntityId = newCoreEntityId;
         AddComponent(index, component);
@@ -52,18 +52,18 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// listeners run again even when nothing visibly changed.
     /// </summary>
     public void ReplaceGearDetailsActiveSlot(TalmeRa.SurvivalCity.SVShared.CoreEntityId newCoreEntityId) {
-        var index = 297;
+        var index = UIComponentsLookup.GearDetailsActiveSlot;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsActiveSlotComponent>(index);
         component.coreEntityId = newCoreEntityId;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGearDetailsActiveSlot() {
-        RemoveComponent(297);
+        RemoveComponent(UIComponentsLookup.GearDetailsActiveSlot);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsActiveSlotStateListenerComponent gearDetailsActiveSlotStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsActiveSlotStateListenerComponent)GetComponent(298); } }
-    public bool hasGearDetailsActiveSlotStateListener { get { return HasComponent(298); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsActiveSlotStateListenerComponent gearDetailsActiveSlotStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsActiveSlotStateListenerComponent)GetComponent(UIComponentsLookup.GearDetailsActiveSlotStateListener); } }
+    public bool hasGearDetailsActiveSlotStateListener { get { return HasComponent(UIComponentsLookup.GearDetailsActiveSlotStateListener); } }
 
     /// <summary>
     /// A state listener stores the target UI entity id next to the listener. This lets it refer to
@@ -71,7 +71,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// 305 carries no target.
     /// </summary>
     public void AddGearDetailsActiveSlotStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IGearDetailsActiveSlotStateListener newListener) {
-        var index = 298;
+        var index = UIComponentsLookup.GearDetailsActiveSlotStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsActiveSlotStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -83,7 +83,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// listener passed here remains attached at index 298.
     /// </summary>
     public void ReplaceGearDetailsActiveSlotStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IGearDetailsActiveSlotStateListener newListener) {
-        var index = 298;
+        var index = UIComponentsLookup.GearDetailsActiveSlotStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsActiveSlotStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -91,39 +91,39 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveGearDetailsActiveSlotStateListener() {
-        RemoveComponent(298);
+        RemoveComponent(UIComponentsLookup.GearDetailsActiveSlotStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedAmountComponent gearDetailsConsumableAlreadyUpgradedAmount { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedAmountComponent)GetComponent(299); } }
-    public bool hasGearDetailsConsumableAlreadyUpgradedAmount { get { return HasComponent(299); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedAmountComponent gearDetailsConsumableAlreadyUpgradedAmount { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedAmountComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableAlreadyUpgradedAmount); } }
+    public bool hasGearDetailsConsumableAlreadyUpgradedAmount { get { return HasComponent(UIComponentsLookup.GearDetailsConsumableAlreadyUpgradedAmount); } }
 
     /// <summary>
     /// The value is stored as given. Nothing here stops it from being negative or from exceeding
     /// the maximum held at index 306, so callers keep that range themselves.
     /// </summary>
     public void AddGearDetailsConsumableAlreadyUpgradedAmount(int newValue) {
-        var index = 299;
+        var index = UIComponentsLookup.GearDetailsConsumableAlreadyUpgradedAmount;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedAmountComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceGearDetailsConsumableAlreadyUpgradedAmount(int newValue) {
-        var index = 299;
+        var index = UIComponentsLookup.GearDetailsConsumableAlreadyUpgradedAmount;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedAmountComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGearDetailsConsumableAlreadyUpgradedAmount() {
-        RemoveComponent(299);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableAlreadyUpgradedAmount);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedAmountStateListenerComponent gearDetailsConsumableAlreadyUpgradedAmountStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedAmountStateListenerComponent)GetComponent(300); } }
-    public bool hasGearDetailsConsumableAlreadyUpgradedAmountStateListener { get { return HasComponent(300); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedAmountStateListenerComponent gearDetailsConsumableAlreadyUpgradedAmountStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedAmountStateListenerComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableAlreadyUpgradedAmountStateListener); } }
+    public bool hasGearDetailsConsumableAlreadyUpgradedAmountStateListener { get { return HasComponent(UIComponentsLookup.GearDetailsConsumableAlreadyUpgradedAmountStateListener); } }
 
     public void AddGearDetailsConsumableAlreadyUpgradedAmountStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IGearDetailsConsumableAlreadyUpgradedAmountStateListener newListener) {
-        var index = 300;
+        var index = UIComponentsLookup.GearDetailsConsumableAlreadyUpgradedAmountStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedAmountStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -131,7 +131,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceGearDetailsConsumableAlreadyUpgradedAmountStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IGearDetailsConsumableAlreadyUpgradedAmountStateListener newListener) {
-        var index = 300;
+        var index = UIComponentsLookup.GearDetailsConsumableAlreadyUpgradedAmountStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedAmountStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -139,7 +139,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveGearDetailsConsumableAlreadyUpgradedAmountStateListener() {
-        RemoveComponent(300);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableAlreadyUpgradedAmountStateListener);
     }
 
     /// <summary>
@@ -147,7 +147,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// only tests for it.
     /// </summary>
     public bool isGearDetailsConsumableAlreadyUpgraded {
-        get { return HasComponent(301); }
+        get { return HasComponent(UIComponentsLookup.GearDetailsConsumableAlreadyUpgraded); }
         set {
             // This comparison guards against the Entitas exceptions. Setting true twice would
             // otherwise throw on the second add, and setting false when the flag is absent would
@@ -158,19 +158,19 @@ public sealed partial class UIEntity : Entitas.Entity {
                     // The flag attaches one shared component instance held by the class rather
                     // than a pooled one, since a flag carries no fields that could differ between
                     // entities.
-                    AddComponent(301, gearDetailsConsumableAlreadyUpgradedComponent);
+                    AddComponent(UIComponentsLookup.GearDetailsConsumableAlreadyUpgraded, gearDetailsConsumableAlreadyUpgradedComponent);
                 } else {
-                    RemoveComponent(301);
+                    RemoveComponent(UIComponentsLookup.GearDetailsConsumableAlreadyUpgraded);
                 }
             }
         }
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedStateListenerComponent gearDetailsConsumableAlreadyUpgradedStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedStateListenerComponent)GetComponent(302); } }
-    public bool hasGearDetailsConsumableAlreadyUpgradedStateListener { get { return HasComponent(302); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedStateListenerComponent gearDetailsConsumableAlreadyUpgradedStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedStateListenerComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableAlreadyUpgradedStateListener); } }
+    public bool hasGearDetailsConsumableAlreadyUpgradedStateListener { get { return HasComponent(UIComponentsLookup.GearDetailsConsumableAlreadyUpgradedStateListener); } }
 
     public void AddGearDetailsConsumableAlreadyUpgradedStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IGearDetailsConsumableAlreadyUpgradedStateListener newListener) {
-        var index = 302;
+        var index = UIComponentsLookup.GearDetailsConsumableAlreadyUpgradedStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -178,7 +178,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceGearDetailsConsumableAlreadyUpgradedStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IGearDetailsConsumableAlreadyUpgradedStateListener newListener) {
-        var index = 302;
+        var index = UIComponentsLookup.GearDetailsConsumableAlreadyUpgradedStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableAlreadyUpgradedStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -186,7 +186,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveGearDetailsConsumableAlreadyUpgradedStateListener() {
-        RemoveComponent(302);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableAlreadyUpgradedStateListener);
     }
 
     /// <summary>
@@ -194,107 +194,107 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// live at separate indices. Writing one never changes the other, and code must read the index
     /// it means.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableClassComponent gearDetailsConsumableClass { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableClassComponent)GetComponent(303); } }
-    public bool hasGearDetailsConsumableClass { get { return HasComponent(303); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableClassComponent gearDetailsConsumableClass { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableClassComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableClass); } }
+    public bool hasGearDetailsConsumableClass { get { return HasComponent(UIComponentsLookup.GearDetailsConsumableClass); } }
 
     public void AddGearDetailsConsumableClass(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass) {
-        var index = 303;
+        var index = UIComponentsLookup.GearDetailsConsumableClass;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableClassComponent>(index);
         component.consumableClass = newConsumableClass;
         AddComponent(index, component);
     }
 
     public void ReplaceGearDetailsConsumableClass(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass) {
-        var index = 303;
+        var index = UIComponentsLookup.GearDetailsConsumableClass;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableClassComponent>(index);
         component.consumableClass = newConsumableClass;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGearDetailsConsumableClass() {
-        RemoveComponent(303);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableClass);
     }
 
     /// <summary>
     /// The consumable is referred to by CoreEntityId rather than by an entity reference. Readers
     /// must resolve the id themselves, and the id can outlive the core entity it names.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableComponent gearDetailsConsumable { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableComponent)GetComponent(304); } }
-    public bool hasGearDetailsConsumable { get { return HasComponent(304); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableComponent gearDetailsConsumable { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableComponent)GetComponent(UIComponentsLookup.GearDetailsConsumable); } }
+    public bool hasGearDetailsConsumable { get { return HasComponent(UIComponentsLookup.GearDetailsConsumable); } }
 
     public void AddGearDetailsConsumable(TalmeRa.SurvivalCity.SVShared.CoreEntityId newCoreEntityId) {
-        var index = 304;
+        var index = UIComponentsLookup.GearDetailsConsumable;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableComponent>(index);
         component.coreEntityId = newCoreEntityId;
         AddComponent(index, component);
     }
 
     public void ReplaceGearDetailsConsumable(TalmeRa.SurvivalCity.SVShared.CoreEntityId newCoreEntityId) {
-        var index = 304;
+        var index = UIComponentsLookup.GearDetailsConsumable;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableComponent>(index);
         component.coreEntityId = newCoreEntityId;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGearDetailsConsumable() {
-        RemoveComponent(304);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumable);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableEventListenerComponent gearDetailsConsumableEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableEventListenerComponent)GetComponent(305); } }
-    public bool hasGearDetailsConsumableEventListener { get { return HasComponent(305); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableEventListenerComponent gearDetailsConsumableEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableEventListenerComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableEventListener); } }
+    public bool hasGearDetailsConsumableEventListener { get { return HasComponent(UIComponentsLookup.GearDetailsConsumableEventListener); } }
 
     /// <summary>
     /// An event listener has no target id. It reacts to changes on the entity it is attached to,
     /// which is how it differs from the state listener at index 308.
     /// </summary>
     public void AddGearDetailsConsumableEventListener(TalmeRa.SurvivalCity.Unity.UI.IGearDetailsConsumableEventListener newListener) {
-        var index = 305;
+        var index = UIComponentsLookup.GearDetailsConsumableEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceGearDetailsConsumableEventListener(TalmeRa.SurvivalCity.Unity.UI.IGearDetailsConsumableEventListener newListener) {
-        var index = 305;
+        var index = UIComponentsLookup.GearDetailsConsumableEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGearDetailsConsumableEventListener() {
-        RemoveComponent(305);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableEventListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableMaxAmountUpgradesComponent gearDetailsConsumableMaxAmountUpgrades { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableMaxAmountUpgradesComponent)GetComponent(306); } }
-    public bool hasGearDetailsConsumableMaxAmountUpgrades { get { return HasComponent(306); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableMaxAmountUpgradesComponent gearDetailsConsumableMaxAmountUpgrades { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableMaxAmountUpgradesComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableMaxAmountUpgrades); } }
+    public bool hasGearDetailsConsumableMaxAmountUpgrades { get { return HasComponent(UIComponentsLookup.GearDetailsConsumableMaxAmountUpgrades); } }
 
     /// <summary>
     /// This upper bound is kept in its own component at 306, apart from the count at 299. The two
     /// can be set at different times, so comparisons between them must check that both are present.
     /// </summary>
     public void AddGearDetailsConsumableMaxAmountUpgrades(int newValue) {
-        var index = 306;
+        var index = UIComponentsLookup.GearDetailsConsumableMaxAmountUpgrades;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableMaxAmountUpgradesComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceGearDetailsConsumableMaxAmountUpgrades(int newValue) {
-        var index = 306;
+        var index = UIComponentsLookup.GearDetailsConsumableMaxAmountUpgrades;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableMaxAmountUpgradesComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGearDetailsConsumableMaxAmountUpgrades() {
-        RemoveComponent(306);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableMaxAmountUpgrades);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableMaxAmountUpgradesStateListenerComponent gearDetailsConsumableMaxAmountUpgradesStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableMaxAmountUpgradesStateListenerComponent)GetComponent(307); } }
-    public bool hasGearDetailsConsumableMaxAmountUpgradesStateListener { get { return HasComponent(307); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableMaxAmountUpgradesStateListenerComponent gearDetailsConsumableMaxAmountUpgradesStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableMaxAmountUpgradesStateListenerComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableMaxAmountUpgradesStateListener); } }
+    public bool hasGearDetailsConsumableMaxAmountUpgradesStateListener { get { return HasComponent(UIComponentsLookup.GearDetailsConsumableMaxAmountUpgradesStateListener); } }
 
     public void AddGearDetailsConsumableMaxAmountUpgradesStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IGearDetailsConsumableMaxAmountUpgradesStateListener newListener) {
-        var index = 307;
+        var index = UIComponentsLookup.GearDetailsConsumableMaxAmountUpgradesStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableMaxAmountUpgradesStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -302,7 +302,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceGearDetailsConsumableMaxAmountUpgradesStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IGearDetailsConsumableMaxAmountUpgradesStateListener newListener) {
-        var index = 307;
+        var index = UIComponentsLookup.GearDetailsConsumableMaxAmountUpgradesStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableMaxAmountUpgradesStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -310,14 +310,14 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveGearDetailsConsumableMaxAmountUpgradesStateListener() {
-        RemoveComponent(307);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableMaxAmountUpgradesStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableStateListenerComponent gearDetailsConsumableStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableStateListenerComponent)GetComponent(308); } }
-    public bool hasGearDetailsConsumableStateListener { get { return HasComponent(308); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableStateListenerComponent gearDetailsConsumableStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableStateListenerComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableStateListener); } }
+    public bool hasGearDetailsConsumableStateListener { get { return HasComponent(UIComponentsLookup.GearDetailsConsumableStateListener); } }
 
     public void AddGearDetailsConsumableStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IGearDetailsConsumableStateListener newListener) {
-        var index = 308;
+        var index = UIComponentsLookup.GearDetailsConsumableStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -325,7 +325,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceGearDetailsConsumableStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IGearDetailsConsumableStateListener newListener) {
-        var index = 308;
+        var index = UIComponentsLookup.GearDetailsConsumableStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -333,39 +333,39 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveGearDetailsConsumableStateListener() {
-        RemoveComponent(308);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeClassComponent gearDetailsConsumableUpgradeClass { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeClassComponent)GetComponent(309); } }
-    public bool hasGearDetailsConsumableUpgradeClass { get { return HasComponent(309); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeClassComponent gearDetailsConsumableUpgradeClass { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeClassComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableUpgradeClass); } }
+    public bool hasGearDetailsConsumableUpgradeClass { get { return HasComponent(UIComponentsLookup.GearDetailsConsumableUpgradeClass); } }
 
     public void AddGearDetailsConsumableUpgradeClass(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass) {
-        var index = 309;
+        var index = UIComponentsLookup.GearDetailsConsumableUpgradeClass;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeClassComponent>(index);
         component.consumableClass = newConsumableClass;
         AddComponent(index, component);
     }
 
     public void ReplaceGearDetailsConsumableUpgradeClass(TalmeRa.SurvivalCity.SVShared.ConsumableClass newConsumableClass) {
-        var index = 309;
+        var index = UIComponentsLookup.GearDetailsConsumableUpgradeClass;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeClassComponent>(index);
         component.consumableClass = newConsumableClass;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGearDetailsConsumableUpgradeClass() {
-        RemoveComponent(309);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableUpgradeClass);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeComponent gearDetailsConsumableUpgrade { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeComponent)GetComponent(310); } }
-    public bool hasGearDetailsConsumableUpgrade { get { return HasComponent(310); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeComponent gearDetailsConsumableUpgrade { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableUpgrade); } }
+    public bool hasGearDetailsConsumableUpgrade { get { return HasComponent(UIComponentsLookup.GearDetailsConsumableUpgrade); } }
 
     /// <summary>
     /// order is stored as given. Its meaning for sorting upgrade options is left to the systems
     /// that read it, and nothing here makes the values unique across entities.
     /// </summary>
     public void AddGearDetailsConsumableUpgrade(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, int newOrder) {
-        var index = 310;
+        var index = UIComponentsLookup.GearDetailsConsumableUpgrade;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeComponent>(index);
         component.templateId = newTemplateId;
         component.order = newOrder;
@@ -373,7 +373,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceGearDetailsConsumableUpgrade(TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, int newOrder) {
-        var index = 310;
+        var index = UIComponentsLookup.GearDetailsConsumableUpgrade;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeComponent>(index);
         component.templateId = newTemplateId;
         component.order = newOrder;
@@ -381,18 +381,18 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveGearDetailsConsumableUpgrade() {
-        RemoveComponent(310);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableUpgrade);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeCostsComponent gearDetailsConsumableUpgradeCosts { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeCostsComponent)GetComponent(311); } }
-    public bool hasGearDetailsConsumableUpgradeCosts { get { return HasComponent(311); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeCostsComponent gearDetailsConsumableUpgradeCosts { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeCostsComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableUpgradeCosts); } }
+    public bool hasGearDetailsConsumableUpgradeCosts { get { return HasComponent(UIComponentsLookup.GearDetailsConsumableUpgradeCosts); } }
 
     /// <summary>
     /// The Costs value is assigned as passed. Whether the stored value is a copy or shared with the
     /// caller depends on how Costs is declared.
     /// </summary>
     public void AddGearDetailsConsumableUpgradeCosts(TalmeRa.SurvivalCity.SVShared.Costs newCosts) {
-        var index = 311;
+        var index = UIComponentsLookup.GearDetailsConsumableUpgradeCosts;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeCostsComponent>(index);
         component.costs = newCosts;
         AddComponent(index, component);
@@ -403,21 +403,21 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// when index 311 is already set.
     /// </summary>
     public void ReplaceGearDetailsConsumableUpgradeCosts(TalmeRa.SurvivalCity.SVShared.Costs newCosts) {
-        var index = 311;
+        var index = UIComponentsLookup.GearDetailsConsumableUpgradeCosts;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeCostsComponent>(index);
         component.costs = newCosts;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGearDetailsConsumableUpgradeCosts() {
-        RemoveComponent(311);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableUpgradeCosts);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeCostsStateListenerComponent gearDetailsConsumableUpgradeCostsStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeCostsStateListenerComponent)GetComponent(312); } }
-    public bool hasGearDetailsConsumableUpgradeCostsStateListener { get { return HasComponent(312); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeCostsStateListenerComponent gearDetailsConsumableUpgradeCostsStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeCostsStateListenerComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableUpgradeCostsStateListener); } }
+    public bool hasGearDetailsConsumableUpgradeCostsStateListener { get { return HasComponent(UIComponentsLookup.GearDetailsConsumableUpgradeCostsStateListener); } }
 
     public void AddGearDetailsConsumableUpgradeCostsStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IGearDetailsConsumableUpgradeCostsStateListener newListener) {
-        var index = 312;
+        var index = UIComponentsLookup.GearDetailsConsumableUpgradeCostsStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeCostsStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -425,7 +425,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceGearDetailsConsumableUpgradeCostsStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IGearDetailsConsumableUpgradeCostsStateListener newListener) {
-        var index = 312;
+        var index = UIComponentsLookup.GearDetailsConsumableUpgradeCostsStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeCostsStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -433,28 +433,28 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveGearDetailsConsumableUpgradeCostsStateListener() {
-        RemoveComponent(312);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableUpgradeCostsStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeEventListenerComponent gearDetailsConsumableUpgradeEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeEventListenerComponent)GetComponent(313); } }
-    public bool hasGearDetailsConsumableUpgradeEventListener { get { return HasComponent(313); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeEventListenerComponent gearDetailsConsumableUpgradeEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeEventListenerComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableUpgradeEventListener); } }
+    public bool hasGearDetailsConsumableUpgradeEventListener { get { return HasComponent(UIComponentsLookup.GearDetailsConsumableUpgradeEventListener); } }
 
     public void AddGearDetailsConsumableUpgradeEventListener(TalmeRa.SurvivalCity.Unity.UI.IGearDetailsConsumableUpgradeEventListener newListener) {
-        var index = 313;
+        var index = UIComponentsLookup.GearDetailsConsumableUpgradeEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceGearDetailsConsumableUpgradeEventListener(TalmeRa.SurvivalCity.Unity.UI.IGearDetailsConsumableUpgradeEventListener newListener) {
-        var index = 313;
+        var index = UIComponentsLookup.GearDetailsConsumableUpgradeEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGearDetailsConsumableUpgradeEventListener() {
-        RemoveComponent(313);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableUpgradeEventListener);
     }
 
     /// <summary>
@@ -463,29 +463,29 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// twice.
     /// </summary>
     public bool isGearDetailsConsumableUpgradeIsAvailable {
-        get { return HasComponent(314); }
+        get { return HasComponent(UIComponentsLookup.GearDetailsConsumableUpgradeIsAvailable); }
         set {
             if (value != isGearDetailsConsumableUpgradeIsAvailable) {
                 if (value) {
                     // This attaches the shared flag instance for index 314. Because it carries no
                     // state, many entities can hold it at once.
-                    AddComponent(314, gearDetailsConsumableUpgradeIsAvailableComponent);
+                    AddComponent(UIComponentsLookup.GearDetailsConsumableUpgradeIsAvailable, gearDetailsConsumableUpgradeIsAvailableComponent);
                 } else {
-                    RemoveComponent(314);
+                    RemoveComponent(UIComponentsLookup.GearDetailsConsumableUpgradeIsAvailable);
                 }
             }
         }
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeIsAvailableStateListenerComponent gearDetailsConsumableUpgradeIsAvailableStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeIsAvailableStateListenerComponent)GetComponent(315); } }
-    public bool hasGearDetailsConsumableUpgradeIsAvailableStateListener { get { return HasComponent(315); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeIsAvailableStateListenerComponent gearDetailsConsumableUpgradeIsAvailableStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeIsAvailableStateListenerComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableUpgradeIsAvailableStateListener); } }
+    public bool hasGearDetailsConsumableUpgradeIsAvailableStateListener { get { return HasComponent(UIComponentsLookup.GearDetailsConsumableUpgradeIsAvailableStateListener); } }
 
     /// <summary>
     /// Attaching a state listener only stores it. Nothing here calls the listener, so any first
     /// update of the view has to be triggered elsewhere.
     /// </summary>
     public void AddGearDetailsConsumableUpgradeIsAvailableStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IGearDetailsConsumableUpgradeIsAvailableStateListener newListener) {
-        var index = 315;
+        var index = UIComponentsLookup.GearDetailsConsumableUpgradeIsAvailableStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeIsAvailableStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -493,7 +493,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceGearDetailsConsumableUpgradeIsAvailableStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IGearDetailsConsumableUpgradeIsAvailableStateListener newListener) {
-        var index = 315;
+        var index = UIComponentsLookup.GearDetailsConsumableUpgradeIsAvailableStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeIsAvailableStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -501,18 +501,18 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveGearDetailsConsumableUpgradeIsAvailableStateListener() {
-        RemoveComponent(315);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableUpgradeIsAvailableStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeRequiredPlayerLevelComponent gearDetailsConsumableUpgradeRequiredPlayerLevel { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeRequiredPlayerLevelComponent)GetComponent(316); } }
-    public bool hasGearDetailsConsumableUpgradeRequiredPlayerLevel { get { return HasComponent(316); } }
+    public TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeRequiredPlayerLevelComponent gearDetailsConsumableUpgradeRequiredPlayerLevel { get { return (TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeRequiredPlayerLevelComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableUpgradeRequiredPlayerLevel); } }
+    public bool hasGearDetailsConsumableUpgradeRequiredPlayerLevel { get { return HasComponent(UIComponentsLookup.GearDetailsConsumableUpgradeRequiredPlayerLevel); } }
 
     /// <summary>
     /// The required level is stored unchecked, so a zero or negative value is kept as passed. Add
     /// throws if index 316 is already set on this entity.
     /// </summary>
     public void AddGearDetailsConsumableUpgradeRequiredPlayerLevel(int newRequiredPlayerLevel) {
-        var index = 316;
+        var index = UIComponentsLookup.GearDetailsConsumableUpgradeRequiredPlayerLevel;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.GearDetailsConsumableUpgradeRequiredPlayerLevelComponent>(index);
         component.requiredPlayerLevel = newRequiredPlayerLevel;
         AddComponent(index, component);

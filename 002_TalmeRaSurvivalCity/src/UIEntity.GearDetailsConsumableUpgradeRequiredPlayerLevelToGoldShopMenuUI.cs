@@ -25,7 +25,7 @@ public sealed partial class UIEntity : Entity
     {
         // In Entitas this throws if the entity has no component at this index. Check the matching
         // has-member first when presence is uncertain.
-        RemoveComponent(316);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableUpgradeRequiredPlayerLevel);
     }
 
     public GearDetailsConsumableUpgradeRequiredPlayerLevelStateListenerComponent gearDetailsConsumableUpgradeRequiredPlayerLevelStateListener
@@ -33,12 +33,12 @@ public sealed partial class UIEntity : Entity
         // The cast assumes slot 317 only ever holds this listener type. GetComponent on an absent
         // index throws rather than returning null, so test
         // hasGearDetailsConsumableUpgradeRequiredPlayerLevelStateListener first.
-        get { return (GearDetailsConsumableUpgradeRequiredPlayerLevelStateListenerComponent)GetComponent(317); }
+        get { return (GearDetailsConsumableUpgradeRequiredPlayerLevelStateListenerComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableUpgradeRequiredPlayerLevelStateListener); }
     }
 
     public bool hasGearDetailsConsumableUpgradeRequiredPlayerLevelStateListener
     {
-        get { return HasComponent(317); }
+        get { return HasComponent(UIComponentsLookup.GearDetailsConsumableUpgradeRequiredPlayerLevelStateListener); }
     }
 
     /// <summary>
@@ -71,17 +71,17 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGearDetailsConsumableUpgradeRequiredPlayerLevelStateListener()
     {
-        RemoveComponent(317);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableUpgradeRequiredPlayerLevelStateListener);
     }
 
     public GearDetailsConsumableUpgradeStateListenerComponent gearDetailsConsumableUpgradeStateListener
     {
-        get { return (GearDetailsConsumableUpgradeStateListenerComponent)GetComponent(318); }
+        get { return (GearDetailsConsumableUpgradeStateListenerComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableUpgradeStateListener); }
     }
 
     public bool hasGearDetailsConsumableUpgradeStateListener
     {
-        get { return HasComponent(318); }
+        get { return HasComponent(UIComponentsLookup.GearDetailsConsumableUpgradeStateListener); }
     }
 
     /// <summary>
@@ -108,12 +108,12 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGearDetailsConsumableUpgradeStateListener()
     {
-        RemoveComponent(318);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableUpgradeStateListener);
     }
 
     public bool isGearDetailsConsumableUpgradeUnlocked
     {
-        get { return HasComponent(319); }
+        get { return HasComponent(UIComponentsLookup.GearDetailsConsumableUpgradeUnlocked); }
         set
         {
             // The comparison keeps the setter idempotent. Adding a component index the entity
@@ -124,21 +124,21 @@ public sealed partial class UIEntity : Entity
                 // Flag components carry no data, so the same shared instance is attached on every
                 // entity rather than a pooled one. Nothing may be stored on it per entity.
                 if (value)
-                    AddComponent(319, gearDetailsConsumableUpgradeUnlockedComponent);
+                    AddComponent(UIComponentsLookup.GearDetailsConsumableUpgradeUnlocked, gearDetailsConsumableUpgradeUnlockedComponent);
                 else
-                    RemoveComponent(319);
+                    RemoveComponent(UIComponentsLookup.GearDetailsConsumableUpgradeUnlocked);
             }
         }
     }
 
     public GearDetailsConsumableUpgradeUnlockedStateListenerComponent gearDetailsConsumableUpgradeUnlockedStateListener
     {
-        get { return (GearDetailsConsumableUpgradeUnlockedStateListenerComponent)GetComponent(320); }
+        get { return (GearDetailsConsumableUpgradeUnlockedStateListenerComponent)GetComponent(UIComponentsLookup.GearDetailsConsumableUpgradeUnlockedStateListener); }
     }
 
     public bool hasGearDetailsConsumableUpgradeUnlockedStateListener
     {
-        get { return HasComponent(320); }
+        get { return HasComponent(UIComponentsLookup.GearDetailsConsumableUpgradeUnlockedStateListener); }
     }
 
     public void AddGearDetailsConsumableUpgradeUnlockedStateListener(UIEntityId newTargetEntityId, IGearDetailsConsumableUpgradeUnlockedStateListener newListener)
@@ -161,7 +161,7 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGearDetailsConsumableUpgradeUnlockedStateListener()
     {
-        RemoveComponent(320);
+        RemoveComponent(UIComponentsLookup.GearDetailsConsumableUpgradeUnlockedStateListener);
     }
 
     /// <summary>
@@ -170,27 +170,27 @@ public sealed partial class UIEntity : Entity
     /// </summary>
     public bool isGearDetailsSelectedConsumable
     {
-        get { return HasComponent(321); }
+        get { return HasComponent(UIComponentsLookup.GearDetailsSelectedConsumable); }
         set
         {
             if (value != isGearDetailsSelectedConsumable)
             {
                 if (value)
-                    AddComponent(321, gearDetailsSelectedConsumableComponent);
+                    AddComponent(UIComponentsLookup.GearDetailsSelectedConsumable, gearDetailsSelectedConsumableComponent);
                 else
-                    RemoveComponent(321);
+                    RemoveComponent(UIComponentsLookup.GearDetailsSelectedConsumable);
             }
         }
     }
 
     public GearDetailsSelectedConsumableStateListenerComponent gearDetailsSelectedConsumableStateListener
     {
-        get { return (GearDetailsSelectedConsumableStateListenerComponent)GetComponent(322); }
+        get { return (GearDetailsSelectedConsumableStateListenerComponent)GetComponent(UIComponentsLookup.GearDetailsSelectedConsumableStateListener); }
     }
 
     public bool hasGearDetailsSelectedConsumableStateListener
     {
-        get { return HasComponent(322); }
+        get { return HasComponent(UIComponentsLookup.GearDetailsSelectedConsumableStateListener); }
     }
 
     public void AddGearDetailsSelectedConsumableStateListener(UIEntityId newTargetEntityId, IGearDetailsSelectedConsumableStateListener newListener)
@@ -213,7 +213,7 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGearDetailsSelectedConsumableStateListener()
     {
-        RemoveComponent(322);
+        RemoveComponent(UIComponentsLookup.GearDetailsSelectedConsumableStateListener);
     }
 
     /// <summary>
@@ -222,27 +222,27 @@ public sealed partial class UIEntity : Entity
     /// </summary>
     public bool isGearDetailsSlot
     {
-        get { return HasComponent(323); }
+        get { return HasComponent(UIComponentsLookup.GearDetailsSlot); }
         set
         {
             if (value != isGearDetailsSlot)
             {
                 if (value)
-                    AddComponent(323, gearDetailsSlotComponent);
+                    AddComponent(UIComponentsLookup.GearDetailsSlot, gearDetailsSlotComponent);
                 else
-                    RemoveComponent(323);
+                    RemoveComponent(UIComponentsLookup.GearDetailsSlot);
             }
         }
     }
 
     public GearDetailsSlotEventListenerComponent gearDetailsSlotEventListener
     {
-        get { return (GearDetailsSlotEventListenerComponent)GetComponent(324); }
+        get { return (GearDetailsSlotEventListenerComponent)GetComponent(UIComponentsLookup.GearDetailsSlotEventListener); }
     }
 
     public bool hasGearDetailsSlotEventListener
     {
-        get { return HasComponent(324); }
+        get { return HasComponent(UIComponentsLookup.GearDetailsSlotEventListener); }
     }
 
     /// <summary>
@@ -267,7 +267,7 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGearDetailsSlotEventListener()
     {
-        RemoveComponent(324);
+        RemoveComponent(UIComponentsLookup.GearDetailsSlotEventListener);
     }
 
     /// <summary>
@@ -276,27 +276,27 @@ public sealed partial class UIEntity : Entity
     /// </summary>
     public bool isGearDetailsUI
     {
-        get { return HasComponent(325); }
+        get { return HasComponent(UIComponentsLookup.GearDetailsUI); }
         set
         {
             if (value != isGearDetailsUI)
             {
                 if (value)
-                    AddComponent(325, gearDetailsUIComponent);
+                    AddComponent(UIComponentsLookup.GearDetailsUI, gearDetailsUIComponent);
                 else
-                    RemoveComponent(325);
+                    RemoveComponent(UIComponentsLookup.GearDetailsUI);
             }
         }
     }
 
     public GearDetailsUIUniqueStateListenerComponent gearDetailsUIUniqueStateListener
     {
-        get { return (GearDetailsUIUniqueStateListenerComponent)GetComponent(326); }
+        get { return (GearDetailsUIUniqueStateListenerComponent)GetComponent(UIComponentsLookup.GearDetailsUIUniqueStateListener); }
     }
 
     public bool hasGearDetailsUIUniqueStateListener
     {
-        get { return HasComponent(326); }
+        get { return HasComponent(UIComponentsLookup.GearDetailsUIUniqueStateListener); }
     }
 
     /// <summary>
@@ -320,17 +320,17 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGearDetailsUIUniqueStateListener()
     {
-        RemoveComponent(326);
+        RemoveComponent(UIComponentsLookup.GearDetailsUIUniqueStateListener);
     }
 
     public GearDetailsUpgradeSelectedComponent gearDetailsUpgradeSelected
     {
-        get { return (GearDetailsUpgradeSelectedComponent)GetComponent(327); }
+        get { return (GearDetailsUpgradeSelectedComponent)GetComponent(UIComponentsLookup.GearDetailsUpgradeSelected); }
     }
 
     public bool hasGearDetailsUpgradeSelected
     {
-        get { return HasComponent(327); }
+        get { return HasComponent(UIComponentsLookup.GearDetailsUpgradeSelected); }
     }
 
     /// <summary>
@@ -359,17 +359,17 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGearDetailsUpgradeSelected()
     {
-        RemoveComponent(327);
+        RemoveComponent(UIComponentsLookup.GearDetailsUpgradeSelected);
     }
 
     public GearDetailsUpgradeSelectedUniqueStateListenerComponent gearDetailsUpgradeSelectedUniqueStateListener
     {
-        get { return (GearDetailsUpgradeSelectedUniqueStateListenerComponent)GetComponent(328); }
+        get { return (GearDetailsUpgradeSelectedUniqueStateListenerComponent)GetComponent(UIComponentsLookup.GearDetailsUpgradeSelectedUniqueStateListener); }
     }
 
     public bool hasGearDetailsUpgradeSelectedUniqueStateListener
     {
-        get { return HasComponent(328); }
+        get { return HasComponent(UIComponentsLookup.GearDetailsUpgradeSelectedUniqueStateListener); }
     }
 
     public void AddGearDetailsUpgradeSelectedUniqueStateListener(IGearDetailsUpgradeSelectedUniqueStateListener newListener)
@@ -390,17 +390,17 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGearDetailsUpgradeSelectedUniqueStateListener()
     {
-        RemoveComponent(328);
+        RemoveComponent(UIComponentsLookup.GearDetailsUpgradeSelectedUniqueStateListener);
     }
 
     public GemPurchaseProductEventListenerComponent gemPurchaseProductEventListener
     {
-        get { return (GemPurchaseProductEventListenerComponent)GetComponent(329); }
+        get { return (GemPurchaseProductEventListenerComponent)GetComponent(UIComponentsLookup.GemPurchaseProductEventListener); }
     }
 
     public bool hasGemPurchaseProductEventListener
     {
-        get { return HasComponent(329); }
+        get { return HasComponent(UIComponentsLookup.GemPurchaseProductEventListener); }
     }
 
     public void AddGemPurchaseProductEventListener(IGemPurchaseProductEventListener newListener)
@@ -421,17 +421,17 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGemPurchaseProductEventListener()
     {
-        RemoveComponent(329);
+        RemoveComponent(UIComponentsLookup.GemPurchaseProductEventListener);
     }
 
     public GemPurchaseProductStateListenerComponent gemPurchaseProductStateListener
     {
-        get { return (GemPurchaseProductStateListenerComponent)GetComponent(330); }
+        get { return (GemPurchaseProductStateListenerComponent)GetComponent(UIComponentsLookup.GemPurchaseProductStateListener); }
     }
 
     public bool hasGemPurchaseProductStateListener
     {
-        get { return HasComponent(330); }
+        get { return HasComponent(UIComponentsLookup.GemPurchaseProductStateListener); }
     }
 
     /// <summary>
@@ -458,17 +458,17 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGemPurchaseProductStateListener()
     {
-        RemoveComponent(330);
+        RemoveComponent(UIComponentsLookup.GemPurchaseProductStateListener);
     }
 
     public GemStateListenerComponent gemStateListener
     {
-        get { return (GemStateListenerComponent)GetComponent(331); }
+        get { return (GemStateListenerComponent)GetComponent(UIComponentsLookup.GemStateListener); }
     }
 
     public bool hasGemStateListener
     {
-        get { return HasComponent(331); }
+        get { return HasComponent(UIComponentsLookup.GemStateListener); }
     }
 
     /// <summary>
@@ -495,17 +495,17 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGemStateListener()
     {
-        RemoveComponent(331);
+        RemoveComponent(UIComponentsLookup.GemStateListener);
     }
 
     public GetMapInfoCommandGroupEventListenerComponent getMapInfoCommandGroupEventListener
     {
-        get { return (GetMapInfoCommandGroupEventListenerComponent)GetComponent(332); }
+        get { return (GetMapInfoCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.GetMapInfoCommandGroupEventListener); }
     }
 
     public bool hasGetMapInfoCommandGroupEventListener
     {
-        get { return HasComponent(332); }
+        get { return HasComponent(UIComponentsLookup.GetMapInfoCommandGroupEventListener); }
     }
 
     /// <summary>
@@ -530,17 +530,17 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGetMapInfoCommandGroupEventListener()
     {
-        RemoveComponent(332);
+        RemoveComponent(UIComponentsLookup.GetMapInfoCommandGroupEventListener);
     }
 
     public GetMapInfoResponseCommandGroupEventListenerComponent getMapInfoResponseCommandGroupEventListener
     {
-        get { return (GetMapInfoResponseCommandGroupEventListenerComponent)GetComponent(333); }
+        get { return (GetMapInfoResponseCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.GetMapInfoResponseCommandGroupEventListener); }
     }
 
     public bool hasGetMapInfoResponseCommandGroupEventListener
     {
-        get { return HasComponent(333); }
+        get { return HasComponent(UIComponentsLookup.GetMapInfoResponseCommandGroupEventListener); }
     }
 
     /// <summary>
@@ -565,17 +565,17 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGetMapInfoResponseCommandGroupEventListener()
     {
-        RemoveComponent(333);
+        RemoveComponent(UIComponentsLookup.GetMapInfoResponseCommandGroupEventListener);
     }
 
     public GoldPackageBalanceValuesStateListenerComponent goldPackageBalanceValuesStateListener
     {
-        get { return (GoldPackageBalanceValuesStateListenerComponent)GetComponent(334); }
+        get { return (GoldPackageBalanceValuesStateListenerComponent)GetComponent(UIComponentsLookup.GoldPackageBalanceValuesStateListener); }
     }
 
     public bool hasGoldPackageBalanceValuesStateListener
     {
-        get { return HasComponent(334); }
+        get { return HasComponent(UIComponentsLookup.GoldPackageBalanceValuesStateListener); }
     }
 
     /// <summary>
@@ -602,17 +602,17 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGoldPackageBalanceValuesStateListener()
     {
-        RemoveComponent(334);
+        RemoveComponent(UIComponentsLookup.GoldPackageBalanceValuesStateListener);
     }
 
     public GoldPackageItemComponent goldPackageItem
     {
-        get { return (GoldPackageItemComponent)GetComponent(335); }
+        get { return (GoldPackageItemComponent)GetComponent(UIComponentsLookup.GoldPackageItem); }
     }
 
     public bool hasGoldPackageItem
     {
-        get { return HasComponent(335); }
+        get { return HasComponent(UIComponentsLookup.GoldPackageItem); }
     }
 
     /// <summary>
@@ -641,17 +641,17 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGoldPackageItem()
     {
-        RemoveComponent(335);
+        RemoveComponent(UIComponentsLookup.GoldPackageItem);
     }
 
     public GoldPurchaseProductEventListenerComponent goldPurchaseProductEventListener
     {
-        get { return (GoldPurchaseProductEventListenerComponent)GetComponent(336); }
+        get { return (GoldPurchaseProductEventListenerComponent)GetComponent(UIComponentsLookup.GoldPurchaseProductEventListener); }
     }
 
     public bool hasGoldPurchaseProductEventListener
     {
-        get { return HasComponent(336); }
+        get { return HasComponent(UIComponentsLookup.GoldPurchaseProductEventListener); }
     }
 
     public void AddGoldPurchaseProductEventListener(IGoldPurchaseProductEventListener newListener)
@@ -672,17 +672,17 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGoldPurchaseProductEventListener()
     {
-        RemoveComponent(336);
+        RemoveComponent(UIComponentsLookup.GoldPurchaseProductEventListener);
     }
 
     public GoldPurchaseProductStateListenerComponent goldPurchaseProductStateListener
     {
-        get { return (GoldPurchaseProductStateListenerComponent)GetComponent(337); }
+        get { return (GoldPurchaseProductStateListenerComponent)GetComponent(UIComponentsLookup.GoldPurchaseProductStateListener); }
     }
 
     public bool hasGoldPurchaseProductStateListener
     {
-        get { return HasComponent(337); }
+        get { return HasComponent(UIComponentsLookup.GoldPurchaseProductStateListener); }
     }
 
     /// <summary>
@@ -709,7 +709,7 @@ public sealed partial class UIEntity : Entity
 
     public void RemoveGoldPurchaseProductStateListener()
     {
-        RemoveComponent(337);
+        RemoveComponent(UIComponentsLookup.GoldPurchaseProductStateListener);
     }
 
     /// <summary>
@@ -718,15 +718,15 @@ public sealed partial class UIEntity : Entity
     /// </summary>
     public bool isGoldShopMenuUI
     {
-        get { return HasComponent(338); }
+        get { return HasComponent(UIComponentsLookup.GoldShopMenuUI); }
         set
         {
             if (value != isGoldShopMenuUI)
             {
                 if (value)
-                    AddComponent(338, goldShopMenuUIComponent);
+                    AddComponent(UIComponentsLookup.GoldShopMenuUI, goldShopMenuUIComponent);
                 else
-                    RemoveComponent(338);
+                    RemoveComponent(UIComponentsLookup.GoldShopMenuUI);
             }
         }
     }
@@ -737,11 +737,11 @@ public sealed partial class UIEntity : Entity
     /// </summary>
     public GoldShopMenuUIUniqueStateListenerComponent goldShopMenuUIUniqueStateListener
     {
-        get { return (GoldShopMenuUIUniqueStateListenerComponent)GetComponent(339); }
+        get { return (GoldShopMenuUIUniqueStateListenerComponent)GetComponent(UIComponentsLookup.GoldShopMenuUIUniqueStateListener); }
     }
 
     public bool hasGoldShopMenuUIUniqueStateListener
     {
-        get { return HasComponent(339); }
+        get { return HasComponent(UIComponentsLookup.GoldShopMenuUIUniqueStateListener); }
     }
 }

@@ -43,7 +43,7 @@ public sealed partial class UIEntity : Entitas.Entity
     /// </summary>
     public void RemoveGoldShopMenuUIUniqueStateListener()
     {
-        RemoveComponent(339);
+        RemoveComponent(UIComponentsLookup.GoldShopMenuUIUniqueStateListener);
     }
 
 
@@ -51,8 +51,8 @@ public sealed partial class UIEntity : Entitas.Entity
     /// The cast assumes index 340 holds this type. GetComponent throws when the component is
     /// missing, so test hasGoldStateListener first.
     /// </summary>
-    public GoldStateListenerComponent goldStateListener { get { return (GoldStateListenerComponent)GetComponent(340); } }
-    public bool hasGoldStateListener { get { return HasComponent(340); } }
+    public GoldStateListenerComponent goldStateListener { get { return (GoldStateListenerComponent)GetComponent(UIComponentsLookup.GoldStateListener); } }
+    public bool hasGoldStateListener { get { return HasComponent(UIComponentsLookup.GoldStateListener); } }
 
     /// <summary>
     /// Both the target id and the listener are stored together. The listener is meant for changes
@@ -92,15 +92,15 @@ public sealed partial class UIEntity : Entitas.Entity
     /// </summary>
     public void RemoveGoldStateListener()
     {
-        RemoveComponent(340);
+        RemoveComponent(UIComponentsLookup.GoldStateListener);
     }
 
 
     /// <summary>
     /// Index 341. The same Add, Replace and Remove rules apply as for the gold listener.
     /// </summary>
-    public GridLockedStateListenerComponent gridLockedStateListener { get { return (GridLockedStateListenerComponent)GetComponent(341); } }
-    public bool hasGridLockedStateListener { get { return HasComponent(341); } }
+    public GridLockedStateListenerComponent gridLockedStateListener { get { return (GridLockedStateListenerComponent)GetComponent(UIComponentsLookup.GridLockedStateListener); } }
+    public bool hasGridLockedStateListener { get { return HasComponent(UIComponentsLookup.GridLockedStateListener); } }
 
     public void AddGridLockedStateListener(SVShared.CoreEntityId newTargetEntityId, IGridLockedStateListener newListener)
     {
@@ -126,15 +126,15 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveGridLockedStateListener()
     {
-        RemoveComponent(341);
+        RemoveComponent(UIComponentsLookup.GridLockedStateListener);
     }
 
 
     /// <summary>
     /// Index 342, paired with a CoreEntityId target.
     /// </summary>
-    public GridMovableStateListenerComponent gridMovableStateListener { get { return (GridMovableStateListenerComponent)GetComponent(342); } }
-    public bool hasGridMovableStateListener { get { return HasComponent(342); } }
+    public GridMovableStateListenerComponent gridMovableStateListener { get { return (GridMovableStateListenerComponent)GetComponent(UIComponentsLookup.GridMovableStateListener); } }
+    public bool hasGridMovableStateListener { get { return HasComponent(UIComponentsLookup.GridMovableStateListener); } }
 
     public void AddGridMovableStateListener(SVShared.CoreEntityId newTargetEntityId, IGridMovableStateListener newListener)
     {
@@ -160,15 +160,15 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveGridMovableStateListener()
     {
-        RemoveComponent(342);
+        RemoveComponent(UIComponentsLookup.GridMovableStateListener);
     }
 
 
     /// <summary>
     /// Index 343, paired with a CoreEntityId target.
     /// </summary>
-    public GridRotatableStateListenerComponent gridRotatableStateListener { get { return (GridRotatableStateListenerComponent)GetComponent(343); } }
-    public bool hasGridRotatableStateListener { get { return HasComponent(343); } }
+    public GridRotatableStateListenerComponent gridRotatableStateListener { get { return (GridRotatableStateListenerComponent)GetComponent(UIComponentsLookup.GridRotatableStateListener); } }
+    public bool hasGridRotatableStateListener { get { return HasComponent(UIComponentsLookup.GridRotatableStateListener); } }
 
     public void AddGridRotatableStateListener(SVShared.CoreEntityId newTargetEntityId, IGridRotatableStateListener newListener)
     {
@@ -194,15 +194,15 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveGridRotatableStateListener()
     {
-        RemoveComponent(343);
+        RemoveComponent(UIComponentsLookup.GridRotatableStateListener);
     }
 
 
     /// <summary>
     /// Index 344, paired with a CoreEntityId target.
     /// </summary>
-    public GridSizeStateListenerComponent gridSizeStateListener { get { return (GridSizeStateListenerComponent)GetComponent(344); } }
-    public bool hasGridSizeStateListener { get { return HasComponent(344); } }
+    public GridSizeStateListenerComponent gridSizeStateListener { get { return (GridSizeStateListenerComponent)GetComponent(UIComponentsLookup.GridSizeStateListener); } }
+    public bool hasGridSizeStateListener { get { return HasComponent(UIComponentsLookup.GridSizeStateListener); } }
 
     public void AddGridSizeStateListener(SVShared.CoreEntityId newTargetEntityId, IGridSizeStateListener newListener)
     {
@@ -228,7 +228,7 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveGridSizeStateListener()
     {
-        RemoveComponent(344);
+        RemoveComponent(UIComponentsLookup.GridSizeStateListener);
     }
 
 
@@ -236,8 +236,8 @@ public sealed partial class UIEntity : Entitas.Entity
     /// Index 345. This listener is separate from the growing-state and grown-state listeners that
     /// follow, and each occupies its own slot.
     /// </summary>
-    public GrowingFinishedStateListenerComponent growingFinishedStateListener { get { return (GrowingFinishedStateListenerComponent)GetComponent(345); } }
-    public bool hasGrowingFinishedStateListener { get { return HasComponent(345); } }
+    public GrowingFinishedStateListenerComponent growingFinishedStateListener { get { return (GrowingFinishedStateListenerComponent)GetComponent(UIComponentsLookup.GrowingFinishedStateListener); } }
+    public bool hasGrowingFinishedStateListener { get { return HasComponent(UIComponentsLookup.GrowingFinishedStateListener); } }
 
     public void AddGrowingFinishedStateListener(SVShared.CoreEntityId newTargetEntityId, IGrowingFinishedStateListener newListener)
     {
@@ -263,15 +263,15 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveGrowingFinishedStateListener()
     {
-        RemoveComponent(345);
+        RemoveComponent(UIComponentsLookup.GrowingFinishedStateListener);
     }
 
 
     /// <summary>
     /// Index 346, paired with a CoreEntityId target.
     /// </summary>
-    public GrowingStateStateListenerComponent growingStateStateListener { get { return (GrowingStateStateListenerComponent)GetComponent(346); } }
-    public bool hasGrowingStateStateListener { get { return HasComponent(346); } }
+    public GrowingStateStateListenerComponent growingStateStateListener { get { return (GrowingStateStateListenerComponent)GetComponent(UIComponentsLookup.GrowingStateStateListener); } }
+    public bool hasGrowingStateStateListener { get { return HasComponent(UIComponentsLookup.GrowingStateStateListener); } }
 
     public void AddGrowingStateStateListener(SVShared.CoreEntityId newTargetEntityId, IGrowingStateStateListener newListener)
     {
@@ -297,15 +297,15 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveGrowingStateStateListener()
     {
-        RemoveComponent(346);
+        RemoveComponent(UIComponentsLookup.GrowingStateStateListener);
     }
 
 
     /// <summary>
     /// Index 347, paired with a CoreEntityId target.
     /// </summary>
-    public GrownStateStateListenerComponent grownStateStateListener { get { return (GrownStateStateListenerComponent)GetComponent(347); } }
-    public bool hasGrownStateStateListener { get { return HasComponent(347); } }
+    public GrownStateStateListenerComponent grownStateStateListener { get { return (GrownStateStateListenerComponent)GetComponent(UIComponentsLookup.GrownStateStateListener); } }
+    public bool hasGrownStateStateListener { get { return HasComponent(UIComponentsLookup.GrownStateStateListener); } }
 
     public void AddGrownStateStateListener(SVShared.CoreEntityId newTargetEntityId, IGrownStateStateListener newListener)
     {
@@ -331,7 +331,7 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveGrownStateStateListener()
     {
-        RemoveComponent(347);
+        RemoveComponent(UIComponentsLookup.GrownStateStateListener);
     }
 
 
@@ -339,8 +339,8 @@ public sealed partial class UIEntity : Entitas.Entity
     /// Index 348. A unique-state listener carries no target id, so only the listener itself is
     /// stored.
     /// </summary>
-    public GuideStepStartupUniqueStateListenerComponent guideStepStartupUniqueStateListener { get { return (GuideStepStartupUniqueStateListenerComponent)GetComponent(348); } }
-    public bool hasGuideStepStartupUniqueStateListener { get { return HasComponent(348); } }
+    public GuideStepStartupUniqueStateListenerComponent guideStepStartupUniqueStateListener { get { return (GuideStepStartupUniqueStateListenerComponent)GetComponent(UIComponentsLookup.GuideStepStartupUniqueStateListener); } }
+    public bool hasGuideStepStartupUniqueStateListener { get { return HasComponent(UIComponentsLookup.GuideStepStartupUniqueStateListener); } }
 
     public void AddGuideStepStartupUniqueStateListener(IGuideStepStartupUniqueStateListener newListener)
     {
@@ -364,15 +364,15 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveGuideStepStartupUniqueStateListener()
     {
-        RemoveComponent(348);
+        RemoveComponent(UIComponentsLookup.GuideStepStartupUniqueStateListener);
     }
 
 
     /// <summary>
     /// Index 349, with no target id. It is distinct from the startup variant at 348.
     /// </summary>
-    public GuideStepUniqueStateListenerComponent guideStepUniqueStateListener { get { return (GuideStepUniqueStateListenerComponent)GetComponent(349); } }
-    public bool hasGuideStepUniqueStateListener { get { return HasComponent(349); } }
+    public GuideStepUniqueStateListenerComponent guideStepUniqueStateListener { get { return (GuideStepUniqueStateListenerComponent)GetComponent(UIComponentsLookup.GuideStepUniqueStateListener); } }
+    public bool hasGuideStepUniqueStateListener { get { return HasComponent(UIComponentsLookup.GuideStepUniqueStateListener); } }
 
     public void AddGuideStepUniqueStateListener(IGuideStepUniqueStateListener newListener)
     {
@@ -396,7 +396,7 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveGuideStepUniqueStateListener()
     {
-        RemoveComponent(349);
+        RemoveComponent(UIComponentsLookup.GuideStepUniqueStateListener);
     }
 
 
@@ -404,8 +404,8 @@ public sealed partial class UIEntity : Entitas.Entity
     /// Index 350. This is an event listener with no target, distinct from the targeted harvestable
     /// state listener at 351.
     /// </summary>
-    public HarvestableEventListenerComponent harvestableEventListener { get { return (HarvestableEventListenerComponent)GetComponent(350); } }
-    public bool hasHarvestableEventListener { get { return HasComponent(350); } }
+    public HarvestableEventListenerComponent harvestableEventListener { get { return (HarvestableEventListenerComponent)GetComponent(UIComponentsLookup.HarvestableEventListener); } }
+    public bool hasHarvestableEventListener { get { return HasComponent(UIComponentsLookup.HarvestableEventListener); } }
 
     public void AddHarvestableEventListener(IHarvestableEventListener newListener)
     {
@@ -429,15 +429,15 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveHarvestableEventListener()
     {
-        RemoveComponent(350);
+        RemoveComponent(UIComponentsLookup.HarvestableEventListener);
     }
 
 
     /// <summary>
     /// Index 351, paired with a CoreEntityId target.
     /// </summary>
-    public HarvestableStateListenerComponent harvestableStateListener { get { return (HarvestableStateListenerComponent)GetComponent(351); } }
-    public bool hasHarvestableStateListener { get { return HasComponent(351); } }
+    public HarvestableStateListenerComponent harvestableStateListener { get { return (HarvestableStateListenerComponent)GetComponent(UIComponentsLookup.HarvestableStateListener); } }
+    public bool hasHarvestableStateListener { get { return HasComponent(UIComponentsLookup.HarvestableStateListener); } }
 
     public void AddHarvestableStateListener(SVShared.CoreEntityId newTargetEntityId, IHarvestableStateListener newListener)
     {
@@ -463,7 +463,7 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveHarvestableStateListener()
     {
-        RemoveComponent(351);
+        RemoveComponent(UIComponentsLookup.HarvestableStateListener);
     }
 
 
@@ -479,7 +479,7 @@ public sealed partial class UIEntity : Entitas.Entity
     /// </summary>
     public bool isHasNextKillGoalLevel
     {
-        get { return HasComponent(352); }
+        get { return HasComponent(UIComponentsLookup.HasNextKillGoalLevel); }
         set
         {
             // Entitas throws when adding a component that is already present or removing one that
@@ -492,11 +492,11 @@ public sealed partial class UIEntity : Entitas.Entity
                     // Adding at index 352 fires the entity's component-added event. Anything
                     // watching this flag reacts only when the value actually changes, never on a
                     // repeated assignment.
-                    AddComponent(352, hasNextKillGoalLevelComponent);
+                    AddComponent(UIComponentsLookup.HasNextKillGoalLevel, hasNextKillGoalLevelComponent);
                 }
                 else
                 {
-                    RemoveComponent(352);
+                    RemoveComponent(UIComponentsLookup.HasNextKillGoalLevel);
                 }
             }
         }
@@ -505,8 +505,8 @@ public sealed partial class UIEntity : Entitas.Entity
     /// <summary>
     /// Index 353 watches the kill-goal flag at 352.
     /// </summary>
-    public HasNextKillGoalLevelStateListenerComponent hasNextKillGoalLevelStateListener { get { return (HasNextKillGoalLevelStateListenerComponent)GetComponent(353); } }
-    public bool hasHasNextKillGoalLevelStateListener { get { return HasComponent(353); } }
+    public HasNextKillGoalLevelStateListenerComponent hasNextKillGoalLevelStateListener { get { return (HasNextKillGoalLevelStateListenerComponent)GetComponent(UIComponentsLookup.HasNextKillGoalLevelStateListener); } }
+    public bool hasHasNextKillGoalLevelStateListener { get { return HasComponent(UIComponentsLookup.HasNextKillGoalLevelStateListener); } }
 
     /// <summary>
     /// Unlike the other targeted listeners here, this target is a UIEntityId rather than a
@@ -537,15 +537,15 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveHasNextKillGoalLevelStateListener()
     {
-        RemoveComponent(353);
+        RemoveComponent(UIComponentsLookup.HasNextKillGoalLevelStateListener);
     }
 
 
     /// <summary>
     /// Index 354. This is an event listener with no target id.
     /// </summary>
-    public HealthBarEventListenerComponent healthBarEventListener { get { return (HealthBarEventListenerComponent)GetComponent(354); } }
-    public bool hasHealthBarEventListener { get { return HasComponent(354); } }
+    public HealthBarEventListenerComponent healthBarEventListener { get { return (HealthBarEventListenerComponent)GetComponent(UIComponentsLookup.HealthBarEventListener); } }
+    public bool hasHealthBarEventListener { get { return HasComponent(UIComponentsLookup.HealthBarEventListener); } }
 
     public void AddHealthBarEventListener(IHealthBarEventListener newListener)
     {
@@ -569,7 +569,7 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveHealthBarEventListener()
     {
-        RemoveComponent(354);
+        RemoveComponent(UIComponentsLookup.HealthBarEventListener);
     }
 
 
@@ -577,8 +577,8 @@ public sealed partial class UIEntity : Entitas.Entity
     /// Index 355, paired with a CoreEntityId target. It is separate from the health-bar event
     /// listener at 354.
     /// </summary>
-    public HealthBarStateListenerComponent healthBarStateListener { get { return (HealthBarStateListenerComponent)GetComponent(355); } }
-    public bool hasHealthBarStateListener { get { return HasComponent(355); } }
+    public HealthBarStateListenerComponent healthBarStateListener { get { return (HealthBarStateListenerComponent)GetComponent(UIComponentsLookup.HealthBarStateListener); } }
+    public bool hasHealthBarStateListener { get { return HasComponent(UIComponentsLookup.HealthBarStateListener); } }
 
     public void AddHealthBarStateListener(SVShared.CoreEntityId newTargetEntityId, IHealthBarStateListener newListener)
     {
@@ -604,15 +604,15 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveHealthBarStateListener()
     {
-        RemoveComponent(355);
+        RemoveComponent(UIComponentsLookup.HealthBarStateListener);
     }
 
 
     /// <summary>
     /// Index 356, with no target id.
     /// </summary>
-    public HealthBarWithNotFullHealthAddedOrRemovedEventListenerComponent healthBarWithNotFullHealthAddedOrRemovedEventListener { get { return (HealthBarWithNotFullHealthAddedOrRemovedEventListenerComponent)GetComponent(356); } }
-    public bool hasHealthBarWithNotFullHealthAddedOrRemovedEventListener { get { return HasComponent(356); } }
+    public HealthBarWithNotFullHealthAddedOrRemovedEventListenerComponent healthBarWithNotFullHealthAddedOrRemovedEventListener { get { return (HealthBarWithNotFullHealthAddedOrRemovedEventListenerComponent)GetComponent(UIComponentsLookup.HealthBarWithNotFullHealthAddedOrRemovedEventListener); } }
+    public bool hasHealthBarWithNotFullHealthAddedOrRemovedEventListener { get { return HasComponent(UIComponentsLookup.HealthBarWithNotFullHealthAddedOrRemovedEventListener); } }
 
     public void AddHealthBarWithNotFullHealthAddedOrRemovedEventListener(IHealthBarWithNotFullHealthAddedOrRemovedEventListener newListener)
     {
@@ -636,15 +636,15 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveHealthBarWithNotFullHealthAddedOrRemovedEventListener()
     {
-        RemoveComponent(356);
+        RemoveComponent(UIComponentsLookup.HealthBarWithNotFullHealthAddedOrRemovedEventListener);
     }
 
 
     /// <summary>
     /// Index 357, paired with a CoreEntityId target.
     /// </summary>
-    public HealthStateListenerComponent healthStateListener { get { return (HealthStateListenerComponent)GetComponent(357); } }
-    public bool hasHealthStateListener { get { return HasComponent(357); } }
+    public HealthStateListenerComponent healthStateListener { get { return (HealthStateListenerComponent)GetComponent(UIComponentsLookup.HealthStateListener); } }
+    public bool hasHealthStateListener { get { return HasComponent(UIComponentsLookup.HealthStateListener); } }
 
     public void AddHealthStateListener(SVShared.CoreEntityId newTargetEntityId, IHealthStateListener newListener)
     {
@@ -670,15 +670,15 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveHealthStateListener()
     {
-        RemoveComponent(357);
+        RemoveComponent(UIComponentsLookup.HealthStateListener);
     }
 
 
     /// <summary>
     /// Index 358, paired with a CoreEntityId target.
     /// </summary>
-    public HeightStateListenerComponent heightStateListener { get { return (HeightStateListenerComponent)GetComponent(358); } }
-    public bool hasHeightStateListener { get { return HasComponent(358); } }
+    public HeightStateListenerComponent heightStateListener { get { return (HeightStateListenerComponent)GetComponent(UIComponentsLookup.HeightStateListener); } }
+    public bool hasHeightStateListener { get { return HasComponent(UIComponentsLookup.HeightStateListener); } }
 
     public void AddHeightStateListener(SVShared.CoreEntityId newTargetEntityId, IHeightStateListener newListener)
     {
@@ -704,15 +704,15 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveHeightStateListener()
     {
-        RemoveComponent(358);
+        RemoveComponent(UIComponentsLookup.HeightStateListener);
     }
 
 
     /// <summary>
     /// Index 359, paired with a CoreEntityId target.
     /// </summary>
-    public HiddenStateListenerComponent hiddenStateListener { get { return (HiddenStateListenerComponent)GetComponent(359); } }
-    public bool hasHiddenStateListener { get { return HasComponent(359); } }
+    public HiddenStateListenerComponent hiddenStateListener { get { return (HiddenStateListenerComponent)GetComponent(UIComponentsLookup.HiddenStateListener); } }
+    public bool hasHiddenStateListener { get { return HasComponent(UIComponentsLookup.HiddenStateListener); } }
 
     public void AddHiddenStateListener(SVShared.CoreEntityId newTargetEntityId, IHiddenStateListener newListener)
     {
@@ -738,7 +738,7 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveHiddenStateListener()
     {
-        RemoveComponent(359);
+        RemoveComponent(UIComponentsLookup.HiddenStateListener);
     }
     #endregion Listener Events
 }

@@ -7,8 +7,8 @@ public sealed partial class UIEntity {
     /// index throws, so check hasMissionEventListener first. Every index in this class must agree
     /// with the component type it is cast to, or the cast fails at runtime.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.MissionEventListenerComponent missionEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MissionEventListenerComponent)GetComponent(492); } }
-    public bool hasMissionEventListener { get { return HasComponent(492); } }
+    public TalmeRa.SurvivalCity.Unity.UI.MissionEventListenerComponent missionEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MissionEventListenerComponent)GetComponent(UIComponentsLookup.MissionEventListener); } }
+    public bool hasMissionEventListener { get { return HasComponent(UIComponentsLookup.MissionEventListener); } }
 
     /// <summary>
     /// The component comes from the entity's pool through CreateComponent, so its fields may hold
@@ -17,7 +17,7 @@ public sealed partial class UIEntity {
     /// swap listeners.
     /// </summary>
     public void AddMissionEventListener(TalmeRa.SurvivalCity.Unity.UI.IMissionEventListener newListener) {
-        var index = 492;
+        var index = UIComponentsLookup.MissionEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MissionEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
@@ -29,7 +29,7 @@ public sealed partial class UIEntity {
     /// to the previous listener component.
     /// </summary>
     public void ReplaceMissionEventListener(TalmeRa.SurvivalCity.Unity.UI.IMissionEventListener newListener) {
-        var index = 492;
+        var index = UIComponentsLookup.MissionEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MissionEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
@@ -40,22 +40,22 @@ public sealed partial class UIEntity {
     /// removal may run twice.
     /// </summary>
     public void RemoveMissionEventListener() {
-        RemoveComponent(492);
+        RemoveComponent(UIComponentsLookup.MissionEventListener);
     }
 }
 
 //------------------------------------------------------------------
 
 public sealed partial class UIEntity {
-    public TalmeRa.SurvivalCity.Unity.UI.MissionFinishedStateListenerComponent missionFinishedStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MissionFinishedStateListenerComponent)GetComponent(493); } }
-    public bool hasMissionFinishedStateListener { get { return HasComponent(493); } }
+    public TalmeRa.SurvivalCity.Unity.UI.MissionFinishedStateListenerComponent missionFinishedStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MissionFinishedStateListenerComponent)GetComponent(UIComponentsLookup.MissionFinishedStateListener); } }
+    public bool hasMissionFinishedStateListener { get { return HasComponent(UIComponentsLookup.MissionFinishedStateListener); } }
 
     /// <summary>
     /// The listener is bound to one core entity through targetEntityId, which is stored alongside
     /// it. Only one such listener fits per UI entity, because a second Add at index 493 throws.
     /// </summary>
     public void AddMissionFinishedStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IMissionFinishedStateListener newListener) {
-        var index = 493;
+        var index = UIComponentsLookup.MissionFinishedStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MissionFinishedStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -67,7 +67,7 @@ public sealed partial class UIEntity {
     /// rewritten on the pooled instance before it is stored, so neither keeps the old value.
     /// </summary>
     public void ReplaceMissionFinishedStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IMissionFinishedStateListener newListener) {
-        var index = 493;
+        var index = UIComponentsLookup.MissionFinishedStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MissionFinishedStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -75,22 +75,22 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveMissionFinishedStateListener() {
-        RemoveComponent(493);
+        RemoveComponent(UIComponentsLookup.MissionFinishedStateListener);
     }
 }
 
 //------------------------------------------------------------------
 
 public sealed partial class UIEntity {
-    public TalmeRa.SurvivalCity.Unity.UI.MissionRewardStateListenerComponent missionRewardStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MissionRewardStateListenerComponent)GetComponent(494); } }
-    public bool hasMissionRewardStateListener { get { return HasComponent(494); } }
+    public TalmeRa.SurvivalCity.Unity.UI.MissionRewardStateListenerComponent missionRewardStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MissionRewardStateListenerComponent)GetComponent(UIComponentsLookup.MissionRewardStateListener); } }
+    public bool hasMissionRewardStateListener { get { return HasComponent(UIComponentsLookup.MissionRewardStateListener); } }
 
     /// <summary>
     /// Same pattern as the finished-state listener, at index 494: one target core entity and one
     /// listener per UI entity.
     /// </summary>
     public void AddMissionRewardStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IMissionRewardStateListener newListener) {
-        var index = 494;
+        var index = UIComponentsLookup.MissionRewardStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MissionRewardStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -98,7 +98,7 @@ public sealed partial class UIEntity {
     }
 
     public void ReplaceMissionRewardStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IMissionRewardStateListener newListener) {
-        var index = 494;
+        var index = UIComponentsLookup.MissionRewardStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MissionRewardStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -106,22 +106,22 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveMissionRewardStateListener() {
-        RemoveComponent(494);
+        RemoveComponent(UIComponentsLookup.MissionRewardStateListener);
     }
 }
 
 //------------------------------------------------------------------
 
 public sealed partial class UIEntity {
-    public TalmeRa.SurvivalCity.Unity.UI.MissionStateListenerComponent missionStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MissionStateListenerComponent)GetComponent(495); } }
-    public bool hasMissionStateListener { get { return HasComponent(495); } }
+    public TalmeRa.SurvivalCity.Unity.UI.MissionStateListenerComponent missionStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MissionStateListenerComponent)GetComponent(UIComponentsLookup.MissionStateListener); } }
+    public bool hasMissionStateListener { get { return HasComponent(UIComponentsLookup.MissionStateListener); } }
 
     /// <summary>
     /// Index 495. The target is a CoreEntityId, so this listener watches an entity in the core
     /// context, not a UI entity.
     /// </summary>
     public void AddMissionStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IMissionStateListener newListener) {
-        var index = 495;
+        var index = UIComponentsLookup.MissionStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MissionStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -129,7 +129,7 @@ public sealed partial class UIEntity {
     }
 
     public void ReplaceMissionStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IMissionStateListener newListener) {
-        var index = 495;
+        var index = UIComponentsLookup.MissionStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MissionStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -137,22 +137,22 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveMissionStateListener() {
-        RemoveComponent(495);
+        RemoveComponent(UIComponentsLookup.MissionStateListener);
     }
 }
 
 //------------------------------------------------------------------
 
 public sealed partial class UIEntity {
-    public TalmeRa.SurvivalCity.Unity.UI.MissionSuccessfulStateListenerComponent missionSuccessfulStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MissionSuccessfulStateListenerComponent)GetComponent(496); } }
-    public bool hasMissionSuccessfulStateListener { get { return HasComponent(496); } }
+    public TalmeRa.SurvivalCity.Unity.UI.MissionSuccessfulStateListenerComponent missionSuccessfulStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MissionSuccessfulStateListenerComponent)GetComponent(UIComponentsLookup.MissionSuccessfulStateListener); } }
+    public bool hasMissionSuccessfulStateListener { get { return HasComponent(UIComponentsLookup.MissionSuccessfulStateListener); } }
 
     /// <summary>
     /// Index 496. Both fields are set before AddComponent, so a listener attached here never sees a
     /// half-filled component.
     /// </summary>
     public void AddMissionSuccessfulStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IMissionSuccessfulStateListener newListener) {
-        var index = 496;
+        var index = UIComponentsLookup.MissionSuccessfulStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MissionSuccessfulStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -160,7 +160,7 @@ public sealed partial class UIEntity {
     }
 
     public void ReplaceMissionSuccessfulStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IMissionSuccessfulStateListener newListener) {
-        var index = 496;
+        var index = UIComponentsLookup.MissionSuccessfulStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MissionSuccessfulStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -168,51 +168,51 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveMissionSuccessfulStateListener() {
-        RemoveComponent(496);
+        RemoveComponent(UIComponentsLookup.MissionSuccessfulStateListener);
     }
 }
 
 //------------------------------------------------------------------
 
 public sealed partial class UIEntity {
-    public TalmeRa.SurvivalCity.Unity.UI.MorningUniqueStateListenerComponent morningUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MorningUniqueStateListenerComponent)GetComponent(497); } }
-    public bool hasMorningUniqueStateListener { get { return HasComponent(497); } }
+    public TalmeRa.SurvivalCity.Unity.UI.MorningUniqueStateListenerComponent morningUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MorningUniqueStateListenerComponent)GetComponent(UIComponentsLookup.MorningUniqueStateListener); } }
+    public bool hasMorningUniqueStateListener { get { return HasComponent(UIComponentsLookup.MorningUniqueStateListener); } }
 
     /// <summary>
     /// Morning listener with no target id, because the state it watches is unique in its context.
     /// Only one can be attached per UI entity at index 497.
     /// </summary>
     public void AddMorningUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IMorningUniqueStateListener newListener) {
-        var index = 497;
+        var index = UIComponentsLookup.MorningUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MorningUniqueStateListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceMorningUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IMorningUniqueStateListener newListener) {
-        var index = 497;
+        var index = UIComponentsLookup.MorningUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MorningUniqueStateListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMorningUniqueStateListener() {
-        RemoveComponent(497);
+        RemoveComponent(UIComponentsLookup.MorningUniqueStateListener);
     }
 }
 
 //------------------------------------------------------------------
 
 public sealed partial class UIEntity {
-    public TalmeRa.SurvivalCity.Unity.UI.MostCurrentMapOfPlayerStateListenerComponent mostCurrentMapOfPlayerStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MostCurrentMapOfPlayerStateListenerComponent)GetComponent(498); } }
-    public bool hasMostCurrentMapOfPlayerStateListener { get { return HasComponent(498); } }
+    public TalmeRa.SurvivalCity.Unity.UI.MostCurrentMapOfPlayerStateListenerComponent mostCurrentMapOfPlayerStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MostCurrentMapOfPlayerStateListenerComponent)GetComponent(UIComponentsLookup.MostCurrentMapOfPlayerStateListener); } }
+    public bool hasMostCurrentMapOfPlayerStateListener { get { return HasComponent(UIComponentsLookup.MostCurrentMapOfPlayerStateListener); } }
 
     /// <summary>
     /// The target here is a MetaEntityId, not a CoreEntityId. Passing an id from another context is
     /// ruled out by the type.
     /// </summary>
     public void AddMostCurrentMapOfPlayerStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IMostCurrentMapOfPlayerStateListener newListener) {
-        var index = 498;
+        var index = UIComponentsLookup.MostCurrentMapOfPlayerStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MostCurrentMapOfPlayerStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -220,7 +220,7 @@ public sealed partial class UIEntity {
     }
 
     public void ReplaceMostCurrentMapOfPlayerStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IMostCurrentMapOfPlayerStateListener newListener) {
-        var index = 498;
+        var index = UIComponentsLookup.MostCurrentMapOfPlayerStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MostCurrentMapOfPlayerStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -228,7 +228,7 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveMostCurrentMapOfPlayerStateListener() {
-        RemoveComponent(498);
+        RemoveComponent(UIComponentsLookup.MostCurrentMapOfPlayerStateListener);
     }
 }
 
@@ -236,44 +236,44 @@ public sealed partial class UIEntity {
 
 public sealed partial class UIEntity {
 
-    public TalmeRa.SurvivalCity.Unity.UI.MoveConsumableInSlotCommandGroupEventListenerComponent moveConsumableInSlotCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MoveConsumableInSlotCommandGroupEventListenerComponent)GetComponent(499); } }
-    public bool hasMoveConsumableInSlotCommandGroupEventListener { get { return HasComponent(499); } }
+    public TalmeRa.SurvivalCity.Unity.UI.MoveConsumableInSlotCommandGroupEventListenerComponent moveConsumableInSlotCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MoveConsumableInSlotCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.MoveConsumableInSlotCommandGroupEventListener); } }
+    public bool hasMoveConsumableInSlotCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.MoveConsumableInSlotCommandGroupEventListener); } }
 
     /// <summary>
     /// Event listener with no target id; only the listener is stored. Index 499 allows one per UI
     /// entity.
     /// </summary>
     public void AddMoveConsumableInSlotCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IMoveConsumableInSlotCommandGroupEventListener newListener) {
-        var index = 499;
+        var index = UIComponentsLookup.MoveConsumableInSlotCommandGroupEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MoveConsumableInSlotCommandGroupEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceMoveConsumableInSlotCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IMoveConsumableInSlotCommandGroupEventListener newListener) {
-        var index = 499;
+        var index = UIComponentsLookup.MoveConsumableInSlotCommandGroupEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MoveConsumableInSlotCommandGroupEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMoveConsumableInSlotCommandGroupEventListener() {
-        RemoveComponent(499);
+        RemoveComponent(UIComponentsLookup.MoveConsumableInSlotCommandGroupEventListener);
     }
 }
 
 //------------------------------------------------------------------
 
 public sealed partial class UIEntity {
-    public TalmeRa.SurvivalCity.Unity.UI.MoveDelayStateListenerComponent moveDelayStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MoveDelayStateListenerComponent)GetComponent(500); } }
-    public bool hasMoveDelayStateListener { get { return HasComponent(500); } }
+    public TalmeRa.SurvivalCity.Unity.UI.MoveDelayStateListenerComponent moveDelayStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MoveDelayStateListenerComponent)GetComponent(UIComponentsLookup.MoveDelayStateListener); } }
+    public bool hasMoveDelayStateListener { get { return HasComponent(UIComponentsLookup.MoveDelayStateListener); } }
 
     /// <summary>
     /// Index 500. This listener targets a core entity; rebinding must use
     /// ReplaceMoveDelayStateListener.
     /// </summary>
     public void AddMoveDelayStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IMoveDelayStateListener newListener) {
-        var index = 500;
+        var index = UIComponentsLookup.MoveDelayStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MoveDelayStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -281,7 +281,7 @@ public sealed partial class UIEntity {
     }
 
     public void ReplaceMoveDelayStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IMoveDelayStateListener newListener) {
-        var index = 500;
+        var index = UIComponentsLookup.MoveDelayStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MoveDelayStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -289,7 +289,7 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveMoveDelayStateListener() {
-        RemoveComponent(500);
+        RemoveComponent(UIComponentsLookup.MoveDelayStateListener);
     }
 }
 
@@ -297,29 +297,29 @@ public sealed partial class UIEntity {
 
 public sealed partial class UIEntity {
 
-    public TalmeRa.SurvivalCity.Unity.UI.MoveEntityCommandGroupEventListenerComponent moveEntityCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MoveEntityCommandGroupEventListenerComponent)GetComponent(501); } }
-    public bool hasMoveEntityCommandGroupEventListener { get { return HasComponent(501); } }
+    public TalmeRa.SurvivalCity.Unity.UI.MoveEntityCommandGroupEventListenerComponent moveEntityCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MoveEntityCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.MoveEntityCommandGroupEventListener); } }
+    public bool hasMoveEntityCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.MoveEntityCommandGroupEventListener); } }
 
     /// <summary>
     /// Index 501. This event listener has no target, the same shape as the consumable-move
     /// listener.
     /// </summary>
     public void AddMoveEntityCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IMoveEntityCommandGroupEventListener newListener) {
-        var index = 501;
+        var index = UIComponentsLookup.MoveEntityCommandGroupEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MoveEntityCommandGroupEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceMoveEntityCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IMoveEntityCommandGroupEventListener newListener) {
-        var index = 501;
+        var index = UIComponentsLookup.MoveEntityCommandGroupEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MoveEntityCommandGroupEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMoveEntityCommandGroupEventListener() {
-        RemoveComponent(501);
+        RemoveComponent(UIComponentsLookup.MoveEntityCommandGroupEventListener);
     }
 }
 
@@ -332,7 +332,7 @@ public sealed partial class UIEntity {
     /// Reading the property never throws.
     /// </summary>
     public bool isMusicMuted {
-        get { return HasComponent(502); }
+        get { return HasComponent(UIComponentsLookup.MusicMuted); }
         set {
             // The setter compares against the current state first, so assigning the value the flag
             // already has does nothing; in Entitas, adding a component that is already present or
@@ -342,9 +342,9 @@ public sealed partial class UIEntity {
                     // Unlike the data components, the flag adds the musicMutedComponent instance
                     // rather than a new one from CreateComponent, so it carries no per-entity
                     // state and presence alone is the muted state.
-                    AddComponent(502, musicMutedComponent);
+                    AddComponent(UIComponentsLookup.MusicMuted, musicMutedComponent);
                 } else {
-                    RemoveComponent(502);
+                    RemoveComponent(UIComponentsLookup.MusicMuted);
                 }
             }
         }
@@ -354,29 +354,29 @@ public sealed partial class UIEntity {
 //------------------------------------------------------------------
 
 public sealed partial class UIEntity {
-    public TalmeRa.SurvivalCity.Unity.UI.MusicMutedUniqueStateListenerComponent musicMutedUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MusicMutedUniqueStateListenerComponent)GetComponent(503); } }
-    public bool hasMusicMutedUniqueStateListener { get { return HasComponent(503); } }
+    public TalmeRa.SurvivalCity.Unity.UI.MusicMutedUniqueStateListenerComponent musicMutedUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.MusicMutedUniqueStateListenerComponent)GetComponent(UIComponentsLookup.MusicMutedUniqueStateListener); } }
+    public bool hasMusicMutedUniqueStateListener { get { return HasComponent(UIComponentsLookup.MusicMutedUniqueStateListener); } }
 
     /// <summary>
     /// Listener for the unique music-muted state, at index 503. It is independent of the
     /// isMusicMuted flag at 502, so toggling the flag never adds or removes this listener.
     /// </summary>
     public void AddMusicMutedUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IMusicMutedUniqueStateListener newListener) {
-        var index = 503;
+        var index = UIComponentsLookup.MusicMutedUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MusicMutedUniqueStateListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceMusicMutedUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IMusicMutedUniqueStateListener newListener) {
-        var index = 503;
+        var index = UIComponentsLookup.MusicMutedUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.MusicMutedUniqueStateListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMusicMutedUniqueStateListener() {
-        RemoveComponent(503);
+        RemoveComponent(UIComponentsLookup.MusicMutedUniqueStateListener);
     }
 }
 
@@ -384,28 +384,28 @@ public sealed partial class UIEntity {
 
 public sealed partial class UIEntity {
 
-    public TalmeRa.SurvivalCity.Unity.UI.NewMercenaryResponseCommandGroupEventListenerComponent newMercenaryResponseCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NewMercenaryResponseCommandGroupEventListenerComponent)GetComponent(504); } }
-    public bool hasNewMercenaryResponseCommandGroupEventListener { get { return HasComponent(504); } }
+    public TalmeRa.SurvivalCity.Unity.UI.NewMercenaryResponseCommandGroupEventListenerComponent newMercenaryResponseCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NewMercenaryResponseCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.NewMercenaryResponseCommandGroupEventListener); } }
+    public bool hasNewMercenaryResponseCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.NewMercenaryResponseCommandGroupEventListener); } }
 
     /// <summary>
     /// Index 504. The listener is the only field, and a second Add throws.
     /// </summary>
     public void AddNewMercenaryResponseCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.INewMercenaryResponseCommandGroupEventListener newListener) {
-        var index = 504;
+        var index = UIComponentsLookup.NewMercenaryResponseCommandGroupEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NewMercenaryResponseCommandGroupEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceNewMercenaryResponseCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.INewMercenaryResponseCommandGroupEventListener newListener) {
-        var index = 504;
+        var index = UIComponentsLookup.NewMercenaryResponseCommandGroupEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NewMercenaryResponseCommandGroupEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveNewMercenaryResponseCommandGroupEventListener() {
-        RemoveComponent(504);
+        RemoveComponent(UIComponentsLookup.NewMercenaryResponseCommandGroupEventListener);
     }
 }
 
@@ -418,7 +418,7 @@ public sealed partial class UIEntity {
     /// is separate from this flag.
     /// </summary>
     public bool isNewSurvivorRewardUI {
-        get { return HasComponent(505); }
+        get { return HasComponent(UIComponentsLookup.NewSurvivorRewardUI); }
         set {
             // Same guard as isMusicMuted: setting true twice or false twice does nothing, so
             // callers need not check isNewSurvivorRewardUI first.
@@ -426,9 +426,9 @@ public sealed partial class UIEntity {
                 if (value) {
                     // The newSurvivorRewardUIComponent instance is added as the tag; only the
                     // presence of index 505 matters.
-                    AddComponent(505, newSurvivorRewardUIComponent);
+                    AddComponent(UIComponentsLookup.NewSurvivorRewardUI, newSurvivorRewardUIComponent);
                 } else {
-                    RemoveComponent(505);
+                    RemoveComponent(UIComponentsLookup.NewSurvivorRewardUI);
                 }
             }
         }
@@ -438,28 +438,28 @@ public sealed partial class UIEntity {
 //------------------------------------------------------------------
 
 public sealed partial class UIEntity {
-    public TalmeRa.SurvivalCity.Unity.UI.NewSurvivorRewardUIUniqueStateListenerComponent newSurvivorRewardUIUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NewSurvivorRewardUIUniqueStateListenerComponent)GetComponent(506); } }
-    public bool hasNewSurvivorRewardUIUniqueStateListener { get { return HasComponent(506); } }
+    public TalmeRa.SurvivalCity.Unity.UI.NewSurvivorRewardUIUniqueStateListenerComponent newSurvivorRewardUIUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NewSurvivorRewardUIUniqueStateListenerComponent)GetComponent(UIComponentsLookup.NewSurvivorRewardUIUniqueStateListener); } }
+    public bool hasNewSurvivorRewardUIUniqueStateListener { get { return HasComponent(UIComponentsLookup.NewSurvivorRewardUIUniqueStateListener); } }
 
     /// <summary>
     /// Index 506. This listener for the unique reward-UI state is kept apart from the tag at 505.
     /// </summary>
     public void AddNewSurvivorRewardUIUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.INewSurvivorRewardUIUniqueStateListener newListener) {
-        var index = 506;
+        var index = UIComponentsLookup.NewSurvivorRewardUIUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NewSurvivorRewardUIUniqueStateListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceNewSurvivorRewardUIUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.INewSurvivorRewardUIUniqueStateListener newListener) {
-        var index = 506;
+        var index = UIComponentsLookup.NewSurvivorRewardUIUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NewSurvivorRewardUIUniqueStateListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveNewSurvivorRewardUIUniqueStateListener() {
-        RemoveComponent(506);
+        RemoveComponent(UIComponentsLookup.NewSurvivorRewardUIUniqueStateListener);
     }
 }
 
@@ -467,8 +467,8 @@ public sealed partial class UIEntity {
 
 public sealed partial class UIEntity {
 
-    public TalmeRa.SurvivalCity.Unity.UI.NextKillGoalComponent nextKillGoal { get { return (TalmeRa.SurvivalCity.Unity.UI.NextKillGoalComponent)GetComponent(507); } }
-    public bool hasNextKillGoal { get { return HasComponent(507); } }
+    public TalmeRa.SurvivalCity.Unity.UI.NextKillGoalComponent nextKillGoal { get { return (TalmeRa.SurvivalCity.Unity.UI.NextKillGoalComponent)GetComponent(UIComponentsLookup.NextKillGoal); } }
+    public bool hasNextKillGoal { get { return HasComponent(UIComponentsLookup.NextKillGoal); } }
 
     /// <summary>
     /// The kill goal is stored as a plain int with no range check here; zero or negative values are
@@ -476,7 +476,7 @@ public sealed partial class UIEntity {
     /// it.
     /// </summary>
     public void AddNextKillGoal(int newValue) {
-        var index = 507;
+        var index = UIComponentsLookup.NextKillGoal;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NextKillGoalComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
@@ -487,7 +487,7 @@ public sealed partial class UIEntity {
     /// is made before ReplaceComponent.
     /// </summary>
     public void ReplaceNextKillGoal(int newValue) {
-        var index = 507;
+        var index = UIComponentsLookup.NextKillGoal;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NextKillGoalComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
@@ -497,22 +497,22 @@ public sealed partial class UIEntity {
     /// This throws when no goal is present; check hasNextKillGoal first.
     /// </summary>
     public void RemoveNextKillGoal() {
-        RemoveComponent(507);
+        RemoveComponent(UIComponentsLookup.NextKillGoal);
     }
 }
 
 //------------------------------------------------------------------
 
 public sealed partial class UIEntity {
-    public TalmeRa.SurvivalCity.Unity.UI.NextKillGoalStateListenerComponent nextKillGoalStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NextKillGoalStateListenerComponent)GetComponent(508); } }
-    public bool hasNextKillGoalStateListener { get { return HasComponent(508); } }
+    public TalmeRa.SurvivalCity.Unity.UI.NextKillGoalStateListenerComponent nextKillGoalStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NextKillGoalStateListenerComponent)GetComponent(UIComponentsLookup.NextKillGoalStateListener); } }
+    public bool hasNextKillGoalStateListener { get { return HasComponent(UIComponentsLookup.NextKillGoalStateListener); } }
 
     /// <summary>
     /// The target is a UIEntityId, so this listener watches the kill goal held on a UI entity,
     /// which may be this same entity or another one.
     /// </summary>
     public void AddNextKillGoalStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.INextKillGoalStateListener newListener) {
-        var index = 508;
+        var index = UIComponentsLookup.NextKillGoalStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NextKillGoalStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -520,7 +520,7 @@ public sealed partial class UIEntity {
     }
 
     public void ReplaceNextKillGoalStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.INextKillGoalStateListener newListener) {
-        var index = 508;
+        var index = UIComponentsLookup.NextKillGoalStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NextKillGoalStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -528,21 +528,21 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveNextKillGoalStateListener() {
-        RemoveComponent(508);
+        RemoveComponent(UIComponentsLookup.NextKillGoalStateListener);
     }
 }
 
 //------------------------------------------------------------------
 
 public sealed partial class UIEntity {
-    public TalmeRa.SurvivalCity.Unity.UI.NextPlayerMilestoneStateListenerComponent nextPlayerMilestoneStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NextPlayerMilestoneStateListenerComponent)GetComponent(509); } }
-    public bool hasNextPlayerMilestoneStateListener { get { return HasComponent(509); } }
+    public TalmeRa.SurvivalCity.Unity.UI.NextPlayerMilestoneStateListenerComponent nextPlayerMilestoneStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NextPlayerMilestoneStateListenerComponent)GetComponent(UIComponentsLookup.NextPlayerMilestoneStateListener); } }
+    public bool hasNextPlayerMilestoneStateListener { get { return HasComponent(UIComponentsLookup.NextPlayerMilestoneStateListener); } }
 
     /// <summary>
     /// Index 509. This milestone listener is bound to one core entity.
     /// </summary>
     public void AddNextPlayerMilestoneStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.INextPlayerMilestoneStateListener newListener) {
-        var index = 509;
+        var index = UIComponentsLookup.NextPlayerMilestoneStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NextPlayerMilestoneStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -550,7 +550,7 @@ public sealed partial class UIEntity {
     }
 
     public void ReplaceNextPlayerMilestoneStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.INextPlayerMilestoneStateListener newListener) {
-        var index = 509;
+        var index = UIComponentsLookup.NextPlayerMilestoneStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NextPlayerMilestoneStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -558,21 +558,21 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveNextPlayerMilestoneStateListener() {
-        RemoveComponent(509);
+        RemoveComponent(UIComponentsLookup.NextPlayerMilestoneStateListener);
     }
 }
 
 //------------------------------------------------------------------
 
 public sealed partial class UIEntity {
-    public TalmeRa.SurvivalCity.Unity.UI.NextUpgradeStateListenerComponent nextUpgradeStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NextUpgradeStateListenerComponent)GetComponent(510); } }
-    public bool hasNextUpgradeStateListener { get { return HasComponent(510); } }
+    public TalmeRa.SurvivalCity.Unity.UI.NextUpgradeStateListenerComponent nextUpgradeStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NextUpgradeStateListenerComponent)GetComponent(UIComponentsLookup.NextUpgradeStateListener); } }
+    public bool hasNextUpgradeStateListener { get { return HasComponent(UIComponentsLookup.NextUpgradeStateListener); } }
 
     /// <summary>
     /// Index 510. This upgrade listener is bound to one core entity; rebind it with Replace.
     /// </summary>
     public void AddNextUpgradeStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.INextUpgradeStateListener newListener) {
-        var index = 510;
+        var index = UIComponentsLookup.NextUpgradeStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NextUpgradeStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -580,7 +580,7 @@ public sealed partial class UIEntity {
     }
 
     public void ReplaceNextUpgradeStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.INextUpgradeStateListener newListener) {
-        var index = 510;
+        var index = UIComponentsLookup.NextUpgradeStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NextUpgradeStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -588,22 +588,22 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveNextUpgradeStateListener() {
-        RemoveComponent(510);
+        RemoveComponent(UIComponentsLookup.NextUpgradeStateListener);
     }
 }
 
 //------------------------------------------------------------------
 
 public sealed partial class UIEntity {
-    public TalmeRa.SurvivalCity.Unity.UI.NightExperienceStateListenerComponent nightExperienceStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NightExperienceStateListenerComponent)GetComponent(511); } }
-    public bool hasNightExperienceStateListener { get { return HasComponent(511); } }
+    public TalmeRa.SurvivalCity.Unity.UI.NightExperienceStateListenerComponent nightExperienceStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NightExperienceStateListenerComponent)GetComponent(UIComponentsLookup.NightExperienceStateListener); } }
+    public bool hasNightExperienceStateListener { get { return HasComponent(UIComponentsLookup.NightExperienceStateListener); } }
 
     /// <summary>
     /// The target is a StatisticsEntityId, the only listener in this class that points into the
     /// statistics context.
     /// </summary>
     public void AddNightExperienceStateListener(TalmeRa.SurvivalCity.SVShared.StatisticsEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.INightExperienceStateListener newListener) {
-        var index = 511;
+        var index = UIComponentsLookup.NightExperienceStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightExperienceStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -611,7 +611,7 @@ public sealed partial class UIEntity {
     }
 
     public void ReplaceNightExperienceStateListener(TalmeRa.SurvivalCity.SVShared.StatisticsEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.INightExperienceStateListener newListener) {
-        var index = 511;
+        var index = UIComponentsLookup.NightExperienceStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightExperienceStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -619,7 +619,7 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveNightExperienceStateListener() {
-        RemoveComponent(511);
+        RemoveComponent(UIComponentsLookup.NightExperienceStateListener);
     }
 }
 
@@ -627,8 +627,8 @@ public sealed partial class UIEntity {
 
 public sealed partial class UIEntity {
 
-    public TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableActiveSlotComponent nightPreparationConsumableActiveSlot { get { return (TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableActiveSlotComponent)GetComponent(512); } }
-    public bool hasNightPreparationConsumableActiveSlot { get { return HasComponent(512); } }
+    public TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableActiveSlotComponent nightPreparationConsumableActiveSlot { get { return (TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableActiveSlotComponent)GetComponent(UIComponentsLookup.NightPreparationConsumableActiveSlot); } }
+    public bool hasNightPreparationConsumableActiveSlot { get { return HasComponent(UIComponentsLookup.NightPreparationConsumableActiveSlot); } }
 
     /// <summary>
     /// The active slot is stored as a CoreEntityId, so the UI entity holds only a reference; the
@@ -636,7 +636,7 @@ public sealed partial class UIEntity {
     /// Replace to move the selection.
     /// </summary>
     public void AddNightPreparationConsumableActiveSlot(TalmeRa.SurvivalCity.SVShared.CoreEntityId newCoreEntityId) {
-        var index = 512;
+        var index = UIComponentsLookup.NightPreparationConsumableActiveSlot;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableActiveSlotComponent>(index);
         component.coreEntityId = newCoreEntityId;
         AddComponent(index, component);
@@ -647,7 +647,7 @@ public sealed partial class UIEntity {
     /// component.
     /// </summary>
     public void ReplaceNightPreparationConsumableActiveSlot(TalmeRa.SurvivalCity.SVShared.CoreEntityId newCoreEntityId) {
-        var index = 512;
+        var index = UIComponentsLookup.NightPreparationConsumableActiveSlot;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableActiveSlotComponent>(index);
         component.coreEntityId = newCoreEntityId;
         ReplaceComponent(index, component);
@@ -657,7 +657,7 @@ public sealed partial class UIEntity {
     /// This throws when no active slot is set; check hasNightPreparationConsumableActiveSlot first.
     /// </summary>
     public void RemoveNightPreparationConsumableActiveSlot() {
-        RemoveComponent(512);
+        RemoveComponent(UIComponentsLookup.NightPreparationConsumableActiveSlot);
     }
 }
 
@@ -668,6 +668,6 @@ public sealed partial class UIEntity {
     /// Read-only access to index 513. The getter throws when the listener is absent, so check
     /// hasNightPreparationConsumableActiveSlotStateListener first.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableActiveSlotStateListenerComponent nightPreparationConsumableActiveSlotStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableActiveSlotStateListenerComponent)GetComponent(513); } }
-    public bool hasNightPreparationConsumableActiveSlotStateListener { get { return HasComponent(513); } }
+    public TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableActiveSlotStateListenerComponent nightPreparationConsumableActiveSlotStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableActiveSlotStateListenerComponent)GetComponent(UIComponentsLookup.NightPreparationConsumableActiveSlotStateListener); } }
+    public bool hasNightPreparationConsumableActiveSlotStateListener { get { return HasComponent(UIComponentsLookup.NightPreparationConsumableActiveSlotStateListener); } }
 }

@@ -11,7 +11,7 @@ using Entitas;
 public sealed partial class UIEntity : Entitas.Entity {
 
     public void AddNightPreparationConsumableActiveSlotStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.INightPreparationConsumableActiveSlotStateListener newListener) {
-        var index = 513;
+        var index = UIComponentsLookup.NightPreparationConsumableActiveSlotStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableActiveSlotStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -19,7 +19,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceNightPreparationConsumableActiveSlotStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.INightPreparationConsumableActiveSlotStateListener newListener) {
-        var index = 513;
+        var index = UIComponentsLookup.NightPreparationConsumableActiveSlotStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableActiveSlotStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -27,116 +27,116 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveNightPreparationConsumableActiveSlotStateListener() {
-        RemoveComponent(513);
+        RemoveComponent(UIComponentsLookup.NightPreparationConsumableActiveSlotStateListener);
     }
 
     public bool isNightPreparationConsumableSlot {
-        get { return HasComponent(514); }
+        get { return HasComponent(UIComponentsLookup.NightPreparationConsumableSlot); }
         set {
             if (value != isNightPreparationConsumableSlot) {
                 if (value) {
-                    AddComponent(514, nightPreparationConsumableSlotComponent);
+                    AddComponent(UIComponentsLookup.NightPreparationConsumableSlot, nightPreparationConsumableSlotComponent);
                 } else {
-                    RemoveComponent(514);
+                    RemoveComponent(UIComponentsLookup.NightPreparationConsumableSlot);
                 }
             }
         }
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableSlotEventListenerComponent nightPreparationConsumableSlotEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableSlotEventListenerComponent)GetComponent(515); } }
-    public bool hasNightPreparationConsumableSlotEventListener { get { return HasComponent(515); } }
+    public TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableSlotEventListenerComponent nightPreparationConsumableSlotEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableSlotEventListenerComponent)GetComponent(UIComponentsLookup.NightPreparationConsumableSlotEventListener); } }
+    public bool hasNightPreparationConsumableSlotEventListener { get { return HasComponent(UIComponentsLookup.NightPreparationConsumableSlotEventListener); } }
 
     public void AddNightPreparationConsumableSlotEventListener(TalmeRa.SurvivalCity.Unity.UI.INightPreparationConsumableSlotEventListener newListener) {
-        var index = 515;
+        var index = UIComponentsLookup.NightPreparationConsumableSlotEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableSlotEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceNightPreparationConsumableSlotEventListener(TalmeRa.SurvivalCity.Unity.UI.INightPreparationConsumableSlotEventListener newListener) {
-        var index = 515;
+        var index = UIComponentsLookup.NightPreparationConsumableSlotEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightPreparationConsumableSlotEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveNightPreparationConsumableSlotEventListener() {
-        RemoveComponent(515);
+        RemoveComponent(UIComponentsLookup.NightPreparationConsumableSlotEventListener);
     }
 
     public bool isNightPreparationInfo {
-        get { return HasComponent(516); }
+        get { return HasComponent(UIComponentsLookup.NightPreparationInfo); }
         set {
             if (value != isNightPreparationInfo) {
                 if (value) {
-                    AddComponent(516, nightPreparationInfoComponent);
+                    AddComponent(UIComponentsLookup.NightPreparationInfo, nightPreparationInfoComponent);
                 } else {
-                    RemoveComponent(516);
+                    RemoveComponent(UIComponentsLookup.NightPreparationInfo);
                 }
             }
         }
     }
 
     public bool isNightPreparationUI {
-        get { return HasComponent(517); }
+        get { return HasComponent(UIComponentsLookup.NightPreparationUI); }
         set {
             if (value != isNightPreparationUI) {
                 if (value) {
-                    AddComponent(517, nightPreparationUIComponent);
+                    AddComponent(UIComponentsLookup.NightPreparationUI, nightPreparationUIComponent);
                 } else {
-                    RemoveComponent(517);
+                    RemoveComponent(UIComponentsLookup.NightPreparationUI);
                 }
             }
         }
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.NightPreparationUIUniqueStateListenerComponent nightPreparationUIUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NightPreparationUIUniqueStateListenerComponent)GetComponent(518); } }
-    public bool hasNightPreparationUIUniqueStateListener { get { return HasComponent(518); } }
+    public TalmeRa.SurvivalCity.Unity.UI.NightPreparationUIUniqueStateListenerComponent nightPreparationUIUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NightPreparationUIUniqueStateListenerComponent)GetComponent(UIComponentsLookup.NightPreparationUIUniqueStateListener); } }
+    public bool hasNightPreparationUIUniqueStateListener { get { return HasComponent(UIComponentsLookup.NightPreparationUIUniqueStateListener); } }
 
     public void AddNightPreparationUIUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.INightPreparationUIUniqueStateListener newListener) {
-        var index = 518;
+        var index = UIComponentsLookup.NightPreparationUIUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightPreparationUIUniqueStateListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceNightPreparationUIUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.INightPreparationUIUniqueStateListener newListener) {
-        var index = 518;
+        var index = UIComponentsLookup.NightPreparationUIUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightPreparationUIUniqueStateListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveNightPreparationUIUniqueStateListener() {
-        RemoveComponent(518);
+        RemoveComponent(UIComponentsLookup.NightPreparationUIUniqueStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.NightResultGroupEventListenerComponent nightResultGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NightResultGroupEventListenerComponent)GetComponent(519); } }
-    public bool hasNightResultGroupEventListener { get { return HasComponent(519); } }
+    public TalmeRa.SurvivalCity.Unity.UI.NightResultGroupEventListenerComponent nightResultGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NightResultGroupEventListenerComponent)GetComponent(UIComponentsLookup.NightResultGroupEventListener); } }
+    public bool hasNightResultGroupEventListener { get { return HasComponent(UIComponentsLookup.NightResultGroupEventListener); } }
 
     public void AddNightResultGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.INightResultGroupEventListener newListener) {
-        var index = 519;
+        var index = UIComponentsLookup.NightResultGroupEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightResultGroupEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceNightResultGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.INightResultGroupEventListener newListener) {
-        var index = 519;
+        var index = UIComponentsLookup.NightResultGroupEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightResultGroupEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveNightResultGroupEventListener() {
-        RemoveComponent(519);
+        RemoveComponent(UIComponentsLookup.NightResultGroupEventListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.NightStatisticsComponent nightStatistics { get { return (TalmeRa.SurvivalCity.Unity.UI.NightStatisticsComponent)GetComponent(520); } }
-    public bool hasNightStatistics { get { return HasComponent(520); } }
+    public TalmeRa.SurvivalCity.Unity.UI.NightStatisticsComponent nightStatistics { get { return (TalmeRa.SurvivalCity.Unity.UI.NightStatisticsComponent)GetComponent(UIComponentsLookup.NightStatistics); } }
+    public bool hasNightStatistics { get { return HasComponent(UIComponentsLookup.NightStatistics); } }
 
     public void AddNightStatistics(int newKilledUnitsDuringNight, float newGainedExperienceDuringNight, float newPlayerExperienceAtNightStart, int newPlayerLevelAtNightStart) {
-        var index = 520;
+        var index = UIComponentsLookup.NightStatistics;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightStatisticsComponent>(index);
         component.killedUnitsDuringNight = newKilledUnitsDuringNight;
         component.gainedExperienceDuringNight = newGainedExperienceDuringNight;
@@ -146,7 +146,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceNightStatistics(int newKilledUnitsDuringNight, float newGainedExperienceDuringNight, float newPlayerExperienceAtNightStart, int newPlayerLevelAtNightStart) {
-        var index = 520;
+        var index = UIComponentsLookup.NightStatistics;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightStatisticsComponent>(index);
         component.killedUnitsDuringNight = newKilledUnitsDuringNight;
         component.gainedExperienceDuringNight = newGainedExperienceDuringNight;
@@ -156,119 +156,119 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveNightStatistics() {
-        RemoveComponent(520);
+        RemoveComponent(UIComponentsLookup.NightStatistics);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.NightStatisticsUniqueStateListenerComponent nightStatisticsUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NightStatisticsUniqueStateListenerComponent)GetComponent(521); } }
-    public bool hasNightStatisticsUniqueStateListener { get { return HasComponent(521); } }
+    public TalmeRa.SurvivalCity.Unity.UI.NightStatisticsUniqueStateListenerComponent nightStatisticsUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NightStatisticsUniqueStateListenerComponent)GetComponent(UIComponentsLookup.NightStatisticsUniqueStateListener); } }
+    public bool hasNightStatisticsUniqueStateListener { get { return HasComponent(UIComponentsLookup.NightStatisticsUniqueStateListener); } }
 
     public void AddNightStatisticsUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.INightStatisticsUniqueStateListener newListener) {
-        var index = 521;
+        var index = UIComponentsLookup.NightStatisticsUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightStatisticsUniqueStateListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceNightStatisticsUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.INightStatisticsUniqueStateListener newListener) {
-        var index = 521;
+        var index = UIComponentsLookup.NightStatisticsUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightStatisticsUniqueStateListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveNightStatisticsUniqueStateListener() {
-        RemoveComponent(521);
+        RemoveComponent(UIComponentsLookup.NightStatisticsUniqueStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.NightUniqueStateListenerComponent nightUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NightUniqueStateListenerComponent)GetComponent(522); } }
-    public bool hasNightUniqueStateListener { get { return HasComponent(522); } }
+    public TalmeRa.SurvivalCity.Unity.UI.NightUniqueStateListenerComponent nightUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NightUniqueStateListenerComponent)GetComponent(UIComponentsLookup.NightUniqueStateListener); } }
+    public bool hasNightUniqueStateListener { get { return HasComponent(UIComponentsLookup.NightUniqueStateListener); } }
 
     public void AddNightUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.INightUniqueStateListener newListener) {
-        var index = 522;
+        var index = UIComponentsLookup.NightUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightUniqueStateListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceNightUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.INightUniqueStateListener newListener) {
-        var index = 522;
+        var index = UIComponentsLookup.NightUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightUniqueStateListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveNightUniqueStateListener() {
-        RemoveComponent(522);
+        RemoveComponent(UIComponentsLookup.NightUniqueStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.NightWeatherUniqueStateListenerComponent nightWeatherUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NightWeatherUniqueStateListenerComponent)GetComponent(523); } }
-    public bool hasNightWeatherUniqueStateListener { get { return HasComponent(523); } }
+    public TalmeRa.SurvivalCity.Unity.UI.NightWeatherUniqueStateListenerComponent nightWeatherUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.NightWeatherUniqueStateListenerComponent)GetComponent(UIComponentsLookup.NightWeatherUniqueStateListener); } }
+    public bool hasNightWeatherUniqueStateListener { get { return HasComponent(UIComponentsLookup.NightWeatherUniqueStateListener); } }
 
     public void AddNightWeatherUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.INightWeatherUniqueStateListener newListener) {
-        var index = 523;
+        var index = UIComponentsLookup.NightWeatherUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightWeatherUniqueStateListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceNightWeatherUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.INightWeatherUniqueStateListener newListener) {
-        var index = 523;
+        var index = UIComponentsLookup.NightWeatherUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.NightWeatherUniqueStateListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveNightWeatherUniqueStateListener() {
-        RemoveComponent(523);
+        RemoveComponent(UIComponentsLookup.NightWeatherUniqueStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.OldestPendingPlayerMilestoneRewardComponent oldestPendingPlayerMilestoneReward { get { return (TalmeRa.SurvivalCity.Unity.UI.OldestPendingPlayerMilestoneRewardComponent)GetComponent(524); } }
-    public bool hasOldestPendingPlayerMilestoneReward { get { return HasComponent(524); } }
+    public TalmeRa.SurvivalCity.Unity.UI.OldestPendingPlayerMilestoneRewardComponent oldestPendingPlayerMilestoneReward { get { return (TalmeRa.SurvivalCity.Unity.UI.OldestPendingPlayerMilestoneRewardComponent)GetComponent(UIComponentsLookup.OldestPendingPlayerMilestoneReward); } }
+    public bool hasOldestPendingPlayerMilestoneReward { get { return HasComponent(UIComponentsLookup.OldestPendingPlayerMilestoneReward); } }
 
     public void AddOldestPendingPlayerMilestoneReward(TalmeRa.SurvivalCity.SVShared.CoreEntityId newCoreEntityId) {
-        var index = 524;
+        var index = UIComponentsLookup.OldestPendingPlayerMilestoneReward;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.OldestPendingPlayerMilestoneRewardComponent>(index);
         component.coreEntityId = newCoreEntityId;
         AddComponent(index, component);
     }
 
     public void ReplaceOldestPendingPlayerMilestoneReward(TalmeRa.SurvivalCity.SVShared.CoreEntityId newCoreEntityId) {
-        var index = 524;
+        var index = UIComponentsLookup.OldestPendingPlayerMilestoneReward;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.OldestPendingPlayerMilestoneRewardComponent>(index);
         component.coreEntityId = newCoreEntityId;
         ReplaceComponent(index, component);
     }
 
     public void RemoveOldestPendingPlayerMilestoneReward() {
-        RemoveComponent(524);
+        RemoveComponent(UIComponentsLookup.OldestPendingPlayerMilestoneReward);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.OldestPendingPlayerMilestoneRewardUniqueStateListenerComponent oldestPendingPlayerMilestoneRewardUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.OldestPendingPlayerMilestoneRewardUniqueStateListenerComponent)GetComponent(525); } }
-    public bool hasOldestPendingPlayerMilestoneRewardUniqueStateListener { get { return HasComponent(525); } }
+    public TalmeRa.SurvivalCity.Unity.UI.OldestPendingPlayerMilestoneRewardUniqueStateListenerComponent oldestPendingPlayerMilestoneRewardUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.OldestPendingPlayerMilestoneRewardUniqueStateListenerComponent)GetComponent(UIComponentsLookup.OldestPendingPlayerMilestoneRewardUniqueStateListener); } }
+    public bool hasOldestPendingPlayerMilestoneRewardUniqueStateListener { get { return HasComponent(UIComponentsLookup.OldestPendingPlayerMilestoneRewardUniqueStateListener); } }
 
     public void AddOldestPendingPlayerMilestoneRewardUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IOldestPendingPlayerMilestoneRewardUniqueStateListener newListener) {
-        var index = 525;
+        var index = UIComponentsLookup.OldestPendingPlayerMilestoneRewardUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.OldestPendingPlayerMilestoneRewardUniqueStateListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceOldestPendingPlayerMilestoneRewardUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IOldestPendingPlayerMilestoneRewardUniqueStateListener newListener) {
-        var index = 525;
+        var index = UIComponentsLookup.OldestPendingPlayerMilestoneRewardUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.OldestPendingPlayerMilestoneRewardUniqueStateListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveOldestPendingPlayerMilestoneRewardUniqueStateListener() {
-        RemoveComponent(525);
+        RemoveComponent(UIComponentsLookup.OldestPendingPlayerMilestoneRewardUniqueStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.OnMissionStateListenerComponent onMissionStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.OnMissionStateListenerComponent)GetComponent(526); } }
-    public bool hasOnMissionStateListener { get { return HasComponent(526); } }
+    public TalmeRa.SurvivalCity.Unity.UI.OnMissionStateListenerComponent onMissionStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.OnMissionStateListenerComponent)GetComponent(UIComponentsLookup.OnMissionStateListener); } }
+    public bool hasOnMissionStateListener { get { return HasComponent(UIComponentsLookup.OnMissionStateListener); } }
 
     public void AddOnMissionStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IOnMissionStateListener newListener) {
-        var index = 526;
+        var index = UIComponentsLookup.OnMissionStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.OnMissionStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -276,7 +276,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceOnMissionStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IOnMissionStateListener newListener) {
-        var index = 526;
+        var index = UIComponentsLookup.OnMissionStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.OnMissionStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -284,56 +284,56 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveOnMissionStateListener() {
-        RemoveComponent(526);
+        RemoveComponent(UIComponentsLookup.OnMissionStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.OpenWorldMapWhenGetMapInfoResponseIsReceivedComponent openWorldMapWhenGetMapInfoResponseIsReceived { get { return (TalmeRa.SurvivalCity.Unity.UI.OpenWorldMapWhenGetMapInfoResponseIsReceivedComponent)GetComponent(527); } }
-    public bool hasOpenWorldMapWhenGetMapInfoResponseIsReceived { get { return HasComponent(527); } }
+    public TalmeRa.SurvivalCity.Unity.UI.OpenWorldMapWhenGetMapInfoResponseIsReceivedComponent openWorldMapWhenGetMapInfoResponseIsReceived { get { return (TalmeRa.SurvivalCity.Unity.UI.OpenWorldMapWhenGetMapInfoResponseIsReceivedComponent)GetComponent(UIComponentsLookup.OpenWorldMapWhenGetMapInfoResponseIsReceived); } }
+    public bool hasOpenWorldMapWhenGetMapInfoResponseIsReceived { get { return HasComponent(UIComponentsLookup.OpenWorldMapWhenGetMapInfoResponseIsReceived); } }
 
     public void AddOpenWorldMapWhenGetMapInfoResponseIsReceived(TalmeRa.SurvivalCity.SVShared.MapId newMapId) {
-        var index = 527;
+        var index = UIComponentsLookup.OpenWorldMapWhenGetMapInfoResponseIsReceived;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.OpenWorldMapWhenGetMapInfoResponseIsReceivedComponent>(index);
         component.mapId = newMapId;
         AddComponent(index, component);
     }
 
     public void ReplaceOpenWorldMapWhenGetMapInfoResponseIsReceived(TalmeRa.SurvivalCity.SVShared.MapId newMapId) {
-        var index = 527;
+        var index = UIComponentsLookup.OpenWorldMapWhenGetMapInfoResponseIsReceived;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.OpenWorldMapWhenGetMapInfoResponseIsReceivedComponent>(index);
         component.mapId = newMapId;
         ReplaceComponent(index, component);
     }
 
     public void RemoveOpenWorldMapWhenGetMapInfoResponseIsReceived() {
-        RemoveComponent(527);
+        RemoveComponent(UIComponentsLookup.OpenWorldMapWhenGetMapInfoResponseIsReceived);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.OutstandingDailyLoginRewardUniqueStateListenerComponent outstandingDailyLoginRewardUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.OutstandingDailyLoginRewardUniqueStateListenerComponent)GetComponent(528); } }
-    public bool hasOutstandingDailyLoginRewardUniqueStateListener { get { return HasComponent(528); } }
+    public TalmeRa.SurvivalCity.Unity.UI.OutstandingDailyLoginRewardUniqueStateListenerComponent outstandingDailyLoginRewardUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.OutstandingDailyLoginRewardUniqueStateListenerComponent)GetComponent(UIComponentsLookup.OutstandingDailyLoginRewardUniqueStateListener); } }
+    public bool hasOutstandingDailyLoginRewardUniqueStateListener { get { return HasComponent(UIComponentsLookup.OutstandingDailyLoginRewardUniqueStateListener); } }
 
     public void AddOutstandingDailyLoginRewardUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IOutstandingDailyLoginRewardUniqueStateListener newListener) {
-        var index = 528;
+        var index = UIComponentsLookup.OutstandingDailyLoginRewardUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.OutstandingDailyLoginRewardUniqueStateListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceOutstandingDailyLoginRewardUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IOutstandingDailyLoginRewardUniqueStateListener newListener) {
-        var index = 528;
+        var index = UIComponentsLookup.OutstandingDailyLoginRewardUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.OutstandingDailyLoginRewardUniqueStateListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveOutstandingDailyLoginRewardUniqueStateListener() {
-        RemoveComponent(528);
+        RemoveComponent(UIComponentsLookup.OutstandingDailyLoginRewardUniqueStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.PartOfBuildingStateListenerComponent partOfBuildingStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.PartOfBuildingStateListenerComponent)GetComponent(529); } }
-    public bool hasPartOfBuildingStateListener { get { return HasComponent(529); } }
+    public TalmeRa.SurvivalCity.Unity.UI.PartOfBuildingStateListenerComponent partOfBuildingStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.PartOfBuildingStateListenerComponent)GetComponent(UIComponentsLookup.PartOfBuildingStateListener); } }
+    public bool hasPartOfBuildingStateListener { get { return HasComponent(UIComponentsLookup.PartOfBuildingStateListener); } }
 
     public void AddPartOfBuildingStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPartOfBuildingStateListener newListener) {
-        var index = 529;
+        var index = UIComponentsLookup.PartOfBuildingStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.PartOfBuildingStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -341,7 +341,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplacePartOfBuildingStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPartOfBuildingStateListener newListener) {
-        var index = 529;
+        var index = UIComponentsLookup.PartOfBuildingStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.PartOfBuildingStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -349,14 +349,14 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemovePartOfBuildingStateListener() {
-        RemoveComponent(529);
+        RemoveComponent(UIComponentsLookup.PartOfBuildingStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.PartOfMapStateListenerComponent partOfMapStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.PartOfMapStateListenerComponent)GetComponent(530); } }
-    public bool hasPartOfMapStateListener { get { return HasComponent(530); } }
+    public TalmeRa.SurvivalCity.Unity.UI.PartOfMapStateListenerComponent partOfMapStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.PartOfMapStateListenerComponent)GetComponent(UIComponentsLookup.PartOfMapStateListener); } }
+    public bool hasPartOfMapStateListener { get { return HasComponent(UIComponentsLookup.PartOfMapStateListener); } }
 
     public void AddPartOfMapStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPartOfMapStateListener newListener) {
-        var index = 530;
+        var index = UIComponentsLookup.PartOfMapStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.PartOfMapStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -364,7 +364,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplacePartOfMapStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPartOfMapStateListener newListener) {
-        var index = 530;
+        var index = UIComponentsLookup.PartOfMapStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.PartOfMapStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -372,35 +372,35 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemovePartOfMapStateListener() {
-        RemoveComponent(530);
+        RemoveComponent(UIComponentsLookup.PartOfMapStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.PastMapOfPlayerEventListenerComponent pastMapOfPlayerEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.PastMapOfPlayerEventListenerComponent)GetComponent(531); } }
-    public bool hasPastMapOfPlayerEventListener { get { return HasComponent(531); } }
+    public TalmeRa.SurvivalCity.Unity.UI.PastMapOfPlayerEventListenerComponent pastMapOfPlayerEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.PastMapOfPlayerEventListenerComponent)GetComponent(UIComponentsLookup.PastMapOfPlayerEventListener); } }
+    public bool hasPastMapOfPlayerEventListener { get { return HasComponent(UIComponentsLookup.PastMapOfPlayerEventListener); } }
 
     public void AddPastMapOfPlayerEventListener(TalmeRa.SurvivalCity.Unity.UI.IPastMapOfPlayerEventListener newListener) {
-        var index = 531;
+        var index = UIComponentsLookup.PastMapOfPlayerEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.PastMapOfPlayerEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplacePastMapOfPlayerEventListener(TalmeRa.SurvivalCity.Unity.UI.IPastMapOfPlayerEventListener newListener) {
-        var index = 531;
+        var index = UIComponentsLookup.PastMapOfPlayerEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.PastMapOfPlayerEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemovePastMapOfPlayerEventListener() {
-        RemoveComponent(531);
+        RemoveComponent(UIComponentsLookup.PastMapOfPlayerEventListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.PastMapOfPlayerStateListenerComponent pastMapOfPlayerStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.PastMapOfPlayerStateListenerComponent)GetComponent(532); } }
-    public bool hasPastMapOfPlayerStateListener { get { return HasComponent(532); } }
+    public TalmeRa.SurvivalCity.Unity.UI.PastMapOfPlayerStateListenerComponent pastMapOfPlayerStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.PastMapOfPlayerStateListenerComponent)GetComponent(UIComponentsLookup.PastMapOfPlayerStateListener); } }
+    public bool hasPastMapOfPlayerStateListener { get { return HasComponent(UIComponentsLookup.PastMapOfPlayerStateListener); } }
 
     public void AddPastMapOfPlayerStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPastMapOfPlayerStateListener newListener) {
-        var index = 532;
+        var index = UIComponentsLookup.PastMapOfPlayerStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.PastMapOfPlayerStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -408,7 +408,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplacePastMapOfPlayerStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPastMapOfPlayerStateListener newListener) {
-        var index = 532;
+        var index = UIComponentsLookup.PastMapOfPlayerStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.PastMapOfPlayerStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -416,50 +416,50 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemovePastMapOfPlayerStateListener() {
-        RemoveComponent(532);
+        RemoveComponent(UIComponentsLookup.PastMapOfPlayerStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.PauseUniqueStateListenerComponent pauseUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.PauseUniqueStateListenerComponent)GetComponent(533); } }
-    public bool hasPauseUniqueStateListener { get { return HasComponent(533); } }
+    public TalmeRa.SurvivalCity.Unity.UI.PauseUniqueStateListenerComponent pauseUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.PauseUniqueStateListenerComponent)GetComponent(UIComponentsLookup.PauseUniqueStateListener); } }
+    public bool hasPauseUniqueStateListener { get { return HasComponent(UIComponentsLookup.PauseUniqueStateListener); } }
 
     public void AddPauseUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IPauseUniqueStateListener newListener) {
-        var index = 533;
+        var index = UIComponentsLookup.PauseUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.PauseUniqueStateListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplacePauseUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IPauseUniqueStateListener newListener) {
-        var index = 533;
+        var index = UIComponentsLookup.PauseUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.PauseUniqueStateListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemovePauseUniqueStateListener() {
-        RemoveComponent(533);
+        RemoveComponent(UIComponentsLookup.PauseUniqueStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.PendingPlayerLevelRewardEventListenerComponent pendingPlayerLevelRewardEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.PendingPlayerLevelRewardEventListenerComponent)GetComponent(534); } }
-    public bool hasPendingPlayerLevelRewardEventListener { get { return HasComponent(534); } }
+    public TalmeRa.SurvivalCity.Unity.UI.PendingPlayerLevelRewardEventListenerComponent pendingPlayerLevelRewardEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.PendingPlayerLevelRewardEventListenerComponent)GetComponent(UIComponentsLookup.PendingPlayerLevelRewardEventListener); } }
+    public bool hasPendingPlayerLevelRewardEventListener { get { return HasComponent(UIComponentsLookup.PendingPlayerLevelRewardEventListener); } }
 
     public void AddPendingPlayerLevelRewardEventListener(TalmeRa.SurvivalCity.Unity.UI.IPendingPlayerLevelRewardEventListener newListener) {
-        var index = 534;
+        var index = UIComponentsLookup.PendingPlayerLevelRewardEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.PendingPlayerLevelRewardEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplacePendingPlayerLevelRewardEventListener(TalmeRa.SurvivalCity.Unity.UI.IPendingPlayerLevelRewardEventListener newListener) {
-        var index = 534;
+        var index = UIComponentsLookup.PendingPlayerLevelRewardEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.PendingPlayerLevelRewardEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemovePendingPlayerLevelRewardEventListener() {
-        RemoveComponent(534);
+        RemoveComponent(UIComponentsLookup.PendingPlayerLevelRewardEventListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.PendingPlayerMilestoneRewardEventListenerComponent pendingPlayerMilestoneRewardEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.PendingPlayerMilestoneRewardEventListenerComponent)GetComponent(535); } }
+    public TalmeRa.SurvivalCity.Unity.UI.PendingPlayerMilestoneRewardEventListenerComponent pendingPlayerMilestoneRewardEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.PendingPlayerMilestoneRewardEventListenerComponent)GetComponent(UIComponentsLookup.PendingPlayerMilestoneRewardEventListener); } }
 }

@@ -12,15 +12,15 @@ public sealed partial class UIEntity
     /// Casting the result of GetComponent assumes index 558 holds a PlayerStateListenerComponent.
     /// Read it only after hasPlayerStateListener is true, since Entitas throws on an absent index.
     /// </summary>
-    public PlayerStateListenerComponent playerStateListener { get { return (PlayerStateListenerComponent)GetComponent(558); } }
-    public bool hasPlayerStateListener { get { return HasComponent(558); } }
+    public PlayerStateListenerComponent playerStateListener { get { return (PlayerStateListenerComponent)GetComponent(UIComponentsLookup.PlayerStateListener); } }
+    public bool hasPlayerStateListener { get { return HasComponent(UIComponentsLookup.PlayerStateListener); } }
 
     /// <summary>
     /// The target is a MetaEntityId, which places the watched entity in a different id space from
     /// the CoreEntityId targets used by the weapon and projectile listeners.
     /// </summary>
     public void AddPlayerStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPlayerStateListener newListener) {
-        var index = 558;
+        var index = UIComponentsLookup.PlayerStateListener;
         // CreateComponent may hand back a recycled instance from the context's pool for index 558.
         // Every field is assigned before AddComponent so that no value left by an earlier use can
         // leak through.
@@ -33,7 +33,7 @@ public sealed partial class UIEntity
     }
 
     public void ReplacePlayerStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPlayerStateListener newListener) {
-        var index = 558;
+        var index = UIComponentsLookup.PlayerStateListener;
         var component = CreateComponent<PlayerStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -46,64 +46,64 @@ public sealed partial class UIEntity
     public void RemovePlayerStateListener() {
         // Entitas throws if index 558 is absent, so check hasPlayerStateListener first when
         // presence is unsure.
-        RemoveComponent(558);
+        RemoveComponent(UIComponentsLookup.PlayerStateListener);
     }
 
-    public PlayerUniqueStateListenerComponent playerUniqueStateListener { get { return (PlayerUniqueStateListenerComponent)GetComponent(559); } }
-    public bool hasPlayerUniqueStateListener { get { return HasComponent(559); } }
+    public PlayerUniqueStateListenerComponent playerUniqueStateListener { get { return (PlayerUniqueStateListenerComponent)GetComponent(UIComponentsLookup.PlayerUniqueStateListener); } }
+    public bool hasPlayerUniqueStateListener { get { return HasComponent(UIComponentsLookup.PlayerUniqueStateListener); } }
 
     /// <summary>
     /// This listener has no target id, so it does not watch one chosen entity the way the targeted
     /// listeners do.
     /// </summary>
     public void AddPlayerUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IPlayerUniqueStateListener newListener) {
-        var index = 559;
+        var index = UIComponentsLookup.PlayerUniqueStateListener;
         var component = CreateComponent<PlayerUniqueStateListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplacePlayerUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IPlayerUniqueStateListener newListener) {
-        var index = 559;
+        var index = UIComponentsLookup.PlayerUniqueStateListener;
         var component = CreateComponent<PlayerUniqueStateListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemovePlayerUniqueStateListener() {
-        RemoveComponent(559);
+        RemoveComponent(UIComponentsLookup.PlayerUniqueStateListener);
     }
 
-    public PlayerWeaponEventListenerComponent playerWeaponEventListener { get { return (PlayerWeaponEventListenerComponent)GetComponent(560); } }
-    public bool hasPlayerWeaponEventListener { get { return HasComponent(560); } }
+    public PlayerWeaponEventListenerComponent playerWeaponEventListener { get { return (PlayerWeaponEventListenerComponent)GetComponent(UIComponentsLookup.PlayerWeaponEventListener); } }
+    public bool hasPlayerWeaponEventListener { get { return HasComponent(UIComponentsLookup.PlayerWeaponEventListener); } }
 
     public void AddPlayerWeaponEventListener(TalmeRa.SurvivalCity.Unity.UI.IPlayerWeaponEventListener newListener) {
-        var index = 560;
+        var index = UIComponentsLookup.PlayerWeaponEventListener;
         var component = CreateComponent<PlayerWeaponEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplacePlayerWeaponEventListener(TalmeRa.SurvivalCity.Unity.UI.IPlayerWeaponEventListener newListener) {
-        var index = 560;
+        var index = UIComponentsLookup.PlayerWeaponEventListener;
         var component = CreateComponent<PlayerWeaponEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemovePlayerWeaponEventListener() {
-        RemoveComponent(560);
+        RemoveComponent(UIComponentsLookup.PlayerWeaponEventListener);
     }
 
-    public PlayerWeaponStateListenerComponent playerWeaponStateListener { get { return (PlayerWeaponStateListenerComponent)GetComponent(561); } }
-    public bool hasPlayerWeaponStateListener { get { return HasComponent(561); } }
+    public PlayerWeaponStateListenerComponent playerWeaponStateListener { get { return (PlayerWeaponStateListenerComponent)GetComponent(UIComponentsLookup.PlayerWeaponStateListener); } }
+    public bool hasPlayerWeaponStateListener { get { return HasComponent(UIComponentsLookup.PlayerWeaponStateListener); } }
 
     /// <summary>
     /// The target here is a CoreEntityId. Passing a MetaEntityId or UIEntityId value will not
     /// compile, and that keeps the id spaces apart.
     /// </summary>
     public void AddPlayerWeaponStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPlayerWeaponStateListener newListener) {
-        var index = 561;
+        var index = UIComponentsLookup.PlayerWeaponStateListener;
         var component = CreateComponent<PlayerWeaponStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -111,7 +111,7 @@ public sealed partial class UIEntity
     }
 
     public void ReplacePlayerWeaponStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPlayerWeaponStateListener newListener) {
-        var index = 561;
+        var index = UIComponentsLookup.PlayerWeaponStateListener;
         var component = CreateComponent<PlayerWeaponStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -119,56 +119,56 @@ public sealed partial class UIEntity
     }
 
     public void RemovePlayerWeaponStateListener() {
-        RemoveComponent(561);
+        RemoveComponent(UIComponentsLookup.PlayerWeaponStateListener);
     }
 
-    public ProjectileEventListenerComponent projectileEventListener { get { return (ProjectileEventListenerComponent)GetComponent(562); } }
-    public bool hasProjectileEventListener { get { return HasComponent(562); } }
+    public ProjectileEventListenerComponent projectileEventListener { get { return (ProjectileEventListenerComponent)GetComponent(UIComponentsLookup.ProjectileEventListener); } }
+    public bool hasProjectileEventListener { get { return HasComponent(UIComponentsLookup.ProjectileEventListener); } }
 
     public void AddProjectileEventListener(TalmeRa.SurvivalCity.Unity.UI.IProjectileEventListener newListener) {
-        var index = 562;
+        var index = UIComponentsLookup.ProjectileEventListener;
         var component = CreateComponent<ProjectileEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceProjectileEventListener(TalmeRa.SurvivalCity.Unity.UI.IProjectileEventListener newListener) {
-        var index = 562;
+        var index = UIComponentsLookup.ProjectileEventListener;
         var component = CreateComponent<ProjectileEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveProjectileEventListener() {
-        RemoveComponent(562);
+        RemoveComponent(UIComponentsLookup.ProjectileEventListener);
     }
 
-    public ProjectileHitGroupEventListenerComponent projectileHitGroupEventListener { get { return (ProjectileHitGroupEventListenerComponent)GetComponent(563); } }
-    public bool hasProjectileHitGroupEventListener { get { return HasComponent(563); } }
+    public ProjectileHitGroupEventListenerComponent projectileHitGroupEventListener { get { return (ProjectileHitGroupEventListenerComponent)GetComponent(UIComponentsLookup.ProjectileHitGroupEventListener); } }
+    public bool hasProjectileHitGroupEventListener { get { return HasComponent(UIComponentsLookup.ProjectileHitGroupEventListener); } }
 
     public void AddProjectileHitGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IProjectileHitGroupEventListener newListener) {
-        var index = 563;
+        var index = UIComponentsLookup.ProjectileHitGroupEventListener;
         var component = CreateComponent<ProjectileHitGroupEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceProjectileHitGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IProjectileHitGroupEventListener newListener) {
-        var index = 563;
+        var index = UIComponentsLookup.ProjectileHitGroupEventListener;
         var component = CreateComponent<ProjectileHitGroupEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveProjectileHitGroupEventListener() {
-        RemoveComponent(563);
+        RemoveComponent(UIComponentsLookup.ProjectileHitGroupEventListener);
     }
 
-    public ProjectileHitHeightStateListenerComponent projectileHitHeightStateListener { get { return (ProjectileHitHeightStateListenerComponent)GetComponent(564); } }
-    public bool hasProjectileHitHeightStateListener { get { return HasComponent(564); } }
+    public ProjectileHitHeightStateListenerComponent projectileHitHeightStateListener { get { return (ProjectileHitHeightStateListenerComponent)GetComponent(UIComponentsLookup.ProjectileHitHeightStateListener); } }
+    public bool hasProjectileHitHeightStateListener { get { return HasComponent(UIComponentsLookup.ProjectileHitHeightStateListener); } }
 
     public void AddProjectileHitHeightStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IProjectileHitHeightStateListener newListener) {
-        var index = 564;
+        var index = UIComponentsLookup.ProjectileHitHeightStateListener;
         var component = CreateComponent<ProjectileHitHeightStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -176,7 +176,7 @@ public sealed partial class UIEntity
     }
 
     public void ReplaceProjectileHitHeightStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IProjectileHitHeightStateListener newListener) {
-        var index = 564;
+        var index = UIComponentsLookup.ProjectileHitHeightStateListener;
         var component = CreateComponent<ProjectileHitHeightStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -184,14 +184,14 @@ public sealed partial class UIEntity
     }
 
     public void RemoveProjectileHitHeightStateListener() {
-        RemoveComponent(564);
+        RemoveComponent(UIComponentsLookup.ProjectileHitHeightStateListener);
     }
 
-    public ProjectileHitStateListenerComponent projectileHitStateListener { get { return (ProjectileHitStateListenerComponent)GetComponent(565); } }
-    public bool hasProjectileHitStateListener { get { return HasComponent(565); } }
+    public ProjectileHitStateListenerComponent projectileHitStateListener { get { return (ProjectileHitStateListenerComponent)GetComponent(UIComponentsLookup.ProjectileHitStateListener); } }
+    public bool hasProjectileHitStateListener { get { return HasComponent(UIComponentsLookup.ProjectileHitStateListener); } }
 
     public void AddProjectileHitStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IProjectileHitStateListener newListener) {
-        var index = 565;
+        var index = UIComponentsLookup.ProjectileHitStateListener;
         var component = CreateComponent<ProjectileHitStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -199,7 +199,7 @@ public sealed partial class UIEntity
     }
 
     public void ReplaceProjectileHitStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IProjectileHitStateListener newListener) {
-        var index = 565;
+        var index = UIComponentsLookup.ProjectileHitStateListener;
         var component = CreateComponent<ProjectileHitStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -207,14 +207,14 @@ public sealed partial class UIEntity
     }
 
     public void RemoveProjectileHitStateListener() {
-        RemoveComponent(565);
+        RemoveComponent(UIComponentsLookup.ProjectileHitStateListener);
     }
 
-    public ProjectileStateListenerComponent projectileStateListener { get { return (ProjectileStateListenerComponent)GetComponent(566); } }
-    public bool hasProjectileStateListener { get { return HasComponent(566); } }
+    public ProjectileStateListenerComponent projectileStateListener { get { return (ProjectileStateListenerComponent)GetComponent(UIComponentsLookup.ProjectileStateListener); } }
+    public bool hasProjectileStateListener { get { return HasComponent(UIComponentsLookup.ProjectileStateListener); } }
 
     public void AddProjectileStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IProjectileStateListener newListener) {
-        var index = 566;
+        var index = UIComponentsLookup.ProjectileStateListener;
         var component = CreateComponent<ProjectileStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -222,7 +222,7 @@ public sealed partial class UIEntity
     }
 
     public void ReplaceProjectileStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IProjectileStateListener newListener) {
-        var index = 566;
+        var index = UIComponentsLookup.ProjectileStateListener;
         var component = CreateComponent<ProjectileStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -230,14 +230,14 @@ public sealed partial class UIEntity
     }
 
     public void RemoveProjectileStateListener() {
-        RemoveComponent(566);
+        RemoveComponent(UIComponentsLookup.ProjectileStateListener);
     }
 
-    public PublicPlayerInfoStateListenerComponent publicPlayerInfoStateListener { get { return (PublicPlayerInfoStateListenerComponent)GetComponent(567); } }
-    public bool hasPublicPlayerInfoStateListener { get { return HasComponent(567); } }
+    public PublicPlayerInfoStateListenerComponent publicPlayerInfoStateListener { get { return (PublicPlayerInfoStateListenerComponent)GetComponent(UIComponentsLookup.PublicPlayerInfoStateListener); } }
+    public bool hasPublicPlayerInfoStateListener { get { return HasComponent(UIComponentsLookup.PublicPlayerInfoStateListener); } }
 
     public void AddPublicPlayerInfoStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPublicPlayerInfoStateListener newListener) {
-        var index = 567;
+        var index = UIComponentsLookup.PublicPlayerInfoStateListener;
         var component = CreateComponent<PublicPlayerInfoStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -245,7 +245,7 @@ public sealed partial class UIEntity
     }
 
     public void ReplacePublicPlayerInfoStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPublicPlayerInfoStateListener newListener) {
-        var index = 567;
+        var index = UIComponentsLookup.PublicPlayerInfoStateListener;
         var component = CreateComponent<PublicPlayerInfoStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -253,14 +253,14 @@ public sealed partial class UIEntity
     }
 
     public void RemovePublicPlayerInfoStateListener() {
-        RemoveComponent(567);
+        RemoveComponent(UIComponentsLookup.PublicPlayerInfoStateListener);
     }
 
-    public PublicVillageInfoStateListenerComponent publicVillageInfoStateListener { get { return (PublicVillageInfoStateListenerComponent)GetComponent(568); } }
-    public bool hasPublicVillageInfoStateListener { get { return HasComponent(568); } }
+    public PublicVillageInfoStateListenerComponent publicVillageInfoStateListener { get { return (PublicVillageInfoStateListenerComponent)GetComponent(UIComponentsLookup.PublicVillageInfoStateListener); } }
+    public bool hasPublicVillageInfoStateListener { get { return HasComponent(UIComponentsLookup.PublicVillageInfoStateListener); } }
 
     public void AddPublicVillageInfoStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPublicVillageInfoStateListener newListener) {
-        var index = 568;
+        var index = UIComponentsLookup.PublicVillageInfoStateListener;
         var component = CreateComponent<PublicVillageInfoStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -268,7 +268,7 @@ public sealed partial class UIEntity
     }
 
     public void ReplacePublicVillageInfoStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPublicVillageInfoStateListener newListener) {
-        var index = 568;
+        var index = UIComponentsLookup.PublicVillageInfoStateListener;
         var component = CreateComponent<PublicVillageInfoStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -276,14 +276,14 @@ public sealed partial class UIEntity
     }
 
     public void RemovePublicVillageInfoStateListener() {
-        RemoveComponent(568);
+        RemoveComponent(UIComponentsLookup.PublicVillageInfoStateListener);
     }
 
-    public PurchasableStateListenerComponent purchasableStateListener { get { return (PurchasableStateListenerComponent)GetComponent(569); } }
-    public bool hasPurchasableStateListener { get { return HasComponent(569); } }
+    public PurchasableStateListenerComponent purchasableStateListener { get { return (PurchasableStateListenerComponent)GetComponent(UIComponentsLookup.PurchasableStateListener); } }
+    public bool hasPurchasableStateListener { get { return HasComponent(UIComponentsLookup.PurchasableStateListener); } }
 
     public void AddPurchasableStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPurchasableStateListener newListener) {
-        var index = 569;
+        var index = UIComponentsLookup.PurchasableStateListener;
         var component = CreateComponent<PurchasableStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -291,7 +291,7 @@ public sealed partial class UIEntity
     }
 
     public void ReplacePurchasableStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPurchasableStateListener newListener) {
-        var index = 569;
+        var index = UIComponentsLookup.PurchasableStateListener;
         var component = CreateComponent<PurchasableStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -299,18 +299,18 @@ public sealed partial class UIEntity
     }
 
     public void RemovePurchasableStateListener() {
-        RemoveComponent(569);
+        RemoveComponent(UIComponentsLookup.PurchasableStateListener);
     }
 
-    public PurchaseBuildingInfoComponent purchaseBuildingInfo { get { return (PurchaseBuildingInfoComponent)GetComponent(570); } }
-    public bool hasPurchaseBuildingInfo { get { return HasComponent(570); } }
+    public PurchaseBuildingInfoComponent purchaseBuildingInfo { get { return (PurchaseBuildingInfoComponent)GetComponent(UIComponentsLookup.PurchaseBuildingInfo); } }
+    public bool hasPurchaseBuildingInfo { get { return HasComponent(UIComponentsLookup.PurchaseBuildingInfo); } }
 
     /// <summary>
     /// The three values are assigned together before the add, so observers of index 570 see the
     /// building id, the template and isInstantBuilding set as one unit.
     /// </summary>
     public void AddPurchaseBuildingInfo(TalmeRa.SurvivalCity.SVShared.CoreEntityId newBuildingEntityId, TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, bool newIsInstantBuilding) {
-        var index = 570;
+        var index = UIComponentsLookup.PurchaseBuildingInfo;
         var component = CreateComponent<PurchaseBuildingInfoComponent>(index);
         component.buildingEntityId = newBuildingEntityId;
         component.templateId = newTemplateId;
@@ -319,7 +319,7 @@ public sealed partial class UIEntity
     }
 
     public void ReplacePurchaseBuildingInfo(TalmeRa.SurvivalCity.SVShared.CoreEntityId newBuildingEntityId, TalmeRa.SurvivalCity.SVShared.TemplateId newTemplateId, bool newIsInstantBuilding) {
-        var index = 570;
+        var index = UIComponentsLookup.PurchaseBuildingInfo;
         var component = CreateComponent<PurchaseBuildingInfoComponent>(index);
         component.buildingEntityId = newBuildingEntityId;
         component.templateId = newTemplateId;
@@ -328,32 +328,32 @@ public sealed partial class UIEntity
     }
 
     public void RemovePurchaseBuildingInfo() {
-        RemoveComponent(570);
+        RemoveComponent(UIComponentsLookup.PurchaseBuildingInfo);
     }
 
-    public PurchaseComponent purchase { get { return (PurchaseComponent)GetComponent(571); } }
-    public bool hasPurchase { get { return HasComponent(571); } }
+    public PurchaseComponent purchase { get { return (PurchaseComponent)GetComponent(UIComponentsLookup.Purchase); } }
+    public bool hasPurchase { get { return HasComponent(UIComponentsLookup.Purchase); } }
 
     /// <summary>
     /// Only one pending purchase fits on an entity, because index 571 holds a single product id. A
     /// second AddPurchase throws, while ReplacePurchase overwrites the pending product.
     /// </summary>
     public void AddPurchase(TalmeRa.SurvivalCity.SVShared.MetaEntityId newProductEntityId) {
-        var index = 571;
+        var index = UIComponentsLookup.Purchase;
         var component = CreateComponent<PurchaseComponent>(index);
         component.productEntityId = newProductEntityId;
         AddComponent(index, component);
     }
 
     public void ReplacePurchase(TalmeRa.SurvivalCity.SVShared.MetaEntityId newProductEntityId) {
-        var index = 571;
+        var index = UIComponentsLookup.Purchase;
         var component = CreateComponent<PurchaseComponent>(index);
         component.productEntityId = newProductEntityId;
         ReplaceComponent(index, component);
     }
 
     public void RemovePurchase() {
-        RemoveComponent(571);
+        RemoveComponent(UIComponentsLookup.Purchase);
     }
 
     /// <summary>
@@ -363,30 +363,30 @@ public sealed partial class UIEntity
     /// absent index.
     /// </summary>
     public bool isPurchaseConfirmed {
-        get { return HasComponent(572); }
+        get { return HasComponent(UIComponentsLookup.PurchaseConfirmed); }
         set {
             if (value != isPurchaseConfirmed) {
                 if (value) {
                     // Every entity that is marked confirmed holds this same static instance. It
                     // has no fields, so sharing it carries no per-entity data, and it must stay
                     // field-free for that to remain true.
-                    AddComponent(572, purchaseConfirmedComponent);
+                    AddComponent(UIComponentsLookup.PurchaseConfirmed, purchaseConfirmedComponent);
                 } else {
-                    RemoveComponent(572);
+                    RemoveComponent(UIComponentsLookup.PurchaseConfirmed);
                 }
             }
         }
     }
 
-    public PurchaseConfirmedStateListenerComponent purchaseConfirmedStateListener { get { return (PurchaseConfirmedStateListenerComponent)GetComponent(573); } }
-    public bool hasPurchaseConfirmedStateListener { get { return HasComponent(573); } }
+    public PurchaseConfirmedStateListenerComponent purchaseConfirmedStateListener { get { return (PurchaseConfirmedStateListenerComponent)GetComponent(UIComponentsLookup.PurchaseConfirmedStateListener); } }
+    public bool hasPurchaseConfirmedStateListener { get { return HasComponent(UIComponentsLookup.PurchaseConfirmedStateListener); } }
 
     /// <summary>
     /// The target is a UIEntityId, so this listener watches confirmation on a UI entity, not on a
     /// core or meta entity.
     /// </summary>
     public void AddPurchaseConfirmedStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPurchaseConfirmedStateListener newListener) {
-        var index = 573;
+        var index = UIComponentsLookup.PurchaseConfirmedStateListener;
         var component = CreateComponent<PurchaseConfirmedStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -394,7 +394,7 @@ public sealed partial class UIEntity
     }
 
     public void ReplacePurchaseConfirmedStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPurchaseConfirmedStateListener newListener) {
-        var index = 573;
+        var index = UIComponentsLookup.PurchaseConfirmedStateListener;
         var component = CreateComponent<PurchaseConfirmedStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -402,42 +402,42 @@ public sealed partial class UIEntity
     }
 
     public void RemovePurchaseConfirmedStateListener() {
-        RemoveComponent(573);
+        RemoveComponent(UIComponentsLookup.PurchaseConfirmedStateListener);
     }
 
-    public PurchaseFailedComponent purchaseFailed { get { return (PurchaseFailedComponent)GetComponent(574); } }
-    public bool hasPurchaseFailed { get { return HasComponent(574); } }
+    public PurchaseFailedComponent purchaseFailed { get { return (PurchaseFailedComponent)GetComponent(UIComponentsLookup.PurchaseFailed); } }
+    public bool hasPurchaseFailed { get { return HasComponent(UIComponentsLookup.PurchaseFailed); } }
 
     /// <summary>
     /// A failure holds exactly one reason. A later ReplacePurchaseFailed discards the earlier
     /// reason instead of collecting both.
     /// </summary>
     public void AddPurchaseFailed(TalmeRa.SurvivalCity.SVShared.PurchaseFailureReasonType newReason) {
-        var index = 574;
+        var index = UIComponentsLookup.PurchaseFailed;
         var component = CreateComponent<PurchaseFailedComponent>(index);
         component.reason = newReason;
         AddComponent(index, component);
     }
 
     public void ReplacePurchaseFailed(TalmeRa.SurvivalCity.SVShared.PurchaseFailureReasonType newReason) {
-        var index = 574;
+        var index = UIComponentsLookup.PurchaseFailed;
         var component = CreateComponent<PurchaseFailedComponent>(index);
         component.reason = newReason;
         ReplaceComponent(index, component);
     }
 
     public void RemovePurchaseFailed() {
-        RemoveComponent(574);
+        RemoveComponent(UIComponentsLookup.PurchaseFailed);
     }
 
-    public PurchaseFailedStateListenerComponent purchaseFailedStateListener { get { return (PurchaseFailedStateListenerComponent)GetComponent(575); } }
-    public bool hasPurchaseFailedStateListener { get { return HasComponent(575); } }
+    public PurchaseFailedStateListenerComponent purchaseFailedStateListener { get { return (PurchaseFailedStateListenerComponent)GetComponent(UIComponentsLookup.PurchaseFailedStateListener); } }
+    public bool hasPurchaseFailedStateListener { get { return HasComponent(UIComponentsLookup.PurchaseFailedStateListener); } }
 
     /// <summary>
     /// The target is a UIEntityId, in line with the other purchase state listeners.
     /// </summary>
     public void AddPurchaseFailedStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPurchaseFailedStateListener newListener) {
-        var index = 575;
+        var index = UIComponentsLookup.PurchaseFailedStateListener;
         var component = CreateComponent<PurchaseFailedStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -445,7 +445,7 @@ public sealed partial class UIEntity
     }
 
     public void ReplacePurchaseFailedStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPurchaseFailedStateListener newListener) {
-        var index = 575;
+        var index = UIComponentsLookup.PurchaseFailedStateListener;
         var component = CreateComponent<PurchaseFailedStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -453,11 +453,11 @@ public sealed partial class UIEntity
     }
 
     public void RemovePurchaseFailedStateListener() {
-        RemoveComponent(575);
+        RemoveComponent(UIComponentsLookup.PurchaseFailedStateListener);
     }
 
-    public PurchaseGooglePlayReceiptComponent purchaseGooglePlayReceipt { get { return (PurchaseGooglePlayReceiptComponent)GetComponent(576); } }
-    public bool hasPurchaseGooglePlayReceipt { get { return HasComponent(576); } }
+    public PurchaseGooglePlayReceiptComponent purchaseGooglePlayReceipt { get { return (PurchaseGooglePlayReceiptComponent)GetComponent(UIComponentsLookup.PurchaseGooglePlayReceipt); } }
+    public bool hasPurchaseGooglePlayReceipt { get { return HasComponent(UIComponentsLookup.PurchaseGooglePlayReceipt); } }
 
     /// <summary>
     /// The receipt object is stored by reference in the component and is not duplicated here, so
@@ -465,25 +465,25 @@ public sealed partial class UIEntity
     /// purchaseGooglePlayReceipt.
     /// </summary>
     public void AddPurchaseGooglePlayReceipt(TalmeRa.SurvivalCity.Unity.GooglePlayReceipt newValue) {
-        var index = 576;
+        var index = UIComponentsLookup.PurchaseGooglePlayReceipt;
         var component = CreateComponent<PurchaseGooglePlayReceiptComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplacePurchaseGooglePlayReceipt(TalmeRa.SurvivalCity.Unity.GooglePlayReceipt newValue) {
-        var index = 576;
+        var index = UIComponentsLookup.PurchaseGooglePlayReceipt;
         var component = CreateComponent<PurchaseGooglePlayReceiptComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemovePurchaseGooglePlayReceipt() {
-        RemoveComponent(576);
+        RemoveComponent(UIComponentsLookup.PurchaseGooglePlayReceipt);
     }
 
-    public PurchaseInitializedComponent purchaseInitialized { get { return (PurchaseInitializedComponent)GetComponent(577); } }
-    public bool hasPurchaseInitialized { get { return HasComponent(577); } }
+    public PurchaseInitializedComponent purchaseInitialized { get { return (PurchaseInitializedComponent)GetComponent(UIComponentsLookup.PurchaseInitialized); } }
+    public bool hasPurchaseInitialized { get { return HasComponent(UIComponentsLookup.PurchaseInitialized); } }
 
     /// <summary>
     /// All four purchase values are written before AddComponent runs. Entitas raises its add events
@@ -492,7 +492,7 @@ public sealed partial class UIEntity
     /// such as 4.99 keeps its exact digits, where a float or double would not.
     /// </summary>
     public void AddPurchaseInitialized(string newTransactionId, string newReceipt, string newIsoCurrencyCode, decimal newLocalizedPrice) {
-        var index = 577;
+        var index = UIComponentsLookup.PurchaseInitialized;
         var component = CreateComponent<PurchaseInitializedComponent>(index);
         component.transactionId = newTransactionId;
         component.receipt = newReceipt;
@@ -506,7 +506,7 @@ public sealed partial class UIEntity
     /// including those that did not change, since nothing is copied from the old component.
     /// </summary>
     public void ReplacePurchaseInitialized(string newTransactionId, string newReceipt, string newIsoCurrencyCode, decimal newLocalizedPrice) {
-        var index = 577;
+        var index = UIComponentsLookup.PurchaseInitialized;
         var component = CreateComponent<PurchaseInitializedComponent>(index);
         component.transactionId = newTransactionId;
         component.receipt = newReceipt;
@@ -516,18 +516,18 @@ public sealed partial class UIEntity
     }
 
     public void RemovePurchaseInitialized() {
-        RemoveComponent(577);
+        RemoveComponent(UIComponentsLookup.PurchaseInitialized);
     }
 
-    public PurchaseInitializedStateListenerComponent purchaseInitializedStateListener { get { return (PurchaseInitializedStateListenerComponent)GetComponent(578); } }
-    public bool hasPurchaseInitializedStateListener { get { return HasComponent(578); } }
+    public PurchaseInitializedStateListenerComponent purchaseInitializedStateListener { get { return (PurchaseInitializedStateListenerComponent)GetComponent(UIComponentsLookup.PurchaseInitializedStateListener); } }
+    public bool hasPurchaseInitializedStateListener { get { return HasComponent(UIComponentsLookup.PurchaseInitializedStateListener); } }
 
     /// <summary>
     /// The target is a UIEntityId. The listener reacts to index 577 on that entity, not on the one
     /// holding this component.
     /// </summary>
     public void AddPurchaseInitializedStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPurchaseInitializedStateListener newListener) {
-        var index = 578;
+        var index = UIComponentsLookup.PurchaseInitializedStateListener;
         var component = CreateComponent<PurchaseInitializedStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -535,7 +535,7 @@ public sealed partial class UIEntity
     }
 
     public void ReplacePurchaseInitializedStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IPurchaseInitializedStateListener newListener) {
-        var index = 578;
+        var index = UIComponentsLookup.PurchaseInitializedStateListener;
         var component = CreateComponent<PurchaseInitializedStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;

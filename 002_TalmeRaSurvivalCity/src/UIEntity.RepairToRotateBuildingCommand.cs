@@ -26,11 +26,11 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// used by the Add, Replace and Remove methods below, and GetComponent throws when nothing is
     /// attached.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.RepairStateListenerComponent repairStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RepairStateListenerComponent)GetComponent(602); } }
-    public bool hasRepairStateListener { get { return HasComponent(602); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RepairStateListenerComponent repairStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RepairStateListenerComponent)GetComponent(UIComponentsLookup.RepairStateListener); } }
+    public bool hasRepairStateListener { get { return HasComponent(UIComponentsLookup.RepairStateListener); } }
 
     public void AddRepairStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IRepairStateListener newListener) {
-        var index = 602;
+        var index = UIComponentsLookup.RepairStateListener;
         // CreateComponent may hand back a pooled instance that still holds another entity's
         // values. Both fields must be assigned before the component is attached, or the stale
         // target id or listener would leak through.
@@ -43,7 +43,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceRepairStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IRepairStateListener newListener) {
-        var index = 602;
+        var index = UIComponentsLookup.RepairStateListener;
         // This builds a fresh (or pooled) component rather than mutating the attached one.
         // ReplaceComponent then swaps it in, so observers see a replacement and the old instance
         // can return to the pool.
@@ -58,18 +58,18 @@ public sealed partial class UIEntity : Entitas.Entity {
     public void RemoveRepairStateListener() {
         // Entitas throws when the entity has no component at this index. Check
         // hasRepairStateListener first if absence is possible.
-        RemoveComponent(602);
+        RemoveComponent(UIComponentsLookup.RepairStateListener);
     }
 
     /// <summary>
     /// Like every typed getter here, this throws when the component is absent. Test
     /// hasRepairVillageCommandGroupEventListener first.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.RepairVillageCommandGroupEventListenerComponent repairVillageCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RepairVillageCommandGroupEventListenerComponent)GetComponent(603); } }
-    public bool hasRepairVillageCommandGroupEventListener { get { return HasComponent(603); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RepairVillageCommandGroupEventListenerComponent repairVillageCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RepairVillageCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.RepairVillageCommandGroupEventListener); } }
+    public bool hasRepairVillageCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.RepairVillageCommandGroupEventListener); } }
 
     public void AddRepairVillageCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRepairVillageCommandGroupEventListener newListener) {
-        var index = 603;
+        var index = UIComponentsLookup.RepairVillageCommandGroupEventListener;
         // The listener field must be set before AddComponent, since the pooled instance may still
         // reference an earlier listener.
         var component = (TalmeRa.SurvivalCity.Unity.UI.RepairVillageCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RepairVillageCommandGroupEventListenerComponent));
@@ -79,7 +79,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceRepairVillageCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRepairVillageCommandGroupEventListener newListener) {
-        var index = 603;
+        var index = UIComponentsLookup.RepairVillageCommandGroupEventListener;
         // A separate component is built for the swap so the previously attached one is not
         // modified in place.
         var component = (TalmeRa.SurvivalCity.Unity.UI.RepairVillageCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RepairVillageCommandGroupEventListenerComponent));
@@ -89,7 +89,7 @@ public sealed partial class UIEntity : Entitas.Entity {
 
     public void RemoveRepairVillageCommandGroupEventListener() {
         // This throws if no listener is attached at 603.
-        RemoveComponent(603);
+        RemoveComponent(UIComponentsLookup.RepairVillageCommandGroupEventListener);
     }
 
     /// <summary>
@@ -97,7 +97,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// unlike the typed getters.
     /// </summary>
     public bool isRepairVillageUI {
-        get { return HasComponent(604); }
+        get { return HasComponent(UIComponentsLookup.RepairVillageUI); }
         set {
             // The comparison keeps the setter idempotent. Setting true twice would otherwise call
             // AddComponent on an existing component and throw, and setting false on an entity
@@ -106,21 +106,21 @@ public sealed partial class UIEntity : Entitas.Entity {
                 if (value) {
                     // The static shared instance is attached instead of creating one, so no pooled
                     // component is involved for this flag.
-                    AddComponent(604, repairVillageUIComponent);
+                    AddComponent(UIComponentsLookup.RepairVillageUI, repairVillageUIComponent);
                 } else {
                     // Removal only detaches the index. The shared instance stays alive for other
                     // entities still flagged.
-                    RemoveComponent(604);
+                    RemoveComponent(UIComponentsLookup.RepairVillageUI);
                 }
             }
         }
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.RepairVillageUIUniqueStateListenerComponent repairVillageUIUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RepairVillageUIUniqueStateListenerComponent)GetComponent(605); } }
-    public bool hasRepairVillageUIUniqueStateListener { get { return HasComponent(605); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RepairVillageUIUniqueStateListenerComponent repairVillageUIUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RepairVillageUIUniqueStateListenerComponent)GetComponent(UIComponentsLookup.RepairVillageUIUniqueStateListener); } }
+    public bool hasRepairVillageUIUniqueStateListener { get { return HasComponent(UIComponentsLookup.RepairVillageUIUniqueStateListener); } }
 
     public void AddRepairVillageUIUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IRepairVillageUIUniqueStateListener newListener) {
-        var index = 605;
+        var index = UIComponentsLookup.RepairVillageUIUniqueStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RepairVillageUIUniqueStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RepairVillageUIUniqueStateListenerComponent));
         // Overwrite the listener, since CreateComponent may reuse a pooled component.
         component.listener = newListener;
@@ -128,7 +128,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceRepairVillageUIUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IRepairVillageUIUniqueStateListener newListener) {
-        var index = 605;
+        var index = UIComponentsLookup.RepairVillageUIUniqueStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RepairVillageUIUniqueStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RepairVillageUIUniqueStateListenerComponent));
         component.listener = newListener;
         // Adds the component when absent and replaces it when present.
@@ -136,14 +136,14 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveRepairVillageUIUniqueStateListener() {
-        RemoveComponent(605);
+        RemoveComponent(UIComponentsLookup.RepairVillageUIUniqueStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingCommandGroupEventListenerComponent requestResourcesForBuildingCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingCommandGroupEventListenerComponent)GetComponent(606); } }
-    public bool hasRequestResourcesForBuildingCommandGroupEventListener { get { return HasComponent(606); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingCommandGroupEventListenerComponent requestResourcesForBuildingCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.RequestResourcesForBuildingCommandGroupEventListener); } }
+    public bool hasRequestResourcesForBuildingCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.RequestResourcesForBuildingCommandGroupEventListener); } }
 
     public void AddRequestResourcesForBuildingCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRequestResourcesForBuildingCommandGroupEventListener newListener) {
-        var index = 606;
+        var index = UIComponentsLookup.RequestResourcesForBuildingCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingCommandGroupEventListenerComponent));
         // Overwrite the listener, since CreateComponent may reuse a pooled component.
         component.listener = newListener;
@@ -152,7 +152,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceRequestResourcesForBuildingCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRequestResourcesForBuildingCommandGroupEventListener newListener) {
-        var index = 606;
+        var index = UIComponentsLookup.RequestResourcesForBuildingCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingCommandGroupEventListenerComponent));
         component.listener = newListener;
         // Adds the component when absent and replaces it when present.
@@ -161,14 +161,14 @@ public sealed partial class UIEntity : Entitas.Entity {
 
     public void RemoveRequestResourcesForBuildingCommandGroupEventListener() {
         // This throws if nothing is attached at 606.
-        RemoveComponent(606);
+        RemoveComponent(UIComponentsLookup.RequestResourcesForBuildingCommandGroupEventListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingRepairCommandGroupEventListenerComponent requestResourcesForBuildingRepairCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingRepairCommandGroupEventListenerComponent)GetComponent(607); } }
-    public bool hasRequestResourcesForBuildingRepairCommandGroupEventListener { get { return HasComponent(607); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingRepairCommandGroupEventListenerComponent requestResourcesForBuildingRepairCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingRepairCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.RequestResourcesForBuildingRepairCommandGroupEventListener); } }
+    public bool hasRequestResourcesForBuildingRepairCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.RequestResourcesForBuildingRepairCommandGroupEventListener); } }
 
     public void AddRequestResourcesForBuildingRepairCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRequestResourcesForBuildingRepairCommandGroupEventListener newListener) {
-        var index = 607;
+        var index = UIComponentsLookup.RequestResourcesForBuildingRepairCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingRepairCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingRepairCommandGroupEventListenerComponent));
         // Overwrite the listener, since CreateComponent may reuse a pooled component.
         component.listener = newListener;
@@ -176,7 +176,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceRequestResourcesForBuildingRepairCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRequestResourcesForBuildingRepairCommandGroupEventListener newListener) {
-        var index = 607;
+        var index = UIComponentsLookup.RequestResourcesForBuildingRepairCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingRepairCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingRepairCommandGroupEventListenerComponent));
         component.listener = newListener;
         // Adds the component when absent and replaces it when present.
@@ -184,14 +184,14 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveRequestResourcesForBuildingRepairCommandGroupEventListener() {
-        RemoveComponent(607);
+        RemoveComponent(UIComponentsLookup.RequestResourcesForBuildingRepairCommandGroupEventListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingUpgradeCommandGroupEventListenerComponent requestResourcesForBuildingUpgradeCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingUpgradeCommandGroupEventListenerComponent)GetComponent(608); } }
-    public bool hasRequestResourcesForBuildingUpgradeCommandGroupEventListener { get { return HasComponent(608); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingUpgradeCommandGroupEventListenerComponent requestResourcesForBuildingUpgradeCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingUpgradeCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.RequestResourcesForBuildingUpgradeCommandGroupEventListener); } }
+    public bool hasRequestResourcesForBuildingUpgradeCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.RequestResourcesForBuildingUpgradeCommandGroupEventListener); } }
 
     public void AddRequestResourcesForBuildingUpgradeCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRequestResourcesForBuildingUpgradeCommandGroupEventListener newListener) {
-        var index = 608;
+        var index = UIComponentsLookup.RequestResourcesForBuildingUpgradeCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingUpgradeCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingUpgradeCommandGroupEventListenerComponent));
         // Overwrite the listener, since CreateComponent may reuse a pooled component.
         component.listener = newListener;
@@ -199,7 +199,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceRequestResourcesForBuildingUpgradeCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRequestResourcesForBuildingUpgradeCommandGroupEventListener newListener) {
-        var index = 608;
+        var index = UIComponentsLookup.RequestResourcesForBuildingUpgradeCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingUpgradeCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForBuildingUpgradeCommandGroupEventListenerComponent));
         component.listener = newListener;
         // Adds the component when absent and replaces it when present.
@@ -207,14 +207,14 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveRequestResourcesForBuildingUpgradeCommandGroupEventListener() {
-        RemoveComponent(608);
+        RemoveComponent(UIComponentsLookup.RequestResourcesForBuildingUpgradeCommandGroupEventListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingCommandGroupEventListenerComponent requestResourcesForInstantBuildingCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingCommandGroupEventListenerComponent)GetComponent(609); } }
-    public bool hasRequestResourcesForInstantBuildingCommandGroupEventListener { get { return HasComponent(609); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingCommandGroupEventListenerComponent requestResourcesForInstantBuildingCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.RequestResourcesForInstantBuildingCommandGroupEventListener); } }
+    public bool hasRequestResourcesForInstantBuildingCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.RequestResourcesForInstantBuildingCommandGroupEventListener); } }
 
     public void AddRequestResourcesForInstantBuildingCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRequestResourcesForInstantBuildingCommandGroupEventListener newListener) {
-        var index = 609;
+        var index = UIComponentsLookup.RequestResourcesForInstantBuildingCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingCommandGroupEventListenerComponent));
         // Overwrite the listener, since CreateComponent may reuse a pooled component.
         component.listener = newListener;
@@ -222,7 +222,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceRequestResourcesForInstantBuildingCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRequestResourcesForInstantBuildingCommandGroupEventListener newListener) {
-        var index = 609;
+        var index = UIComponentsLookup.RequestResourcesForInstantBuildingCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingCommandGroupEventListenerComponent));
         component.listener = newListener;
         // Adds the component when absent and replaces it when present.
@@ -230,14 +230,14 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveRequestResourcesForInstantBuildingCommandGroupEventListener() {
-        RemoveComponent(609);
+        RemoveComponent(UIComponentsLookup.RequestResourcesForInstantBuildingCommandGroupEventListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingRepairCommandGroupEventListenerComponent requestResourcesForInstantBuildingRepairCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingRepairCommandGroupEventListenerComponent)GetComponent(610); } }
-    public bool hasRequestResourcesForInstantBuildingRepairCommandGroupEventListener { get { return HasComponent(610); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingRepairCommandGroupEventListenerComponent requestResourcesForInstantBuildingRepairCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingRepairCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.RequestResourcesForInstantBuildingRepairCommandGroupEventListener); } }
+    public bool hasRequestResourcesForInstantBuildingRepairCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.RequestResourcesForInstantBuildingRepairCommandGroupEventListener); } }
 
     public void AddRequestResourcesForInstantBuildingRepairCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRequestResourcesForInstantBuildingRepairCommandGroupEventListener newListener) {
-        var index = 610;
+        var index = UIComponentsLookup.RequestResourcesForInstantBuildingRepairCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingRepairCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingRepairCommandGroupEventListenerComponent));
         // Overwrite the listener, since CreateComponent may reuse a pooled component.
         component.listener = newListener;
@@ -245,7 +245,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceRequestResourcesForInstantBuildingRepairCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRequestResourcesForInstantBuildingRepairCommandGroupEventListener newListener) {
-        var index = 610;
+        var index = UIComponentsLookup.RequestResourcesForInstantBuildingRepairCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingRepairCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingRepairCommandGroupEventListenerComponent));
         component.listener = newListener;
         // Adds the component when absent and replaces it when present.
@@ -253,14 +253,14 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveRequestResourcesForInstantBuildingRepairCommandGroupEventListener() {
-        RemoveComponent(610);
+        RemoveComponent(UIComponentsLookup.RequestResourcesForInstantBuildingRepairCommandGroupEventListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingUpgradeCommandGroupEventListenerComponent requestResourcesForInstantBuildingUpgradeCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingUpgradeCommandGroupEventListenerComponent)GetComponent(611); } }
-    public bool hasRequestResourcesForInstantBuildingUpgradeCommandGroupEventListener { get { return HasComponent(611); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingUpgradeCommandGroupEventListenerComponent requestResourcesForInstantBuildingUpgradeCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingUpgradeCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.RequestResourcesForInstantBuildingUpgradeCommandGroupEventListener); } }
+    public bool hasRequestResourcesForInstantBuildingUpgradeCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.RequestResourcesForInstantBuildingUpgradeCommandGroupEventListener); } }
 
     public void AddRequestResourcesForInstantBuildingUpgradeCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRequestResourcesForInstantBuildingUpgradeCommandGroupEventListener newListener) {
-        var index = 611;
+        var index = UIComponentsLookup.RequestResourcesForInstantBuildingUpgradeCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingUpgradeCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingUpgradeCommandGroupEventListenerComponent));
         // Overwrite the listener, since CreateComponent may reuse a pooled component.
         component.listener = newListener;
@@ -268,7 +268,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceRequestResourcesForInstantBuildingUpgradeCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRequestResourcesForInstantBuildingUpgradeCommandGroupEventListener newListener) {
-        var index = 611;
+        var index = UIComponentsLookup.RequestResourcesForInstantBuildingUpgradeCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingUpgradeCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RequestResourcesForInstantBuildingUpgradeCommandGroupEventListenerComponent));
         component.listener = newListener;
         // Adds the component when absent and replaces it when present.
@@ -276,14 +276,14 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveRequestResourcesForInstantBuildingUpgradeCommandGroupEventListener() {
-        RemoveComponent(611);
+        RemoveComponent(UIComponentsLookup.RequestResourcesForInstantBuildingUpgradeCommandGroupEventListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.RequestVillageCommandGroupEventListenerComponent requestVillageCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RequestVillageCommandGroupEventListenerComponent)GetComponent(612); } }
-    public bool hasRequestVillageCommandGroupEventListener { get { return HasComponent(612); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RequestVillageCommandGroupEventListenerComponent requestVillageCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RequestVillageCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.RequestVillageCommandGroupEventListener); } }
+    public bool hasRequestVillageCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.RequestVillageCommandGroupEventListener); } }
 
     public void AddRequestVillageCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRequestVillageCommandGroupEventListener newListener) {
-        var index = 612;
+        var index = UIComponentsLookup.RequestVillageCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RequestVillageCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RequestVillageCommandGroupEventListenerComponent));
         // Overwrite the listener, since CreateComponent may reuse a pooled component.
         component.listener = newListener;
@@ -291,7 +291,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceRequestVillageCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRequestVillageCommandGroupEventListener newListener) {
-        var index = 612;
+        var index = UIComponentsLookup.RequestVillageCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RequestVillageCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RequestVillageCommandGroupEventListenerComponent));
         component.listener = newListener;
         // Adds the component when absent and replaces it when present.
@@ -299,23 +299,23 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveRequestVillageCommandGroupEventListener() {
-        RemoveComponent(612);
+        RemoveComponent(UIComponentsLookup.RequestVillageCommandGroupEventListener);
     }
 
     /// <summary>
     /// A marker with no data: presence of index 613 is the whole state.
     /// </summary>
     public bool isResetUIInfo {
-        get { return HasComponent(613); }
+        get { return HasComponent(UIComponentsLookup.ResetUIInfo); }
         set {
             // The guard avoids a duplicate AddComponent or a RemoveComponent on an absent index,
             // either of which throws.
             if (value != isResetUIInfo) {
                 if (value) {
                     // The same static instance is attached to every entity flagged here.
-                    AddComponent(613, resetUIInfoComponent);
+                    AddComponent(UIComponentsLookup.ResetUIInfo, resetUIInfoComponent);
                 } else {
-                    RemoveComponent(613);
+                    RemoveComponent(UIComponentsLookup.ResetUIInfo);
                 }
             }
         }
@@ -324,11 +324,11 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// <summary>
     /// This throws when absent. Check hasResourceEventListener before reading.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.ResourceEventListenerComponent resourceEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.ResourceEventListenerComponent)GetComponent(614); } }
-    public bool hasResourceEventListener { get { return HasComponent(614); } }
+    public TalmeRa.SurvivalCity.Unity.UI.ResourceEventListenerComponent resourceEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.ResourceEventListenerComponent)GetComponent(UIComponentsLookup.ResourceEventListener); } }
+    public bool hasResourceEventListener { get { return HasComponent(UIComponentsLookup.ResourceEventListener); } }
 
     public void AddResourceEventListener(TalmeRa.SurvivalCity.Unity.UI.IResourceEventListener newListener) {
-        var index = 614;
+        var index = UIComponentsLookup.ResourceEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.ResourceEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.ResourceEventListenerComponent));
         // Overwrite the listener, since CreateComponent may reuse a pooled component.
         component.listener = newListener;
@@ -336,7 +336,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceResourceEventListener(TalmeRa.SurvivalCity.Unity.UI.IResourceEventListener newListener) {
-        var index = 614;
+        var index = UIComponentsLookup.ResourceEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.ResourceEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.ResourceEventListenerComponent));
         component.listener = newListener;
         // Adds the component when absent and replaces it when present.
@@ -345,18 +345,18 @@ public sealed partial class UIEntity : Entitas.Entity {
 
     public void RemoveResourceEventListener() {
         // This throws if no resource event listener is attached.
-        RemoveComponent(614);
+        RemoveComponent(UIComponentsLookup.ResourceEventListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.ResourceStateListenerComponent resourceStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.ResourceStateListenerComponent)GetComponent(615); } }
-    public bool hasResourceStateListener { get { return HasComponent(615); } }
+    public TalmeRa.SurvivalCity.Unity.UI.ResourceStateListenerComponent resourceStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.ResourceStateListenerComponent)GetComponent(UIComponentsLookup.ResourceStateListener); } }
+    public bool hasResourceStateListener { get { return HasComponent(UIComponentsLookup.ResourceStateListener); } }
 
     /// <summary>
     /// Resource state listeners carry the id of the entity they watch alongside the listener. Both
     /// are set on the component before attaching.
     /// </summary>
     public void AddResourceStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IResourceStateListener newListener) {
-        var index = 615;
+        var index = UIComponentsLookup.ResourceStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.ResourceStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.ResourceStateListenerComponent));
         // Assign before AddComponent, because a pooled instance may still hold a previous target
         // id.
@@ -366,7 +366,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceResourceStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IResourceStateListener newListener) {
-        var index = 615;
+        var index = UIComponentsLookup.ResourceStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.ResourceStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.ResourceStateListenerComponent));
         // Both fields are overwritten because the incoming component may be a recycled one.
         component.targetEntityId = newTargetEntityId;
@@ -376,14 +376,14 @@ public sealed partial class UIEntity : Entitas.Entity {
 
     public void RemoveResourceStateListener() {
         // This throws if no resource state listener is attached.
-        RemoveComponent(615);
+        RemoveComponent(UIComponentsLookup.ResourceStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.RestartGroupEventListenerComponent restartGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RestartGroupEventListenerComponent)GetComponent(616); } }
-    public bool hasRestartGroupEventListener { get { return HasComponent(616); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RestartGroupEventListenerComponent restartGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RestartGroupEventListenerComponent)GetComponent(UIComponentsLookup.RestartGroupEventListener); } }
+    public bool hasRestartGroupEventListener { get { return HasComponent(UIComponentsLookup.RestartGroupEventListener); } }
 
     public void AddRestartGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRestartGroupEventListener newListener) {
-        var index = 616;
+        var index = UIComponentsLookup.RestartGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RestartGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RestartGroupEventListenerComponent));
         // Overwrite the listener, since CreateComponent may reuse a pooled component.
         component.listener = newListener;
@@ -391,7 +391,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceRestartGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRestartGroupEventListener newListener) {
-        var index = 616;
+        var index = UIComponentsLookup.RestartGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RestartGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RestartGroupEventListenerComponent));
         component.listener = newListener;
         // Adds the component when absent and replaces it when present.
@@ -399,14 +399,14 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveRestartGroupEventListener() {
-        RemoveComponent(616);
+        RemoveComponent(UIComponentsLookup.RestartGroupEventListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.RestartNightCommandGroupEventListenerComponent restartNightCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RestartNightCommandGroupEventListenerComponent)GetComponent(617); } }
-    public bool hasRestartNightCommandGroupEventListener { get { return HasComponent(617); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RestartNightCommandGroupEventListenerComponent restartNightCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RestartNightCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.RestartNightCommandGroupEventListener); } }
+    public bool hasRestartNightCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.RestartNightCommandGroupEventListener); } }
 
     public void AddRestartNightCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRestartNightCommandGroupEventListener newListener) {
-        var index = 617;
+        var index = UIComponentsLookup.RestartNightCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RestartNightCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RestartNightCommandGroupEventListenerComponent));
         // Overwrite the listener, since CreateComponent may reuse a pooled component.
         component.listener = newListener;
@@ -414,7 +414,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceRestartNightCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRestartNightCommandGroupEventListener newListener) {
-        var index = 617;
+        var index = UIComponentsLookup.RestartNightCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RestartNightCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RestartNightCommandGroupEventListenerComponent));
         component.listener = newListener;
         // Adds the component when absent and replaces it when present.
@@ -422,14 +422,14 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveRestartNightCommandGroupEventListener() {
-        RemoveComponent(617);
+        RemoveComponent(UIComponentsLookup.RestartNightCommandGroupEventListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.RestartNightResponseCommandGroupEventListenerComponent restartNightResponseCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RestartNightResponseCommandGroupEventListenerComponent)GetComponent(618); } }
-    public bool hasRestartNightResponseCommandGroupEventListener { get { return HasComponent(618); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RestartNightResponseCommandGroupEventListenerComponent restartNightResponseCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RestartNightResponseCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.RestartNightResponseCommandGroupEventListener); } }
+    public bool hasRestartNightResponseCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.RestartNightResponseCommandGroupEventListener); } }
 
     public void AddRestartNightResponseCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRestartNightResponseCommandGroupEventListener newListener) {
-        var index = 618;
+        var index = UIComponentsLookup.RestartNightResponseCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RestartNightResponseCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RestartNightResponseCommandGroupEventListenerComponent));
         // Overwrite the listener, since CreateComponent may reuse a pooled component.
         component.listener = newListener;
@@ -437,7 +437,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceRestartNightResponseCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRestartNightResponseCommandGroupEventListener newListener) {
-        var index = 618;
+        var index = UIComponentsLookup.RestartNightResponseCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RestartNightResponseCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RestartNightResponseCommandGroupEventListenerComponent));
         component.listener = newListener;
         // Adds the component when absent and replaces it when present.
@@ -445,33 +445,33 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveRestartNightResponseCommandGroupEventListener() {
-        RemoveComponent(618);
+        RemoveComponent(UIComponentsLookup.RestartNightResponseCommandGroupEventListener);
     }
 
     /// <summary>
     /// A marker with no data: presence of index 619 is the whole state.
     /// </summary>
     public bool isRestorePurchasesMessage {
-        get { return HasComponent(619); }
+        get { return HasComponent(UIComponentsLookup.RestorePurchasesMessage); }
         set {
             // The guard avoids a duplicate AddComponent or a RemoveComponent on an absent index,
             // either of which throws.
             if (value != isRestorePurchasesMessage) {
                 if (value) {
                     // The same static instance is attached to every entity flagged here.
-                    AddComponent(619, restorePurchasesMessageComponent);
+                    AddComponent(UIComponentsLookup.RestorePurchasesMessage, restorePurchasesMessageComponent);
                 } else {
-                    RemoveComponent(619);
+                    RemoveComponent(UIComponentsLookup.RestorePurchasesMessage);
                 }
             }
         }
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.RestorePurchasesResponseCommandGroupEventListenerComponent restorePurchasesResponseCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RestorePurchasesResponseCommandGroupEventListenerComponent)GetComponent(620); } }
-    public bool hasRestorePurchasesResponseCommandGroupEventListener { get { return HasComponent(620); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RestorePurchasesResponseCommandGroupEventListenerComponent restorePurchasesResponseCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RestorePurchasesResponseCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.RestorePurchasesResponseCommandGroupEventListener); } }
+    public bool hasRestorePurchasesResponseCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.RestorePurchasesResponseCommandGroupEventListener); } }
 
     public void AddRestorePurchasesResponseCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRestorePurchasesResponseCommandGroupEventListener newListener) {
-        var index = 620;
+        var index = UIComponentsLookup.RestorePurchasesResponseCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RestorePurchasesResponseCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RestorePurchasesResponseCommandGroupEventListenerComponent));
         // Overwrite the listener, since CreateComponent may reuse a pooled component.
         component.listener = newListener;
@@ -479,7 +479,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceRestorePurchasesResponseCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRestorePurchasesResponseCommandGroupEventListener newListener) {
-        var index = 620;
+        var index = UIComponentsLookup.RestorePurchasesResponseCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RestorePurchasesResponseCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RestorePurchasesResponseCommandGroupEventListenerComponent));
         component.listener = newListener;
         // Adds the component when absent and replaces it when present.
@@ -487,14 +487,14 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveRestorePurchasesResponseCommandGroupEventListener() {
-        RemoveComponent(620);
+        RemoveComponent(UIComponentsLookup.RestorePurchasesResponseCommandGroupEventListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.RewardResponseCommandGroupEventListenerComponent rewardResponseCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RewardResponseCommandGroupEventListenerComponent)GetComponent(621); } }
-    public bool hasRewardResponseCommandGroupEventListener { get { return HasComponent(621); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RewardResponseCommandGroupEventListenerComponent rewardResponseCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RewardResponseCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.RewardResponseCommandGroupEventListener); } }
+    public bool hasRewardResponseCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.RewardResponseCommandGroupEventListener); } }
 
     public void AddRewardResponseCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRewardResponseCommandGroupEventListener newListener) {
-        var index = 621;
+        var index = UIComponentsLookup.RewardResponseCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RewardResponseCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RewardResponseCommandGroupEventListenerComponent));
         // Overwrite the listener, since CreateComponent may reuse a pooled component.
         component.listener = newListener;
@@ -502,7 +502,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceRewardResponseCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRewardResponseCommandGroupEventListener newListener) {
-        var index = 621;
+        var index = UIComponentsLookup.RewardResponseCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RewardResponseCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RewardResponseCommandGroupEventListenerComponent));
         component.listener = newListener;
         // Adds the component when absent and replaces it when present.
@@ -510,17 +510,17 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveRewardResponseCommandGroupEventListener() {
-        RemoveComponent(621);
+        RemoveComponent(UIComponentsLookup.RewardResponseCommandGroupEventListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.RollStateListenerComponent rollStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RollStateListenerComponent)GetComponent(622); } }
-    public bool hasRollStateListener { get { return HasComponent(622); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RollStateListenerComponent rollStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RollStateListenerComponent)GetComponent(UIComponentsLookup.RollStateListener); } }
+    public bool hasRollStateListener { get { return HasComponent(UIComponentsLookup.RollStateListener); } }
 
     /// <summary>
     /// Roll state listeners also record the target entity id they observe.
     /// </summary>
     public void AddRollStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IRollStateListener newListener) {
-        var index = 622;
+        var index = UIComponentsLookup.RollStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RollStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RollStateListenerComponent));
         // Assign before AddComponent, because a pooled instance may still hold a previous target
         // id.
@@ -530,7 +530,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceRollStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IRollStateListener newListener) {
-        var index = 622;
+        var index = UIComponentsLookup.RollStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RollStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RollStateListenerComponent));
         // Both fields are overwritten because the incoming component may be a recycled one.
         component.targetEntityId = newTargetEntityId;
@@ -540,14 +540,14 @@ public sealed partial class UIEntity : Entitas.Entity {
 
     public void RemoveRollStateListener() {
         // This throws if no roll state listener is attached.
-        RemoveComponent(622);
+        RemoveComponent(UIComponentsLookup.RollStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.RotateBuildingCommandGroupEventListenerComponent rotateBuildingCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RotateBuildingCommandGroupEventListenerComponent)GetComponent(623); } }
-    public bool hasRotateBuildingCommandGroupEventListener { get { return HasComponent(623); } }
+    public TalmeRa.SurvivalCity.Unity.UI.RotateBuildingCommandGroupEventListenerComponent rotateBuildingCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.RotateBuildingCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.RotateBuildingCommandGroupEventListener); } }
+    public bool hasRotateBuildingCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.RotateBuildingCommandGroupEventListener); } }
 
     public void AddRotateBuildingCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IRotateBuildingCommandGroupEventListener newListener) {
-        var index = 623;
+        var index = UIComponentsLookup.RotateBuildingCommandGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.RotateBuildingCommandGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.RotateBuildingCommandGroupEventListenerComponent));
         // Overwrite the listener, since CreateComponent may reuse a pooled component.
         component.listener = newListener;

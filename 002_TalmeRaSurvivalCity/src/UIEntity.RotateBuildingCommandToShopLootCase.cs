@@ -27,7 +27,7 @@ public sealed partial class UIEntity : Entitas.Entity
     {
         // Removes the listener so the interface stops receiving rotate-building group events. As
         // in the other Remove methods, nothing here checks that the component is present first.
-        RemoveComponent(623);
+        RemoveComponent(UIComponentsLookup.RotateBuildingCommandGroupEventListener);
     }
 
     /// <summary>
@@ -35,8 +35,8 @@ public sealed partial class UIEntity : Entitas.Entity
     /// hasRotateBuildingCommandTargetListener first, because the getter does not check presence
     /// itself.
     /// </summary>
-    public RotateBuildingCommandTargetListenerComponent rotateBuildingCommandTargetListener { get { return (RotateBuildingCommandTargetListenerComponent)GetComponent(624); } }
-    public bool hasRotateBuildingCommandTargetListener { get { return HasComponent(624); } }
+    public RotateBuildingCommandTargetListenerComponent rotateBuildingCommandTargetListener { get { return (RotateBuildingCommandTargetListenerComponent)GetComponent(UIComponentsLookup.RotateBuildingCommandTargetListener); } }
+    public bool hasRotateBuildingCommandTargetListener { get { return HasComponent(UIComponentsLookup.RotateBuildingCommandTargetListener); } }
 
     /// <summary>
     /// A target listener pairs a listener with the id of the core entity it watches. Both values
@@ -69,11 +69,11 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveRotateBuildingCommandTargetListener()
     {
-        RemoveComponent(624);
+        RemoveComponent(UIComponentsLookup.RotateBuildingCommandTargetListener);
     }
 
-    public RotateBuildingInPositionCommandGroupEventListenerComponent rotateBuildingInPositionCommandGroupEventListener { get { return (RotateBuildingInPositionCommandGroupEventListenerComponent)GetComponent(625); } }
-    public bool hasRotateBuildingInPositionCommandGroupEventListener { get { return HasComponent(625); } }
+    public RotateBuildingInPositionCommandGroupEventListenerComponent rotateBuildingInPositionCommandGroupEventListener { get { return (RotateBuildingInPositionCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.RotateBuildingInPositionCommandGroupEventListener); } }
+    public bool hasRotateBuildingInPositionCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.RotateBuildingInPositionCommandGroupEventListener); } }
 
     public void AddRotateBuildingInPositionCommandGroupEventListener(IRotateBuildingInPositionCommandGroupEventListener newListener)
     {
@@ -93,11 +93,11 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveRotateBuildingInPositionCommandGroupEventListener()
     {
-        RemoveComponent(625);
+        RemoveComponent(UIComponentsLookup.RotateBuildingInPositionCommandGroupEventListener);
     }
 
-    public RotateBuildingWithChangedPositionCommandGroupEventListenerComponent rotateBuildingWithChangedPositionCommandGroupEventListener { get { return (RotateBuildingWithChangedPositionCommandGroupEventListenerComponent)GetComponent(626); } }
-    public bool hasRotateBuildingWithChangedPositionCommandGroupEventListener { get { return HasComponent(626); } }
+    public RotateBuildingWithChangedPositionCommandGroupEventListenerComponent rotateBuildingWithChangedPositionCommandGroupEventListener { get { return (RotateBuildingWithChangedPositionCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.RotateBuildingWithChangedPositionCommandGroupEventListener); } }
+    public bool hasRotateBuildingWithChangedPositionCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.RotateBuildingWithChangedPositionCommandGroupEventListener); } }
 
     public void AddRotateBuildingWithChangedPositionCommandGroupEventListener(IRotateBuildingWithChangedPositionCommandGroupEventListener newListener)
     {
@@ -117,11 +117,11 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveRotateBuildingWithChangedPositionCommandGroupEventListener()
     {
-        RemoveComponent(626);
+        RemoveComponent(UIComponentsLookup.RotateBuildingWithChangedPositionCommandGroupEventListener);
     }
 
-    public RotatedStateListenerComponent rotatedStateListener { get { return (RotatedStateListenerComponent)GetComponent(627); } }
-    public bool hasRotatedStateListener { get { return HasComponent(627); } }
+    public RotatedStateListenerComponent rotatedStateListener { get { return (RotatedStateListenerComponent)GetComponent(UIComponentsLookup.RotatedStateListener); } }
+    public bool hasRotatedStateListener { get { return HasComponent(UIComponentsLookup.RotatedStateListener); } }
 
     /// <summary>
     /// Ties the rotated-state listener to one core entity through its id. The listener and its
@@ -147,15 +147,15 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveRotatedStateListener()
     {
-        RemoveComponent(627);
+        RemoveComponent(UIComponentsLookup.RotatedStateListener);
     }
 
     /// <summary>
     /// Ruin events reach a single listener held in slot 628. Registering another listener replaces
     /// the first rather than adding a second.
     /// </summary>
-    public RuinEventListenerComponent ruinEventListener { get { return (RuinEventListenerComponent)GetComponent(628); } }
-    public bool hasRuinEventListener { get { return HasComponent(628); } }
+    public RuinEventListenerComponent ruinEventListener { get { return (RuinEventListenerComponent)GetComponent(UIComponentsLookup.RuinEventListener); } }
+    public bool hasRuinEventListener { get { return HasComponent(UIComponentsLookup.RuinEventListener); } }
 
     public void AddRuinEventListener(IRuinEventListener newListener)
     {
@@ -175,11 +175,11 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveRuinEventListener()
     {
-        RemoveComponent(628);
+        RemoveComponent(UIComponentsLookup.RuinEventListener);
     }
 
-    public RuinStateListenerComponent ruinStateListener { get { return (RuinStateListenerComponent)GetComponent(629); } }
-    public bool hasRuinStateListener { get { return HasComponent(629); } }
+    public RuinStateListenerComponent ruinStateListener { get { return (RuinStateListenerComponent)GetComponent(UIComponentsLookup.RuinStateListener); } }
+    public bool hasRuinStateListener { get { return HasComponent(UIComponentsLookup.RuinStateListener); } }
 
     /// <summary>
     /// The state listeners for ruin, running, rotated and selected follow the same shape. Each
@@ -206,11 +206,11 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveRuinStateListener()
     {
-        RemoveComponent(629);
+        RemoveComponent(UIComponentsLookup.RuinStateListener);
     }
 
-    public RunningStateStateListenerComponent runningStateStateListener { get { return (RunningStateStateListenerComponent)GetComponent(630); } }
-    public bool hasRunningStateStateListener { get { return HasComponent(630); } }
+    public RunningStateStateListenerComponent runningStateStateListener { get { return (RunningStateStateListenerComponent)GetComponent(UIComponentsLookup.RunningStateStateListener); } }
+    public bool hasRunningStateStateListener { get { return HasComponent(UIComponentsLookup.RunningStateStateListener); } }
 
     public void AddRunningStateStateListener(CoreEntityId newTargetEntityId, IRunningStateStateListener newListener)
     {
@@ -232,15 +232,15 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveRunningStateStateListener()
     {
-        RemoveComponent(630);
+        RemoveComponent(UIComponentsLookup.RunningStateStateListener);
     }
 
     /// <summary>
     /// Holds the building the rush interface is working on. The name says listener, but this slot
     /// stores data, a BuildingId and a TemplateId, rather than a callback.
     /// </summary>
-    public RushBuildingInfoComponent rushBuildingInfo { get { return (RushBuildingInfoComponent)GetComponent(631); } }
-    public bool hasRushBuildingInfo { get { return HasComponent(631); } }
+    public RushBuildingInfoComponent rushBuildingInfo { get { return (RushBuildingInfoComponent)GetComponent(UIComponentsLookup.RushBuildingInfo); } }
+    public bool hasRushBuildingInfo { get { return HasComponent(UIComponentsLookup.RushBuildingInfo); } }
 
     /// <summary>
     /// The building id and template id are stored together. Callers pass both, so the template
@@ -271,7 +271,7 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveRushBuildingInfo()
     {
-        RemoveComponent(631);
+        RemoveComponent(UIComponentsLookup.RushBuildingInfo);
     }
 
     /// <summary>
@@ -279,7 +279,7 @@ public sealed partial class UIEntity : Entitas.Entity
     /// </summary>
     public bool isRushBuildingUI
     {
-        get { return HasComponent(632); }
+        get { return HasComponent(UIComponentsLookup.RushBuildingUI); }
         set
         {
             // The equality check keeps repeated assignments from adding a component that is
@@ -292,11 +292,11 @@ public sealed partial class UIEntity : Entitas.Entity
                     // Attaches the shared rushBuildingUIComponent instance, which is held outside
                     // this partial class. Because the component has no fields, one instance can
                     // serve every entity.
-                    AddComponent(632, rushBuildingUIComponent);
+                    AddComponent(UIComponentsLookup.RushBuildingUI, rushBuildingUIComponent);
                 }
                 else
                 {
-                    RemoveComponent(632);
+                    RemoveComponent(UIComponentsLookup.RushBuildingUI);
                 }
             }
         }
@@ -307,8 +307,8 @@ public sealed partial class UIEntity : Entitas.Entity
     /// take no target id. They watch state that exists once in the context, not state on a
     /// particular entity.
     /// </summary>
-    public RushBuildingUIUniqueStateListenerComponent rushBuildingUIUniqueStateListener { get { return (RushBuildingUIUniqueStateListenerComponent)GetComponent(633); } }
-    public bool hasRushBuildingUIUniqueStateListener { get { return HasComponent(633); } }
+    public RushBuildingUIUniqueStateListenerComponent rushBuildingUIUniqueStateListener { get { return (RushBuildingUIUniqueStateListenerComponent)GetComponent(UIComponentsLookup.RushBuildingUIUniqueStateListener); } }
+    public bool hasRushBuildingUIUniqueStateListener { get { return HasComponent(UIComponentsLookup.RushBuildingUIUniqueStateListener); } }
 
     public void AddRushBuildingUIUniqueStateListener(IRushBuildingUIUniqueStateListener newListener)
     {
@@ -328,11 +328,11 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveRushBuildingUIUniqueStateListener()
     {
-        RemoveComponent(633);
+        RemoveComponent(UIComponentsLookup.RushBuildingUIUniqueStateListener);
     }
 
-    public SavePlayerSettingsCommandGroupEventListenerComponent savePlayerSettingsCommandGroupEventListener { get { return (SavePlayerSettingsCommandGroupEventListenerComponent)GetComponent(634); } }
-    public bool hasSavePlayerSettingsCommandGroupEventListener { get { return HasComponent(634); } }
+    public SavePlayerSettingsCommandGroupEventListenerComponent savePlayerSettingsCommandGroupEventListener { get { return (SavePlayerSettingsCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.SavePlayerSettingsCommandGroupEventListener); } }
+    public bool hasSavePlayerSettingsCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.SavePlayerSettingsCommandGroupEventListener); } }
 
     public void AddSavePlayerSettingsCommandGroupEventListener(ISavePlayerSettingsCommandGroupEventListener newListener)
     {
@@ -352,11 +352,11 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveSavePlayerSettingsCommandGroupEventListener()
     {
-        RemoveComponent(634);
+        RemoveComponent(UIComponentsLookup.SavePlayerSettingsCommandGroupEventListener);
     }
 
-    public SeasonUniqueStateListenerComponent seasonUniqueStateListener { get { return (SeasonUniqueStateListenerComponent)GetComponent(635); } }
-    public bool hasSeasonUniqueStateListener { get { return HasComponent(635); } }
+    public SeasonUniqueStateListenerComponent seasonUniqueStateListener { get { return (SeasonUniqueStateListenerComponent)GetComponent(UIComponentsLookup.SeasonUniqueStateListener); } }
+    public bool hasSeasonUniqueStateListener { get { return HasComponent(UIComponentsLookup.SeasonUniqueStateListener); } }
 
     public void AddSeasonUniqueStateListener(ISeasonUniqueStateListener newListener)
     {
@@ -376,11 +376,11 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveSeasonUniqueStateListener()
     {
-        RemoveComponent(635);
+        RemoveComponent(UIComponentsLookup.SeasonUniqueStateListener);
     }
 
-    public SelectConsumableCommandGroupEventListenerComponent selectConsumableCommandGroupEventListener { get { return (SelectConsumableCommandGroupEventListenerComponent)GetComponent(636); } }
-    public bool hasSelectConsumableCommandGroupEventListener { get { return HasComponent(636); } }
+    public SelectConsumableCommandGroupEventListenerComponent selectConsumableCommandGroupEventListener { get { return (SelectConsumableCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.SelectConsumableCommandGroupEventListener); } }
+    public bool hasSelectConsumableCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.SelectConsumableCommandGroupEventListener); } }
 
     public void AddSelectConsumableCommandGroupEventListener(ISelectConsumableCommandGroupEventListener newListener)
     {
@@ -400,11 +400,11 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveSelectConsumableCommandGroupEventListener()
     {
-        RemoveComponent(636);
+        RemoveComponent(UIComponentsLookup.SelectConsumableCommandGroupEventListener);
     }
 
-    public SelectedBuildingAddedOrRemovedEventListenerComponent selectedBuildingAddedOrRemovedEventListener { get { return (SelectedBuildingAddedOrRemovedEventListenerComponent)GetComponent(637); } }
-    public bool hasSelectedBuildingAddedOrRemovedEventListener { get { return HasComponent(637); } }
+    public SelectedBuildingAddedOrRemovedEventListenerComponent selectedBuildingAddedOrRemovedEventListener { get { return (SelectedBuildingAddedOrRemovedEventListenerComponent)GetComponent(UIComponentsLookup.SelectedBuildingAddedOrRemovedEventListener); } }
+    public bool hasSelectedBuildingAddedOrRemovedEventListener { get { return HasComponent(UIComponentsLookup.SelectedBuildingAddedOrRemovedEventListener); } }
 
     public void AddSelectedBuildingAddedOrRemovedEventListener(ISelectedBuildingAddedOrRemovedEventListener newListener)
     {
@@ -424,11 +424,11 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveSelectedBuildingAddedOrRemovedEventListener()
     {
-        RemoveComponent(637);
+        RemoveComponent(UIComponentsLookup.SelectedBuildingAddedOrRemovedEventListener);
     }
 
-    public SelectedEventListenerComponent selectedEventListener { get { return (SelectedEventListenerComponent)GetComponent(638); } }
-    public bool hasSelectedEventListener { get { return HasComponent(638); } }
+    public SelectedEventListenerComponent selectedEventListener { get { return (SelectedEventListenerComponent)GetComponent(UIComponentsLookup.SelectedEventListener); } }
+    public bool hasSelectedEventListener { get { return HasComponent(UIComponentsLookup.SelectedEventListener); } }
 
     public void AddSelectedEventListener(ISelectedEventListener newListener)
     {
@@ -448,11 +448,11 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveSelectedEventListener()
     {
-        RemoveComponent(638);
+        RemoveComponent(UIComponentsLookup.SelectedEventListener);
     }
 
-    public SelectedGatherableResourceAddedOrRemovedEventListenerComponent selectedGatherableResourceAddedOrRemovedEventListener { get { return (SelectedGatherableResourceAddedOrRemovedEventListenerComponent)GetComponent(639); } }
-    public bool hasSelectedGatherableResourceAddedOrRemovedEventListener { get { return HasComponent(639); } }
+    public SelectedGatherableResourceAddedOrRemovedEventListenerComponent selectedGatherableResourceAddedOrRemovedEventListener { get { return (SelectedGatherableResourceAddedOrRemovedEventListenerComponent)GetComponent(UIComponentsLookup.SelectedGatherableResourceAddedOrRemovedEventListener); } }
+    public bool hasSelectedGatherableResourceAddedOrRemovedEventListener { get { return HasComponent(UIComponentsLookup.SelectedGatherableResourceAddedOrRemovedEventListener); } }
 
     public void AddSelectedGatherableResourceAddedOrRemovedEventListener(ISelectedGatherableResourceAddedOrRemovedEventListener newListener)
     {
@@ -472,15 +472,15 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveSelectedGatherableResourceAddedOrRemovedEventListener()
     {
-        RemoveComponent(639);
+        RemoveComponent(UIComponentsLookup.SelectedGatherableResourceAddedOrRemovedEventListener);
     }
 
     /// <summary>
     /// Records which leaderboard is selected, as a MetaEntityId. This is a different id space from
     /// the CoreEntityId targets used by the building listeners.
     /// </summary>
-    public SelectedLeaderboardComponent selectedLeaderboard { get { return (SelectedLeaderboardComponent)GetComponent(640); } }
-    public bool hasSelectedLeaderboard { get { return HasComponent(640); } }
+    public SelectedLeaderboardComponent selectedLeaderboard { get { return (SelectedLeaderboardComponent)GetComponent(UIComponentsLookup.SelectedLeaderboard); } }
+    public bool hasSelectedLeaderboard { get { return HasComponent(UIComponentsLookup.SelectedLeaderboard); } }
 
     /// <summary>
     /// Fails if a leaderboard is already selected. Use ReplaceSelectedLeaderboard to switch from
@@ -506,11 +506,11 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveSelectedLeaderboard()
     {
-        RemoveComponent(640);
+        RemoveComponent(UIComponentsLookup.SelectedLeaderboard);
     }
 
-    public SelectedLeaderboardUniqueStateListenerComponent selectedLeaderboardUniqueStateListener { get { return (SelectedLeaderboardUniqueStateListenerComponent)GetComponent(641); } }
-    public bool hasSelectedLeaderboardUniqueStateListener { get { return HasComponent(641); } }
+    public SelectedLeaderboardUniqueStateListenerComponent selectedLeaderboardUniqueStateListener { get { return (SelectedLeaderboardUniqueStateListenerComponent)GetComponent(UIComponentsLookup.SelectedLeaderboardUniqueStateListener); } }
+    public bool hasSelectedLeaderboardUniqueStateListener { get { return HasComponent(UIComponentsLookup.SelectedLeaderboardUniqueStateListener); } }
 
     /// <summary>
     /// Pairs with the selectedLeaderboard data in slot 640. That data stores the selection, while
@@ -534,11 +534,11 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveSelectedLeaderboardUniqueStateListener()
     {
-        RemoveComponent(641);
+        RemoveComponent(UIComponentsLookup.SelectedLeaderboardUniqueStateListener);
     }
 
-    public SelectedStateListenerComponent selectedStateListener { get { return (SelectedStateListenerComponent)GetComponent(642); } }
-    public bool hasSelectedStateListener { get { return HasComponent(642); } }
+    public SelectedStateListenerComponent selectedStateListener { get { return (SelectedStateListenerComponent)GetComponent(UIComponentsLookup.SelectedStateListener); } }
+    public bool hasSelectedStateListener { get { return HasComponent(UIComponentsLookup.SelectedStateListener); } }
 
     public void AddSelectedStateListener(CoreEntityId newTargetEntityId, ISelectedStateListener newListener)
     {
@@ -560,11 +560,11 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveSelectedStateListener()
     {
-        RemoveComponent(642);
+        RemoveComponent(UIComponentsLookup.SelectedStateListener);
     }
 
-    public SetStartSurvivorsAndRequestStatsCommandGroupEventListenerComponent setStartSurvivorsAndRequestStatsCommandGroupEventListener { get { return (SetStartSurvivorsAndRequestStatsCommandGroupEventListenerComponent)GetComponent(643); } }
-    public bool hasSetStartSurvivorsAndRequestStatsCommandGroupEventListener { get { return HasComponent(643); } }
+    public SetStartSurvivorsAndRequestStatsCommandGroupEventListenerComponent setStartSurvivorsAndRequestStatsCommandGroupEventListener { get { return (SetStartSurvivorsAndRequestStatsCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.SetStartSurvivorsAndRequestStatsCommandGroupEventListener); } }
+    public bool hasSetStartSurvivorsAndRequestStatsCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.SetStartSurvivorsAndRequestStatsCommandGroupEventListener); } }
 
     public void AddSetStartSurvivorsAndRequestStatsCommandGroupEventListener(ISetStartSurvivorsAndRequestStatsCommandGroupEventListener newListener)
     {
@@ -584,13 +584,13 @@ public sealed partial class UIEntity : Entitas.Entity
 
     public void RemoveSetStartSurvivorsAndRequestStatsCommandGroupEventListener()
     {
-        RemoveComponent(643);
+        RemoveComponent(UIComponentsLookup.SetStartSurvivorsAndRequestStatsCommandGroupEventListener);
     }
 
     /// <summary>
     /// Only read accessors are given for the shop loot case. The cast assumes slot 644 holds a
     /// ShopLootCaseComponent, so check hasShopLootCase before reading it.
     /// </summary>
-    public ShopLootCaseComponent shopLootCase { get { return (ShopLootCaseComponent)GetComponent(644); } }
-    public bool hasShopLootCase { get { return HasComponent(644); } }
+    public ShopLootCaseComponent shopLootCase { get { return (ShopLootCaseComponent)GetComponent(UIComponentsLookup.ShopLootCase); } }
+    public bool hasShopLootCase { get { return HasComponent(UIComponentsLookup.ShopLootCase); } }
 }

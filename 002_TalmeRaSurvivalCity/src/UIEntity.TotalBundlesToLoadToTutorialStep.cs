@@ -9,7 +9,7 @@ public sealed partial class UIEntity {
         // 812 must stay equal to the index this component type is registered under in the UI
         // context. The Remove, Add and getter members use the same literal, so a change here must
         // be made in all of them.
-        var componentIndex = 812;
+        var componentIndex = UIComponentsLookup.TotalBundlesToLoad;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TotalBundlesToLoadComponent>(componentIndex);
         component.value = newValue;
         component.totalSize = newTotalSize;
@@ -21,7 +21,7 @@ public sealed partial class UIEntity {
     /// should check the matching has-property first.
     /// </summary>
     public void RemoveTotalBundlesToLoad() {
-        RemoveComponent(812);
+        RemoveComponent(UIComponentsLookup.TotalBundlesToLoad);
     }
 
     /// <summary>
@@ -29,8 +29,8 @@ public sealed partial class UIEntity {
     /// before this getter. The cast only holds while 813 is the index this listener type is
     /// registered under.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.TotalBundlesToLoadStateListenerComponent totalBundlesToLoadStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TotalBundlesToLoadStateListenerComponent)GetComponent(813); } }
-    public bool hasTotalBundlesToLoadStateListener { get { return HasComponent(813); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TotalBundlesToLoadStateListenerComponent totalBundlesToLoadStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TotalBundlesToLoadStateListenerComponent)GetComponent(UIComponentsLookup.TotalBundlesToLoadStateListener); } }
+    public bool hasTotalBundlesToLoadStateListener { get { return HasComponent(UIComponentsLookup.TotalBundlesToLoadStateListener); } }
 
     /// <summary>
     /// Add throws if the entity already has index 813. Use Replace to change the target or listener
@@ -38,7 +38,7 @@ public sealed partial class UIEntity {
     /// state listeners in this file, which take a CoreEntityId.
     /// </summary>
     public void AddTotalBundlesToLoadStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ITotalBundlesToLoadStateListener newListener) {
-        var componentIndex = 813;
+        var componentIndex = UIComponentsLookup.TotalBundlesToLoadStateListener;
         // The instance may come from the component pool, so both fields are written
         // unconditionally. Leaving either one out would carry over data from a previously removed
         // listener.
@@ -54,7 +54,7 @@ public sealed partial class UIEntity {
     /// change.
     /// </summary>
     public void ReplaceTotalBundlesToLoadStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ITotalBundlesToLoadStateListener newListener) {
-        var componentIndex = 813;
+        var componentIndex = UIComponentsLookup.TotalBundlesToLoadStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TotalBundlesToLoadStateListenerComponent>(componentIndex);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -62,15 +62,15 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveTotalBundlesToLoadStateListener() {
-        RemoveComponent(813);
+        RemoveComponent(UIComponentsLookup.TotalBundlesToLoadStateListener);
     }
 
     /// <summary>
     /// Index 814 ties this getter to TotalCooldownStateListenerComponent. Reading it without
     /// hasTotalCooldownStateListener being true throws.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.TotalCooldownStateListenerComponent totalCooldownStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TotalCooldownStateListenerComponent)GetComponent(814); } }
-    public bool hasTotalCooldownStateListener { get { return HasComponent(814); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TotalCooldownStateListenerComponent totalCooldownStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TotalCooldownStateListenerComponent)GetComponent(UIComponentsLookup.TotalCooldownStateListener); } }
+    public bool hasTotalCooldownStateListener { get { return HasComponent(UIComponentsLookup.TotalCooldownStateListener); } }
 
     /// <summary>
     /// Add requires index 814 to be absent and throws otherwise. The listener reference is stored
@@ -78,7 +78,7 @@ public sealed partial class UIEntity {
     /// replaced.
     /// </summary>
     public void AddTotalCooldownStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ITotalCooldownStateListener newListener) {
-        var componentIndex = 814;
+        var componentIndex = UIComponentsLookup.TotalCooldownStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TotalCooldownStateListenerComponent>(componentIndex);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -90,7 +90,7 @@ public sealed partial class UIEntity {
     /// component instance goes back to the pool and should not be held onto after this call.
     /// </summary>
     public void ReplaceTotalCooldownStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ITotalCooldownStateListener newListener) {
-        var componentIndex = 814;
+        var componentIndex = UIComponentsLookup.TotalCooldownStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TotalCooldownStateListenerComponent>(componentIndex);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -98,21 +98,21 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveTotalCooldownStateListener() {
-        RemoveComponent(814);
+        RemoveComponent(UIComponentsLookup.TotalCooldownStateListener);
     }
 
     /// <summary>
     /// Index 815 ties this getter to TotalMoveDelayStateListenerComponent. Guard reads with
     /// hasTotalMoveDelayStateListener.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.TotalMoveDelayStateListenerComponent totalMoveDelayStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TotalMoveDelayStateListenerComponent)GetComponent(815); } }
-    public bool hasTotalMoveDelayStateListener { get { return HasComponent(815); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TotalMoveDelayStateListenerComponent totalMoveDelayStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TotalMoveDelayStateListenerComponent)GetComponent(UIComponentsLookup.TotalMoveDelayStateListener); } }
+    public bool hasTotalMoveDelayStateListener { get { return HasComponent(UIComponentsLookup.TotalMoveDelayStateListener); } }
 
     /// <summary>
     /// Add throws if index 815 is already present on this entity.
     /// </summary>
     public void AddTotalMoveDelayStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ITotalMoveDelayStateListener newListener) {
-        var componentIndex = 815;
+        var componentIndex = UIComponentsLookup.TotalMoveDelayStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TotalMoveDelayStateListenerComponent>(componentIndex);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -120,7 +120,7 @@ public sealed partial class UIEntity {
     }
 
     public void ReplaceTotalMoveDelayStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ITotalMoveDelayStateListener newListener) {
-        var componentIndex = 815;
+        var componentIndex = UIComponentsLookup.TotalMoveDelayStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TotalMoveDelayStateListenerComponent>(componentIndex);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -128,21 +128,21 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveTotalMoveDelayStateListener() {
-        RemoveComponent(815);
+        RemoveComponent(UIComponentsLookup.TotalMoveDelayStateListener);
     }
 
     /// <summary>
     /// Index 816 ties this getter to TotalWeaponUpgradeLevelStateListenerComponent. GetComponent
     /// throws when it is absent.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.TotalWeaponUpgradeLevelStateListenerComponent totalWeaponUpgradeLevelStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TotalWeaponUpgradeLevelStateListenerComponent)GetComponent(816); } }
-    public bool hasTotalWeaponUpgradeLevelStateListener { get { return HasComponent(816); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TotalWeaponUpgradeLevelStateListenerComponent totalWeaponUpgradeLevelStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TotalWeaponUpgradeLevelStateListenerComponent)GetComponent(UIComponentsLookup.TotalWeaponUpgradeLevelStateListener); } }
+    public bool hasTotalWeaponUpgradeLevelStateListener { get { return HasComponent(UIComponentsLookup.TotalWeaponUpgradeLevelStateListener); } }
 
     /// <summary>
     /// Add throws if index 816 is already present. Replace updates it in place.
     /// </summary>
     public void AddTotalWeaponUpgradeLevelStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ITotalWeaponUpgradeLevelStateListener newListener) {
-        var componentIndex = 816;
+        var componentIndex = UIComponentsLookup.TotalWeaponUpgradeLevelStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TotalWeaponUpgradeLevelStateListenerComponent>(componentIndex);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -150,7 +150,7 @@ public sealed partial class UIEntity {
     }
 
     public void ReplaceTotalWeaponUpgradeLevelStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ITotalWeaponUpgradeLevelStateListener newListener) {
-        var componentIndex = 816;
+        var componentIndex = UIComponentsLookup.TotalWeaponUpgradeLevelStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TotalWeaponUpgradeLevelStateListenerComponent>(componentIndex);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -158,43 +158,43 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveTotalWeaponUpgradeLevelStateListener() {
-        RemoveComponent(816);
+        RemoveComponent(UIComponentsLookup.TotalWeaponUpgradeLevelStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.TrackingBuyLootCaseComponent trackingBuyLootCase { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingBuyLootCaseComponent)GetComponent(817); } }
-    public bool hasTrackingBuyLootCase { get { return HasComponent(817); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TrackingBuyLootCaseComponent trackingBuyLootCase { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingBuyLootCaseComponent)GetComponent(UIComponentsLookup.TrackingBuyLootCase); } }
+    public bool hasTrackingBuyLootCase { get { return HasComponent(UIComponentsLookup.TrackingBuyLootCase); } }
 
     /// <summary>
     /// Add throws if a loot-case purchase is already recorded on this entity under 817. Record a
     /// second purchase with Replace, or only after the first has been removed.
     /// </summary>
     public void AddTrackingBuyLootCase(TalmeRa.SurvivalCity.SVShared.TemplateId newLootCase) {
-        var componentIndex = 817;
+        var componentIndex = UIComponentsLookup.TrackingBuyLootCase;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingBuyLootCaseComponent>(componentIndex);
         component.lootCase = newLootCase;
         AddComponent(componentIndex, component);
     }
 
     public void ReplaceTrackingBuyLootCase(TalmeRa.SurvivalCity.SVShared.TemplateId newLootCase) {
-        var componentIndex = 817;
+        var componentIndex = UIComponentsLookup.TrackingBuyLootCase;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingBuyLootCaseComponent>(componentIndex);
         component.lootCase = newLootCase;
         ReplaceComponent(componentIndex, component);
     }
 
     public void RemoveTrackingBuyLootCase() {
-        RemoveComponent(817);
+        RemoveComponent(UIComponentsLookup.TrackingBuyLootCase);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.TrackingBuyLootCaseLootComponent trackingBuyLootCaseLoot { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingBuyLootCaseLootComponent)GetComponent(818); } }
-    public bool hasTrackingBuyLootCaseLoot { get { return HasComponent(818); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TrackingBuyLootCaseLootComponent trackingBuyLootCaseLoot { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingBuyLootCaseLootComponent)GetComponent(UIComponentsLookup.TrackingBuyLootCaseLoot); } }
+    public bool hasTrackingBuyLootCaseLoot { get { return HasComponent(UIComponentsLookup.TrackingBuyLootCaseLoot); } }
 
     /// <summary>
     /// The array is stored by reference, not copied. Later changes to newLoots by the caller show
     /// up in the component, and a null array is stored as null.
     /// </summary>
     public void AddTrackingBuyLootCaseLoot(TalmeRa.SurvivalCity.SVShared.RewardLoot[] newLoots) {
-        var componentIndex = 818;
+        var componentIndex = UIComponentsLookup.TrackingBuyLootCaseLoot;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingBuyLootCaseLootComponent>(componentIndex);
         component.loots = newLoots;
         AddComponent(componentIndex, component);
@@ -205,25 +205,25 @@ public sealed partial class UIEntity {
     /// array after handing it over.
     /// </summary>
     public void ReplaceTrackingBuyLootCaseLoot(TalmeRa.SurvivalCity.SVShared.RewardLoot[] newLoots) {
-        var componentIndex = 818;
+        var componentIndex = UIComponentsLookup.TrackingBuyLootCaseLoot;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingBuyLootCaseLootComponent>(componentIndex);
         component.loots = newLoots;
         ReplaceComponent(componentIndex, component);
     }
 
     public void RemoveTrackingBuyLootCaseLoot() {
-        RemoveComponent(818);
+        RemoveComponent(UIComponentsLookup.TrackingBuyLootCaseLoot);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.TrackingBuySaleComponent trackingBuySale { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingBuySaleComponent)GetComponent(819); } }
-    public bool hasTrackingBuySale { get { return HasComponent(819); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TrackingBuySaleComponent trackingBuySale { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingBuySaleComponent)GetComponent(UIComponentsLookup.TrackingBuySale); } }
+    public bool hasTrackingBuySale { get { return HasComponent(UIComponentsLookup.TrackingBuySale); } }
 
     /// <summary>
     /// day and slot are stored as given, with no range check. Negative or out-of-range values reach
     /// whatever reads this component.
     /// </summary>
     public void AddTrackingBuySale(int newDay, int newSlot) {
-        var componentIndex = 819;
+        var componentIndex = UIComponentsLookup.TrackingBuySale;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingBuySaleComponent>(componentIndex);
         component.day = newDay;
         component.slot = newSlot;
@@ -231,7 +231,7 @@ public sealed partial class UIEntity {
     }
 
     public void ReplaceTrackingBuySale(int newDay, int newSlot) {
-        var componentIndex = 819;
+        var componentIndex = UIComponentsLookup.TrackingBuySale;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingBuySaleComponent>(componentIndex);
         component.day = newDay;
         component.slot = newSlot;
@@ -239,42 +239,42 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveTrackingBuySale() {
-        RemoveComponent(819);
+        RemoveComponent(UIComponentsLookup.TrackingBuySale);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.TrackingBuySaleResponseComponent trackingBuySaleResponse { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingBuySaleResponseComponent)GetComponent(820); } }
-    public bool hasTrackingBuySaleResponse { get { return HasComponent(820); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TrackingBuySaleResponseComponent trackingBuySaleResponse { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingBuySaleResponseComponent)GetComponent(UIComponentsLookup.TrackingBuySaleResponse); } }
+    public bool hasTrackingBuySaleResponse { get { return HasComponent(UIComponentsLookup.TrackingBuySaleResponse); } }
 
     /// <summary>
     /// The reward bag reference is stored as given, and null is not rejected here.
     /// </summary>
     public void AddTrackingBuySaleResponse(TalmeRa.SurvivalCity.SVShared.RewardBag newRewardBag) {
-        var componentIndex = 820;
+        var componentIndex = UIComponentsLookup.TrackingBuySaleResponse;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingBuySaleResponseComponent>(componentIndex);
         component.rewardBag = newRewardBag;
         AddComponent(componentIndex, component);
     }
 
     public void ReplaceTrackingBuySaleResponse(TalmeRa.SurvivalCity.SVShared.RewardBag newRewardBag) {
-        var componentIndex = 820;
+        var componentIndex = UIComponentsLookup.TrackingBuySaleResponse;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingBuySaleResponseComponent>(componentIndex);
         component.rewardBag = newRewardBag;
         ReplaceComponent(componentIndex, component);
     }
 
     public void RemoveTrackingBuySaleResponse() {
-        RemoveComponent(820);
+        RemoveComponent(UIComponentsLookup.TrackingBuySaleResponse);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.TrackingComponent tracking { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingComponent)GetComponent(821); } }
-    public bool hasTracking { get { return HasComponent(821); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TrackingComponent tracking { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingComponent)GetComponent(UIComponentsLookup.Tracking); } }
+    public bool hasTracking { get { return HasComponent(UIComponentsLookup.Tracking); } }
 
     /// <summary>
     /// All four strings are stored as passed, including null or empty values. Nothing here
     /// validates or trims them.
     /// </summary>
     public void AddTracking(string newVersion, string newUserId, string newUserName, string newDeviceUniqueIdentifier) {
-        var componentIndex = 821;
+        var componentIndex = UIComponentsLookup.Tracking;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingComponent>(componentIndex);
         component.version = newVersion;
         component.userId = newUserId;
@@ -288,7 +288,7 @@ public sealed partial class UIEntity {
     /// rather than omitted.
     /// </summary>
     public void ReplaceTracking(string newVersion, string newUserId, string newUserName, string newDeviceUniqueIdentifier) {
-        var componentIndex = 821;
+        var componentIndex = UIComponentsLookup.Tracking;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingComponent>(componentIndex);
         component.version = newVersion;
         component.userId = newUserId;
@@ -298,35 +298,35 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveTracking() {
-        RemoveComponent(821);
+        RemoveComponent(UIComponentsLookup.Tracking);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.TrackingLoadNightComponent trackingLoadNight { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingLoadNightComponent)GetComponent(822); } }
-    public bool hasTrackingLoadNight { get { return HasComponent(822); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TrackingLoadNightComponent trackingLoadNight { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingLoadNightComponent)GetComponent(UIComponentsLookup.TrackingLoadNight); } }
+    public bool hasTrackingLoadNight { get { return HasComponent(UIComponentsLookup.TrackingLoadNight); } }
 
     /// <summary>
     /// Add throws if 822 is already present on the entity.
     /// </summary>
     public void AddTrackingLoadNight(TalmeRa.SurvivalCity.SVShared.NightId newNightId) {
-        var componentIndex = 822;
+        var componentIndex = UIComponentsLookup.TrackingLoadNight;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingLoadNightComponent>(componentIndex);
         component.nightId = newNightId;
         AddComponent(componentIndex, component);
     }
 
     public void ReplaceTrackingLoadNight(TalmeRa.SurvivalCity.SVShared.NightId newNightId) {
-        var componentIndex = 822;
+        var componentIndex = UIComponentsLookup.TrackingLoadNight;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingLoadNightComponent>(componentIndex);
         component.nightId = newNightId;
         ReplaceComponent(componentIndex, component);
     }
 
     public void RemoveTrackingLoadNight() {
-        RemoveComponent(822);
+        RemoveComponent(UIComponentsLookup.TrackingLoadNight);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.TrackingNightWinComponent trackingNightWin { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingNightWinComponent)GetComponent(823); } }
-    public bool hasTrackingNightWin { get { return HasComponent(823); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TrackingNightWinComponent trackingNightWin { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingNightWinComponent)GetComponent(UIComponentsLookup.TrackingNightWin); } }
+    public bool hasTrackingNightWin { get { return HasComponent(UIComponentsLookup.TrackingNightWin); } }
 
     /// <summary>
     /// Arrays and the dictionary are kept by reference, so the caller must not mutate them after
@@ -334,7 +334,7 @@ public sealed partial class UIEntity {
     /// that they agree.
     /// </summary>
     public void AddTrackingNightWin(TalmeRa.SurvivalCity.SVShared.NightId newNightId, TalmeRa.SurvivalCity.SVShared.TemplateId[] newLostSurvivors, TalmeRa.SurvivalCity.SVShared.TemplateId[] newLostBuildings, TalmeRa.SurvivalCity.SVShared.TemplateId[] newSpawnedUnitTypes, System.Collections.Generic.Dictionary<TalmeRa.SurvivalCity.SVShared.ConsumableClass, int> newUsedConsumables, int newKilledUnits, float newKilledUnitsRatio) {
-        var componentIndex = 823;
+        var componentIndex = UIComponentsLookup.TrackingNightWin;
         // A pooled instance may still hold the previous night's arrays and dictionary. That is why
         // all seven fields are assigned on every call.
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingNightWinComponent>(componentIndex);
@@ -353,7 +353,7 @@ public sealed partial class UIEntity {
     /// passing the current values back in.
     /// </summary>
     public void ReplaceTrackingNightWin(TalmeRa.SurvivalCity.SVShared.NightId newNightId, TalmeRa.SurvivalCity.SVShared.TemplateId[] newLostSurvivors, TalmeRa.SurvivalCity.SVShared.TemplateId[] newLostBuildings, TalmeRa.SurvivalCity.SVShared.TemplateId[] newSpawnedUnitTypes, System.Collections.Generic.Dictionary<TalmeRa.SurvivalCity.SVShared.ConsumableClass, int> newUsedConsumables, int newKilledUnits, float newKilledUnitsRatio) {
-        var componentIndex = 823;
+        var componentIndex = UIComponentsLookup.TrackingNightWin;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingNightWinComponent>(componentIndex);
         component.nightId = newNightId;
         component.lostSurvivors = newLostSurvivors;
@@ -366,67 +366,67 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveTrackingNightWin() {
-        RemoveComponent(823);
+        RemoveComponent(UIComponentsLookup.TrackingNightWin);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.TrackingNightWinLootComponent trackingNightWinLoot { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingNightWinLootComponent)GetComponent(824); } }
-    public bool hasTrackingNightWinLoot { get { return HasComponent(824); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TrackingNightWinLootComponent trackingNightWinLoot { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingNightWinLootComponent)GetComponent(UIComponentsLookup.TrackingNightWinLoot); } }
+    public bool hasTrackingNightWinLoot { get { return HasComponent(UIComponentsLookup.TrackingNightWinLoot); } }
 
     /// <summary>
     /// As with the loot-case purchase, the loot array is shared with the caller and not copied.
     /// </summary>
     public void AddTrackingNightWinLoot(TalmeRa.SurvivalCity.SVShared.RewardLoot[] newLoots) {
-        var componentIndex = 824;
+        var componentIndex = UIComponentsLookup.TrackingNightWinLoot;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingNightWinLootComponent>(componentIndex);
         component.loots = newLoots;
         AddComponent(componentIndex, component);
     }
 
     public void ReplaceTrackingNightWinLoot(TalmeRa.SurvivalCity.SVShared.RewardLoot[] newLoots) {
-        var componentIndex = 824;
+        var componentIndex = UIComponentsLookup.TrackingNightWinLoot;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingNightWinLootComponent>(componentIndex);
         component.loots = newLoots;
         ReplaceComponent(componentIndex, component);
     }
 
     public void RemoveTrackingNightWinLoot() {
-        RemoveComponent(824);
+        RemoveComponent(UIComponentsLookup.TrackingNightWinLoot);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.TrackingStartNightComponent trackingStartNight { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingStartNightComponent)GetComponent(825); } }
-    public bool hasTrackingStartNight { get { return HasComponent(825); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TrackingStartNightComponent trackingStartNight { get { return (TalmeRa.SurvivalCity.Unity.UI.TrackingStartNightComponent)GetComponent(UIComponentsLookup.TrackingStartNight); } }
+    public bool hasTrackingStartNight { get { return HasComponent(UIComponentsLookup.TrackingStartNight); } }
 
     /// <summary>
     /// The survivor id array is stored by reference. An empty array is stored as empty, distinct
     /// from null.
     /// </summary>
     public void AddTrackingStartNight(TalmeRa.SurvivalCity.SVShared.SurvivorId[] newUsedSurvivorForNight) {
-        var componentIndex = 825;
+        var componentIndex = UIComponentsLookup.TrackingStartNight;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingStartNightComponent>(componentIndex);
         component.usedSurvivorForNight = newUsedSurvivorForNight;
         AddComponent(componentIndex, component);
     }
 
     public void ReplaceTrackingStartNight(TalmeRa.SurvivalCity.SVShared.SurvivorId[] newUsedSurvivorForNight) {
-        var componentIndex = 825;
+        var componentIndex = UIComponentsLookup.TrackingStartNight;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TrackingStartNightComponent>(componentIndex);
         component.usedSurvivorForNight = newUsedSurvivorForNight;
         ReplaceComponent(componentIndex, component);
     }
 
     public void RemoveTrackingStartNight() {
-        RemoveComponent(825);
+        RemoveComponent(UIComponentsLookup.TrackingStartNight);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.TransformStateListenerComponent transformStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TransformStateListenerComponent)GetComponent(826); } }
-    public bool hasTransformStateListener { get { return HasComponent(826); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TransformStateListenerComponent transformStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TransformStateListenerComponent)GetComponent(UIComponentsLookup.TransformStateListener); } }
+    public bool hasTransformStateListener { get { return HasComponent(UIComponentsLookup.TransformStateListener); } }
 
     /// <summary>
     /// Index 826 pairs a listener with a core entity target. Add throws if this UI entity already
     /// listens under 826, so one entity holds at most one transform listener.
     /// </summary>
     public void AddTransformStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ITransformStateListener newListener) {
-        var componentIndex = 826;
+        var componentIndex = UIComponentsLookup.TransformStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TransformStateListenerComponent>(componentIndex);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -434,7 +434,7 @@ public sealed partial class UIEntity {
     }
 
     public void ReplaceTransformStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ITransformStateListener newListener) {
-        var componentIndex = 826;
+        var componentIndex = UIComponentsLookup.TransformStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TransformStateListenerComponent>(componentIndex);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -442,18 +442,18 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveTransformStateListener() {
-        RemoveComponent(826);
+        RemoveComponent(UIComponentsLookup.TransformStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.TriggerableAmountStateListenerComponent triggerableAmountStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TriggerableAmountStateListenerComponent)GetComponent(827); } }
-    public bool hasTriggerableAmountStateListener { get { return HasComponent(827); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TriggerableAmountStateListenerComponent triggerableAmountStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TriggerableAmountStateListenerComponent)GetComponent(UIComponentsLookup.TriggerableAmountStateListener); } }
+    public bool hasTriggerableAmountStateListener { get { return HasComponent(UIComponentsLookup.TriggerableAmountStateListener); } }
 
     /// <summary>
     /// Add throws if 827 is already present. Each entity can track only one triggerable-amount
     /// target at a time.
     /// </summary>
     public void AddTriggerableAmountStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ITriggerableAmountStateListener newListener) {
-        var componentIndex = 827;
+        var componentIndex = UIComponentsLookup.TriggerableAmountStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TriggerableAmountStateListenerComponent>(componentIndex);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -461,7 +461,7 @@ public sealed partial class UIEntity {
     }
 
     public void ReplaceTriggerableAmountStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ITriggerableAmountStateListener newListener) {
-        var componentIndex = 827;
+        var componentIndex = UIComponentsLookup.TriggerableAmountStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TriggerableAmountStateListenerComponent>(componentIndex);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -469,18 +469,18 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveTriggerableAmountStateListener() {
-        RemoveComponent(827);
+        RemoveComponent(UIComponentsLookup.TriggerableAmountStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.TriggerableInfiniteAmountStateListenerComponent triggerableInfiniteAmountStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TriggerableInfiniteAmountStateListenerComponent)GetComponent(828); } }
-    public bool hasTriggerableInfiniteAmountStateListener { get { return HasComponent(828); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TriggerableInfiniteAmountStateListenerComponent triggerableInfiniteAmountStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TriggerableInfiniteAmountStateListenerComponent)GetComponent(UIComponentsLookup.TriggerableInfiniteAmountStateListener); } }
+    public bool hasTriggerableInfiniteAmountStateListener { get { return HasComponent(UIComponentsLookup.TriggerableInfiniteAmountStateListener); } }
 
     /// <summary>
     /// Add throws if 828 is already present. This listener is separate from index 827, so an entity
     /// may carry both.
     /// </summary>
     public void AddTriggerableInfiniteAmountStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ITriggerableInfiniteAmountStateListener newListener) {
-        var componentIndex = 828;
+        var componentIndex = UIComponentsLookup.TriggerableInfiniteAmountStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TriggerableInfiniteAmountStateListenerComponent>(componentIndex);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -488,7 +488,7 @@ public sealed partial class UIEntity {
     }
 
     public void ReplaceTriggerableInfiniteAmountStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ITriggerableInfiniteAmountStateListener newListener) {
-        var componentIndex = 828;
+        var componentIndex = UIComponentsLookup.TriggerableInfiniteAmountStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TriggerableInfiniteAmountStateListenerComponent>(componentIndex);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -496,86 +496,86 @@ public sealed partial class UIEntity {
     }
 
     public void RemoveTriggerableInfiniteAmountStateListener() {
-        RemoveComponent(828);
+        RemoveComponent(UIComponentsLookup.TriggerableInfiniteAmountStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.TutorialFinalVillageUniqueStateListenerComponent tutorialFinalVillageUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TutorialFinalVillageUniqueStateListenerComponent)GetComponent(829); } }
-    public bool hasTutorialFinalVillageUniqueStateListener { get { return HasComponent(829); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TutorialFinalVillageUniqueStateListenerComponent tutorialFinalVillageUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TutorialFinalVillageUniqueStateListenerComponent)GetComponent(UIComponentsLookup.TutorialFinalVillageUniqueStateListener); } }
+    public bool hasTutorialFinalVillageUniqueStateListener { get { return HasComponent(UIComponentsLookup.TutorialFinalVillageUniqueStateListener); } }
 
     /// <summary>
     /// The tutorial listeners from 829 to 832 take no target id, only the listener. Add throws if
     /// the entity already has this index.
     /// </summary>
     public void AddTutorialFinalVillageUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.ITutorialFinalVillageUniqueStateListener newListener) {
-        var componentIndex = 829;
+        var componentIndex = UIComponentsLookup.TutorialFinalVillageUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TutorialFinalVillageUniqueStateListenerComponent>(componentIndex);
         component.listener = newListener;
         AddComponent(componentIndex, component);
     }
 
     public void ReplaceTutorialFinalVillageUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.ITutorialFinalVillageUniqueStateListener newListener) {
-        var componentIndex = 829;
+        var componentIndex = UIComponentsLookup.TutorialFinalVillageUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TutorialFinalVillageUniqueStateListenerComponent>(componentIndex);
         component.listener = newListener;
         ReplaceComponent(componentIndex, component);
     }
 
     public void RemoveTutorialFinalVillageUniqueStateListener() {
-        RemoveComponent(829);
+        RemoveComponent(UIComponentsLookup.TutorialFinalVillageUniqueStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.TutorialFinishUniqueStateListenerComponent tutorialFinishUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TutorialFinishUniqueStateListenerComponent)GetComponent(830); } }
-    public bool hasTutorialFinishUniqueStateListener { get { return HasComponent(830); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TutorialFinishUniqueStateListenerComponent tutorialFinishUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TutorialFinishUniqueStateListenerComponent)GetComponent(UIComponentsLookup.TutorialFinishUniqueStateListener); } }
+    public bool hasTutorialFinishUniqueStateListener { get { return HasComponent(UIComponentsLookup.TutorialFinishUniqueStateListener); } }
 
     /// <summary>
     /// Add throws if index 830 is already present on the entity.
     /// </summary>
     public void AddTutorialFinishUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.ITutorialFinishUniqueStateListener newListener) {
-        var componentIndex = 830;
+        var componentIndex = UIComponentsLookup.TutorialFinishUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TutorialFinishUniqueStateListenerComponent>(componentIndex);
         component.listener = newListener;
         AddComponent(componentIndex, component);
     }
 
     public void ReplaceTutorialFinishUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.ITutorialFinishUniqueStateListener newListener) {
-        var componentIndex = 830;
+        var componentIndex = UIComponentsLookup.TutorialFinishUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TutorialFinishUniqueStateListenerComponent>(componentIndex);
         component.listener = newListener;
         ReplaceComponent(componentIndex, component);
     }
 
     public void RemoveTutorialFinishUniqueStateListener() {
-        RemoveComponent(830);
+        RemoveComponent(UIComponentsLookup.TutorialFinishUniqueStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.TutorialStepStartupUniqueStateListenerComponent tutorialStepStartupUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TutorialStepStartupUniqueStateListenerComponent)GetComponent(831); } }
-    public bool hasTutorialStepStartupUniqueStateListener { get { return HasComponent(831); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TutorialStepStartupUniqueStateListenerComponent tutorialStepStartupUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TutorialStepStartupUniqueStateListenerComponent)GetComponent(UIComponentsLookup.TutorialStepStartupUniqueStateListener); } }
+    public bool hasTutorialStepStartupUniqueStateListener { get { return HasComponent(UIComponentsLookup.TutorialStepStartupUniqueStateListener); } }
 
     /// <summary>
     /// Add throws if index 831 is already present on the entity.
     /// </summary>
     public void AddTutorialStepStartupUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.ITutorialStepStartupUniqueStateListener newListener) {
-        var componentIndex = 831;
+        var componentIndex = UIComponentsLookup.TutorialStepStartupUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TutorialStepStartupUniqueStateListenerComponent>(componentIndex);
         component.listener = newListener;
         AddComponent(componentIndex, component);
     }
 
     public void ReplaceTutorialStepStartupUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.ITutorialStepStartupUniqueStateListener newListener) {
-        var componentIndex = 831;
+        var componentIndex = UIComponentsLookup.TutorialStepStartupUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.TutorialStepStartupUniqueStateListenerComponent>(componentIndex);
         component.listener = newListener;
         ReplaceComponent(componentIndex, component);
     }
 
     public void RemoveTutorialStepStartupUniqueStateListener() {
-        RemoveComponent(831);
+        RemoveComponent(UIComponentsLookup.TutorialStepStartupUniqueStateListener);
     }
 
     /// <summary>
     /// Index 832 ties this getter to TutorialStepUniqueStateListenerComponent. Check
     /// hasTutorialStepUniqueStateListener before reading it.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.TutorialStepUniqueStateListenerComponent tutorialStepUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TutorialStepUniqueStateListenerComponent)GetComponent(832); } }
-    public bool hasTutorialStepUniqueStateListener { get { return HasComponent(832); } }
+    public TalmeRa.SurvivalCity.Unity.UI.TutorialStepUniqueStateListenerComponent tutorialStepUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.TutorialStepUniqueStateListenerComponent)GetComponent(UIComponentsLookup.TutorialStepUniqueStateListener); } }
+    public bool hasTutorialStepUniqueStateListener { get { return HasComponent(UIComponentsLookup.TutorialStepUniqueStateListener); } }
 }

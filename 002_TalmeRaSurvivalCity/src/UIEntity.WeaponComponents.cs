@@ -5,7 +5,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// hasWaitForSurvivorUnlockScreenCloseActionUniqueStateListener before reading.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WaitForSurvivorUnlockScreenCloseActionUniqueStateListenerComponent waitForSurvivorUnlockScreenCloseActionUniqueStateListener {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WaitForSurvivorUnlockScreenCloseActionUniqueStateListenerComponent)GetComponent(875); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WaitForSurvivorUnlockScreenCloseActionUniqueStateListenerComponent)GetComponent(UIComponentsLookup.WaitForSurvivorUnlockScreenCloseActionUniqueStateListener); }
     }
 
     /// <summary>
@@ -13,7 +13,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// keep the same index or they would reach a different component.
     /// </summary>
     public bool hasWaitForSurvivorUnlockScreenCloseActionUniqueStateListener {
-        get { return HasComponent(875); }
+        get { return HasComponent(UIComponentsLookup.WaitForSurvivorUnlockScreenCloseActionUniqueStateListener); }
     }
 
     /// <summary>
@@ -21,7 +21,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// already be there.
     /// </summary>
     public void AddWaitForSurvivorUnlockScreenCloseActionUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IWaitForSurvivorUnlockScreenCloseActionUniqueStateListener newListener) {
-        var index = 875;
+        var index = UIComponentsLookup.WaitForSurvivorUnlockScreenCloseActionUniqueStateListener;
         // CreateComponent can hand back a pooled instance, so every field is assigned before the
         // component is attached.
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WaitForSurvivorUnlockScreenCloseActionUniqueStateListenerComponent>(index);
@@ -34,7 +34,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// reactive listeners see, even when the listener stays the same.
     /// </summary>
     public void ReplaceWaitForSurvivorUnlockScreenCloseActionUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IWaitForSurvivorUnlockScreenCloseActionUniqueStateListener newListener) {
-        var index = 875;
+        var index = UIComponentsLookup.WaitForSurvivorUnlockScreenCloseActionUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WaitForSurvivorUnlockScreenCloseActionUniqueStateListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
@@ -44,18 +44,18 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// RemoveComponent throws if the component is absent.
     /// </summary>
     public void RemoveWaitForSurvivorUnlockScreenCloseActionUniqueStateListener() {
-        RemoveComponent(875);
+        RemoveComponent(UIComponentsLookup.WaitForSurvivorUnlockScreenCloseActionUniqueStateListener);
     }
 
     /// <summary>
     /// This throws if absent. Guard it with hasWalkDirectionStateListener.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WalkDirectionStateListenerComponent walkDirectionStateListener {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WalkDirectionStateListenerComponent)GetComponent(876); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WalkDirectionStateListenerComponent)GetComponent(UIComponentsLookup.WalkDirectionStateListener); }
     }
 
     public bool hasWalkDirectionStateListener {
-        get { return HasComponent(876); }
+        get { return HasComponent(UIComponentsLookup.WalkDirectionStateListener); }
     }
 
     /// <summary>
@@ -63,7 +63,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// event would see stale pooled values.
     /// </summary>
     public void AddWalkDirectionStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWalkDirectionStateListener newListener) {
-        var index = 876;
+        var index = UIComponentsLookup.WalkDirectionStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WalkDirectionStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -74,7 +74,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// Replacing swaps the target and the listener together. There is no way to change just one.
     /// </summary>
     public void ReplaceWalkDirectionStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWalkDirectionStateListener newListener) {
-        var index = 876;
+        var index = UIComponentsLookup.WalkDirectionStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WalkDirectionStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -82,18 +82,18 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveWalkDirectionStateListener() {
-        RemoveComponent(876);
+        RemoveComponent(UIComponentsLookup.WalkDirectionStateListener);
     }
 
     /// <summary>
     /// This throws if absent. Guard it with hasWalkSpeedStateListener.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WalkSpeedStateListenerComponent walkSpeedStateListener {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WalkSpeedStateListenerComponent)GetComponent(877); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WalkSpeedStateListenerComponent)GetComponent(UIComponentsLookup.WalkSpeedStateListener); }
     }
 
     public bool hasWalkSpeedStateListener {
-        get { return HasComponent(877); }
+        get { return HasComponent(UIComponentsLookup.WalkSpeedStateListener); }
     }
 
     /// <summary>
@@ -101,7 +101,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// complete component.
     /// </summary>
     public void AddWalkSpeedStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWalkSpeedStateListener newListener) {
-        var index = 877;
+        var index = UIComponentsLookup.WalkSpeedStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WalkSpeedStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -112,7 +112,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// Replace adds the component if it is missing, so this is also a safe way to set it once.
     /// </summary>
     public void ReplaceWalkSpeedStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWalkSpeedStateListener newListener) {
-        var index = 877;
+        var index = UIComponentsLookup.WalkSpeedStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WalkSpeedStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -120,18 +120,18 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveWalkSpeedStateListener() {
-        RemoveComponent(877);
+        RemoveComponent(UIComponentsLookup.WalkSpeedStateListener);
     }
 
     /// <summary>
     /// This throws if absent. Guard it with hasWaveSpawnEventListener.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WaveSpawnEventListenerComponent waveSpawnEventListener {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WaveSpawnEventListenerComponent)GetComponent(878); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WaveSpawnEventListenerComponent)GetComponent(UIComponentsLookup.WaveSpawnEventListener); }
     }
 
     public bool hasWaveSpawnEventListener {
-        get { return HasComponent(878); }
+        get { return HasComponent(UIComponentsLookup.WaveSpawnEventListener); }
     }
 
     /// <summary>
@@ -139,32 +139,32 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// leftover pooled listener.
     /// </summary>
     public void AddWaveSpawnEventListener(TalmeRa.SurvivalCity.Unity.UI.IWaveSpawnEventListener newListener) {
-        var index = 878;
+        var index = UIComponentsLookup.WaveSpawnEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WaveSpawnEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceWaveSpawnEventListener(TalmeRa.SurvivalCity.Unity.UI.IWaveSpawnEventListener newListener) {
-        var index = 878;
+        var index = UIComponentsLookup.WaveSpawnEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WaveSpawnEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveWaveSpawnEventListener() {
-        RemoveComponent(878);
+        RemoveComponent(UIComponentsLookup.WaveSpawnEventListener);
     }
 
     /// <summary>
     /// This throws if absent. Guard it with hasWeaponDetailsMenuItemUI.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsMenuItemUIComponent weaponDetailsMenuItemUI {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsMenuItemUIComponent)GetComponent(879); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsMenuItemUIComponent)GetComponent(UIComponentsLookup.WeaponDetailsMenuItemUI); }
     }
 
     public bool hasWeaponDetailsMenuItemUI {
-        get { return HasComponent(879); }
+        get { return HasComponent(UIComponentsLookup.WeaponDetailsMenuItemUI); }
     }
 
     /// <summary>
@@ -172,7 +172,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// making a duplicate index entry.
     /// </summary>
     public void AddWeaponDetailsMenuItemUI(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTarget) {
-        var index = 879;
+        var index = UIComponentsLookup.WeaponDetailsMenuItemUI;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsMenuItemUIComponent>(index);
         component.target = newTarget;
         AddComponent(index, component);
@@ -183,7 +183,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// one.
     /// </summary>
     public void ReplaceWeaponDetailsMenuItemUI(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTarget) {
-        var index = 879;
+        var index = UIComponentsLookup.WeaponDetailsMenuItemUI;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsMenuItemUIComponent>(index);
         component.target = newTarget;
         ReplaceComponent(index, component);
@@ -193,36 +193,36 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// Removing also takes the entity out of the target index.
     /// </summary>
     public void RemoveWeaponDetailsMenuItemUI() {
-        RemoveComponent(879);
+        RemoveComponent(UIComponentsLookup.WeaponDetailsMenuItemUI);
     }
 
     /// <summary>
     /// This throws if absent. Guard it with hasWeaponDetailsMenuItemUIEventListener.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsMenuItemUIEventListenerComponent weaponDetailsMenuItemUIEventListener {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsMenuItemUIEventListenerComponent)GetComponent(880); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsMenuItemUIEventListenerComponent)GetComponent(UIComponentsLookup.WeaponDetailsMenuItemUIEventListener); }
     }
 
     public bool hasWeaponDetailsMenuItemUIEventListener {
-        get { return HasComponent(880); }
+        get { return HasComponent(UIComponentsLookup.WeaponDetailsMenuItemUIEventListener); }
     }
 
     public void AddWeaponDetailsMenuItemUIEventListener(TalmeRa.SurvivalCity.Unity.UI.IWeaponDetailsMenuItemUIEventListener newListener) {
-        var index = 880;
+        var index = UIComponentsLookup.WeaponDetailsMenuItemUIEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsMenuItemUIEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceWeaponDetailsMenuItemUIEventListener(TalmeRa.SurvivalCity.Unity.UI.IWeaponDetailsMenuItemUIEventListener newListener) {
-        var index = 880;
+        var index = UIComponentsLookup.WeaponDetailsMenuItemUIEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsMenuItemUIEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveWeaponDetailsMenuItemUIEventListener() {
-        RemoveComponent(880);
+        RemoveComponent(UIComponentsLookup.WeaponDetailsMenuItemUIEventListener);
     }
 
     /// <summary>
@@ -230,7 +230,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// setting it true on a second entity at the same time breaks the one-holder rule.
     /// </summary>
     public bool isWeaponDetailsSelectedTypeCategoryMenuItemUI {
-        get { return HasComponent(881); }
+        get { return HasComponent(UIComponentsLookup.WeaponDetailsSelectedTypeCategoryMenuItemUI); }
         set {
             // The guard skips redundant changes. Without it, setting true twice would call
             // AddComponent twice and throw, and setting false twice would call RemoveComponent on
@@ -239,9 +239,9 @@ public sealed partial class UIEntity : Entitas.Entity {
                 if (value) {
                     // The same instance is added on every set, rather than creating a new one
                     // through CreateComponent.
-                    AddComponent(881, weaponDetailsSelectedTypeCategoryMenuItemUIComponent);
+                    AddComponent(UIComponentsLookup.WeaponDetailsSelectedTypeCategoryMenuItemUI, weaponDetailsSelectedTypeCategoryMenuItemUIComponent);
                 } else {
-                    RemoveComponent(881);
+                    RemoveComponent(UIComponentsLookup.WeaponDetailsSelectedTypeCategoryMenuItemUI);
                 }
             }
         }
@@ -252,11 +252,11 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// hasWeaponDetailsSelectedTypeCategoryMenuItemUIStateListener.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsSelectedTypeCategoryMenuItemUIStateListenerComponent weaponDetailsSelectedTypeCategoryMenuItemUIStateListener {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsSelectedTypeCategoryMenuItemUIStateListenerComponent)GetComponent(882); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsSelectedTypeCategoryMenuItemUIStateListenerComponent)GetComponent(UIComponentsLookup.WeaponDetailsSelectedTypeCategoryMenuItemUIStateListener); }
     }
 
     public bool hasWeaponDetailsSelectedTypeCategoryMenuItemUIStateListener {
-        get { return HasComponent(882); }
+        get { return HasComponent(UIComponentsLookup.WeaponDetailsSelectedTypeCategoryMenuItemUIStateListener); }
     }
 
     /// <summary>
@@ -264,7 +264,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// index.
     /// </summary>
     public void AddWeaponDetailsSelectedTypeCategoryMenuItemUIStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponDetailsSelectedTypeCategoryMenuItemUIStateListener newListener) {
-        var index = 882;
+        var index = UIComponentsLookup.WeaponDetailsSelectedTypeCategoryMenuItemUIStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsSelectedTypeCategoryMenuItemUIStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -275,7 +275,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// A new target id re-keys this entity in the index.
     /// </summary>
     public void ReplaceWeaponDetailsSelectedTypeCategoryMenuItemUIStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponDetailsSelectedTypeCategoryMenuItemUIStateListener newListener) {
-        var index = 882;
+        var index = UIComponentsLookup.WeaponDetailsSelectedTypeCategoryMenuItemUIStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsSelectedTypeCategoryMenuItemUIStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -283,25 +283,25 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveWeaponDetailsSelectedTypeCategoryMenuItemUIStateListener() {
-        RemoveComponent(882);
+        RemoveComponent(UIComponentsLookup.WeaponDetailsSelectedTypeCategoryMenuItemUIStateListener);
     }
 
     /// <summary>
     /// This throws if absent. Guard it with hasWeaponDetailsShowForType.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsShowForTypeComponent weaponDetailsShowForType {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsShowForTypeComponent)GetComponent(883); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsShowForTypeComponent)GetComponent(UIComponentsLookup.WeaponDetailsShowForType); }
     }
 
     public bool hasWeaponDetailsShowForType {
-        get { return HasComponent(883); }
+        get { return HasComponent(UIComponentsLookup.WeaponDetailsShowForType); }
     }
 
     /// <summary>
     /// Adding puts the entity in the index keyed by weapon type.
     /// </summary>
     public void AddWeaponDetailsShowForType(TalmeRa.SurvivalCity.SVShared.WeaponType newType) {
-        var index = 883;
+        var index = UIComponentsLookup.WeaponDetailsShowForType;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsShowForTypeComponent>(index);
         component.type = newType;
         AddComponent(index, component);
@@ -312,7 +312,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// event.
     /// </summary>
     public void ReplaceWeaponDetailsShowForType(TalmeRa.SurvivalCity.SVShared.WeaponType newType) {
-        var index = 883;
+        var index = UIComponentsLookup.WeaponDetailsShowForType;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsShowForTypeComponent>(index);
         component.type = newType;
         ReplaceComponent(index, component);
@@ -322,50 +322,50 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// Removing drops the entity from the weapon type index.
     /// </summary>
     public void RemoveWeaponDetailsShowForType() {
-        RemoveComponent(883);
+        RemoveComponent(UIComponentsLookup.WeaponDetailsShowForType);
     }
 
     /// <summary>
     /// This throws if absent. It is Unique, so normally only one entity holds it.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsShowForTypeUniqueStateListenerComponent weaponDetailsShowForTypeUniqueStateListener {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsShowForTypeUniqueStateListenerComponent)GetComponent(884); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsShowForTypeUniqueStateListenerComponent)GetComponent(UIComponentsLookup.WeaponDetailsShowForTypeUniqueStateListener); }
     }
 
     public bool hasWeaponDetailsShowForTypeUniqueStateListener {
-        get { return HasComponent(884); }
+        get { return HasComponent(UIComponentsLookup.WeaponDetailsShowForTypeUniqueStateListener); }
     }
 
     /// <summary>
     /// This is Unique, so adding it to a second entity while another holds it breaks that rule.
     /// </summary>
     public void AddWeaponDetailsShowForTypeUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IWeaponDetailsShowForTypeUniqueStateListener newListener) {
-        var index = 884;
+        var index = UIComponentsLookup.WeaponDetailsShowForTypeUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsShowForTypeUniqueStateListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceWeaponDetailsShowForTypeUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IWeaponDetailsShowForTypeUniqueStateListener newListener) {
-        var index = 884;
+        var index = UIComponentsLookup.WeaponDetailsShowForTypeUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsShowForTypeUniqueStateListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveWeaponDetailsShowForTypeUniqueStateListener() {
-        RemoveComponent(884);
+        RemoveComponent(UIComponentsLookup.WeaponDetailsShowForTypeUniqueStateListener);
     }
 
     /// <summary>
     /// This throws if absent. Guard it with hasWeaponDetailsTypeCategoryMenuItemUI.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsTypeCategoryMenuItemUIComponent weaponDetailsTypeCategoryMenuItemUI {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsTypeCategoryMenuItemUIComponent)GetComponent(885); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsTypeCategoryMenuItemUIComponent)GetComponent(UIComponentsLookup.WeaponDetailsTypeCategoryMenuItemUI); }
     }
 
     public bool hasWeaponDetailsTypeCategoryMenuItemUI {
-        get { return HasComponent(885); }
+        get { return HasComponent(UIComponentsLookup.WeaponDetailsTypeCategoryMenuItemUI); }
     }
 
     /// <summary>
@@ -373,7 +373,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// bucket.
     /// </summary>
     public void AddWeaponDetailsTypeCategoryMenuItemUI(TalmeRa.SurvivalCity.SVShared.WeaponType newType) {
-        var index = 885;
+        var index = UIComponentsLookup.WeaponDetailsTypeCategoryMenuItemUI;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsTypeCategoryMenuItemUIComponent>(index);
         component.type = newType;
         AddComponent(index, component);
@@ -383,61 +383,61 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// Changing the type re-keys the item in the weapon type index.
     /// </summary>
     public void ReplaceWeaponDetailsTypeCategoryMenuItemUI(TalmeRa.SurvivalCity.SVShared.WeaponType newType) {
-        var index = 885;
+        var index = UIComponentsLookup.WeaponDetailsTypeCategoryMenuItemUI;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsTypeCategoryMenuItemUIComponent>(index);
         component.type = newType;
         ReplaceComponent(index, component);
     }
 
     public void RemoveWeaponDetailsTypeCategoryMenuItemUI() {
-        RemoveComponent(885);
+        RemoveComponent(UIComponentsLookup.WeaponDetailsTypeCategoryMenuItemUI);
     }
 
     /// <summary>
     /// This throws if absent. Guard it with hasWeaponDetailsTypeCategoryMenuItemUIEventListener.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsTypeCategoryMenuItemUIEventListenerComponent weaponDetailsTypeCategoryMenuItemUIEventListener {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsTypeCategoryMenuItemUIEventListenerComponent)GetComponent(886); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsTypeCategoryMenuItemUIEventListenerComponent)GetComponent(UIComponentsLookup.WeaponDetailsTypeCategoryMenuItemUIEventListener); }
     }
 
     public bool hasWeaponDetailsTypeCategoryMenuItemUIEventListener {
-        get { return HasComponent(886); }
+        get { return HasComponent(UIComponentsLookup.WeaponDetailsTypeCategoryMenuItemUIEventListener); }
     }
 
     public void AddWeaponDetailsTypeCategoryMenuItemUIEventListener(TalmeRa.SurvivalCity.Unity.UI.IWeaponDetailsTypeCategoryMenuItemUIEventListener newListener) {
-        var index = 886;
+        var index = UIComponentsLookup.WeaponDetailsTypeCategoryMenuItemUIEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsTypeCategoryMenuItemUIEventListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceWeaponDetailsTypeCategoryMenuItemUIEventListener(TalmeRa.SurvivalCity.Unity.UI.IWeaponDetailsTypeCategoryMenuItemUIEventListener newListener) {
-        var index = 886;
+        var index = UIComponentsLookup.WeaponDetailsTypeCategoryMenuItemUIEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsTypeCategoryMenuItemUIEventListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveWeaponDetailsTypeCategoryMenuItemUIEventListener() {
-        RemoveComponent(886);
+        RemoveComponent(UIComponentsLookup.WeaponDetailsTypeCategoryMenuItemUIEventListener);
     }
 
     /// <summary>
     /// This throws if absent. Guard it with hasWeaponDetailsTypeCategoryMenuItemUIStateListener.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsTypeCategoryMenuItemUIStateListenerComponent weaponDetailsTypeCategoryMenuItemUIStateListener {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsTypeCategoryMenuItemUIStateListenerComponent)GetComponent(887); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsTypeCategoryMenuItemUIStateListenerComponent)GetComponent(UIComponentsLookup.WeaponDetailsTypeCategoryMenuItemUIStateListener); }
     }
 
     public bool hasWeaponDetailsTypeCategoryMenuItemUIStateListener {
-        get { return HasComponent(887); }
+        get { return HasComponent(UIComponentsLookup.WeaponDetailsTypeCategoryMenuItemUIStateListener); }
     }
 
     /// <summary>
     /// Adding puts this entity into the index by UI entity id.
     /// </summary>
     public void AddWeaponDetailsTypeCategoryMenuItemUIStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponDetailsTypeCategoryMenuItemUIStateListener newListener) {
-        var index = 887;
+        var index = UIComponentsLookup.WeaponDetailsTypeCategoryMenuItemUIStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsTypeCategoryMenuItemUIStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -445,7 +445,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceWeaponDetailsTypeCategoryMenuItemUIStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponDetailsTypeCategoryMenuItemUIStateListener newListener) {
-        var index = 887;
+        var index = UIComponentsLookup.WeaponDetailsTypeCategoryMenuItemUIStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsTypeCategoryMenuItemUIStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -453,23 +453,23 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveWeaponDetailsTypeCategoryMenuItemUIStateListener() {
-        RemoveComponent(887);
+        RemoveComponent(UIComponentsLookup.WeaponDetailsTypeCategoryMenuItemUIStateListener);
     }
 
     /// <summary>
     /// This is a Unique flag. Presence marks the one entity that stands for the weapon parts menu.
     /// </summary>
     public bool isWeaponDetailsWeaponPartsMenu {
-        get { return HasComponent(888); }
+        get { return HasComponent(UIComponentsLookup.WeaponDetailsWeaponPartsMenu); }
         set {
             // Without this guard, a repeated true would throw in AddComponent and a repeated false
             // would throw in RemoveComponent.
             if (value != isWeaponDetailsWeaponPartsMenu) {
                 if (value) {
                     // The same component instance is added each time, as with the other flags.
-                    AddComponent(888, weaponDetailsWeaponPartsMenuComponent);
+                    AddComponent(UIComponentsLookup.WeaponDetailsWeaponPartsMenu, weaponDetailsWeaponPartsMenuComponent);
                 } else {
-                    RemoveComponent(888);
+                    RemoveComponent(UIComponentsLookup.WeaponDetailsWeaponPartsMenu);
                 }
             }
         }
@@ -479,29 +479,29 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// This throws if absent. It is Unique alongside the parts menu flag.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsWeaponPartsMenuUniqueStateListenerComponent weaponDetailsWeaponPartsMenuUniqueStateListener {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsWeaponPartsMenuUniqueStateListenerComponent)GetComponent(889); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsWeaponPartsMenuUniqueStateListenerComponent)GetComponent(UIComponentsLookup.WeaponDetailsWeaponPartsMenuUniqueStateListener); }
     }
 
     public bool hasWeaponDetailsWeaponPartsMenuUniqueStateListener {
-        get { return HasComponent(889); }
+        get { return HasComponent(UIComponentsLookup.WeaponDetailsWeaponPartsMenuUniqueStateListener); }
     }
 
     public void AddWeaponDetailsWeaponPartsMenuUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IWeaponDetailsWeaponPartsMenuUniqueStateListener newListener) {
-        var index = 889;
+        var index = UIComponentsLookup.WeaponDetailsWeaponPartsMenuUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsWeaponPartsMenuUniqueStateListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceWeaponDetailsWeaponPartsMenuUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IWeaponDetailsWeaponPartsMenuUniqueStateListener newListener) {
-        var index = 889;
+        var index = UIComponentsLookup.WeaponDetailsWeaponPartsMenuUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsWeaponPartsMenuUniqueStateListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveWeaponDetailsWeaponPartsMenuUniqueStateListener() {
-        RemoveComponent(889);
+        RemoveComponent(UIComponentsLookup.WeaponDetailsWeaponPartsMenuUniqueStateListener);
     }
 
     /// <summary>
@@ -509,14 +509,14 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// window.
     /// </summary>
     public bool isWeaponDetailsWindow {
-        get { return HasComponent(890); }
+        get { return HasComponent(UIComponentsLookup.WeaponDetailsWindow); }
         set {
             // This guard keeps a repeated set from throwing in AddComponent or RemoveComponent.
             if (value != isWeaponDetailsWindow) {
                 if (value) {
-                    AddComponent(890, weaponDetailsWindowComponent);
+                    AddComponent(UIComponentsLookup.WeaponDetailsWindow, weaponDetailsWindowComponent);
                 } else {
-                    RemoveComponent(890);
+                    RemoveComponent(UIComponentsLookup.WeaponDetailsWindow);
                 }
             }
         }
@@ -526,40 +526,40 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// This throws if absent. Guard it with hasWeaponDetailsWindowUniqueStateListener.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsWindowUniqueStateListenerComponent weaponDetailsWindowUniqueStateListener {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsWindowUniqueStateListenerComponent)GetComponent(891); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsWindowUniqueStateListenerComponent)GetComponent(UIComponentsLookup.WeaponDetailsWindowUniqueStateListener); }
     }
 
     public bool hasWeaponDetailsWindowUniqueStateListener {
-        get { return HasComponent(891); }
+        get { return HasComponent(UIComponentsLookup.WeaponDetailsWindowUniqueStateListener); }
     }
 
     public void AddWeaponDetailsWindowUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IWeaponDetailsWindowUniqueStateListener newListener) {
-        var index = 891;
+        var index = UIComponentsLookup.WeaponDetailsWindowUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsWindowUniqueStateListenerComponent>(index);
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceWeaponDetailsWindowUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IWeaponDetailsWindowUniqueStateListener newListener) {
-        var index = 891;
+        var index = UIComponentsLookup.WeaponDetailsWindowUniqueStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponDetailsWindowUniqueStateListenerComponent>(index);
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveWeaponDetailsWindowUniqueStateListener() {
-        RemoveComponent(891);
+        RemoveComponent(UIComponentsLookup.WeaponDetailsWindowUniqueStateListener);
     }
 
     /// <summary>
     /// This throws if absent. Guard it with hasWeaponPartsStateListener.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WeaponPartsStateListenerComponent weaponPartsStateListener {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponPartsStateListenerComponent)GetComponent(892); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponPartsStateListenerComponent)GetComponent(UIComponentsLookup.WeaponPartsStateListener); }
     }
 
     public bool hasWeaponPartsStateListener {
-        get { return HasComponent(892); }
+        get { return HasComponent(UIComponentsLookup.WeaponPartsStateListener); }
     }
 
     /// <summary>
@@ -567,7 +567,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// listener.
     /// </summary>
     public void AddWeaponPartsStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponPartsStateListener newListener) {
-        var index = 892;
+        var index = UIComponentsLookup.WeaponPartsStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponPartsStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -575,7 +575,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceWeaponPartsStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponPartsStateListener newListener) {
-        var index = 892;
+        var index = UIComponentsLookup.WeaponPartsStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponPartsStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -583,25 +583,25 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveWeaponPartsStateListener() {
-        RemoveComponent(892);
+        RemoveComponent(UIComponentsLookup.WeaponPartsStateListener);
     }
 
     /// <summary>
     /// This throws if absent. Guard it with hasWeaponSingleGroupEventListener.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WeaponSingleGroupEventListenerComponent weaponSingleGroupEventListener {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponSingleGroupEventListenerComponent)GetComponent(893); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponSingleGroupEventListenerComponent)GetComponent(UIComponentsLookup.WeaponSingleGroupEventListener); }
     }
 
     public bool hasWeaponSingleGroupEventListener {
-        get { return HasComponent(893); }
+        get { return HasComponent(UIComponentsLookup.WeaponSingleGroupEventListener); }
     }
 
     /// <summary>
     /// The parameter is newEntityId, which maps to the entityId field, not targetEntityId.
     /// </summary>
     public void AddWeaponSingleGroupEventListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponSingleGroupEventListener newListener) {
-        var index = 893;
+        var index = UIComponentsLookup.WeaponSingleGroupEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponSingleGroupEventListenerComponent>(index);
         component.entityId = newEntityId;
         component.listener = newListener;
@@ -609,7 +609,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceWeaponSingleGroupEventListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponSingleGroupEventListener newListener) {
-        var index = 893;
+        var index = UIComponentsLookup.WeaponSingleGroupEventListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponSingleGroupEventListenerComponent>(index);
         component.entityId = newEntityId;
         component.listener = newListener;
@@ -617,25 +617,25 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveWeaponSingleGroupEventListener() {
-        RemoveComponent(893);
+        RemoveComponent(UIComponentsLookup.WeaponSingleGroupEventListener);
     }
 
     /// <summary>
     /// This throws if absent. Guard it with hasWeaponStateListener.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WeaponStateListenerComponent weaponStateListener {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponStateListenerComponent)GetComponent(894); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponStateListenerComponent)GetComponent(UIComponentsLookup.WeaponStateListener); }
     }
 
     public bool hasWeaponStateListener {
-        get { return HasComponent(894); }
+        get { return HasComponent(UIComponentsLookup.WeaponStateListener); }
     }
 
     /// <summary>
     /// AddComponent throws if a weapon state listener is already attached. Use Replace to swap it.
     /// </summary>
     public void AddWeaponStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponStateListener newListener) {
-        var index = 894;
+        var index = UIComponentsLookup.WeaponStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -643,7 +643,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceWeaponStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponStateListener newListener) {
-        var index = 894;
+        var index = UIComponentsLookup.WeaponStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -651,25 +651,25 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveWeaponStateListener() {
-        RemoveComponent(894);
+        RemoveComponent(UIComponentsLookup.WeaponStateListener);
     }
 
     /// <summary>
     /// This throws if absent. Guard it with hasWeaponTemplateStateListener.
     /// </summary>
     public TalmeRa.SurvivalCity.Unity.UI.WeaponTemplateStateListenerComponent weaponTemplateStateListener {
-        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponTemplateStateListenerComponent)GetComponent(895); }
+        get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponTemplateStateListenerComponent)GetComponent(UIComponentsLookup.WeaponTemplateStateListener); }
     }
 
     public bool hasWeaponTemplateStateListener {
-        get { return HasComponent(895); }
+        get { return HasComponent(UIComponentsLookup.WeaponTemplateStateListener); }
     }
 
     /// <summary>
     /// AddComponent throws if the component is already present on this entity.
     /// </summary>
     public void AddWeaponTemplateStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponTemplateStateListener newListener) {
-        var index = 895;
+        var index = UIComponentsLookup.WeaponTemplateStateListener;
         var component = CreateComponent<TalmeRa.SurvivalCity.Unity.UI.WeaponTemplateStateListenerComponent>(index);
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;

@@ -3,7 +3,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     public void ReplaceWeaponTemplateStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponTemplateStateListener newListener) {
         // The index 895 must match the one used by the matching Remove method; if they differ,
         // Remove clears a different component slot.
-        var index = 895;
+        var index = UIComponentsLookup.WeaponTemplateStateListener;
         // CreateComponent may hand back a pooled instance, so every field is assigned before the
         // component is attached; a field left unset could keep a value from an earlier use.
         var component = (TalmeRa.SurvivalCity.Unity.UI.WeaponTemplateStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WeaponTemplateStateListenerComponent));
@@ -15,7 +15,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveWeaponTemplateStateListener() {
-        RemoveComponent(895);
+        RemoveComponent(UIComponentsLookup.WeaponTemplateStateListener);
     }
 
     /// <summary>
@@ -23,15 +23,15 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// hasWeaponUpgradeCostsCurrentWeaponParts first, since reading an absent component throws in
     /// Entitas.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsCurrentWeaponPartsComponent weaponUpgradeCostsCurrentWeaponParts { get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsCurrentWeaponPartsComponent)GetComponent(896); } }
-    public bool hasWeaponUpgradeCostsCurrentWeaponParts { get { return HasComponent(896); } }
+    public TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsCurrentWeaponPartsComponent weaponUpgradeCostsCurrentWeaponParts { get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsCurrentWeaponPartsComponent)GetComponent(UIComponentsLookup.WeaponUpgradeCostsCurrentWeaponParts); } }
+    public bool hasWeaponUpgradeCostsCurrentWeaponParts { get { return HasComponent(UIComponentsLookup.WeaponUpgradeCostsCurrentWeaponParts); } }
 
     /// <summary>
     /// Add throws if the entity already has this component; use Replace when it may already be
     /// present.
     /// </summary>
     public void AddWeaponUpgradeCostsCurrentWeaponParts(int newAmount) {
-        var index = 896;
+        var index = UIComponentsLookup.WeaponUpgradeCostsCurrentWeaponParts;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsCurrentWeaponPartsComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsCurrentWeaponPartsComponent));
         component.amount = newAmount;
         // Attaching the component notifies the entity's groups and reactive systems, so amount is
@@ -44,7 +44,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// than edited in place, which lets reactive systems see the change.
     /// </summary>
     public void ReplaceWeaponUpgradeCostsCurrentWeaponParts(int newAmount) {
-        var index = 896;
+        var index = UIComponentsLookup.WeaponUpgradeCostsCurrentWeaponParts;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsCurrentWeaponPartsComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsCurrentWeaponPartsComponent));
         component.amount = newAmount;
         ReplaceComponent(index, component);
@@ -55,18 +55,18 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// that is not certain.
     /// </summary>
     public void RemoveWeaponUpgradeCostsCurrentWeaponParts() {
-        RemoveComponent(896);
+        RemoveComponent(UIComponentsLookup.WeaponUpgradeCostsCurrentWeaponParts);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsCurrentWeaponPartsStateListenerComponent weaponUpgradeCostsCurrentWeaponPartsStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsCurrentWeaponPartsStateListenerComponent)GetComponent(897); } }
-    public bool hasWeaponUpgradeCostsCurrentWeaponPartsStateListener { get { return HasComponent(897); } }
+    public TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsCurrentWeaponPartsStateListenerComponent weaponUpgradeCostsCurrentWeaponPartsStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsCurrentWeaponPartsStateListenerComponent)GetComponent(UIComponentsLookup.WeaponUpgradeCostsCurrentWeaponPartsStateListener); } }
+    public bool hasWeaponUpgradeCostsCurrentWeaponPartsStateListener { get { return HasComponent(UIComponentsLookup.WeaponUpgradeCostsCurrentWeaponPartsStateListener); } }
 
     /// <summary>
     /// Unlike the weapon template and weapon upgrade costs listeners, this one targets a
     /// UIEntityId, not a CoreEntityId, so the target lives in the UI context.
     /// </summary>
     public void AddWeaponUpgradeCostsCurrentWeaponPartsStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponUpgradeCostsCurrentWeaponPartsStateListener newListener) {
-        var index = 897;
+        var index = UIComponentsLookup.WeaponUpgradeCostsCurrentWeaponPartsStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsCurrentWeaponPartsStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsCurrentWeaponPartsStateListenerComponent));
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -74,7 +74,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceWeaponUpgradeCostsCurrentWeaponPartsStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponUpgradeCostsCurrentWeaponPartsStateListener newListener) {
-        var index = 897;
+        var index = UIComponentsLookup.WeaponUpgradeCostsCurrentWeaponPartsStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsCurrentWeaponPartsStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsCurrentWeaponPartsStateListenerComponent));
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -82,18 +82,18 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveWeaponUpgradeCostsCurrentWeaponPartsStateListener() {
-        RemoveComponent(897);
+        RemoveComponent(UIComponentsLookup.WeaponUpgradeCostsCurrentWeaponPartsStateListener);
     }
 
     /// <summary>
     /// Index 898; the target here is a CoreEntityId, unlike the two weapon-parts listeners next to
     /// it.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsStateListenerComponent weaponUpgradeCostsStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsStateListenerComponent)GetComponent(898); } }
-    public bool hasWeaponUpgradeCostsStateListener { get { return HasComponent(898); } }
+    public TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsStateListenerComponent weaponUpgradeCostsStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsStateListenerComponent)GetComponent(UIComponentsLookup.WeaponUpgradeCostsStateListener); } }
+    public bool hasWeaponUpgradeCostsStateListener { get { return HasComponent(UIComponentsLookup.WeaponUpgradeCostsStateListener); } }
 
     public void AddWeaponUpgradeCostsStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponUpgradeCostsStateListener newListener) {
-        var index = 898;
+        var index = UIComponentsLookup.WeaponUpgradeCostsStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsStateListenerComponent));
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -101,7 +101,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceWeaponUpgradeCostsStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponUpgradeCostsStateListener newListener) {
-        var index = 898;
+        var index = UIComponentsLookup.WeaponUpgradeCostsStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsStateListenerComponent));
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -109,42 +109,42 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveWeaponUpgradeCostsStateListener() {
-        RemoveComponent(898);
+        RemoveComponent(UIComponentsLookup.WeaponUpgradeCostsStateListener);
     }
 
     /// <summary>
     /// Read only after hasWeaponUpgradeCostsWeaponParts is true, since GetComponent on an absent
     /// index throws.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsWeaponPartsComponent weaponUpgradeCostsWeaponParts { get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsWeaponPartsComponent)GetComponent(899); } }
-    public bool hasWeaponUpgradeCostsWeaponParts { get { return HasComponent(899); } }
+    public TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsWeaponPartsComponent weaponUpgradeCostsWeaponParts { get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsWeaponPartsComponent)GetComponent(UIComponentsLookup.WeaponUpgradeCostsWeaponParts); } }
+    public bool hasWeaponUpgradeCostsWeaponParts { get { return HasComponent(UIComponentsLookup.WeaponUpgradeCostsWeaponParts); } }
 
     public void AddWeaponUpgradeCostsWeaponParts(int newAmount) {
-        var index = 899;
+        var index = UIComponentsLookup.WeaponUpgradeCostsWeaponParts;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsWeaponPartsComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsWeaponPartsComponent));
         component.amount = newAmount;
         AddComponent(index, component);
     }
 
     public void ReplaceWeaponUpgradeCostsWeaponParts(int newAmount) {
-        var index = 899;
+        var index = UIComponentsLookup.WeaponUpgradeCostsWeaponParts;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsWeaponPartsComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsWeaponPartsComponent));
         component.amount = newAmount;
         ReplaceComponent(index, component);
     }
 
     public void RemoveWeaponUpgradeCostsWeaponParts() {
-        RemoveComponent(899);
+        RemoveComponent(UIComponentsLookup.WeaponUpgradeCostsWeaponParts);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsWeaponPartsStateListenerComponent weaponUpgradeCostsWeaponPartsStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsWeaponPartsStateListenerComponent)GetComponent(900); } }
-    public bool hasWeaponUpgradeCostsWeaponPartsStateListener { get { return HasComponent(900); } }
+    public TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsWeaponPartsStateListenerComponent weaponUpgradeCostsWeaponPartsStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsWeaponPartsStateListenerComponent)GetComponent(UIComponentsLookup.WeaponUpgradeCostsWeaponPartsStateListener); } }
+    public bool hasWeaponUpgradeCostsWeaponPartsStateListener { get { return HasComponent(UIComponentsLookup.WeaponUpgradeCostsWeaponPartsStateListener); } }
 
     /// <summary>
     /// The target id is a UIEntityId, so the watched entity is looked up in the UI context.
     /// </summary>
     public void AddWeaponUpgradeCostsWeaponPartsStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponUpgradeCostsWeaponPartsStateListener newListener) {
-        var index = 900;
+        var index = UIComponentsLookup.WeaponUpgradeCostsWeaponPartsStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsWeaponPartsStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsWeaponPartsStateListenerComponent));
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -152,7 +152,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceWeaponUpgradeCostsWeaponPartsStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeaponUpgradeCostsWeaponPartsStateListener newListener) {
-        var index = 900;
+        var index = UIComponentsLookup.WeaponUpgradeCostsWeaponPartsStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsWeaponPartsStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WeaponUpgradeCostsWeaponPartsStateListenerComponent));
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -160,18 +160,18 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveWeaponUpgradeCostsWeaponPartsStateListener() {
-        RemoveComponent(900);
+        RemoveComponent(UIComponentsLookup.WeaponUpgradeCostsWeaponPartsStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.WeatherStateListenerComponent weatherStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WeatherStateListenerComponent)GetComponent(901); } }
-    public bool hasWeatherStateListener { get { return HasComponent(901); } }
+    public TalmeRa.SurvivalCity.Unity.UI.WeatherStateListenerComponent weatherStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WeatherStateListenerComponent)GetComponent(UIComponentsLookup.WeatherStateListener); } }
+    public bool hasWeatherStateListener { get { return HasComponent(UIComponentsLookup.WeatherStateListener); } }
 
     /// <summary>
     /// Add throws if a weather listener is already attached; Replace swaps in the new target and
     /// listener instead.
     /// </summary>
     public void AddWeatherStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeatherStateListener newListener) {
-        var index = 901;
+        var index = UIComponentsLookup.WeatherStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WeatherStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WeatherStateListenerComponent));
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -179,7 +179,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceWeatherStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWeatherStateListener newListener) {
-        var index = 901;
+        var index = UIComponentsLookup.WeatherStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WeatherStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WeatherStateListenerComponent));
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -187,11 +187,11 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveWeatherStateListener() {
-        RemoveComponent(901);
+        RemoveComponent(UIComponentsLookup.WeatherStateListener);
     }
 
     public bool isWindowOpen {
-        get { return HasComponent(902); }
+        get { return HasComponent(UIComponentsLookup.WindowOpen); }
         set {
             // The guard makes the setter idempotent: Entitas throws when adding a component that
             // is already present or removing one that is absent, so setting true twice or false
@@ -200,72 +200,72 @@ public sealed partial class UIEntity : Entitas.Entity {
                 if (value) {
                     // A flag has no fields, so the same windowOpenComponent instance is attached
                     // each time instead of a fresh one from CreateComponent.
-                    AddComponent(902, windowOpenComponent);
+                    AddComponent(UIComponentsLookup.WindowOpen, windowOpenComponent);
                 } else {
-                    RemoveComponent(902);
+                    RemoveComponent(UIComponentsLookup.WindowOpen);
                 }
             }
         }
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.WindowOpenUniqueStateListenerComponent windowOpenUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WindowOpenUniqueStateListenerComponent)GetComponent(903); } }
-    public bool hasWindowOpenUniqueStateListener { get { return HasComponent(903); } }
+    public TalmeRa.SurvivalCity.Unity.UI.WindowOpenUniqueStateListenerComponent windowOpenUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WindowOpenUniqueStateListenerComponent)GetComponent(UIComponentsLookup.WindowOpenUniqueStateListener); } }
+    public bool hasWindowOpenUniqueStateListener { get { return HasComponent(UIComponentsLookup.WindowOpenUniqueStateListener); } }
 
     /// <summary>
     /// This listener stores no target id, only the listener itself, so it follows the unique state
     /// rather than one entity.
     /// </summary>
     public void AddWindowOpenUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IWindowOpenUniqueStateListener newListener) {
-        var index = 903;
+        var index = UIComponentsLookup.WindowOpenUniqueStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WindowOpenUniqueStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WindowOpenUniqueStateListenerComponent));
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceWindowOpenUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IWindowOpenUniqueStateListener newListener) {
-        var index = 903;
+        var index = UIComponentsLookup.WindowOpenUniqueStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WindowOpenUniqueStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WindowOpenUniqueStateListenerComponent));
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveWindowOpenUniqueStateListener() {
-        RemoveComponent(903);
+        RemoveComponent(UIComponentsLookup.WindowOpenUniqueStateListener);
     }
 
     /// <summary>
     /// Index 904 holds an event listener rather than a state listener; it also stores no target id.
     /// </summary>
-    public TalmeRa.SurvivalCity.Unity.UI.WinGroupEventListenerComponent winGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WinGroupEventListenerComponent)GetComponent(904); } }
-    public bool hasWinGroupEventListener { get { return HasComponent(904); } }
+    public TalmeRa.SurvivalCity.Unity.UI.WinGroupEventListenerComponent winGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WinGroupEventListenerComponent)GetComponent(UIComponentsLookup.WinGroupEventListener); } }
+    public bool hasWinGroupEventListener { get { return HasComponent(UIComponentsLookup.WinGroupEventListener); } }
 
     public void AddWinGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IWinGroupEventListener newListener) {
-        var index = 904;
+        var index = UIComponentsLookup.WinGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WinGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WinGroupEventListenerComponent));
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceWinGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IWinGroupEventListener newListener) {
-        var index = 904;
+        var index = UIComponentsLookup.WinGroupEventListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WinGroupEventListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WinGroupEventListenerComponent));
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveWinGroupEventListener() {
-        RemoveComponent(904);
+        RemoveComponent(UIComponentsLookup.WinGroupEventListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.WinnerOfMapStateListenerComponent winnerOfMapStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WinnerOfMapStateListenerComponent)GetComponent(905); } }
-    public bool hasWinnerOfMapStateListener { get { return HasComponent(905); } }
+    public TalmeRa.SurvivalCity.Unity.UI.WinnerOfMapStateListenerComponent winnerOfMapStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WinnerOfMapStateListenerComponent)GetComponent(UIComponentsLookup.WinnerOfMapStateListener); } }
+    public bool hasWinnerOfMapStateListener { get { return HasComponent(UIComponentsLookup.WinnerOfMapStateListener); } }
 
     /// <summary>
     /// The target is a MetaEntityId, so the watched entity belongs to the meta context rather than
     /// core or UI.
     /// </summary>
     public void AddWinnerOfMapStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWinnerOfMapStateListener newListener) {
-        var index = 905;
+        var index = UIComponentsLookup.WinnerOfMapStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WinnerOfMapStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WinnerOfMapStateListenerComponent));
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -273,7 +273,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceWinnerOfMapStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWinnerOfMapStateListener newListener) {
-        var index = 905;
+        var index = UIComponentsLookup.WinnerOfMapStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WinnerOfMapStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WinnerOfMapStateListenerComponent));
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -281,42 +281,42 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveWinnerOfMapStateListener() {
-        RemoveComponent(905);
+        RemoveComponent(UIComponentsLookup.WinnerOfMapStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.WinUniqueStateListenerComponent winUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WinUniqueStateListenerComponent)GetComponent(906); } }
-    public bool hasWinUniqueStateListener { get { return HasComponent(906); } }
+    public TalmeRa.SurvivalCity.Unity.UI.WinUniqueStateListenerComponent winUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WinUniqueStateListenerComponent)GetComponent(UIComponentsLookup.WinUniqueStateListener); } }
+    public bool hasWinUniqueStateListener { get { return HasComponent(UIComponentsLookup.WinUniqueStateListener); } }
 
     /// <summary>
     /// Like the other unique listeners, it has only a listener field and no target entity.
     /// </summary>
     public void AddWinUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IWinUniqueStateListener newListener) {
-        var index = 906;
+        var index = UIComponentsLookup.WinUniqueStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WinUniqueStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WinUniqueStateListenerComponent));
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceWinUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IWinUniqueStateListener newListener) {
-        var index = 906;
+        var index = UIComponentsLookup.WinUniqueStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WinUniqueStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WinUniqueStateListenerComponent));
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveWinUniqueStateListener() {
-        RemoveComponent(906);
+        RemoveComponent(UIComponentsLookup.WinUniqueStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.WireStateListenerComponent wireStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WireStateListenerComponent)GetComponent(907); } }
-    public bool hasWireStateListener { get { return HasComponent(907); } }
+    public TalmeRa.SurvivalCity.Unity.UI.WireStateListenerComponent wireStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WireStateListenerComponent)GetComponent(UIComponentsLookup.WireStateListener); } }
+    public bool hasWireStateListener { get { return HasComponent(UIComponentsLookup.WireStateListener); } }
 
     /// <summary>
     /// Add throws on a second call while the component is present; use ReplaceWireStateListener to
     /// retarget.
     /// </summary>
     public void AddWireStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWireStateListener newListener) {
-        var index = 907;
+        var index = UIComponentsLookup.WireStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WireStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WireStateListenerComponent));
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -324,7 +324,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceWireStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWireStateListener newListener) {
-        var index = 907;
+        var index = UIComponentsLookup.WireStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WireStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WireStateListenerComponent));
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -332,11 +332,11 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveWireStateListener() {
-        RemoveComponent(907);
+        RemoveComponent(UIComponentsLookup.WireStateListener);
     }
 
     public bool isWithBackendConnected {
-        get { return HasComponent(908); }
+        get { return HasComponent(UIComponentsLookup.WithBackendConnected); }
         set {
             // Same guard as isWindowOpen: repeated sets with an unchanged value skip AddComponent
             // and RemoveComponent, which would otherwise throw.
@@ -344,47 +344,47 @@ public sealed partial class UIEntity : Entitas.Entity {
                 if (value) {
                     // The shared withBackendConnectedComponent is attached directly because the
                     // flag carries no data and nothing is written to it.
-                    AddComponent(908, withBackendConnectedComponent);
+                    AddComponent(UIComponentsLookup.WithBackendConnected, withBackendConnectedComponent);
                 } else {
-                    RemoveComponent(908);
+                    RemoveComponent(UIComponentsLookup.WithBackendConnected);
                 }
             }
         }
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.WithBackendConnectedUniqueStateListenerComponent withBackendConnectedUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WithBackendConnectedUniqueStateListenerComponent)GetComponent(909); } }
-    public bool hasWithBackendConnectedUniqueStateListener { get { return HasComponent(909); } }
+    public TalmeRa.SurvivalCity.Unity.UI.WithBackendConnectedUniqueStateListenerComponent withBackendConnectedUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WithBackendConnectedUniqueStateListenerComponent)GetComponent(UIComponentsLookup.WithBackendConnectedUniqueStateListener); } }
+    public bool hasWithBackendConnectedUniqueStateListener { get { return HasComponent(UIComponentsLookup.WithBackendConnectedUniqueStateListener); } }
 
     /// <summary>
     /// Index 909 follows the backend flag at 908; it has no target id, only the listener.
     /// </summary>
     public void AddWithBackendConnectedUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IWithBackendConnectedUniqueStateListener newListener) {
-        var index = 909;
+        var index = UIComponentsLookup.WithBackendConnectedUniqueStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WithBackendConnectedUniqueStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WithBackendConnectedUniqueStateListenerComponent));
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceWithBackendConnectedUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IWithBackendConnectedUniqueStateListener newListener) {
-        var index = 909;
+        var index = UIComponentsLookup.WithBackendConnectedUniqueStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WithBackendConnectedUniqueStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WithBackendConnectedUniqueStateListenerComponent));
         component.listener = newListener;
         ReplaceComponent(index, component);
     }
 
     public void RemoveWithBackendConnectedUniqueStateListener() {
-        RemoveComponent(909);
+        RemoveComponent(UIComponentsLookup.WithBackendConnectedUniqueStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.WoodStateListenerComponent woodStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WoodStateListenerComponent)GetComponent(910); } }
-    public bool hasWoodStateListener { get { return HasComponent(910); } }
+    public TalmeRa.SurvivalCity.Unity.UI.WoodStateListenerComponent woodStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WoodStateListenerComponent)GetComponent(UIComponentsLookup.WoodStateListener); } }
+    public bool hasWoodStateListener { get { return HasComponent(UIComponentsLookup.WoodStateListener); } }
 
     /// <summary>
     /// The target id is a CoreEntityId; Replace can be called whether or not a wood listener is
     /// already attached.
     /// </summary>
     public void AddWoodStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWoodStateListener newListener) {
-        var index = 910;
+        var index = UIComponentsLookup.WoodStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WoodStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WoodStateListenerComponent));
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -392,7 +392,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void ReplaceWoodStateListener(TalmeRa.SurvivalCity.SVShared.CoreEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IWoodStateListener newListener) {
-        var index = 910;
+        var index = UIComponentsLookup.WoodStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WoodStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WoodStateListenerComponent));
         component.targetEntityId = newTargetEntityId;
         component.listener = newListener;
@@ -400,18 +400,18 @@ public sealed partial class UIEntity : Entitas.Entity {
     }
 
     public void RemoveWoodStateListener() {
-        RemoveComponent(910);
+        RemoveComponent(UIComponentsLookup.WoodStateListener);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.WorldmapUIComponent worldmapUI { get { return (TalmeRa.SurvivalCity.Unity.UI.WorldmapUIComponent)GetComponent(911); } }
-    public bool hasWorldmapUI { get { return HasComponent(911); } }
+    public TalmeRa.SurvivalCity.Unity.UI.WorldmapUIComponent worldmapUI { get { return (TalmeRa.SurvivalCity.Unity.UI.WorldmapUIComponent)GetComponent(UIComponentsLookup.WorldmapUI); } }
+    public bool hasWorldmapUI { get { return HasComponent(UIComponentsLookup.WorldmapUI); } }
 
     /// <summary>
     /// Add throws if worldmapUI is already present; use ReplaceWorldmapUI to point the view at
     /// another map.
     /// </summary>
     public void AddWorldmapUI(TalmeRa.SurvivalCity.SVShared.MapId newMapId) {
-        var index = 911;
+        var index = UIComponentsLookup.WorldmapUI;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WorldmapUIComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WorldmapUIComponent));
         component.mapId = newMapId;
         AddComponent(index, component);
@@ -422,7 +422,7 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// place on the current component would not.
     /// </summary>
     public void ReplaceWorldmapUI(TalmeRa.SurvivalCity.SVShared.MapId newMapId) {
-        var index = 911;
+        var index = UIComponentsLookup.WorldmapUI;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WorldmapUIComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WorldmapUIComponent));
         component.mapId = newMapId;
         ReplaceComponent(index, component);
@@ -432,25 +432,25 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// Throws if the entity has no worldmapUI; check hasWorldmapUI first.
     /// </summary>
     public void RemoveWorldmapUI() {
-        RemoveComponent(911);
+        RemoveComponent(UIComponentsLookup.WorldmapUI);
     }
 
-    public TalmeRa.SurvivalCity.Unity.UI.WorldmapUIUniqueStateListenerComponent worldmapUIUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WorldmapUIUniqueStateListenerComponent)GetComponent(912); } }
-    public bool hasWorldmapUIUniqueStateListener { get { return HasComponent(912); } }
+    public TalmeRa.SurvivalCity.Unity.UI.WorldmapUIUniqueStateListenerComponent worldmapUIUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.WorldmapUIUniqueStateListenerComponent)GetComponent(UIComponentsLookup.WorldmapUIUniqueStateListener); } }
+    public bool hasWorldmapUIUniqueStateListener { get { return HasComponent(UIComponentsLookup.WorldmapUIUniqueStateListener); } }
 
     /// <summary>
     /// Listener for the unique world map UI state; it has no target id and is attached at index
     /// 912.
     /// </summary>
     public void AddWorldmapUIUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IWorldmapUIUniqueStateListener newListener) {
-        var index = 912;
+        var index = UIComponentsLookup.WorldmapUIUniqueStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WorldmapUIUniqueStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WorldmapUIUniqueStateListenerComponent));
         component.listener = newListener;
         AddComponent(index, component);
     }
 
     public void ReplaceWorldmapUIUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IWorldmapUIUniqueStateListener newListener) {
-        var index = 912;
+        var index = UIComponentsLookup.WorldmapUIUniqueStateListener;
         var component = (TalmeRa.SurvivalCity.Unity.UI.WorldmapUIUniqueStateListenerComponent)CreateComponent(index, typeof(TalmeRa.SurvivalCity.Unity.UI.WorldmapUIUniqueStateListenerComponent));
         component.listener = newListener;
         ReplaceComponent(index, component);
@@ -460,6 +460,6 @@ public sealed partial class UIEntity : Entitas.Entity {
     /// Throws when no listener is attached; check hasWorldmapUIUniqueStateListener first.
     /// </summary>
     public void RemoveWorldmapUIUniqueStateListener() {
-        RemoveComponent(912);
+        RemoveComponent(UIComponentsLookup.WorldmapUIUniqueStateListener);
     }
 }

@@ -46,7 +46,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveUpgradeConsumableCommandGroupEventListener()
 		{
 
-			base.RemoveComponent(853); // UIComponentIds.UpgradeConsumableCommandGroupEventListener;
+			base.RemoveComponent(UIComponentsLookup.UpgradeConsumableCommandGroupEventListener); // UIComponentIds.UpgradeConsumableCommandGroupEventListener;
 		}
 	}
 
@@ -56,8 +56,8 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		/// The cast throws if the slot holds another type. GetComponent on an absent component
 		/// throws in Entitas, so check hasUpgradeCostStateListener first.
 		/// </summary>
-		public UpgradeCostStateListenerComponent upgradeCostStateListener { get { return (UpgradeCostStateListenerComponent)GetComponent(854); } } // UIComponentIds.UpgradeCostStateListener
-		public bool hasUpgradeCostStateListener { get { return HasComponent(854); } } // UIComponentIds.UpgradeCostStateListener
+		public UpgradeCostStateListenerComponent upgradeCostStateListener { get { return (UpgradeCostStateListenerComponent)GetComponent(UIComponentsLookup.UpgradeCostStateListener); } } // UIComponentIds.UpgradeCostStateListener
+		public bool hasUpgradeCostStateListener { get { return HasComponent(UIComponentsLookup.UpgradeCostStateListener); } } // UIComponentIds.UpgradeCostStateListener
 
 		/// <summary>
 		/// Binds a cost-state listener to one core-side entity. targetEntityId is a CoreEntityId,
@@ -96,7 +96,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveUpgradeCostStateListener()
 		{
 
-			base.RemoveComponent(854); // UIComponentIds.UpgradeCostStateListener;
+			base.RemoveComponent(UIComponentsLookup.UpgradeCostStateListener); // UIComponentIds.UpgradeCostStateListener;
 		}
 	}
 
@@ -106,8 +106,8 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		/// Read only after hasUpgradeEventListener, because an absent component makes GetComponent
 		/// throw.
 		/// </summary>
-		public UpgradeEventListenerComponent upgradeEventListener { get { return (UpgradeEventListenerComponent)GetComponent(855); } } // UIComponentIds.UpgradeEventListener
-		public bool hasUpgradeEventListener { get { return HasComponent(855); } } // UIComponentIds.UpgradeEventListener
+		public UpgradeEventListenerComponent upgradeEventListener { get { return (UpgradeEventListenerComponent)GetComponent(UIComponentsLookup.UpgradeEventListener); } } // UIComponentIds.UpgradeEventListener
+		public bool hasUpgradeEventListener { get { return HasComponent(UIComponentsLookup.UpgradeEventListener); } } // UIComponentIds.UpgradeEventListener
 
 		/// <summary>
 		/// This listener carries no target id. Whatever dispatches upgrade events decides which
@@ -138,14 +138,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveUpgradeEventListener()
 		{
 
-			base.RemoveComponent(855); // UIComponentIds.UpgradeEventListener;
+			base.RemoveComponent(UIComponentsLookup.UpgradeEventListener); // UIComponentIds.UpgradeEventListener;
 		}
 	}
 
 	public partial class UIEntity
 	{
-		public UpgradeFinishedStateListenerComponent upgradeFinishedStateListener { get { return (UpgradeFinishedStateListenerComponent)GetComponent(856); } } // UIComponentIds.UpgradeFinishedStateListener
-		public bool hasUpgradeFinishedStateListener { get { return HasComponent(856); } } // UIComponentIds.UpgradeFinishedStateListener
+		public UpgradeFinishedStateListenerComponent upgradeFinishedStateListener { get { return (UpgradeFinishedStateListenerComponent)GetComponent(UIComponentsLookup.UpgradeFinishedStateListener); } } // UIComponentIds.UpgradeFinishedStateListener
+		public bool hasUpgradeFinishedStateListener { get { return HasComponent(UIComponentsLookup.UpgradeFinishedStateListener); } } // UIComponentIds.UpgradeFinishedStateListener
 
 		/// <summary>
 		/// Binds a finished-state listener to the core entity whose upgrade completion it follows.
@@ -176,14 +176,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveUpgradeFinishedStateListener()
 		{
 
-			base.RemoveComponent(856); // UIComponentIds.UpgradeFinishedStateListener;
+			base.RemoveComponent(UIComponentsLookup.UpgradeFinishedStateListener); // UIComponentIds.UpgradeFinishedStateListener;
 		}
 	}
 
 	public partial class UIEntity
 	{
-		public UpgradePausedStateListenerComponent upgradePausedStateListener { get { return (UpgradePausedStateListenerComponent)GetComponent(857); } } // UIComponentIds.UpgradePausedStateListener
-		public bool hasUpgradePausedStateListener { get { return HasComponent(857); } } // UIComponentIds.UpgradePausedStateListener
+		public UpgradePausedStateListenerComponent upgradePausedStateListener { get { return (UpgradePausedStateListenerComponent)GetComponent(UIComponentsLookup.UpgradePausedStateListener); } } // UIComponentIds.UpgradePausedStateListener
+		public bool hasUpgradePausedStateListener { get { return HasComponent(UIComponentsLookup.UpgradePausedStateListener); } } // UIComponentIds.UpgradePausedStateListener
 
 		/// <summary>
 		/// Binds a paused-state listener to a core entity. The same UI entity can hold cost,
@@ -217,14 +217,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveUpgradePausedStateListener()
 		{
 
-			base.RemoveComponent(857); // UIComponentIds.UpgradePausedStateListener;
+			base.RemoveComponent(UIComponentsLookup.UpgradePausedStateListener); // UIComponentIds.UpgradePausedStateListener;
 		}
 	}
 
 	public partial class UIEntity
 	{
-		public UpgradeStateListenerComponent upgradeStateListener { get { return (UpgradeStateListenerComponent)GetComponent(858); } } // UIComponentIds.UpgradeStateListener
-		public bool hasUpgradeStateListener { get { return HasComponent(858); } } // UIComponentIds.UpgradeStateListener
+		public UpgradeStateListenerComponent upgradeStateListener { get { return (UpgradeStateListenerComponent)GetComponent(UIComponentsLookup.UpgradeStateListener); } } // UIComponentIds.UpgradeStateListener
+		public bool hasUpgradeStateListener { get { return HasComponent(UIComponentsLookup.UpgradeStateListener); } } // UIComponentIds.UpgradeStateListener
 
 		/// <summary>
 		/// General upgrade-state listener for one core entity. It occupies slot 858, separate from
@@ -253,14 +253,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveUpgradeStateListener()
 		{
 
-			base.RemoveComponent(858); // UIComponentIds.UpgradeStateListener;
+			base.RemoveComponent(UIComponentsLookup.UpgradeStateListener); // UIComponentIds.UpgradeStateListener;
 		}
 	}
 
 	public partial class UIEntity
 	{
-		public UpgradeWeaponCommandGroupEventListenerComponent upgradeWeaponCommandGroupEventListener { get { return (UpgradeWeaponCommandGroupEventListenerComponent)GetComponent(859); } } // UIComponentIds.UpgradeWeaponCommandGroupEventListener
-		public bool hasUpgradeWeaponCommandGroupEventListener { get { return HasComponent(859); } } // UIComponentIds.UpgradeWeaponCommandGroupEventListener
+		public UpgradeWeaponCommandGroupEventListenerComponent upgradeWeaponCommandGroupEventListener { get { return (UpgradeWeaponCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.UpgradeWeaponCommandGroupEventListener); } } // UIComponentIds.UpgradeWeaponCommandGroupEventListener
+		public bool hasUpgradeWeaponCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.UpgradeWeaponCommandGroupEventListener); } } // UIComponentIds.UpgradeWeaponCommandGroupEventListener
 
 		/// <summary>
 		/// Attaches the listener for weapon-upgrade command group events. Like 853 it holds no
@@ -287,14 +287,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveUpgradeWeaponCommandGroupEventListener()
 		{
 
-			base.RemoveComponent(859); // UIComponentIds.UpgradeWeaponCommandGroupEventListener;
+			base.RemoveComponent(UIComponentsLookup.UpgradeWeaponCommandGroupEventListener); // UIComponentIds.UpgradeWeaponCommandGroupEventListener;
 		}
 	}
 
 	public partial class UIEntity
 	{
-		public VillageIdStateListenerComponent villageIdStateListener { get { return (VillageIdStateListenerComponent)GetComponent(860); } } // UIComponentIds.VillageIdStateListener
-		public bool hasVillageIdStateListener { get { return HasComponent(860); } } // UIComponentIds.VillageIdStateListener
+		public VillageIdStateListenerComponent villageIdStateListener { get { return (VillageIdStateListenerComponent)GetComponent(UIComponentsLookup.VillageIdStateListener); } } // UIComponentIds.VillageIdStateListener
+		public bool hasVillageIdStateListener { get { return HasComponent(UIComponentsLookup.VillageIdStateListener); } } // UIComponentIds.VillageIdStateListener
 
 		/// <summary>
 		/// Village listeners take a MetaEntityId, so they target entities of the meta world, not
@@ -327,14 +327,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveVillageIdStateListener()
 		{
 
-			base.RemoveComponent(860); // UIComponentIds.VillageIdStateListener;
+			base.RemoveComponent(UIComponentsLookup.VillageIdStateListener); // UIComponentIds.VillageIdStateListener;
 		}
 	}
 
 	public partial class UIEntity
 	{
-		public VillageOfMapEventListenerComponent villageOfMapEventListener { get { return (VillageOfMapEventListenerComponent)GetComponent(861); } } // UIComponentIds.VillageOfMapEventListener
-		public bool hasVillageOfMapEventListener { get { return HasComponent(861); } } // UIComponentIds.VillageOfMapEventListener
+		public VillageOfMapEventListenerComponent villageOfMapEventListener { get { return (VillageOfMapEventListenerComponent)GetComponent(UIComponentsLookup.VillageOfMapEventListener); } } // UIComponentIds.VillageOfMapEventListener
+		public bool hasVillageOfMapEventListener { get { return HasComponent(UIComponentsLookup.VillageOfMapEventListener); } } // UIComponentIds.VillageOfMapEventListener
 
 		/// <summary>
 		/// An event listener with no target. It relies on the dispatching side to filter events.
@@ -360,14 +360,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveVillageOfMapEventListener()
 		{
 
-			base.RemoveComponent(861); // UIComponentIds.VillageOfMapEventListener;
+			base.RemoveComponent(UIComponentsLookup.VillageOfMapEventListener); // UIComponentIds.VillageOfMapEventListener;
 		}
 	}
 
 	public partial class UIEntity
 	{
-		public VillageOfMapStateListenerComponent villageOfMapStateListener { get { return (VillageOfMapStateListenerComponent)GetComponent(862); } } // UIComponentIds.VillageOfMapStateListener
-		public bool hasVillageOfMapStateListener { get { return HasComponent(862); } } // UIComponentIds.VillageOfMapStateListener
+		public VillageOfMapStateListenerComponent villageOfMapStateListener { get { return (VillageOfMapStateListenerComponent)GetComponent(UIComponentsLookup.VillageOfMapStateListener); } } // UIComponentIds.VillageOfMapStateListener
+		public bool hasVillageOfMapStateListener { get { return HasComponent(UIComponentsLookup.VillageOfMapStateListener); } } // UIComponentIds.VillageOfMapStateListener
 
 		/// <summary>
 		/// State listener for a village-of-map value on one meta entity. It lives apart from the
@@ -396,14 +396,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveVillageOfMapStateListener()
 		{
 
-			base.RemoveComponent(862); // UIComponentIds.VillageOfMapStateListener;
+			base.RemoveComponent(UIComponentsLookup.VillageOfMapStateListener); // UIComponentIds.VillageOfMapStateListener;
 		}
 	}
 
 	public partial class UIEntity
 	{
-		public VillageOwnedByPlayerStateListenerComponent villageOwnedByPlayerStateListener { get { return (VillageOwnedByPlayerStateListenerComponent)GetComponent(863); } } // UIComponentIds.VillageOwnedByPlayerStateListener
-		public bool hasVillageOwnedByPlayerStateListener { get { return HasComponent(863); } } // UIComponentIds.VillageOwnedByPlayerStateListener
+		public VillageOwnedByPlayerStateListenerComponent villageOwnedByPlayerStateListener { get { return (VillageOwnedByPlayerStateListenerComponent)GetComponent(UIComponentsLookup.VillageOwnedByPlayerStateListener); } } // UIComponentIds.VillageOwnedByPlayerStateListener
+		public bool hasVillageOwnedByPlayerStateListener { get { return HasComponent(UIComponentsLookup.VillageOwnedByPlayerStateListener); } } // UIComponentIds.VillageOwnedByPlayerStateListener
 
 		/// <summary>
 		/// Binds an ownership listener to the meta entity whose owner state it follows.
@@ -431,14 +431,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveVillageOwnedByPlayerStateListener()
 		{
 
-			base.RemoveComponent(863); // UIComponentIds.VillageOwnedByPlayerStateListener;
+			base.RemoveComponent(UIComponentsLookup.VillageOwnedByPlayerStateListener); // UIComponentIds.VillageOwnedByPlayerStateListener;
 		}
 	}
 
 	public partial class UIEntity
 	{
-		public VillagePerishedStateListenerComponent villagePerishedStateListener { get { return (VillagePerishedStateListenerComponent)GetComponent(864); } } // UIComponentIds.VillagePerishedStateListener
-		public bool hasVillagePerishedStateListener { get { return HasComponent(864); } } // UIComponentIds.VillagePerishedStateListener
+		public VillagePerishedStateListenerComponent villagePerishedStateListener { get { return (VillagePerishedStateListenerComponent)GetComponent(UIComponentsLookup.VillagePerishedStateListener); } } // UIComponentIds.VillagePerishedStateListener
+		public bool hasVillagePerishedStateListener { get { return HasComponent(UIComponentsLookup.VillagePerishedStateListener); } } // UIComponentIds.VillagePerishedStateListener
 
 		/// <summary>
 		/// Binds a perished-state listener to one meta entity.
@@ -466,14 +466,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveVillagePerishedStateListener()
 		{
 
-			base.RemoveComponent(864); // UIComponentIds.VillagePerishedStateListener;
+			base.RemoveComponent(UIComponentsLookup.VillagePerishedStateListener); // UIComponentIds.VillagePerishedStateListener;
 		}
 	}
 
 	public partial class UIEntity
 	{
-		public VillageResourceConsumerStateListenerComponent villageResourceConsumerStateListener { get { return (VillageResourceConsumerStateListenerComponent)GetComponent(865); } } // UIComponentIds.VillageResourceConsumerStateListener
-		public bool hasVillageResourceConsumerStateListener { get { return HasComponent(865); } } // UIComponentIds.VillageResourceConsumerStateListener
+		public VillageResourceConsumerStateListenerComponent villageResourceConsumerStateListener { get { return (VillageResourceConsumerStateListenerComponent)GetComponent(UIComponentsLookup.VillageResourceConsumerStateListener); } } // UIComponentIds.VillageResourceConsumerStateListener
+		public bool hasVillageResourceConsumerStateListener { get { return HasComponent(UIComponentsLookup.VillageResourceConsumerStateListener); } } // UIComponentIds.VillageResourceConsumerStateListener
 
 		/// <summary>
 		/// Unlike the other village listeners, this one targets a CoreEntityId, because the
@@ -502,14 +502,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveVillageResourceConsumerStateListener()
 		{
 
-			base.RemoveComponent(865); // UIComponentIds.VillageResourceConsumerStateListener;
+			base.RemoveComponent(UIComponentsLookup.VillageResourceConsumerStateListener); // UIComponentIds.VillageResourceConsumerStateListener;
 		}
 	}
 
 	public partial class UIEntity
 	{
-		public VillageResourcesUniqueStateListenerComponent villageResourcesUniqueStateListener { get { return (VillageResourcesUniqueStateListenerComponent)GetComponent(866); } } // UIComponentIds.VillageResourcesUniqueStateListener
-		public bool hasVillageResourcesUniqueStateListener { get { return HasComponent(866); } } // UIComponentIds.VillageResourcesUniqueStateListener
+		public VillageResourcesUniqueStateListenerComponent villageResourcesUniqueStateListener { get { return (VillageResourcesUniqueStateListenerComponent)GetComponent(UIComponentsLookup.VillageResourcesUniqueStateListener); } } // UIComponentIds.VillageResourcesUniqueStateListener
+		public bool hasVillageResourcesUniqueStateListener { get { return HasComponent(UIComponentsLookup.VillageResourcesUniqueStateListener); } } // UIComponentIds.VillageResourcesUniqueStateListener
 
 		/// <summary>
 		/// This listener has no target id. The "Unique" name suggests the state it follows belongs
@@ -536,14 +536,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveVillageResourcesUniqueStateListener()
 		{
 
-			base.RemoveComponent(866); // UIComponentIds.VillageResourcesUniqueStateListener;
+			base.RemoveComponent(UIComponentsLookup.VillageResourcesUniqueStateListener); // UIComponentIds.VillageResourcesUniqueStateListener;
 		}
 	}
 
 	public partial class UIEntity
 	{
-		public VillageUniqueStateListenerComponent villageUniqueStateListener { get { return (VillageUniqueStateListenerComponent)GetComponent(867); } } // UIComponentIds.VillageUniqueStateListener
-		public bool hasVillageUniqueStateListener { get { return HasComponent(867); } } // UIComponentIds.VillageUniqueStateListener
+		public VillageUniqueStateListenerComponent villageUniqueStateListener { get { return (VillageUniqueStateListenerComponent)GetComponent(UIComponentsLookup.VillageUniqueStateListener); } } // UIComponentIds.VillageUniqueStateListener
+		public bool hasVillageUniqueStateListener { get { return HasComponent(UIComponentsLookup.VillageUniqueStateListener); } } // UIComponentIds.VillageUniqueStateListener
 
 		/// <summary>
 		/// Like 866, only the listener is stored, with no target entity.
@@ -569,14 +569,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveVillageUniqueStateListener()
 		{
 
-			base.RemoveComponent(867); // UIComponentIds.VillageUniqueStateListener;
+			base.RemoveComponent(UIComponentsLookup.VillageUniqueStateListener); // UIComponentIds.VillageUniqueStateListener;
 		}
 	}
 
 	public partial class UIEntity
 	{
-		public VirtualGoodResponseCommandGroupEventListenerComponent virtualGoodResponseCommandGroupEventListener { get { return (VirtualGoodResponseCommandGroupEventListenerComponent)GetComponent(868); } } // UIComponentIds.VirtualGoodResponseCommandGroupEventListener
-		public bool hasVirtualGoodResponseCommandGroupEventListener { get { return HasComponent(868); } } // UIComponentIds.VirtualGoodResponseCommandGroupEventListener
+		public VirtualGoodResponseCommandGroupEventListenerComponent virtualGoodResponseCommandGroupEventListener { get { return (VirtualGoodResponseCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.VirtualGoodResponseCommandGroupEventListener); } } // UIComponentIds.VirtualGoodResponseCommandGroupEventListener
+		public bool hasVirtualGoodResponseCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.VirtualGoodResponseCommandGroupEventListener); } } // UIComponentIds.VirtualGoodResponseCommandGroupEventListener
 
 		/// <summary>
 		/// Attaches the listener for virtual-good response command group events, the replies to
@@ -603,7 +603,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveVirtualGoodResponseCommandGroupEventListener()
 		{
 
-			base.RemoveComponent(868); // UIComponentIds.VirtualGoodResponseCommandGroupEventListener;
+			base.RemoveComponent(UIComponentsLookup.VirtualGoodResponseCommandGroupEventListener); // UIComponentIds.VirtualGoodResponseCommandGroupEventListener;
 		}
 	}
 
@@ -614,7 +614,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		/// </summary>
 		public bool isVisitStrangerVillage
 		{
-			get { return HasComponent(869); } // UIComponentIds.VisitStrangerVillage
+			get { return HasComponent(UIComponentsLookup.VisitStrangerVillage); } // UIComponentIds.VisitStrangerVillage
 			set
 			{
 				// The guard matters, because AddComponent throws on a present component and
@@ -626,11 +626,11 @@ using TalmeRa.SurvivalCity.Unity.UI;
 					{
 						// Adds the shared single instance visitStrangerVillageComponent instead of
 						// a pooled one, since a flag holds no per-entity state.
-						base.AddComponent(869, visitStrangerVillageComponent); // UIComponentIds.VisitStrangerVillage
+						base.AddComponent(UIComponentsLookup.VisitStrangerVillage, visitStrangerVillageComponent); // UIComponentIds.VisitStrangerVillage
 					}
 					else
 					{
-						RemoveComponent(869); // UIComponentIds.VisitStrangerVillage
+						RemoveComponent(UIComponentsLookup.VisitStrangerVillage); // UIComponentIds.VisitStrangerVillage
 					}
 				}
 			}
@@ -639,8 +639,8 @@ using TalmeRa.SurvivalCity.Unity.UI;
 
 	public partial class UIEntity
 	{
-		public VisitVillageComponent visitVillage { get { return (VisitVillageComponent)GetComponent(870); } } // UIComponentIds.VisitVillage
-		public bool hasVisitVillage { get { return HasComponent(870); } } // UIComponentIds.VisitVillage
+		public VisitVillageComponent visitVillage { get { return (VisitVillageComponent)GetComponent(UIComponentsLookup.VisitVillage); } } // UIComponentIds.VisitVillage
+		public bool hasVisitVillage { get { return HasComponent(UIComponentsLookup.VisitVillage); } } // UIComponentIds.VisitVillage
 
 		/// <summary>
 		/// A visit request needs all three values. requestVillageType is passed along with the ids,
@@ -677,14 +677,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveVisitVillage()
 		{
 
-			base.RemoveComponent(870); // UIComponentIds.VisitVillage;
+			base.RemoveComponent(UIComponentsLookup.VisitVillage); // UIComponentIds.VisitVillage;
 		}
 	}
 
 	public partial class UIEntity
 	{
-		public VisitVillageConfigComponent visitVillageConfig { get { return (VisitVillageConfigComponent)GetComponent(871); } } // UIComponentIds.VisitVillageConfig
-		public bool hasVisitVillageConfig { get { return HasComponent(871); } } // UIComponentIds.VisitVillageConfig
+		public VisitVillageConfigComponent visitVillageConfig { get { return (VisitVillageConfigComponent)GetComponent(UIComponentsLookup.VisitVillageConfig); } } // UIComponentIds.VisitVillageConfig
+		public bool hasVisitVillageConfig { get { return HasComponent(UIComponentsLookup.VisitVillageConfig); } } // UIComponentIds.VisitVillageConfig
 
 		/// <summary>
 		/// Stores only the village id of the visit configuration.
@@ -710,14 +710,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveVisitVillageConfig()
 		{
 
-			base.RemoveComponent(871); // UIComponentIds.VisitVillageConfig;
+			base.RemoveComponent(UIComponentsLookup.VisitVillageConfig); // UIComponentIds.VisitVillageConfig;
 		}
 	}
 
 	public partial class UIEntity
 	{
-		public VisitVillageLoadingProgressComponent visitVillageLoadingProgress { get { return (VisitVillageLoadingProgressComponent)GetComponent(872); } } // UIComponentIds.VisitVillageLoadingProgress
-		public bool hasVisitVillageLoadingProgress { get { return HasComponent(872); } } // UIComponentIds.VisitVillageLoadingProgress
+		public VisitVillageLoadingProgressComponent visitVillageLoadingProgress { get { return (VisitVillageLoadingProgressComponent)GetComponent(UIComponentsLookup.VisitVillageLoadingProgress); } } // UIComponentIds.VisitVillageLoadingProgress
+		public bool hasVisitVillageLoadingProgress { get { return HasComponent(UIComponentsLookup.VisitVillageLoadingProgress); } } // UIComponentIds.VisitVillageLoadingProgress
 
 		/// <summary>
 		/// Holds the id of another UI entity, the one showing loading progress. That entity's
@@ -744,14 +744,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveVisitVillageLoadingProgress()
 		{
 
-			base.RemoveComponent(872); // UIComponentIds.VisitVillageLoadingProgress;
+			base.RemoveComponent(UIComponentsLookup.VisitVillageLoadingProgress); // UIComponentIds.VisitVillageLoadingProgress;
 		}
 	}
 
 	public partial class UIEntity
 	{
-		public WaitCoreTicksComponent waitCoreTicks { get { return (WaitCoreTicksComponent)GetComponent(873); } } // UIComponentIds.WaitCoreTicks
-		public bool hasWaitCoreTicks { get { return HasComponent(873); } } // UIComponentIds.WaitCoreTicks
+		public WaitCoreTicksComponent waitCoreTicks { get { return (WaitCoreTicksComponent)GetComponent(UIComponentsLookup.WaitCoreTicks); } } // UIComponentIds.WaitCoreTicks
+		public bool hasWaitCoreTicks { get { return HasComponent(UIComponentsLookup.WaitCoreTicks); } } // UIComponentIds.WaitCoreTicks
 
 		/// <summary>
 		/// newRemainingTicks is the number of core ticks left to wait. Nothing here checks the sign
@@ -786,7 +786,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		public void RemoveWaitCoreTicks()
 		{
 
-			base.RemoveComponent(873); // UIComponentIds.WaitCoreTicks;
+			base.RemoveComponent(UIComponentsLookup.WaitCoreTicks); // UIComponentIds.WaitCoreTicks;
 		}
 	}
 
@@ -797,7 +797,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
 		/// data.
 		/// </summary>
 		public bool isWaitForSurvivorUnlockScreenCloseAction {
-			get { return HasComponent(874); } // UIComponentIds.WaitForSurvivorUnlockScreenCloseAction
+			get { return HasComponent(UIComponentsLookup.WaitForSurvivorUnlockScreenCloseAction); } // UIComponentIds.WaitForSurvivorUnlockScreenCloseAction
 			set {
 				// As with isVisitStrangerVillage, the comparison keeps a repeated set from
 				// throwing in Add or Remove.
@@ -805,10 +805,10 @@ using TalmeRa.SurvivalCity.Unity.UI;
 					if (value) {
 						// Uses the shared single instance for this flag, so every entity that sets
 						// it holds the same object.
-						base.AddComponent(874, waitForSurvivorUnlockScreenCloseActionComponent); // UIComponentIds.WaitForSurvivorUnlockScreenCloseAction
+						base.AddComponent(UIComponentsLookup.WaitForSurvivorUnlockScreenCloseAction, waitForSurvivorUnlockScreenCloseActionComponent); // UIComponentIds.WaitForSurvivorUnlockScreenCloseAction
 					}
 					else {
-						RemoveComponent(874); // UIComponentIds.WaitForSurvivorUnlockScreenCloseAction
+						RemoveComponent(UIComponentsLookup.WaitForSurvivorUnlockScreenCloseAction); // UIComponentIds.WaitForSurvivorUnlockScreenCloseAction
 					}
 				}
 			}

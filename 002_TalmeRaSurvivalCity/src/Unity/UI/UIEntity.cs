@@ -15,7 +15,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         public void AddBoundsStateListener(CoreEntityId newTargetEntityId, IBoundsStateListener newListener) {
             // Each Add, Replace and Remove method in this class repeats its index as a literal.
             // Renumbering a component means changing every copy for that type together.
-            var index = 42;
+            var index = UIComponentsLookup.BoundsStateListener;
             // CreateComponent can return a pooled instance from an earlier removal. Both fields
             // are therefore assigned before the component is attached, so no stale target or
             // listener survives.
@@ -30,7 +30,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         /// Use it where the caller cannot know whether a listener is already attached.
         /// </summary>
         public void ReplaceBoundsStateListener(CoreEntityId newTargetEntityId, IBoundsStateListener newListener) {
-            var index = 42;
+            var index = UIComponentsLookup.BoundsStateListener;
             var component = CreateComponent<BoundsStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -42,40 +42,40 @@ using TalmeRa.SurvivalCity.Unity.UI;
         /// hasBoundsStateListener first when its presence is uncertain.
         /// </summary>
         public void RemoveBoundsStateListener() {
-            RemoveComponent(42);
+            RemoveComponent(UIComponentsLookup.BoundsStateListener);
         }
 
         /// <summary>
         /// GetComponent throws when the component is absent, so check
         /// hasBuildingBalanceValuesEventListener before reading this property.
         /// </summary>
-        public BuildingBalanceValuesEventListenerComponent buildingBalanceValuesEventListener { get { return (BuildingBalanceValuesEventListenerComponent)GetComponent(43); } }
-        public bool hasBuildingBalanceValuesEventListener { get { return HasComponent(43); } }
+        public BuildingBalanceValuesEventListenerComponent buildingBalanceValuesEventListener { get { return (BuildingBalanceValuesEventListenerComponent)GetComponent(UIComponentsLookup.BuildingBalanceValuesEventListener); } }
+        public bool hasBuildingBalanceValuesEventListener { get { return HasComponent(UIComponentsLookup.BuildingBalanceValuesEventListener); } }
 
         /// <summary>
         /// Event listeners with no target id carry only the listener. State listeners also carry
         /// the id of the entity they observe.
         /// </summary>
         public void AddBuildingBalanceValuesEventListener(IBuildingBalanceValuesEventListener newListener) {
-            var index = 43;
+            var index = UIComponentsLookup.BuildingBalanceValuesEventListener;
             var component = CreateComponent<BuildingBalanceValuesEventListenerComponent>(index);
             component.listener = newListener;
             AddComponent(index, component);
         }
 
         public void ReplaceBuildingBalanceValuesEventListener(IBuildingBalanceValuesEventListener newListener) {
-            var index = 43;
+            var index = UIComponentsLookup.BuildingBalanceValuesEventListener;
             var component = CreateComponent<BuildingBalanceValuesEventListenerComponent>(index);
             component.listener = newListener;
             ReplaceComponent(index, component);
         }
 
         public void RemoveBuildingBalanceValuesEventListener() {
-            RemoveComponent(43);
+            RemoveComponent(UIComponentsLookup.BuildingBalanceValuesEventListener);
         }
 
-        public BuildingBalanceValuesStateListenerComponent buildingBalanceValuesStateListener { get { return (BuildingBalanceValuesStateListenerComponent)GetComponent(44); } }
-        public bool hasBuildingBalanceValuesStateListener { get { return HasComponent(44); } }
+        public BuildingBalanceValuesStateListenerComponent buildingBalanceValuesStateListener { get { return (BuildingBalanceValuesStateListenerComponent)GetComponent(UIComponentsLookup.BuildingBalanceValuesStateListener); } }
+        public bool hasBuildingBalanceValuesStateListener { get { return HasComponent(UIComponentsLookup.BuildingBalanceValuesStateListener); } }
 
         /// <summary>
         /// This target is a MetaEntityId, while the bounds, group, prototype, state and template
@@ -83,7 +83,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         /// must come from the matching context.
         /// </summary>
         public void AddBuildingBalanceValuesStateListener(MetaEntityId newTargetEntityId, IBuildingBalanceValuesStateListener newListener) {
-            var index = 44;
+            var index = UIComponentsLookup.BuildingBalanceValuesStateListener;
             var component = CreateComponent<BuildingBalanceValuesStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -91,7 +91,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceBuildingBalanceValuesStateListener(MetaEntityId newTargetEntityId, IBuildingBalanceValuesStateListener newListener) {
-            var index = 44;
+            var index = UIComponentsLookup.BuildingBalanceValuesStateListener;
             var component = CreateComponent<BuildingBalanceValuesStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -99,35 +99,35 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveBuildingBalanceValuesStateListener() {
-            RemoveComponent(44);
+            RemoveComponent(UIComponentsLookup.BuildingBalanceValuesStateListener);
         }
 
-        public BuildingEventListenerComponent buildingEventListener { get { return (BuildingEventListenerComponent)GetComponent(45); } }
-        public bool hasBuildingEventListener { get { return HasComponent(45); } }
+        public BuildingEventListenerComponent buildingEventListener { get { return (BuildingEventListenerComponent)GetComponent(UIComponentsLookup.BuildingEventListener); } }
+        public bool hasBuildingEventListener { get { return HasComponent(UIComponentsLookup.BuildingEventListener); } }
 
         public void AddBuildingEventListener(IBuildingEventListener newListener) {
-            var index = 45;
+            var index = UIComponentsLookup.BuildingEventListener;
             var component = CreateComponent<BuildingEventListenerComponent>(index);
             component.listener = newListener;
             AddComponent(index, component);
         }
 
         public void ReplaceBuildingEventListener(IBuildingEventListener newListener) {
-            var index = 45;
+            var index = UIComponentsLookup.BuildingEventListener;
             var component = CreateComponent<BuildingEventListenerComponent>(index);
             component.listener = newListener;
             ReplaceComponent(index, component);
         }
 
         public void RemoveBuildingEventListener() {
-            RemoveComponent(45);
+            RemoveComponent(UIComponentsLookup.BuildingEventListener);
         }
 
-        public BuildingGroupStateListenerComponent buildingGroupStateListener { get { return (BuildingGroupStateListenerComponent)GetComponent(46); } }
-        public bool hasBuildingGroupStateListener { get { return HasComponent(46); } }
+        public BuildingGroupStateListenerComponent buildingGroupStateListener { get { return (BuildingGroupStateListenerComponent)GetComponent(UIComponentsLookup.BuildingGroupStateListener); } }
+        public bool hasBuildingGroupStateListener { get { return HasComponent(UIComponentsLookup.BuildingGroupStateListener); } }
 
         public void AddBuildingGroupStateListener(CoreEntityId newTargetEntityId, IBuildingGroupStateListener newListener) {
-            var index = 46;
+            var index = UIComponentsLookup.BuildingGroupStateListener;
             var component = CreateComponent<BuildingGroupStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -135,7 +135,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceBuildingGroupStateListener(CoreEntityId newTargetEntityId, IBuildingGroupStateListener newListener) {
-            var index = 46;
+            var index = UIComponentsLookup.BuildingGroupStateListener;
             var component = CreateComponent<BuildingGroupStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -143,18 +143,18 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveBuildingGroupStateListener() {
-            RemoveComponent(46);
+            RemoveComponent(UIComponentsLookup.BuildingGroupStateListener);
         }
 
-        public BuildingMaxCountStateListenerComponent buildingMaxCountStateListener { get { return (BuildingMaxCountStateListenerComponent)GetComponent(47); } }
-        public bool hasBuildingMaxCountStateListener { get { return HasComponent(47); } }
+        public BuildingMaxCountStateListenerComponent buildingMaxCountStateListener { get { return (BuildingMaxCountStateListenerComponent)GetComponent(UIComponentsLookup.BuildingMaxCountStateListener); } }
+        public bool hasBuildingMaxCountStateListener { get { return HasComponent(UIComponentsLookup.BuildingMaxCountStateListener); } }
 
         /// <summary>
         /// Like the balance-values state listener, this one targets a MetaEntityId rather than a
         /// CoreEntityId.
         /// </summary>
         public void AddBuildingMaxCountStateListener(MetaEntityId newTargetEntityId, IBuildingMaxCountStateListener newListener) {
-            var index = 47;
+            var index = UIComponentsLookup.BuildingMaxCountStateListener;
             var component = CreateComponent<BuildingMaxCountStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -162,7 +162,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceBuildingMaxCountStateListener(MetaEntityId newTargetEntityId, IBuildingMaxCountStateListener newListener) {
-            var index = 47;
+            var index = UIComponentsLookup.BuildingMaxCountStateListener;
             var component = CreateComponent<BuildingMaxCountStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -170,35 +170,35 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveBuildingMaxCountStateListener() {
-            RemoveComponent(47);
+            RemoveComponent(UIComponentsLookup.BuildingMaxCountStateListener);
         }
 
-        public BuildingPrototypeEventListenerComponent buildingPrototypeEventListener { get { return (BuildingPrototypeEventListenerComponent)GetComponent(48); } }
-        public bool hasBuildingPrototypeEventListener { get { return HasComponent(48); } }
+        public BuildingPrototypeEventListenerComponent buildingPrototypeEventListener { get { return (BuildingPrototypeEventListenerComponent)GetComponent(UIComponentsLookup.BuildingPrototypeEventListener); } }
+        public bool hasBuildingPrototypeEventListener { get { return HasComponent(UIComponentsLookup.BuildingPrototypeEventListener); } }
 
         public void AddBuildingPrototypeEventListener(IBuildingPrototypeEventListener newListener) {
-            var index = 48;
+            var index = UIComponentsLookup.BuildingPrototypeEventListener;
             var component = CreateComponent<BuildingPrototypeEventListenerComponent>(index);
             component.listener = newListener;
             AddComponent(index, component);
         }
 
         public void ReplaceBuildingPrototypeEventListener(IBuildingPrototypeEventListener newListener) {
-            var index = 48;
+            var index = UIComponentsLookup.BuildingPrototypeEventListener;
             var component = CreateComponent<BuildingPrototypeEventListenerComponent>(index);
             component.listener = newListener;
             ReplaceComponent(index, component);
         }
 
         public void RemoveBuildingPrototypeEventListener() {
-            RemoveComponent(48);
+            RemoveComponent(UIComponentsLookup.BuildingPrototypeEventListener);
         }
 
-        public BuildingPrototypeStateListenerComponent buildingPrototypeStateListener { get { return (BuildingPrototypeStateListenerComponent)GetComponent(49); } }
-        public bool hasBuildingPrototypeStateListener { get { return HasComponent(49); } }
+        public BuildingPrototypeStateListenerComponent buildingPrototypeStateListener { get { return (BuildingPrototypeStateListenerComponent)GetComponent(UIComponentsLookup.BuildingPrototypeStateListener); } }
+        public bool hasBuildingPrototypeStateListener { get { return HasComponent(UIComponentsLookup.BuildingPrototypeStateListener); } }
 
         public void AddBuildingPrototypeStateListener(CoreEntityId newTargetEntityId, IBuildingPrototypeStateListener newListener) {
-            var index = 49;
+            var index = UIComponentsLookup.BuildingPrototypeStateListener;
             var component = CreateComponent<BuildingPrototypeStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -206,7 +206,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceBuildingPrototypeStateListener(CoreEntityId newTargetEntityId, IBuildingPrototypeStateListener newListener) {
-            var index = 49;
+            var index = UIComponentsLookup.BuildingPrototypeStateListener;
             var component = CreateComponent<BuildingPrototypeStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -214,14 +214,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveBuildingPrototypeStateListener() {
-            RemoveComponent(49);
+            RemoveComponent(UIComponentsLookup.BuildingPrototypeStateListener);
         }
 
-        public BuildingStateListenerComponent buildingStateListener { get { return (BuildingStateListenerComponent)GetComponent(50); } }
-        public bool hasBuildingStateListener { get { return HasComponent(50); } }
+        public BuildingStateListenerComponent buildingStateListener { get { return (BuildingStateListenerComponent)GetComponent(UIComponentsLookup.BuildingStateListener); } }
+        public bool hasBuildingStateListener { get { return HasComponent(UIComponentsLookup.BuildingStateListener); } }
 
         public void AddBuildingStateListener(CoreEntityId newTargetEntityId, IBuildingStateListener newListener) {
-            var index = 50;
+            var index = UIComponentsLookup.BuildingStateListener;
             var component = CreateComponent<BuildingStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -229,7 +229,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceBuildingStateListener(CoreEntityId newTargetEntityId, IBuildingStateListener newListener) {
-            var index = 50;
+            var index = UIComponentsLookup.BuildingStateListener;
             var component = CreateComponent<BuildingStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -237,14 +237,14 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveBuildingStateListener() {
-            RemoveComponent(50);
+            RemoveComponent(UIComponentsLookup.BuildingStateListener);
         }
 
-        public BuildingTemplateStateListenerComponent buildingTemplateStateListener { get { return (BuildingTemplateStateListenerComponent)GetComponent(51); } }
-        public bool hasBuildingTemplateStateListener { get { return HasComponent(51); } }
+        public BuildingTemplateStateListenerComponent buildingTemplateStateListener { get { return (BuildingTemplateStateListenerComponent)GetComponent(UIComponentsLookup.BuildingTemplateStateListener); } }
+        public bool hasBuildingTemplateStateListener { get { return HasComponent(UIComponentsLookup.BuildingTemplateStateListener); } }
 
         public void AddBuildingTemplateStateListener(CoreEntityId newTargetEntityId, IBuildingTemplateStateListener newListener) {
-            var index = 51;
+            var index = UIComponentsLookup.BuildingTemplateStateListener;
             var component = CreateComponent<BuildingTemplateStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -252,7 +252,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceBuildingTemplateStateListener(CoreEntityId newTargetEntityId, IBuildingTemplateStateListener newListener) {
-            var index = 51;
+            var index = UIComponentsLookup.BuildingTemplateStateListener;
             var component = CreateComponent<BuildingTemplateStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -260,21 +260,21 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveBuildingTemplateStateListener() {
-            RemoveComponent(51);
+            RemoveComponent(UIComponentsLookup.BuildingTemplateStateListener);
         }
 
         /// <summary>
         /// The offset is a System.Numerics.Vector2 from the using list, not UnityEngine.Vector2.
         /// Values from Unity APIs must be converted before they are stored here.
         /// </summary>
-        public BuildingUIOffsetComponent buildingUIOffset { get { return (BuildingUIOffsetComponent)GetComponent(52); } }
-        public bool hasBuildingUIOffset { get { return HasComponent(52); } }
+        public BuildingUIOffsetComponent buildingUIOffset { get { return (BuildingUIOffsetComponent)GetComponent(UIComponentsLookup.BuildingUIOffset); } }
+        public bool hasBuildingUIOffset { get { return HasComponent(UIComponentsLookup.BuildingUIOffset); } }
 
         /// <summary>
         /// No range is enforced on the offset. Any float pair, including NaN, is stored as given.
         /// </summary>
         public void AddBuildingUIOffset(Vector2 newValue) {
-            var index = 52;
+            var index = UIComponentsLookup.BuildingUIOffset;
             var component = CreateComponent<BuildingUIOffsetComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
@@ -286,25 +286,25 @@ using TalmeRa.SurvivalCity.Unity.UI;
         /// to.
         /// </summary>
         public void ReplaceBuildingUIOffset(Vector2 newValue) {
-            var index = 52;
+            var index = UIComponentsLookup.BuildingUIOffset;
             var component = CreateComponent<BuildingUIOffsetComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveBuildingUIOffset() {
-            RemoveComponent(52);
+            RemoveComponent(UIComponentsLookup.BuildingUIOffset);
         }
 
-        public BuildingUIOffsetStateListenerComponent buildingUIOffsetStateListener { get { return (BuildingUIOffsetStateListenerComponent)GetComponent(53); } }
-        public bool hasBuildingUIOffsetStateListener { get { return HasComponent(53); } }
+        public BuildingUIOffsetStateListenerComponent buildingUIOffsetStateListener { get { return (BuildingUIOffsetStateListenerComponent)GetComponent(UIComponentsLookup.BuildingUIOffsetStateListener); } }
+        public bool hasBuildingUIOffsetStateListener { get { return HasComponent(UIComponentsLookup.BuildingUIOffsetStateListener); } }
 
         /// <summary>
         /// This listener's target is a UIEntityId, so it observes another entity in this same UI
         /// context rather than a core or meta entity.
         /// </summary>
         public void AddBuildingUIOffsetStateListener(UIEntityId newTargetEntityId, IBuildingUIOffsetStateListener newListener) {
-            var index = 53;
+            var index = UIComponentsLookup.BuildingUIOffsetStateListener;
             var component = CreateComponent<BuildingUIOffsetStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -312,7 +312,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceBuildingUIOffsetStateListener(UIEntityId newTargetEntityId, IBuildingUIOffsetStateListener newListener) {
-            var index = 53;
+            var index = UIComponentsLookup.BuildingUIOffsetStateListener;
             var component = CreateComponent<BuildingUIOffsetStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -320,60 +320,60 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveBuildingUIOffsetStateListener() {
-            RemoveComponent(53);
+            RemoveComponent(UIComponentsLookup.BuildingUIOffsetStateListener);
         }
 
-        public BuildMenuCategoryItemComponent buildMenuCategoryItem { get { return (BuildMenuCategoryItemComponent)GetComponent(54); } }
-        public bool hasBuildMenuCategoryItem { get { return HasComponent(54); } }
+        public BuildMenuCategoryItemComponent buildMenuCategoryItem { get { return (BuildMenuCategoryItemComponent)GetComponent(UIComponentsLookup.BuildMenuCategoryItem); } }
+        public bool hasBuildMenuCategoryItem { get { return HasComponent(UIComponentsLookup.BuildMenuCategoryItem); } }
 
         /// <summary>
         /// The category type is stored as given, without validation against the defined
         /// BuildMenuCategoryType values.
         /// </summary>
         public void AddBuildMenuCategoryItem(BuildMenuCategoryType newType) {
-            var index = 54;
+            var index = UIComponentsLookup.BuildMenuCategoryItem;
             var component = CreateComponent<BuildMenuCategoryItemComponent>(index);
             component.type = newType;
             AddComponent(index, component);
         }
 
         public void ReplaceBuildMenuCategoryItem(BuildMenuCategoryType newType) {
-            var index = 54;
+            var index = UIComponentsLookup.BuildMenuCategoryItem;
             var component = CreateComponent<BuildMenuCategoryItemComponent>(index);
             component.type = newType;
             ReplaceComponent(index, component);
         }
 
         public void RemoveBuildMenuCategoryItem() {
-            RemoveComponent(54);
+            RemoveComponent(UIComponentsLookup.BuildMenuCategoryItem);
         }
 
-        public BuildMenuCategoryItemEventListenerComponent buildMenuCategoryItemEventListener { get { return (BuildMenuCategoryItemEventListenerComponent)GetComponent(55); } }
-        public bool hasBuildMenuCategoryItemEventListener { get { return HasComponent(55); } }
+        public BuildMenuCategoryItemEventListenerComponent buildMenuCategoryItemEventListener { get { return (BuildMenuCategoryItemEventListenerComponent)GetComponent(UIComponentsLookup.BuildMenuCategoryItemEventListener); } }
+        public bool hasBuildMenuCategoryItemEventListener { get { return HasComponent(UIComponentsLookup.BuildMenuCategoryItemEventListener); } }
 
         public void AddBuildMenuCategoryItemEventListener(IBuildMenuCategoryItemEventListener newListener) {
-            var index = 55;
+            var index = UIComponentsLookup.BuildMenuCategoryItemEventListener;
             var component = CreateComponent<BuildMenuCategoryItemEventListenerComponent>(index);
             component.listener = newListener;
             AddComponent(index, component);
         }
 
         public void ReplaceBuildMenuCategoryItemEventListener(IBuildMenuCategoryItemEventListener newListener) {
-            var index = 55;
+            var index = UIComponentsLookup.BuildMenuCategoryItemEventListener;
             var component = CreateComponent<BuildMenuCategoryItemEventListenerComponent>(index);
             component.listener = newListener;
             ReplaceComponent(index, component);
         }
 
         public void RemoveBuildMenuCategoryItemEventListener() {
-            RemoveComponent(55);
+            RemoveComponent(UIComponentsLookup.BuildMenuCategoryItemEventListener);
         }
 
-        public BuildMenuCategoryItemStateListenerComponent buildMenuCategoryItemStateListener { get { return (BuildMenuCategoryItemStateListenerComponent)GetComponent(56); } }
-        public bool hasBuildMenuCategoryItemStateListener { get { return HasComponent(56); } }
+        public BuildMenuCategoryItemStateListenerComponent buildMenuCategoryItemStateListener { get { return (BuildMenuCategoryItemStateListenerComponent)GetComponent(UIComponentsLookup.BuildMenuCategoryItemStateListener); } }
+        public bool hasBuildMenuCategoryItemStateListener { get { return HasComponent(UIComponentsLookup.BuildMenuCategoryItemStateListener); } }
 
         public void AddBuildMenuCategoryItemStateListener(UIEntityId newTargetEntityId, IBuildMenuCategoryItemStateListener newListener) {
-            var index = 56;
+            var index = UIComponentsLookup.BuildMenuCategoryItemStateListener;
             var component = CreateComponent<BuildMenuCategoryItemStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -381,7 +381,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceBuildMenuCategoryItemStateListener(UIEntityId newTargetEntityId, IBuildMenuCategoryItemStateListener newListener) {
-            var index = 56;
+            var index = UIComponentsLookup.BuildMenuCategoryItemStateListener;
             var component = CreateComponent<BuildMenuCategoryItemStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -389,7 +389,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveBuildMenuCategoryItemStateListener() {
-            RemoveComponent(56);
+            RemoveComponent(UIComponentsLookup.BuildMenuCategoryItemStateListener);
         }
 
         /// <summary>
@@ -397,7 +397,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         /// occupied, false when it is empty.
         /// </summary>
         public bool isBuildMenuItemSelected {
-            get { return HasComponent(57); }
+            get { return HasComponent(UIComponentsLookup.BuildMenuItemSelected); }
             set {
                 // Setting the flag to its current value does nothing. Without this check, setting
                 // true twice would call AddComponent on an occupied slot and throw, and setting
@@ -406,19 +406,19 @@ using TalmeRa.SurvivalCity.Unity.UI;
                     if (value) {
                         // The buildMenuItemSelectedComponent field is attached as it is. No new
                         // component is created from the pool for a flag.
-                        AddComponent(57, buildMenuItemSelectedComponent);
+                        AddComponent(UIComponentsLookup.BuildMenuItemSelected, buildMenuItemSelectedComponent);
                     } else {
-                        RemoveComponent(57);
+                        RemoveComponent(UIComponentsLookup.BuildMenuItemSelected);
                     }
                 }
             }
         }
 
-        public BuildMenuItemSelectedStateListenerComponent buildMenuItemSelectedStateListener { get { return (BuildMenuItemSelectedStateListenerComponent)GetComponent(58); } }
-        public bool hasBuildMenuItemSelectedStateListener { get { return HasComponent(58); } }
+        public BuildMenuItemSelectedStateListenerComponent buildMenuItemSelectedStateListener { get { return (BuildMenuItemSelectedStateListenerComponent)GetComponent(UIComponentsLookup.BuildMenuItemSelectedStateListener); } }
+        public bool hasBuildMenuItemSelectedStateListener { get { return HasComponent(UIComponentsLookup.BuildMenuItemSelectedStateListener); } }
 
         public void AddBuildMenuItemSelectedStateListener(UIEntityId newTargetEntityId, IBuildMenuItemSelectedStateListener newListener) {
-            var index = 58;
+            var index = UIComponentsLookup.BuildMenuItemSelectedStateListener;
             var component = CreateComponent<BuildMenuItemSelectedStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -426,7 +426,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceBuildMenuItemSelectedStateListener(UIEntityId newTargetEntityId, IBuildMenuItemSelectedStateListener newListener) {
-            var index = 58;
+            var index = UIComponentsLookup.BuildMenuItemSelectedStateListener;
             var component = CreateComponent<BuildMenuItemSelectedStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -434,32 +434,32 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveBuildMenuItemSelectedStateListener() {
-            RemoveComponent(58);
+            RemoveComponent(UIComponentsLookup.BuildMenuItemSelectedStateListener);
         }
 
         /// <summary>
         /// The last selected category is kept separately from the category item at index 54. The
         /// two are independent slots, and changing one does not update the other.
         /// </summary>
-        public BuildMenuLastSelectedCategoryComponent buildMenuLastSelectedCategory { get { return (BuildMenuLastSelectedCategoryComponent)GetComponent(59); } }
-        public bool hasBuildMenuLastSelectedCategory { get { return HasComponent(59); } }
+        public BuildMenuLastSelectedCategoryComponent buildMenuLastSelectedCategory { get { return (BuildMenuLastSelectedCategoryComponent)GetComponent(UIComponentsLookup.BuildMenuLastSelectedCategory); } }
+        public bool hasBuildMenuLastSelectedCategory { get { return HasComponent(UIComponentsLookup.BuildMenuLastSelectedCategory); } }
 
         public void AddBuildMenuLastSelectedCategory(BuildMenuCategoryType newType) {
-            var index = 59;
+            var index = UIComponentsLookup.BuildMenuLastSelectedCategory;
             var component = CreateComponent<BuildMenuLastSelectedCategoryComponent>(index);
             component.type = newType;
             AddComponent(index, component);
         }
 
         public void ReplaceBuildMenuLastSelectedCategory(BuildMenuCategoryType newType) {
-            var index = 59;
+            var index = UIComponentsLookup.BuildMenuLastSelectedCategory;
             var component = CreateComponent<BuildMenuLastSelectedCategoryComponent>(index);
             component.type = newType;
             ReplaceComponent(index, component);
         }
 
         public void RemoveBuildMenuLastSelectedCategory() {
-            RemoveComponent(59);
+            RemoveComponent(UIComponentsLookup.BuildMenuLastSelectedCategory);
         }
 
         /// <summary>
@@ -467,15 +467,15 @@ using TalmeRa.SurvivalCity.Unity.UI;
         /// the getter never throws.
         /// </summary>
         public bool isBuildMenuUI {
-            get { return HasComponent(60); }
+            get { return HasComponent(UIComponentsLookup.BuildMenuUI); }
             set {
                 // This guard keeps a repeated assignment from adding an occupied slot or removing
                 // an empty one, either of which would throw.
                 if (value != isBuildMenuUI) {
                     if (value) {
-                        AddComponent(60, buildMenuUIComponent);
+                        AddComponent(UIComponentsLookup.BuildMenuUI, buildMenuUIComponent);
                     } else {
-                        RemoveComponent(60);
+                        RemoveComponent(UIComponentsLookup.BuildMenuUI);
                     }
                 }
             }
@@ -484,36 +484,36 @@ using TalmeRa.SurvivalCity.Unity.UI;
         /// <summary>
         /// The unique listener takes no target id, unlike the other state listeners in this class.
         /// </summary>
-        public BuildMenuUIUniqueStateListenerComponent buildMenuUIUniqueStateListener { get { return (BuildMenuUIUniqueStateListenerComponent)GetComponent(61); } }
-        public bool hasBuildMenuUIUniqueStateListener { get { return HasComponent(61); } }
+        public BuildMenuUIUniqueStateListenerComponent buildMenuUIUniqueStateListener { get { return (BuildMenuUIUniqueStateListenerComponent)GetComponent(UIComponentsLookup.BuildMenuUIUniqueStateListener); } }
+        public bool hasBuildMenuUIUniqueStateListener { get { return HasComponent(UIComponentsLookup.BuildMenuUIUniqueStateListener); } }
 
         public void AddBuildMenuUIUniqueStateListener(IBuildMenuUIUniqueStateListener newListener) {
-            var index = 61;
+            var index = UIComponentsLookup.BuildMenuUIUniqueStateListener;
             var component = CreateComponent<BuildMenuUIUniqueStateListenerComponent>(index);
             component.listener = newListener;
             AddComponent(index, component);
         }
 
         public void ReplaceBuildMenuUIUniqueStateListener(IBuildMenuUIUniqueStateListener newListener) {
-            var index = 61;
+            var index = UIComponentsLookup.BuildMenuUIUniqueStateListener;
             var component = CreateComponent<BuildMenuUIUniqueStateListenerComponent>(index);
             component.listener = newListener;
             ReplaceComponent(index, component);
         }
 
         public void RemoveBuildMenuUIUniqueStateListener() {
-            RemoveComponent(61);
+            RemoveComponent(UIComponentsLookup.BuildMenuUIUniqueStateListener);
         }
 
-        public BuyConsumableAmountComponent buyConsumableAmount { get { return (BuyConsumableAmountComponent)GetComponent(62); } }
-        public bool hasBuyConsumableAmount { get { return HasComponent(62); } }
+        public BuyConsumableAmountComponent buyConsumableAmount { get { return (BuyConsumableAmountComponent)GetComponent(UIComponentsLookup.BuyConsumableAmount); } }
+        public bool hasBuyConsumableAmount { get { return HasComponent(UIComponentsLookup.BuyConsumableAmount); } }
 
         /// <summary>
         /// The amount is a plain int with no range check here. Zero, negative and very large values
         /// are stored unchanged, so callers must bound the amount before a purchase uses it.
         /// </summary>
         public void AddBuyConsumableAmount(int newValue) {
-            var index = 62;
+            var index = UIComponentsLookup.BuyConsumableAmount;
             var component = CreateComponent<BuyConsumableAmountComponent>(index);
             component.value = newValue;
             AddComponent(index, component);
@@ -524,18 +524,18 @@ using TalmeRa.SurvivalCity.Unity.UI;
         /// instance is returned to the pool by Entitas, so references held to it must not be kept.
         /// </summary>
         public void ReplaceBuyConsumableAmount(int newValue) {
-            var index = 62;
+            var index = UIComponentsLookup.BuyConsumableAmount;
             var component = CreateComponent<BuyConsumableAmountComponent>(index);
             component.value = newValue;
             ReplaceComponent(index, component);
         }
 
         public void RemoveBuyConsumableAmount() {
-            RemoveComponent(62);
+            RemoveComponent(UIComponentsLookup.BuyConsumableAmount);
         }
 
-        public BuyConsumableAmountStateListenerComponent buyConsumableAmountStateListener { get { return (BuyConsumableAmountStateListenerComponent)GetComponent(63); } }
-        public bool hasBuyConsumableAmountStateListener { get { return HasComponent(63); } }
+        public BuyConsumableAmountStateListenerComponent buyConsumableAmountStateListener { get { return (BuyConsumableAmountStateListenerComponent)GetComponent(UIComponentsLookup.BuyConsumableAmountStateListener); } }
+        public bool hasBuyConsumableAmountStateListener { get { return HasComponent(UIComponentsLookup.BuyConsumableAmountStateListener); } }
 
         /// <summary>
         /// The target is a UIEntityId, so the observed amount lives on an entity of this same
@@ -543,7 +543,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         /// here.
         /// </summary>
         public void AddBuyConsumableAmountStateListener(UIEntityId newTargetEntityId, IBuyConsumableAmountStateListener newListener) {
-            var index = 63;
+            var index = UIComponentsLookup.BuyConsumableAmountStateListener;
             var component = CreateComponent<BuyConsumableAmountStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -551,7 +551,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceBuyConsumableAmountStateListener(UIEntityId newTargetEntityId, IBuyConsumableAmountStateListener newListener) {
-            var index = 63;
+            var index = UIComponentsLookup.BuyConsumableAmountStateListener;
             var component = CreateComponent<BuyConsumableAmountStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;

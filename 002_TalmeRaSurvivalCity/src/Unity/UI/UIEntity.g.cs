@@ -6,24 +6,24 @@
 using TalmeRa.SurvivalCity.Unity.UI;
     public sealed partial class UIEntity : Entitas.Entity {
         public void ReplaceKillGoalGoldIncrease(int newValue) {
-            var index = 382;
+            var index = UIComponentsLookup.KillGoalGoldIncrease;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldIncreaseComponent>(index);
             component.value = newValue;
             this.ReplaceComponent(index, component);
         }
 
         public void RemoveKillGoalGoldIncrease() {
-            this.RemoveComponent(382);
+            this.RemoveComponent(UIComponentsLookup.KillGoalGoldIncrease);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
 
-        public TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldIncreaseStateListenerComponent killGoalGoldIncreaseStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldIncreaseStateListenerComponent)GetComponent(383); } }
-        public bool hasKillGoalGoldIncreaseStateListener { get { return HasComponent(383); } }
+        public TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldIncreaseStateListenerComponent killGoalGoldIncreaseStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldIncreaseStateListenerComponent)GetComponent(UIComponentsLookup.KillGoalGoldIncreaseStateListener); } }
+        public bool hasKillGoalGoldIncreaseStateListener { get { return HasComponent(UIComponentsLookup.KillGoalGoldIncreaseStateListener); } }
 
         public void AddKillGoalGoldIncreaseStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IKillGoalGoldIncreaseStateListener newListener) {
-            var index = 383;
+            var index = UIComponentsLookup.KillGoalGoldIncreaseStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldIncreaseStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -31,7 +31,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceKillGoalGoldIncreaseStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IKillGoalGoldIncreaseStateListener newListener) {
-            var index = 383;
+            var index = UIComponentsLookup.KillGoalGoldIncreaseStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldIncreaseStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -39,40 +39,40 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveKillGoalGoldIncreaseStateListener() {
-            this.RemoveComponent(383);
+            this.RemoveComponent(UIComponentsLookup.KillGoalGoldIncreaseStateListener);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
-        public TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldRewardComponent killGoalGoldReward { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldRewardComponent)GetComponent(384); } }
-        public bool hasKillGoalGoldReward { get { return HasComponent(384); } }
+        public TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldRewardComponent killGoalGoldReward { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldRewardComponent)GetComponent(UIComponentsLookup.KillGoalGoldReward); } }
+        public bool hasKillGoalGoldReward { get { return HasComponent(UIComponentsLookup.KillGoalGoldReward); } }
 
         public void AddKillGoalGoldReward(int newValue) {
-            var index = 384;
+            var index = UIComponentsLookup.KillGoalGoldReward;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldRewardComponent>(index);
             component.value = newValue;
             this.AddComponent(index, component);
         }
 
         public void ReplaceKillGoalGoldReward(int newValue) {
-            var index = 384;
+            var index = UIComponentsLookup.KillGoalGoldReward;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldRewardComponent>(index);
             component.value = newValue;
             this.ReplaceComponent(index, component);
         }
 
         public void RemoveKillGoalGoldReward() {
-            this.RemoveComponent(384);
+            this.RemoveComponent(UIComponentsLookup.KillGoalGoldReward);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
 
-        public TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldRewardStateListenerComponent killGoalGoldRewardStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldRewardStateListenerComponent)GetComponent(385); } }
-        public bool hasKillGoalGoldRewardStateListener { get { return HasComponent(385); } }
+        public TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldRewardStateListenerComponent killGoalGoldRewardStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldRewardStateListenerComponent)GetComponent(UIComponentsLookup.KillGoalGoldRewardStateListener); } }
+        public bool hasKillGoalGoldRewardStateListener { get { return HasComponent(UIComponentsLookup.KillGoalGoldRewardStateListener); } }
 
         public void AddKillGoalGoldRewardStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IKillGoalGoldRewardStateListener newListener) {
-            var index = 385;
+            var index = UIComponentsLookup.KillGoalGoldRewardStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldRewardStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -80,7 +80,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceKillGoalGoldRewardStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IKillGoalGoldRewardStateListener newListener) {
-            var index = 385;
+            var index = UIComponentsLookup.KillGoalGoldRewardStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalGoldRewardStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -88,20 +88,20 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveKillGoalGoldRewardStateListener() {
-            this.RemoveComponent(385);
+            this.RemoveComponent(UIComponentsLookup.KillGoalGoldRewardStateListener);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
 
         public bool isKillGoalInfo {
-            get { return HasComponent(386); }
+            get { return HasComponent(UIComponentsLookup.KillGoalInfo); }
             set {
                 if (value != isKillGoalInfo) {
                     if (value) {
-                        AddComponent(386, killGoalInfoComponent);
+                        AddComponent(UIComponentsLookup.KillGoalInfo, killGoalInfoComponent);
                     } else {
-                        RemoveComponent(386);
+                        RemoveComponent(UIComponentsLookup.KillGoalInfo);
                     }
                 }
             }
@@ -109,58 +109,58 @@ using TalmeRa.SurvivalCity.Unity.UI;
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
-        public TalmeRa.SurvivalCity.Unity.UI.KillGoalInfoUniqueStateListenerComponent killGoalInfoUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalInfoUniqueStateListenerComponent)GetComponent(387); } }
-        public bool hasKillGoalInfoUniqueStateListener { get { return HasComponent(387); } }
+        public TalmeRa.SurvivalCity.Unity.UI.KillGoalInfoUniqueStateListenerComponent killGoalInfoUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalInfoUniqueStateListenerComponent)GetComponent(UIComponentsLookup.KillGoalInfoUniqueStateListener); } }
+        public bool hasKillGoalInfoUniqueStateListener { get { return HasComponent(UIComponentsLookup.KillGoalInfoUniqueStateListener); } }
 
         public void AddKillGoalInfoUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IKillGoalInfoUniqueStateListener newListener) {
-            var index = 387;
+            var index = UIComponentsLookup.KillGoalInfoUniqueStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalInfoUniqueStateListenerComponent>(index);
             component.listener = newListener;
             this.AddComponent(index, component);
         }
 
         public void ReplaceKillGoalInfoUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IKillGoalInfoUniqueStateListener newListener) {
-            var index = 387;
+            var index = UIComponentsLookup.KillGoalInfoUniqueStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalInfoUniqueStateListenerComponent>(index);
             component.listener = newListener;
             this.ReplaceComponent(index, component);
         }
 
         public void RemoveKillGoalInfoUniqueStateListener() {
-            this.RemoveComponent(387);
+            this.RemoveComponent(UIComponentsLookup.KillGoalInfoUniqueStateListener);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
-        public TalmeRa.SurvivalCity.Unity.UI.KillGoalInitialKillCountComponent killGoalInitialKillCount { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalInitialKillCountComponent)GetComponent(388); } }
-        public bool hasKillGoalInitialKillCount { get { return HasComponent(388); } }
+        public TalmeRa.SurvivalCity.Unity.UI.KillGoalInitialKillCountComponent killGoalInitialKillCount { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalInitialKillCountComponent)GetComponent(UIComponentsLookup.KillGoalInitialKillCount); } }
+        public bool hasKillGoalInitialKillCount { get { return HasComponent(UIComponentsLookup.KillGoalInitialKillCount); } }
 
         public void AddKillGoalInitialKillCount(int newValue) {
-            var index = 388;
+            var index = UIComponentsLookup.KillGoalInitialKillCount;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalInitialKillCountComponent>(index);
             component.value = newValue;
             this.AddComponent(index, component);
         }
 
         public void ReplaceKillGoalInitialKillCount(int newValue) {
-            var index = 388;
+            var index = UIComponentsLookup.KillGoalInitialKillCount;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalInitialKillCountComponent>(index);
             component.value = newValue;
             this.ReplaceComponent(index, component);
         }
 
         public void RemoveKillGoalInitialKillCount() {
-            this.RemoveComponent(388);
+            this.RemoveComponent(UIComponentsLookup.KillGoalInitialKillCount);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
 
-        public TalmeRa.SurvivalCity.Unity.UI.KillGoalInitialKillCountStateListenerComponent killGoalInitialKillCountStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalInitialKillCountStateListenerComponent)GetComponent(389); } }
-        public bool hasKillGoalInitialKillCountStateListener { get { return HasComponent(389); } }
+        public TalmeRa.SurvivalCity.Unity.UI.KillGoalInitialKillCountStateListenerComponent killGoalInitialKillCountStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalInitialKillCountStateListenerComponent)GetComponent(UIComponentsLookup.KillGoalInitialKillCountStateListener); } }
+        public bool hasKillGoalInitialKillCountStateListener { get { return HasComponent(UIComponentsLookup.KillGoalInitialKillCountStateListener); } }
 
         public void AddKillGoalInitialKillCountStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IKillGoalInitialKillCountStateListener newListener) {
-            var index = 389;
+            var index = UIComponentsLookup.KillGoalInitialKillCountStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalInitialKillCountStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -168,7 +168,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceKillGoalInitialKillCountStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IKillGoalInitialKillCountStateListener newListener) {
-            var index = 389;
+            var index = UIComponentsLookup.KillGoalInitialKillCountStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalInitialKillCountStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -176,43 +176,43 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveKillGoalInitialKillCountStateListener() {
-            this.RemoveComponent(389);
+            this.RemoveComponent(UIComponentsLookup.KillGoalInitialKillCountStateListener);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
-        public TalmeRa.SurvivalCity.Unity.UI.KillGoalLootLevelUniqueStateListenerComponent killGoalLootLevelUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalLootLevelUniqueStateListenerComponent)GetComponent(390); } }
-        public bool hasKillGoalLootLevelUniqueStateListener { get { return HasComponent(390); } }
+        public TalmeRa.SurvivalCity.Unity.UI.KillGoalLootLevelUniqueStateListenerComponent killGoalLootLevelUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalLootLevelUniqueStateListenerComponent)GetComponent(UIComponentsLookup.KillGoalLootLevelUniqueStateListener); } }
+        public bool hasKillGoalLootLevelUniqueStateListener { get { return HasComponent(UIComponentsLookup.KillGoalLootLevelUniqueStateListener); } }
 
         public void AddKillGoalLootLevelUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IKillGoalLootLevelUniqueStateListener newListener) {
-            var index = 390;
+            var index = UIComponentsLookup.KillGoalLootLevelUniqueStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalLootLevelUniqueStateListenerComponent>(index);
             component.listener = newListener;
             this.AddComponent(index, component);
         }
 
         public void ReplaceKillGoalLootLevelUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IKillGoalLootLevelUniqueStateListener newListener) {
-            var index = 390;
+            var index = UIComponentsLookup.KillGoalLootLevelUniqueStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalLootLevelUniqueStateListenerComponent>(index);
             component.listener = newListener;
             this.ReplaceComponent(index, component);
         }
 
         public void RemoveKillGoalLootLevelUniqueStateListener() {
-            this.RemoveComponent(390);
+            this.RemoveComponent(UIComponentsLookup.KillGoalLootLevelUniqueStateListener);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
 
         public bool isKillGoalReachedNextLevel {
-            get { return HasComponent(391); }
+            get { return HasComponent(UIComponentsLookup.KillGoalReachedNextLevel); }
             set {
                 if (value != isKillGoalReachedNextLevel) {
                     if (value) {
-                        AddComponent(391, killGoalReachedNextLevelComponent);
+                        AddComponent(UIComponentsLookup.KillGoalReachedNextLevel, killGoalReachedNextLevelComponent);
                     } else {
-                        RemoveComponent(391);
+                        RemoveComponent(UIComponentsLookup.KillGoalReachedNextLevel);
                     }
                 }
             }
@@ -221,11 +221,11 @@ using TalmeRa.SurvivalCity.Unity.UI;
 
     public sealed partial class UIEntity : Entitas.Entity {
 
-        public TalmeRa.SurvivalCity.Unity.UI.KillGoalReachedNextLevelStateListenerComponent killGoalReachedNextLevelStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalReachedNextLevelStateListenerComponent)GetComponent(392); } }
-        public bool hasKillGoalReachedNextLevelStateListener { get { return HasComponent(392); } }
+        public TalmeRa.SurvivalCity.Unity.UI.KillGoalReachedNextLevelStateListenerComponent killGoalReachedNextLevelStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalReachedNextLevelStateListenerComponent)GetComponent(UIComponentsLookup.KillGoalReachedNextLevelStateListener); } }
+        public bool hasKillGoalReachedNextLevelStateListener { get { return HasComponent(UIComponentsLookup.KillGoalReachedNextLevelStateListener); } }
 
         public void AddKillGoalReachedNextLevelStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IKillGoalReachedNextLevelStateListener newListener) {
-            var index = 392;
+            var index = UIComponentsLookup.KillGoalReachedNextLevelStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalReachedNextLevelStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -233,7 +233,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceKillGoalReachedNextLevelStateListener(TalmeRa.SurvivalCity.SVShared.UIEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.IKillGoalReachedNextLevelStateListener newListener) {
-            var index = 392;
+            var index = UIComponentsLookup.KillGoalReachedNextLevelStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalReachedNextLevelStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -241,43 +241,43 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveKillGoalReachedNextLevelStateListener() {
-            this.RemoveComponent(392);
+            this.RemoveComponent(UIComponentsLookup.KillGoalReachedNextLevelStateListener);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
-        public TalmeRa.SurvivalCity.Unity.UI.KillGoalResponseCommandGroupEventListenerComponent killGoalResponseCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalResponseCommandGroupEventListenerComponent)GetComponent(393); } }
-        public bool hasKillGoalResponseCommandGroupEventListener { get { return HasComponent(393); } }
+        public TalmeRa.SurvivalCity.Unity.UI.KillGoalResponseCommandGroupEventListenerComponent killGoalResponseCommandGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalResponseCommandGroupEventListenerComponent)GetComponent(UIComponentsLookup.KillGoalResponseCommandGroupEventListener); } }
+        public bool hasKillGoalResponseCommandGroupEventListener { get { return HasComponent(UIComponentsLookup.KillGoalResponseCommandGroupEventListener); } }
 
         public void AddKillGoalResponseCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IKillGoalResponseCommandGroupEventListener newListener) {
-            var index = 393;
+            var index = UIComponentsLookup.KillGoalResponseCommandGroupEventListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalResponseCommandGroupEventListenerComponent>(index);
             component.listener = newListener;
             this.AddComponent(index, component);
         }
 
         public void ReplaceKillGoalResponseCommandGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.IKillGoalResponseCommandGroupEventListener newListener) {
-            var index = 393;
+            var index = UIComponentsLookup.KillGoalResponseCommandGroupEventListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalResponseCommandGroupEventListenerComponent>(index);
             component.listener = newListener;
             this.ReplaceComponent(index, component);
         }
 
         public void RemoveKillGoalResponseCommandGroupEventListener() {
-            this.RemoveComponent(393);
+            this.RemoveComponent(UIComponentsLookup.KillGoalResponseCommandGroupEventListener);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
 
         public bool isKillGoalWindow {
-            get { return HasComponent(394); }
+            get { return HasComponent(UIComponentsLookup.KillGoalWindow); }
             set {
                 if (value != isKillGoalWindow) {
                     if (value) {
-                        AddComponent(394, killGoalWindowComponent);
+                        AddComponent(UIComponentsLookup.KillGoalWindow, killGoalWindowComponent);
                     } else {
-                        RemoveComponent(394);
+                        RemoveComponent(UIComponentsLookup.KillGoalWindow);
                     }
                 }
             }
@@ -285,35 +285,35 @@ using TalmeRa.SurvivalCity.Unity.UI;
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
-        public TalmeRa.SurvivalCity.Unity.UI.KillGoalWindowUniqueStateListenerComponent killGoalWindowUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalWindowUniqueStateListenerComponent)GetComponent(395); } }
-        public bool hasKillGoalWindowUniqueStateListener { get { return HasComponent(395); } }
+        public TalmeRa.SurvivalCity.Unity.UI.KillGoalWindowUniqueStateListenerComponent killGoalWindowUniqueStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.KillGoalWindowUniqueStateListenerComponent)GetComponent(UIComponentsLookup.KillGoalWindowUniqueStateListener); } }
+        public bool hasKillGoalWindowUniqueStateListener { get { return HasComponent(UIComponentsLookup.KillGoalWindowUniqueStateListener); } }
 
         public void AddKillGoalWindowUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IKillGoalWindowUniqueStateListener newListener) {
-            var index = 395;
+            var index = UIComponentsLookup.KillGoalWindowUniqueStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalWindowUniqueStateListenerComponent>(index);
             component.listener = newListener;
             this.AddComponent(index, component);
         }
 
         public void ReplaceKillGoalWindowUniqueStateListener(TalmeRa.SurvivalCity.Unity.UI.IKillGoalWindowUniqueStateListener newListener) {
-            var index = 395;
+            var index = UIComponentsLookup.KillGoalWindowUniqueStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.KillGoalWindowUniqueStateListenerComponent>(index);
             component.listener = newListener;
             this.ReplaceComponent(index, component);
         }
 
         public void RemoveKillGoalWindowUniqueStateListener() {
-            this.RemoveComponent(395);
+            this.RemoveComponent(UIComponentsLookup.KillGoalWindowUniqueStateListener);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
 
-        public TalmeRa.SurvivalCity.Unity.UI.LastSeenPublicVillageInfoStateListenerComponent lastSeenPublicVillageInfoStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LastSeenPublicVillageInfoStateListenerComponent)GetComponent(396); } }
-        public bool hasLastSeenPublicVillageInfoStateListener { get { return HasComponent(396); } }
+        public TalmeRa.SurvivalCity.Unity.UI.LastSeenPublicVillageInfoStateListenerComponent lastSeenPublicVillageInfoStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LastSeenPublicVillageInfoStateListenerComponent)GetComponent(UIComponentsLookup.LastSeenPublicVillageInfoStateListener); } }
+        public bool hasLastSeenPublicVillageInfoStateListener { get { return HasComponent(UIComponentsLookup.LastSeenPublicVillageInfoStateListener); } }
 
         public void AddLastSeenPublicVillageInfoStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ILastSeenPublicVillageInfoStateListener newListener) {
-            var index = 396;
+            var index = UIComponentsLookup.LastSeenPublicVillageInfoStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.LastSeenPublicVillageInfoStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -321,7 +321,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceLastSeenPublicVillageInfoStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ILastSeenPublicVillageInfoStateListener newListener) {
-            var index = 396;
+            var index = UIComponentsLookup.LastSeenPublicVillageInfoStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.LastSeenPublicVillageInfoStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -329,40 +329,40 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveLastSeenPublicVillageInfoStateListener() {
-            this.RemoveComponent(396);
+            this.RemoveComponent(UIComponentsLookup.LastSeenPublicVillageInfoStateListener);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
 
-        public TalmeRa.SurvivalCity.Unity.UI.LeaderboardEntryEventListenerComponent leaderboardEntryEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LeaderboardEntryEventListenerComponent)GetComponent(397); } }
-        public bool hasLeaderboardEntryEventListener { get { return HasComponent(397); } }
+        public TalmeRa.SurvivalCity.Unity.UI.LeaderboardEntryEventListenerComponent leaderboardEntryEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LeaderboardEntryEventListenerComponent)GetComponent(UIComponentsLookup.LeaderboardEntryEventListener); } }
+        public bool hasLeaderboardEntryEventListener { get { return HasComponent(UIComponentsLookup.LeaderboardEntryEventListener); } }
 
         public void AddLeaderboardEntryEventListener(TalmeRa.SurvivalCity.Unity.UI.ILeaderboardEntryEventListener newListener) {
-            var index = 397;
+            var index = UIComponentsLookup.LeaderboardEntryEventListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.LeaderboardEntryEventListenerComponent>(index);
             component.listener = newListener;
             this.AddComponent(index, component);
         }
 
         public void ReplaceLeaderboardEntryEventListener(TalmeRa.SurvivalCity.Unity.UI.ILeaderboardEntryEventListener newListener) {
-            var index = 397;
+            var index = UIComponentsLookup.LeaderboardEntryEventListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.LeaderboardEntryEventListenerComponent>(index);
             component.listener = newListener;
             this.ReplaceComponent(index, component);
         }
 
         public void RemoveLeaderboardEntryEventListener() {
-            this.RemoveComponent(397);
+            this.RemoveComponent(UIComponentsLookup.LeaderboardEntryEventListener);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
-        public TalmeRa.SurvivalCity.Unity.UI.LeaderboardEntryStateListenerComponent leaderboardEntryStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LeaderboardEntryStateListenerComponent)GetComponent(398); } }
-        public bool hasLeaderboardEntryStateListener { get { return HasComponent(398); } }
+        public TalmeRa.SurvivalCity.Unity.UI.LeaderboardEntryStateListenerComponent leaderboardEntryStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LeaderboardEntryStateListenerComponent)GetComponent(UIComponentsLookup.LeaderboardEntryStateListener); } }
+        public bool hasLeaderboardEntryStateListener { get { return HasComponent(UIComponentsLookup.LeaderboardEntryStateListener); } }
 
         public void AddLeaderboardEntryStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ILeaderboardEntryStateListener newListener) {
-            var index = 398;
+            var index = UIComponentsLookup.LeaderboardEntryStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.LeaderboardEntryStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -370,7 +370,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceLeaderboardEntryStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ILeaderboardEntryStateListener newListener) {
-            var index = 398;
+            var index = UIComponentsLookup.LeaderboardEntryStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.LeaderboardEntryStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -378,17 +378,17 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveLeaderboardEntryStateListener() {
-            this.RemoveComponent(398);
+            this.RemoveComponent(UIComponentsLookup.LeaderboardEntryStateListener);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
 
-        public TalmeRa.SurvivalCity.Unity.UI.LeaderboardInvalidShortCodeStateListenerComponent leaderboardInvalidShortCodeStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LeaderboardInvalidShortCodeStateListenerComponent)GetComponent(399); } }
-        public bool hasLeaderboardInvalidShortCodeStateListener { get { return HasComponent(399); } }
+        public TalmeRa.SurvivalCity.Unity.UI.LeaderboardInvalidShortCodeStateListenerComponent leaderboardInvalidShortCodeStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LeaderboardInvalidShortCodeStateListenerComponent)GetComponent(UIComponentsLookup.LeaderboardInvalidShortCodeStateListener); } }
+        public bool hasLeaderboardInvalidShortCodeStateListener { get { return HasComponent(UIComponentsLookup.LeaderboardInvalidShortCodeStateListener); } }
 
         public void AddLeaderboardInvalidShortCodeStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ILeaderboardInvalidShortCodeStateListener newListener) {
-            var index = 399;
+            var index = UIComponentsLookup.LeaderboardInvalidShortCodeStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.LeaderboardInvalidShortCodeStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -396,7 +396,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceLeaderboardInvalidShortCodeStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ILeaderboardInvalidShortCodeStateListener newListener) {
-            var index = 399;
+            var index = UIComponentsLookup.LeaderboardInvalidShortCodeStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.LeaderboardInvalidShortCodeStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -404,17 +404,17 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveLeaderboardInvalidShortCodeStateListener() {
-            this.RemoveComponent(399);
+            this.RemoveComponent(UIComponentsLookup.LeaderboardInvalidShortCodeStateListener);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
 
-        public TalmeRa.SurvivalCity.Unity.UI.LeaderboardNotSocialStateListenerComponent leaderboardNotSocialStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LeaderboardNotSocialStateListenerComponent)GetComponent(400); } }
-        public bool hasLeaderboardNotSocialStateListener { get { return HasComponent(400); } }
+        public TalmeRa.SurvivalCity.Unity.UI.LeaderboardNotSocialStateListenerComponent leaderboardNotSocialStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LeaderboardNotSocialStateListenerComponent)GetComponent(UIComponentsLookup.LeaderboardNotSocialStateListener); } }
+        public bool hasLeaderboardNotSocialStateListener { get { return HasComponent(UIComponentsLookup.LeaderboardNotSocialStateListener); } }
 
         public void AddLeaderboardNotSocialStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ILeaderboardNotSocialStateListener newListener) {
-            var index = 400;
+            var index = UIComponentsLookup.LeaderboardNotSocialStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.LeaderboardNotSocialStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -422,7 +422,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceLeaderboardNotSocialStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ILeaderboardNotSocialStateListener newListener) {
-            var index = 400;
+            var index = UIComponentsLookup.LeaderboardNotSocialStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.LeaderboardNotSocialStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -430,16 +430,16 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveLeaderboardNotSocialStateListener() {
-            this.RemoveComponent(400);
+            this.RemoveComponent(UIComponentsLookup.LeaderboardNotSocialStateListener);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
-        public TalmeRa.SurvivalCity.Unity.UI.LeaderboardStateListenerComponent leaderboardStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LeaderboardStateListenerComponent)GetComponent(401); } }
-        public bool hasLeaderboardStateListener { get { return HasComponent(401); } }
+        public TalmeRa.SurvivalCity.Unity.UI.LeaderboardStateListenerComponent leaderboardStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LeaderboardStateListenerComponent)GetComponent(UIComponentsLookup.LeaderboardStateListener); } }
+        public bool hasLeaderboardStateListener { get { return HasComponent(UIComponentsLookup.LeaderboardStateListener); } }
 
         public void AddLeaderboardStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ILeaderboardStateListener newListener) {
-            var index = 401;
+            var index = UIComponentsLookup.LeaderboardStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.LeaderboardStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -447,7 +447,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceLeaderboardStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ILeaderboardStateListener newListener) {
-            var index = 401;
+            var index = UIComponentsLookup.LeaderboardStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.LeaderboardStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -455,40 +455,40 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveLeaderboardStateListener() {
-            this.RemoveComponent(401);
+            this.RemoveComponent(UIComponentsLookup.LeaderboardStateListener);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
 
-        public TalmeRa.SurvivalCity.Unity.UI.LeaderboardUpdateRequestGroupEventListenerComponent leaderboardUpdateRequestGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LeaderboardUpdateRequestGroupEventListenerComponent)GetComponent(402); } }
-        public bool hasLeaderboardUpdateRequestGroupEventListener { get { return HasComponent(402); } }
+        public TalmeRa.SurvivalCity.Unity.UI.LeaderboardUpdateRequestGroupEventListenerComponent leaderboardUpdateRequestGroupEventListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LeaderboardUpdateRequestGroupEventListenerComponent)GetComponent(UIComponentsLookup.LeaderboardUpdateRequestGroupEventListener); } }
+        public bool hasLeaderboardUpdateRequestGroupEventListener { get { return HasComponent(UIComponentsLookup.LeaderboardUpdateRequestGroupEventListener); } }
 
         public void AddLeaderboardUpdateRequestGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.ILeaderboardUpdateRequestGroupEventListener newListener) {
-            var index = 402;
+            var index = UIComponentsLookup.LeaderboardUpdateRequestGroupEventListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.LeaderboardUpdateRequestGroupEventListenerComponent>(index);
             component.listener = newListener;
             this.AddComponent(index, component);
         }
 
         public void ReplaceLeaderboardUpdateRequestGroupEventListener(TalmeRa.SurvivalCity.Unity.UI.ILeaderboardUpdateRequestGroupEventListener newListener) {
-            var index = 402;
+            var index = UIComponentsLookup.LeaderboardUpdateRequestGroupEventListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.LeaderboardUpdateRequestGroupEventListenerComponent>(index);
             component.listener = newListener;
             this.ReplaceComponent(index, component);
         }
 
         public void RemoveLeaderboardUpdateRequestGroupEventListener() {
-            this.RemoveComponent(402);
+            this.RemoveComponent(UIComponentsLookup.LeaderboardUpdateRequestGroupEventListener);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
-        public TalmeRa.SurvivalCity.Unity.UI.LeaderboardUpdateRequestStateListenerComponent leaderboardUpdateRequestStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LeaderboardUpdateRequestStateListenerComponent)GetComponent(403); } }
-        public bool hasLeaderboardUpdateRequestStateListener { get { return HasComponent(403); } }
+        public TalmeRa.SurvivalCity.Unity.UI.LeaderboardUpdateRequestStateListenerComponent leaderboardUpdateRequestStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LeaderboardUpdateRequestStateListenerComponent)GetComponent(UIComponentsLookup.LeaderboardUpdateRequestStateListener); } }
+        public bool hasLeaderboardUpdateRequestStateListener { get { return HasComponent(UIComponentsLookup.LeaderboardUpdateRequestStateListener); } }
 
         public void AddLeaderboardUpdateRequestStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ILeaderboardUpdateRequestStateListener newListener) {
-            var index = 403;
+            var index = UIComponentsLookup.LeaderboardUpdateRequestStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.LeaderboardUpdateRequestStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -496,7 +496,7 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void ReplaceLeaderboardUpdateRequestStateListener(TalmeRa.SurvivalCity.SVShared.MetaEntityId newTargetEntityId, TalmeRa.SurvivalCity.Unity.UI.ILeaderboardUpdateRequestStateListener newListener) {
-            var index = 403;
+            var index = UIComponentsLookup.LeaderboardUpdateRequestStateListener;
             var component = base.CreateComponent<TalmeRa.SurvivalCity.Unity.UI.LeaderboardUpdateRequestStateListenerComponent>(index);
             component.targetEntityId = newTargetEntityId;
             component.listener = newListener;
@@ -504,11 +504,11 @@ using TalmeRa.SurvivalCity.Unity.UI;
         }
 
         public void RemoveLeaderboardUpdateRequestStateListener() {
-            this.RemoveComponent(403);
+            this.RemoveComponent(UIComponentsLookup.LeaderboardUpdateRequestStateListener);
         }
     }
 
     public sealed partial class UIEntity : Entitas.Entity {
 
-        public TalmeRa.SurvivalCity.Unity.UI.LevelStateListenerComponent levelStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LevelStateListenerComponent)GetComponent(404); } }
+        public TalmeRa.SurvivalCity.Unity.UI.LevelStateListenerComponent levelStateListener { get { return (TalmeRa.SurvivalCity.Unity.UI.LevelStateListenerComponent)GetComponent(UIComponentsLookup.LevelStateListener); } }
     }
