@@ -375,8 +375,8 @@ public sealed class ActionMatcher {
                 // read by the named properties below. This size has to grow together with the
                 // component list in ActionComponentsLookup. If it does not, the newest components
                 // get no matcher, and Get throws for their indices.
-                _actionMatchers = new Entitas.IAllOfMatcher<ActionEntity>[151];
-                for (int i = 0; i < 151; i++) {
+                _actionMatchers = new Entitas.IAllOfMatcher<ActionEntity>[ActionComponentsLookup.TotalComponents];
+                for (int i = 0; i < ActionComponentsLookup.TotalComponents; i++) {
                     // Slot i holds the all-of matcher for component index i, so the array position
                     // and the component index are always the same number.
                     _actionMatchers[i] = CreateMatcher(i);

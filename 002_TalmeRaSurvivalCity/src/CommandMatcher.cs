@@ -62,8 +62,8 @@ public sealed class CommandMatcher {
                 // CommandComponentsLookup. Entry i matches entities that have component index i,
                 // so the array and the lookup must be regenerated together when a component is
                 // added or removed.
-                _commandMatchers = new Entitas.IAllOfMatcher<CommandEntity>[160];
-                for (int i = 0; i < 160; i++) {
+                _commandMatchers = new Entitas.IAllOfMatcher<CommandEntity>[CommandComponentsLookup.TotalComponents];
+                for (int i = 0; i < CommandComponentsLookup.TotalComponents; i++) {
                     _commandMatchers[i] = CreateMatcher(i);
                 }
             }

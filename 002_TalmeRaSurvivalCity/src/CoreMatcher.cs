@@ -1943,8 +1943,8 @@ public sealed class CoreMatcher {
     public static Entitas.IAllOfMatcher<CoreEntity>[] coreMatchers {
         get {
             if (_coreMatchers == null) {
-                _coreMatchers = new Entitas.IAllOfMatcher<CoreEntity>[477];
-                for (int i = 0; i < 477; i++) {
+                _coreMatchers = new Entitas.IAllOfMatcher<CoreEntity>[CoreComponentsLookup.TotalComponents];
+                for (int i = 0; i < CoreComponentsLookup.TotalComponents; i++) {
                     _coreMatchers[i] = CreateMatcher(i);
                 }
             }

@@ -506,11 +506,11 @@ public sealed class MetaMatcher {
                 // filter over exactly component i. If kinds are added without this count growing,
                 // their indices fall outside the array and reading them throws. A count larger
                 // than the number of kinds creates filters for indices that no component uses.
-                _metaMatchers = new Entitas.IAllOfMatcher<MetaEntity>[136];
+                _metaMatchers = new Entitas.IAllOfMatcher<MetaEntity>[MetaComponentsLookup.TotalComponents];
                 // The loop bound must stay equal to the array length above, so that every slot
                 // holds a filter. A slot left unfilled would stay null, and its named property
                 // would return null.
-                for (int i = 0; i < 136; i++) {
+                for (int i = 0; i < MetaComponentsLookup.TotalComponents; i++) {
                     _metaMatchers[i] = CreateMatcher(i);
                 }
             }

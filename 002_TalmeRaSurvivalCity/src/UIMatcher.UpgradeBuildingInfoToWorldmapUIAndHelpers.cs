@@ -121,8 +121,8 @@ public sealed partial class UIMatcher {
                 // The size 913 has to stay one larger than the highest index used by the named
                 // properties (912). If components are added without raising it, those properties
                 // throw IndexOutOfRangeException.
-                _uIMatchers = new Entitas.IAllOfMatcher<UIEntity>[913];
-                for (int i = 0; i < 913; i++) {
+                _uIMatchers = new Entitas.IAllOfMatcher<UIEntity>[UIComponentsLookup.TotalComponents];
+                for (int i = 0; i < UIComponentsLookup.TotalComponents; i++) {
                     // Slot i matches the component at index i. The named properties rely on this,
                     // so WindowOpen at slot 902 filters for component index 902.
                     _uIMatchers[i] = CreateMatcher(i);
