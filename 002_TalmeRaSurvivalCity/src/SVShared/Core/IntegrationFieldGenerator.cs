@@ -78,14 +78,14 @@ public class IntegrationFieldGenerator : IIntegrationFieldGenerator
 								// A wall counts as an edge on a side only when the orthogonal cell
 								// and the diagonal cell on that side are open. The shadow line is
 								// cast from the corner half a cell out.
-								bool flag = !costField.GetNode(neighbour.Index + new Int2(firstEdgeOffset.x, 0)).IsWall && !costField.GetNode(neighbour.Index + new Int2(0, firstEdgeOffset.y)).IsWall && !costField.GetNode(neighbour.Index + firstEdgeOffset).IsWall;
-								bool flag2 = !costField.GetNode(neighbour.Index + new Int2(secondEdgeOffset.x, 0)).IsWall && !costField.GetNode(neighbour.Index + new Int2(0, secondEdgeOffset.y)).IsWall && !costField.GetNode(neighbour.Index + secondEdgeOffset).IsWall;
-								if (flag)
+								bool isFirstEdge = !costField.GetNode(neighbour.Index + new Int2(firstEdgeOffset.x, 0)).IsWall && !costField.GetNode(neighbour.Index + new Int2(0, firstEdgeOffset.y)).IsWall && !costField.GetNode(neighbour.Index + firstEdgeOffset).IsWall;
+								bool isSecondEdge = !costField.GetNode(neighbour.Index + new Int2(secondEdgeOffset.x, 0)).IsWall && !costField.GetNode(neighbour.Index + new Int2(0, secondEdgeOffset.y)).IsWall && !costField.GetNode(neighbour.Index + secondEdgeOffset).IsWall;
+								if (isFirstEdge)
 								{
 									neighbour.IsEdge = true;
 									integrationField.MarkBlockedWaveFront(sourcePositionOnIntegrationField, new Vector2(neighbour.Index.x, neighbour.Index.y) + new Vector2(firstEdgeOffset.x, firstEdgeOffset.y) * 0.5f);
 								}
-								if (flag2)
+								if (isSecondEdge)
 								{
 									neighbour.IsEdge = true;
 									integrationField.MarkBlockedWaveFront(sourcePositionOnIntegrationField, new Vector2(neighbour.Index.x, neighbour.Index.y) + new Vector2(secondEdgeOffset.x, secondEdgeOffset.y) * 0.5f);
