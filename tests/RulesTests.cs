@@ -65,11 +65,8 @@ namespace Tests
         public void AnEntityInTheLastRowAndColumnOfTheQuadGridIsFound()
         {
             var entity = new Contexts().core.CreateEntity();
-            if (!entity.hasId)
-            {
-                entity.AddId(new CoreEntityId(1));
-            }
-            entity.AddBounds(new TalmeRa.SurvivalCity.SVShared.Core.Bounds(new System.Numerics.Vector2(95, 95), new System.Numerics.Vector2(1, 1)));
+            entity.AddId(new CoreEntityId(1));
+            entity.AddBounds(new Bounds(new Vector2(95, 95), new Vector2(1, 1)));
             var grid = new QuadGridService(100, 10);
 
             grid.Insert(entity);
@@ -82,12 +79,12 @@ namespace Tests
         public void OverlappingCirclesAndRectsAreNotApart()
         {
             // Centres 1.8 apart with radii 1 and 1: the circles overlap by 0.2.
-            var circle = Shape2D.Circle(System.Numerics.Vector2.Zero, 1);
-            var other = Shape2D.Circle(new System.Numerics.Vector2(1.8f, 0), 1);
+            var circle = Shape2D.Circle(Vector2.Zero, 1);
+            var other = Shape2D.Circle(new Vector2(1.8f, 0), 1);
             Assert.True(Shape2D.GetSquareDistance(circle, other) < 0);
 
-            var rect = Shape2D.Rect(System.Numerics.Vector2.Zero, new System.Numerics.Vector2(4, 2));
-            var inside = Shape2D.Rect(new System.Numerics.Vector2(0.5f, 0), new System.Numerics.Vector2(1, 1));
+            var rect = Shape2D.Rect(Vector2.Zero, new Vector2(4, 2));
+            var inside = Shape2D.Rect(new Vector2(0.5f, 0), new Vector2(1, 1));
             Assert.Equal(0f, Shape2D.GetDistance(rect, inside));
             Assert.Equal(0f, Shape2D.GetSquareDistance(rect, inside));
         }
