@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Core;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
 using Xunit;
@@ -543,6 +544,53 @@ namespace Tests.DayNightTests
             Assert.True(grenade.hasCurrentCooldown);
             Assert.Single(statistics.GetGroup(StatisticsMatcher.UsedConsumableDuringNight).GetEntities());
             Assert.True(unit.isDead || unit.health.value < health);
+        }
+    }
+
+    public class WaveDependencyTests
+    {
+        /// <summary>
+        /// A live wave as the delayed spawn turns into one; the night's shipped waves wait on no
+        /// wave, so the waves and the waves after their deaths are made in the core context.
+        /// </summary>
+        static CoreEntity Wave(CoreContext core, int id)
+        {
+            var wave = core.CreateEntity();
+            wave.AddId(new CoreEntityId(id));
+            wave.AddWaveSpawn(new WaveId { waveIndex = id });
+            return wave;
+        }
+
+        /// <summary>
+        /// A delayed wave set to spawn after the death of the given wave, as the night's waves
+        /// factory makes it.
+        /// </summary>
+        static CoreEntity WaveAfterDeathOf(CoreContext core, int id, CoreEntity wave)
+        {
+            var delayed = core.CreateEntity();
+            delayed.AddId(new CoreEntityId(id));
+            delayed.AddDelayedWaveSpawn(new WaveId { waveIndex = id }, 0);
+            delayed.AddDependencyOnWave(wave.id.value);
+            delayed.isSpawnAfterDeathOfWave = true;
+            return delayed;
+        }
+
+        [Fact]
+        public void TwoWavesThatDieInTheSameTickFreeTheWavesWaitingForEachOfThem()
+        {
+            var core = new Contexts().core;
+            var system = new RemoveDependencyOnDeadAddedSystem(core);
+            var first = Wave(core, 1);
+            var second = Wave(core, 2);
+            var afterFirst = WaveAfterDeathOf(core, 3, first);
+            var afterSecond = WaveAfterDeathOf(core, 4, second);
+
+            first.isDead = true;
+            second.isDead = true;
+            system.Execute();
+
+            Assert.False(afterFirst.hasDependencyOnWave);
+            Assert.False(afterSecond.hasDependencyOnWave);
         }
     }
 }

@@ -28,13 +28,13 @@ namespace TalmeRa.SurvivalCity.SVShared.Core
 		protected override void Execute (List<CoreEntity> entities)
 		{
 			// Takes a copy of the group first, since removing the dependency takes entities out of
-			// the group during the loop.
+			// the group during the loop; an entity freed for an earlier dead wave stays in the copy.
 			var dependentEntities = dependentEntitiesGroup.GetEntities ();
 			foreach (var deadWave in entities)
 			{
 				foreach (var entity in dependentEntities)
 				{
-					if (entity.dependencyOnWave.value == deadWave.id.value)
+					if (entity.hasDependencyOnWave && entity.dependencyOnWave.value == deadWave.id.value)
 					{
 						entity.RemoveDependencyOnWave ();
 					}
