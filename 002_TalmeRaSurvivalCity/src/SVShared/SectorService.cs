@@ -74,7 +74,7 @@ namespace TalmeRa.SurvivalCity.SVShared
             var findDaysOperation = new Func<CoreEntity, long>((sectorEntity) =>
             {
                 // This is a swapped logic because if you clear the sector you will get the different sector that is now your current sector
-                if (sectorEntity.sector.currentSectorId == currentSectorEntity.sector.currentSectorId)
+                if (sectorEntity.sector.currentSectorId == coreContext.rootSectorEntity.sector.currentSectorId)
                     return 0;
 
                 return sectorEntity.sector.daysRequiredToClear;
