@@ -146,6 +146,19 @@ namespace Tests
         }
 
         [Fact]
+        public void ALightWhoseAreaBeginsInTheBorderBandLightsItsCellsInsideTheField()
+        {
+            // A 10 x 10 field with a border of 2: cells 2 to 7 take light. The box of a light of
+            // radius 1 at (2, 2) runs from cell 1, inside the border band, to cell 3.
+            var lightField = new LightField(new Int2(10, 10), Vector2.Zero, Vector2.One, 0, 2);
+
+            lightField.IncreaseLightArea(new Vector2(2, 2), 1, new CoreEntityId(1), 1);
+
+            Assert.True(lightField.GetNode(2, 2).IsLight);
+            Assert.True(lightField.GetNode(3, 2).IsLight);
+        }
+
+        [Fact]
         public void ANewNightStartsWithoutTheLastNightsDestroyedBuildings()
         {
             var contexts = new Contexts();

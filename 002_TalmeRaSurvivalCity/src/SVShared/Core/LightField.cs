@@ -180,11 +180,10 @@ namespace TalmeRa.SurvivalCity.SVShared.Core {
         /// the values compared against them are squared cell distances.
         /// </summary>
         public void IncreaseLightArea(int x, int y, int width, int height, int centerX, int centerY, float diameter, float offsetDiameter, CoreEntityId id, int light) {
-            // The loop stops at the first out-of-bounds column rather than skipping it. A box that
-            // starts inside the border band, or to the left of it, lights nothing at all, and a
-            // box that runs past the far edge is simply cut short.
-            for (var i = x; i < x + width && PositionInBounds(i, Width); i++) {
-                for (var j = y; j < y + height && PositionInBounds(j, Height); j++) {
+            // The loops start at the first column and row inside the border band and end at the
+            // band on the far side, so cells of the box in the band or outside the field are skipped.
+            for (var i = System.Math.Max(x, BorderSize); i < x + width && PositionInBounds(i, Width); i++) {
+                for (var j = System.Math.Max(y, BorderSize); j < y + height && PositionInBounds(j, Height); j++) {
                     var diameterValue = (i - centerX) * (i - centerX) + (j - centerY) * (j - centerY);
                     
                     if (diameterValue <= diameter) {
