@@ -1,5 +1,8 @@
 using System.Collections.Generic;
 using Loxodon.Framework.Asynchronous;
+using TalmeRa.SurvivalCity;
+using TalmeRa.SurvivalCity.SVShared;
+using TalmeRa.SurvivalCity.SVShared.Core;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
 using UnityEngine;
@@ -97,6 +100,40 @@ namespace Tests
             core.isAutoDefend = false;
             systems.Execute();
             Assert.Equal(new[] { true, false }, enabledView.Shown);
+        }
+
+        [Fact]
+        public void AZombieViewSetUpForAnAlreadyAngryZombieShowsItAngry()
+        {
+            var contexts = new UnityContexts();
+            var core = contexts.Contexts.core;
+            new AddIdWhenCoreEntityIsCreatedSystem(core).Initialize();
+            core.SetTick(0);
+            contexts.Contexts.meta.SetAngryBalanceValues(1f, 1.5f, 30);
+            var walkSpeed = new WalkSpeedStatService();
+            var getAngry = new ZombieCanGetAngryOnHitSystem(core, contexts.Contexts.meta, new RandomNumberService(1), walkSpeed);
+            var zombie = core.CreateEntity();
+            zombie.isZombie = true;
+            walkSpeed.CreateWalkSpeedStat(core, zombie, 1f);
+            core.CreateEntity().AddDamage(new DamageInfo { damage = 1f }, zombie.id.value, default(CoreEntityId));
+            getAngry.Execute();
+            Assert.True(zombie.isAngry);
+
+            var systems = new AngryStateListenerSystems(core, contexts.UI);
+            systems.Initialize();
+            var zombieView = CreateInactiveBehaviour<ZombieView>();
+            var angryView = CreateView<RecordingBoolView>();
+            zombieView.IsAngryViews = new BoolView[] { angryView };
+            zombieView.directionViews = new Vector2View[0];
+            zombieView.focusViews = zombieView.deadViews = zombieView.walkingViews = zombieView.damageViews = zombieView.attackViews = new BoolView[0];
+            zombieView.simulationTimeScaleViews = new FloatView[0];
+            zombieView.hiddenViews = new BoolViews();
+            zombieView.stunnedViews = new BoolViews();
+            zombieView.showStatusEffectViews = new BoolViews();
+            zombieView.statusEffectResourceViews = new StringViews();
+            zombieView.InitializeListener(zombie.id.value, contexts.UI.CreateEntity());
+
+            Assert.True(angryView.Value);
         }
     }
 }

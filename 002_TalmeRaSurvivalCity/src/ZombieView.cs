@@ -24,14 +24,13 @@ namespace TalmeRa.SurvivalCity
             // Views are cleared before the base setup, so a pooled view does not keep its old
             // state.
             ClearViews(IsAngryViews);
+            // Views are set to not angry before registering, since the listener reports only an
+            // angry target right away.
+            IsAngryChanged(false);
             
             base.InitializeListener(identifier, listener);
             
             listener.ReplaceAngryStateListener(identifier, this);
-            
-            // Views are forced to not angry after registering, in case the listener does not
-            // report the current value right away.
-            IsAngryChanged(false);
         }
     }
 }
