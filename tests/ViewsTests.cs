@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Entitas;
 using Loxodon.Framework.Asynchronous;
 using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
@@ -53,6 +54,15 @@ namespace Tests
             var gameObject = new GameObject(typeof(T).Name);
             gameObject.SetActive(false);
             return gameObject.AddComponent<T>();
+        }
+
+        /// <summary>One listed cost: the name of its resource and its amount.</summary>
+        private static CostInfoView CostView(string name, int amount)
+        {
+            var view = CreateInactiveBehaviour<CostInfoView>();
+            view.CostNameViews = new StringViews { Value = name };
+            view.CostAmountViews = new IntViews { Value = amount };
+            return view;
         }
 
         [Fact]
@@ -134,6 +144,35 @@ namespace Tests
             zombieView.InitializeListener(zombie.id.value, contexts.UI.CreateEntity());
 
             Assert.True(angryView.Value);
+        }
+
+        [Fact]
+        public void TheCostStaysUnaffordableWhileOneResourceIsShortAndAnotherOnesAmountChanges()
+        {
+            var contexts = new UnityContexts();
+            var core = contexts.Contexts.core;
+            var systems = new Systems()
+                .Add(new WoodStateListenerSystems(core, contexts.UI))
+                .Add(new StoneStateListenerSystems(core, contexts.UI));
+            systems.Initialize();
+
+            var costs = CreateInactiveBehaviour<CostInfoViewUIBehaviour>();
+            var enoughView = CreateView<RecordingBoolView>();
+            costs.costInfoViews = new[] { CostView("Wood", 50), CostView("Stone", 10) };
+            costs.enoughResourcesViews = new BoolViews { views = new BoolView[] { enoughView } };
+            var village = core.CreateEntity();
+            village.AddId(new CoreEntityId(1));
+            village.isVillageResources = true;
+            village.AddWood(40);
+            village.AddStone(20);
+            var listener = contexts.UI.CreateEntity();
+            listener.AddWoodStateListener(village.id.value, costs);
+            listener.AddStoneStateListener(village.id.value, costs);
+
+            village.ReplaceStone(30);
+            systems.Execute();
+
+            Assert.False(enoughView.Value);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using TalmeRa.SurvivalCity.Unity.UI;
@@ -15,6 +16,11 @@ namespace TalmeRa.SurvivalCity.Unity
 
         public BoolViews enoughResourcesViews;
 
+        /// <summary>
+        /// Whether each matched cost view is covered by the last amount of its resource.
+        /// </summary>
+        private readonly Dictionary<CostInfoView, bool> enoughPerCost = new Dictionary<CostInfoView, bool>();
+
         protected override void BeforeInitialize()
         {
             foreach (CostInfoView infoView in costInfoViews)
@@ -23,6 +29,7 @@ namespace TalmeRa.SurvivalCity.Unity
             }
 
             enoughResourcesViews.Clear();
+            enoughPerCost.Clear();
         }
 
         protected override void Initialize(UIEntity listener)
@@ -155,10 +162,10 @@ namespace TalmeRa.SurvivalCity.Unity
                 // view text must equal the ResourceType name exactly.
                 if (infoView.CostNameViews.Value == type.ToString())
                 {
-                    // Every matching view writes the same single flag, so the last matching view
-                    // and the last changed resource decide it. For example, cost 50 against 40
-                    // wood sets it to false.
-                    IsEnoughResource(infoView.CostAmountViews.Value <= amount);
+                    // Each matching view records its own result, and the flag is true only while
+                    // no recorded cost is short. For example, cost 50 against 40 wood keeps it
+                    // false until wood reaches 50, whatever the other resources do.
+                    IsEnoughResource(infoView, infoView.CostAmountViews.Value <= amount);
                 }
             }
         }
@@ -170,14 +177,15 @@ namespace TalmeRa.SurvivalCity.Unity
                 // Currency costs are matched the same way, against CurrencyType names.
                 if (infoView.CostNameViews.Value == type.ToString())
                 {
-                    IsEnoughResource(infoView.CostAmountViews.Value <= amount);
+                    IsEnoughResource(infoView, infoView.CostAmountViews.Value <= amount);
                 }
             }
         }
 
-        private void IsEnoughResource(bool value)
+        private void IsEnoughResource(CostInfoView infoView, bool value)
         {
-            enoughResourcesViews.Value = value;
+            enoughPerCost[infoView] = value;
+            enoughResourcesViews.Value = !enoughPerCost.ContainsValue(false);
         }
 
         #endregion
