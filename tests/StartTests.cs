@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Newtonsoft.Json.Linq;
+using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
 using Xunit;
+using Tests.DayNightTests;
 using static Tests.Shared;
 
 namespace Tests
@@ -312,6 +315,65 @@ namespace Tests
             Assert.Empty(game.Exceptions);
             Assert.Contains(log, line => line.StartsWith("[Facebook]: Login failed"));
             Assert.False(UnityContexts.SharedInstance.UI.isFacebookConnected);
+        }
+    }
+
+    public class StartSurvivorSelectionTests : IClassFixture<NewPlayerGame>
+    {
+        readonly StartedGame game;
+
+        public StartSurvivorSelectionTests(NewPlayerGame game)
+        {
+            this.game = game;
+        }
+
+        [Fact]
+        public void APlayerConfigReplacedWhileTheStartSurvivorSelectionIsOpenMakesNoSlotTwice()
+        {
+            var ui = UnityContexts.SharedInstance.UI;
+            var action = UnityContexts.SharedInstance.Action;
+            var command = UnityContexts.SharedInstance.Contexts.command;
+            // A mercenary bought in the shop is a survivor the player can choose at the restart.
+            DayNight.StartDay();
+            var shop = View<ShopMenuUIBehaviour>();
+            shop.OnShowLootCasesClick();
+            Play(10);
+            shop.OnShopMenuMercenariesClick();
+            Play(10);
+            action.CreateEntity().AddPurchaseItemAction(ui.GetGroup(UIMatcher.MercenaryInfo).GetEntities().First(info => info.isMercenaryAvailableInfo).id.value, ConfirmPurchaseItemType.Mercenary);
+            Play(5);
+            action.CreateEntity().isConfirmPurchaseItemAction = true;
+            Play(15);
+            shop.OnCloseClick();
+            // The night is lost with every survivor kept out of it, then the game over's restart
+            // opens the start survivor selection.
+            foreach (var survivor in Core.GetGroup(CoreMatcher.Survivor).GetEntities())
+            {
+                command.CreateEntity().AddSetAvailabilityOfSurvivorForNightCommand(survivor.survivor.survivorId, false);
+            }
+            Core.GetEntitiesWithBuilding(BuildingClass.MainBuilding).Single().ReplaceHealth(10f);
+            DayNight.StartNight();
+            for (var frame = 0; frame < 600 && !Core.hasDefeat; frame++)
+            {
+                Play(1);
+            }
+            View<DefeatUIBehaviour>().LoseNight();
+            Play(60);
+            View<RestartUIBehaviour>().OnButtonClicked();
+            Play(30);
+            var selection = ui.startSurvivorSelectionUIEntity;
+            Assert.Single(ui.GetEntitiesWithDroppableElement(selection.id.value));
+
+            // The player's config is replaced, as a reload of the player does, while it is open.
+            var player = UnityContexts.SharedInstance.Contexts.meta.loadedPlayerEntity;
+            command.CreateEntity().AddReloadPlayerIdCommand(player.playerConfig.value, new LocationConfig());
+            Play(10);
+
+            Assert.Empty(game.Exceptions);
+            var slots = ui.GetEntitiesWithDroppableElement(selection.id.value);
+            Assert.Equal(selection.assignSurvivorInfo.maxAmount, slots.Count);
+            var locked = Assert.Single(ui.GetGroup(UIMatcher.LockedDragDroppableInfo).GetEntities());
+            Assert.Single(slots, slot => slot.hasDroppableElementValue && slot.droppableElementValue.uiEntityId == locked.id.value);
         }
     }
 

@@ -5,8 +5,8 @@ using TalmeRa.SurvivalCity.SVShared;
 namespace TalmeRa.SurvivalCity.Unity.UI
 {
 	/// <summary>
-	/// Sizes the start selection and creates its drop slots when the player config changes while
-	/// the selection is open.
+	/// Sizes the start selection and creates the drop slots it still lacks when the player config
+	/// changes while the selection is open.
 	/// </summary>
 	public class UpdateAssignSurvivorInfosForPlayerConfigWithExistingStartSurvivorSelectionUISystem : ReactiveSystem<MetaEntity>
 	{
@@ -50,7 +50,7 @@ namespace TalmeRa.SurvivalCity.Unity.UI
 					uiContext.startSurvivorSelectionUIEntity.ReplaceAssignSurvivorInfo(availableSurvivorsConfig.Length, availableSurvivorsConfig.Length);
 				}
 
-				for (int i = 0; i < uiContext.startSurvivorSelectionUIEntity.assignSurvivorInfo.maxAmount; i++)
+				for (int i = uiContext.GetEntitiesWithDroppableElement(uiContext.startSurvivorSelectionUIEntity.id.value).Count; i < uiContext.startSurvivorSelectionUIEntity.assignSurvivorInfo.maxAmount; i++)
 				{
 					var ageInfoEntity = uiContext.CreateEntity();
 					ageInfoEntity.AddDroppableElement (uiContext.startSurvivorSelectionUIEntity.id.value);
