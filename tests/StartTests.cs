@@ -331,20 +331,10 @@ namespace Tests
         public void APlayerConfigReplacedWhileTheStartSurvivorSelectionIsOpenMakesNoSlotTwice()
         {
             var ui = UnityContexts.SharedInstance.UI;
-            var action = UnityContexts.SharedInstance.Action;
             var command = UnityContexts.SharedInstance.Contexts.command;
             // A mercenary bought in the shop is a survivor the player can choose at the restart.
             DayNight.StartDay();
-            var shop = View<ShopMenuUIBehaviour>();
-            shop.OnShowLootCasesClick();
-            Play(10);
-            shop.OnShopMenuMercenariesClick();
-            Play(10);
-            action.CreateEntity().AddPurchaseItemAction(ui.GetGroup(UIMatcher.MercenaryInfo).GetEntities().First(info => info.isMercenaryAvailableInfo).id.value, ConfirmPurchaseItemType.Mercenary);
-            Play(5);
-            action.CreateEntity().isConfirmPurchaseItemAction = true;
-            Play(15);
-            shop.OnCloseClick();
+            VillageSurvivorTests.BuyMercenary();
             // The night is lost with every survivor kept out of it, then the game over's restart
             // opens the start survivor selection.
             foreach (var survivor in Core.GetGroup(CoreMatcher.Survivor).GetEntities())

@@ -209,7 +209,7 @@ namespace Tests
         /// The shop's mercenaries menu, then the buy button of the first mercenary still for hire
         /// and the confirm dialog's purchase button: the server's answer adds the survivor.
         /// </summary>
-        static void BuyMercenary()
+        internal static void BuyMercenary()
         {
             var shop = View<ShopMenuUIBehaviour>();
             shop.OnShowLootCasesClick();
