@@ -397,11 +397,16 @@ namespace Tests.DayNightTests
         internal static DefeatUIBehaviour LoseTheNight(StartedGame game)
         {
             var core = Core;
-            DayNight.StartDay();
-            // The survivor is kept out of the night, as its slot in the night preparation does,
+            if (!core.isDay)
+            {
+                DayNight.StartDay();
+            }
+            // Every survivor is kept out of the night, as its slot in the night preparation does,
             // and a main building with little health left falls to the first blows.
-            var survivor = core.GetGroup(CoreMatcher.Survivor).GetSingleEntity();
-            UnityContexts.SharedInstance.Contexts.command.CreateEntity().AddSetAvailabilityOfSurvivorForNightCommand(survivor.survivor.survivorId, false);
+            foreach (var survivor in core.GetGroup(CoreMatcher.Survivor).GetEntities())
+            {
+                UnityContexts.SharedInstance.Contexts.command.CreateEntity().AddSetAvailabilityOfSurvivorForNightCommand(survivor.survivor.survivorId, false);
+            }
             var mainBuilding = core.GetEntitiesWithBuilding(BuildingClass.MainBuilding).Single();
             mainBuilding.ReplaceHealth(10f);
 

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using Newtonsoft.Json.Linq;
-using TalmeRa.SurvivalCity;
 using TalmeRa.SurvivalCity.SVShared;
 using TalmeRa.SurvivalCity.Unity;
 using UnityEngine;
@@ -335,19 +333,9 @@ namespace Tests
             // A mercenary bought in the shop is a survivor the player can choose at the restart.
             DayNight.StartDay();
             VillageSurvivorTests.BuyMercenary();
-            // The night is lost with every survivor kept out of it, then the game over's restart
-            // opens the start survivor selection.
-            foreach (var survivor in Core.GetGroup(CoreMatcher.Survivor).GetEntities())
-            {
-                command.CreateEntity().AddSetAvailabilityOfSurvivorForNightCommand(survivor.survivor.survivorId, false);
-            }
-            Core.GetEntitiesWithBuilding(BuildingClass.MainBuilding).Single().ReplaceHealth(10f);
-            DayNight.StartNight();
-            for (var frame = 0; frame < 600 && !Core.hasDefeat; frame++)
-            {
-                Play(1);
-            }
-            View<DefeatUIBehaviour>().LoseNight();
+            // The night is lost and not restarted, then the game over's restart opens the start
+            // survivor selection.
+            NightLostTests.LoseTheNight(game).LoseNight();
             Play(60);
             View<RestartUIBehaviour>().OnButtonClicked();
             Play(30);
